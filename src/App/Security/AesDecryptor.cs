@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+namespace App.Security
+{
+    public static class AesDecryptor
+    {
+        /// <summary>
+        /// 解密
+        /// </summary>
+        public static byte[] DecryptAes(byte[] keyAndIvBytes, byte[] encryptedBytes)
+        {
+            // The packed buffer must split into exactly three parts; only the first two are used,
+            // as key and IV.
+            byte[][] keyAndIv = SharedInstances.son.Invoke(keyAndIvBytes);
+            if (keyAndIv.Length != 3)
+            {
+                throw new InvalidDataException(SharedInstances.uzw.Invoke(ResourceData.SecondBlob, 1648, 29, 230, 1985109296));
+            }
+
+            byte[] realKey = keyAndIv[0];
+            byte[] iv = keyAndIv[1]; 
+
+            // CBC with PKCS7 must match the encrypting side, or the final block fails to unpad and
+            // reading throws.
+            using (Aes aesAlg = Aes.Create())
+            {
+                aesAlg.Key = realKey;
+                aesAlg.IV = iv;
+                aesAlg.Mode = CipherMode.CBC;
+                aesAlg.Padding = PaddingMode.PKCS7;
+                using (var decryptor = aesAlg.CreateDecryptor())
+                using (var ms = new MemoryStream(encryptedBytes))
+                using (var cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read))
+                using (var resultMs = new MemoryStream())
+                {
+                    // Reading the crypto stream to the end strips the padding, so the result is
+                    // shorter than the input.
+                    cs.CopyTo(resultMs);
+                    byte[] decryptedBytes = resultMs.ToArray();
+                    return decryptedBytes;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,565 @@
+using PrivaNor.OpenCVForUnity.CoreModule;
+
+namespace Interop {
+    public partial class Mat : Runtime2.NativeObject {
+        public void CopyFrom(Mat source) {
+            if (source != null) {
+                SharedInstances.ArgumentRejected(source);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeCopyFrom(nativeAddress, source.nativeAddress);
+        }
+
+        public int Rows() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeRows(nativeAddress);
+        }
+
+        /// <summary>
+        /// The bool is narrowed to a byte with 1 for true and 0 for false, because the native entry
+        /// takes a byte rather than a managed bool.
+        /// </summary>
+        public int ReadElement(int row, int col, bool flag) {
+            SharedInstances.CheckDisposed(this);
+            byte flagByte = (byte)(flag ? 1 : 0);
+            return SharedInstances.NativeReadElement(nativeAddress, row, col, flagByte);
+        }
+
+        public int ReadInt(int row, int col) {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeReadInt(nativeAddress, row, col);
+        }
+
+        public int ReadStep(int index) {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeReadStep(nativeAddress, index);
+        }
+
+        /// <summary>
+        /// Every method that returns a Mat wraps a new native handle in a new Mat. Each such result
+        /// is a separate managed object that needs its own release.
+        /// </summary>
+        public Mat Clone() {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeClone(nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat RowAt(int row) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeRowAt(nativeAddress, row);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Submat(int start, int end) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeSubmat(nativeAddress, start, end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Range overload of Submat. It unpacks start and end into the same native call, so both
+        /// overloads behave the same for the same bounds.
+        /// </summary>
+        public Mat SubmatRange(Range range) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeSubmat(nativeAddress, range.start, range.end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public int Cols() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeCols(nativeAddress);
+        }
+
+        public int Dims() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeDims(nativeAddress);
+        }
+
+        public void ConvertTo(Mat target, int type, double alpha, double beta) {
+            if (target != null) {
+                SharedInstances.ArgumentRejected(target);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeConvertTo(nativeAddress, target.nativeAddress, type, alpha, beta);
+        }
+
+        public void Multiply(Mat target, int type, double factor) {
+            if (target != null) {
+                SharedInstances.ArgumentRejected(target);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeMultiply(nativeAddress, target.nativeAddress, type, factor);
+        }
+
+        public void Fill(Mat target, int value) {
+            if (target != null) {
+                SharedInstances.ArgumentRejected(target);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeFill(nativeAddress, target.nativeAddress, value);
+        }
+
+        public void Subtract(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeSubtract(nativeAddress, other.nativeAddress);
+        }
+
+        public void MaskedCopy(Mat target, Mat mask) {
+            if (target != null) {
+                SharedInstances.ArgumentRejected(target);
+            }
+            if (mask != null) {
+                SharedInstances.ArgumentRejected(mask);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeMaskedCopy(nativeAddress, target.nativeAddress, mask.nativeAddress);
+        }
+
+        public void SetElement(int row, int col, int value) {
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeSetElement(nativeAddress, row, col, value);
+        }
+
+        /// <summary>
+        /// Size is passed as width then height, in the same order as the static Size-based
+        /// factories.
+        /// </summary>
+        public void Resize(Size size, int type) {
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeResize(nativeAddress, size.width, size.height, type);
+        }
+
+        /// <summary>
+        /// The dimension count is taken from sizes.Length and passed twice: once as the number of
+        /// dimensions and once as the array length. Both must describe the same array, so sizes
+        /// must hold exactly one entry per dimension. Example: {2,3,4} passes 3, {2,3,4}, 3.
+        /// </summary>
+        public void Reshape(int[] sizes, int type) {
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeReshape(nativeAddress, sizes.Length, sizes, sizes.Length, type);
+        }
+
+        public void Cross(Mat other) {
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
+        }
+
+        public Mat Divide(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeDivide(nativeAddress, other.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Returned as long, since an element count can exceed the int range for large
+        /// multi-dimensional matrices.
+        /// </summary>
+        public long Total() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeTotal(nativeAddress);
+        }
+
+        public int Type() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeType(nativeAddress);
+        }
+
+        public Mat Diagonal(int index) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeDiagonal(nativeAddress, index);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Zeros() {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeDiagonal(nativeAddress, 0);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Static, so there is no instance to check for disposal here.
+        /// </summary>
+        public static Mat Inverse(Mat source) {
+            if (source != null) {
+                SharedInstances.ArgumentRejected(source);
+            }
+            nint handle = SharedInstances.NativeInverse(source.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public double DotProduct(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeDotProduct(nativeAddress, other.nativeAddress);
+        }
+
+        /// <summary>
+        /// Returned as long, matching the width of the native size values.
+        /// </summary>
+        public long ElemSize() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeElemSize(nativeAddress);
+        }
+
+        /// <summary>
+        /// Returned as long, matching the width of the native size values.
+        /// </summary>
+        public long Step() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeStep(nativeAddress);
+        }
+
+        public bool IsContinuous() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeIsContinuous(nativeAddress);
+        }
+
+        /// <summary>
+        /// Static factory. It has no receiver, so no disposal check runs before the native call.
+        /// </summary>
+        public static Mat CreateZeros(int rows, int cols, int type) {
+            nint handle = SharedInstances.NativeCreateZeros(rows, cols, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Size is unpacked as width then height. Note that CreateZeros takes rows then cols, so
+        /// the two factory styles take their dimensions in opposite order.
+        /// </summary>
+        public static Mat CreateFilled(Size size, int type) {
+            nint handle = SharedInstances.NativeCreateFilled(size.width, size.height, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat ColAt(int col) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeColAt(nativeAddress, col);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Transpose() {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeTranspose(nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public bool IsEmpty() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeIsEmpty(nativeAddress);
+        }
+
+        public bool IsSubmatrix() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeIsSubmatrix(nativeAddress);
+        }
+
+        /// <summary>
+        /// Fills caller-owned Size and Point objects in place instead of returning new ones. Either
+        /// argument may be null, and a null one is simply not written. Both buffers are still
+        /// allocated and filled by the native call either way.
+        /// </summary>
+        public void GetSizeAndPoint(Size size, Point point) {
+            SharedInstances.CheckDisposed(this);
+            double[] sizeValues = new double[2];
+            double[] pointValues = new double[2];
+            // The native call writes width then height into sizeValues, and x then y into
+            // pointValues. The index order below must match that layout.
+            SharedInstances.NativeGetSizeAndPoint(nativeAddress, sizeValues, pointValues);
+            if (size != null) {
+                size.width = sizeValues[0];
+                size.height = sizeValues[1];
+            }
+            if (point != null) {
+                point.x = pointValues[0];
+                point.y = pointValues[1];
+            }
+        }
+
+        public Mat Scale(Mat other, double factor) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeScale(nativeAddress, other.nativeAddress, factor);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Min(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeMin(nativeAddress, other.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Max(Mat other) {
+            nint handle = SharedInstances.NativeMax(nativeAddress, other.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public static Mat CreateOnes(int rows, int cols, int type) {
+            nint handle = SharedInstances.NativeCreateOnes(rows, cols, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Width is passed first, then height, matching CreateFilled.
+        /// </summary>
+        public static Mat CreateRandom(Size size, int type) {
+            nint handle = SharedInstances.NativeCreateRandom(size.width, size.height, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Same layout as Reshape: the sizes length is sent as both the dimension count and the
+        /// buffer length.
+        /// </summary>
+        public static Mat CreateFromArray(int[] sizes, int type) {
+            nint handle = SharedInstances.NativeCreateFromArray(sizes.Length, sizes, sizes.Length, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public void Invert(Mat target) {
+            if (target != null) {
+                SharedInstances.ArgumentRejected(target);
+            }
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeInvert(nativeAddress, target.nativeAddress);
+        }
+
+        /// <summary>
+        /// Checks disposal before releasing, so a Mat that is already disposed raises the check's
+        /// failure instead of reaching the native release.
+        /// </summary>
+        public void Release() {
+            SharedInstances.CheckDisposed(this);
+            SharedInstances.NativeRelease(nativeAddress);
+        }
+
+        public Mat Cut(int start, int end) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeCut(nativeAddress, start, end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Pick(int index) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativePick(nativeAddress, index);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// order.Length is sent both before and after the array, mirroring the count and length
+        /// pair in Reshape.
+        /// </summary>
+        public Mat Permute(int dim, int[] order) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativePermute(nativeAddress, dim, order.Length, order, order.Length);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Slice(int index) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeSlice(nativeAddress, index);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Narrow(int start, int end) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeNarrow(nativeAddress, start, end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Range overload of Narrow. It passes range.start and range.end straight through to the
+        /// same native call.
+        /// </summary>
+        public Mat RangeView(Range range) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeNarrow(nativeAddress, range.start, range.end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public int Channels() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeChannels(nativeAddress);
+        }
+
+        /// <summary>
+        /// Only the first four entries of scalar.val are read, in order, so scalar must carry at
+        /// least four values.
+        /// </summary>
+        public Mat GetScalar(Scalar scalar) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeGetScalar(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Reads the four scalar components the same way as GetScalar, followed by the mask handle.
+        /// </summary>
+        public Mat Blend(Scalar scalar, Mat mask) {
+            if (mask != null) {
+                SharedInstances.ArgumentRejected(mask);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeBlend(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], mask.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Mix(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected(second);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeMix(nativeAddress, first.nativeAddress, second.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Compare(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeCompare(nativeAddress, other.nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Returns a freshly built Size. The native call writes width at index 0 and height at
+        /// index 1 of the two-element buffer.
+        /// </summary>
+        public Size ToSize() {
+            SharedInstances.CheckDisposed(this);
+            double[] values = new double[2];
+            SharedInstances.NativeToSize(nativeAddress, values);
+            return new Size(values);
+        }
+
+        public int Flags(int index) {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeFlags(nativeAddress, index);
+        }
+
+        /// <summary>
+        /// Returned as long, matching the width of the native size values.
+        /// </summary>
+        public long Offset(int index) {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeOffset(nativeAddress, index);
+        }
+
+        /// <summary>
+        /// Returned as long, matching the width of the native size values.
+        /// </summary>
+        public long Capacity() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeCapacity(nativeAddress);
+        }
+
+        /// <summary>
+        /// Bounds go to the native side in row-start, row-end, col-start, col-end order.
+        /// SubmatRanges relies on this same order when it unpacks its two ranges.
+        /// </summary>
+        public Mat Extract4D(int rowStart, int rowEnd, int colStart, int colEnd) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeExtract4D(nativeAddress, rowStart, rowEnd, colStart, colEnd);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Same native routine as Extract4D. The rows range fills the first pair and the cols range
+        /// the second pair.
+        /// </summary>
+        public Mat SubmatRanges(Range rows, Range cols) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeExtract4D(nativeAddress, rows.start, rows.end, cols.start, cols.end);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Flattens the ranges into one interleaved bounds array before the native call. The native
+        /// side gets no separate range count, so each range must take exactly two slots in start,
+        /// end order.
+        /// </summary>
+        public Mat SubmatFromRanges(Range[] ranges) {
+            SharedInstances.CheckDisposed(this);
+            // Two slots per range, so the array length is always even. Example: ranges (0,3) and
+            // (2,5) give bounds {0,3,2,5} of length 4. An empty ranges array gives a zero-length
+            // bounds array.
+            int[] bounds = new int[ranges.Length * 2];
+            for (int index = 0; index < ranges.Length; index += 1) {
+                bounds[index * 2] = ranges[index].start;
+                bounds[index * 2 + 1] = ranges[index].end;
+            }
+            // bounds.Length, not ranges.Length, is passed, so the native side receives twice the
+            // range count.
+            nint handle = SharedInstances.NativeSubmatFromRanges(nativeAddress, bounds, bounds.Length);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Rect fields are passed as x, y, width, height, so this is an origin plus an extent, not
+        /// two corner points.
+        /// </summary>
+        public Mat SubmatRect(Rect rect) {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeSubmatRect(nativeAddress, rect.x, rect.y, rect.width, rect.height);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        public Mat Inverse2() {
+            SharedInstances.CheckDisposed(this);
+            nint handle = SharedInstances.NativeInverse2(nativeAddress);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Returned as long, matching the width of the native size values.
+        /// </summary>
+        public long Hash() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeHash(nativeAddress);
+        }
+
+        public int Depth() {
+            SharedInstances.CheckDisposed(this);
+            return SharedInstances.NativeDepth(nativeAddress);
+        }
+
+        public static Mat CreateEmpty(int rows, int cols, int type) {
+            nint handle = SharedInstances.NativeCreateEmpty(rows, cols, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Width is passed first, then height, matching CreateFilled.
+        /// </summary>
+        public static Mat CreateNoise(Size size, int type) {
+            nint handle = SharedInstances.NativeCreateNoise(size.width, size.height, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+
+        /// <summary>
+        /// Same count-then-array-then-length layout as CreateFromArray.
+        /// </summary>
+        public static Mat CreateFromInts(int[] sizes, int type) {
+            nint handle = SharedInstances.NativeCreateFromInts(sizes.Length, sizes, sizes.Length, type);
+            return new Mat(SharedInstances.WrapHandle(handle));
+        }
+    }
+}

@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using PrivaNor.OpenCVForUnity.CoreModule;
+
+namespace Interop
+{
+    /// <summary>
+    /// Static wrappers that pass each argument to SharedInstances.ArgumentRejected and then forward
+    /// the raw native handles, in parameter order, to the matching native routine.
+    /// </summary>
+    public class NativeBridge
+    {
+        /// <summary>
+        /// Every non-null Mat goes through ArgumentRejected before any handle is read, so the
+        /// native routine is called only after every check has run. The two ints are passed through
+        /// unchanged.
+        /// </summary>
+        public static void CopyRegion(Interop.Mat first, Interop.Mat second, int i, int i0)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.CopyRegionNative(first.NativeHandle, second.NativeHandle, i, i0);
+        }
+
+        public static void BindFirstElement(List<Interop.Mat> list, Interop.Mat target)
+        {
+            if (target != null)
+                SharedInstances.ArgumentRejected(target);
+            // The list is packed into a single Mat so its contents can cross to native code as one
+            // handle.
+            IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
+            SharedInstances.BindFirstElementNative(listHandle, target.NativeHandle);
+        }
+
+        public static void CreateAndRegister(Interop.Mat source, List<Interop.Mat> list)
+        {
+            if (source != null)
+                SharedInstances.ArgumentRejected(source);
+            // The temporary Mat only carries the native result back to managed code; it is not
+            // handed to the caller.
+            Interop.Mat temp = new Interop.Mat();
+            SharedInstances.CreateAndRegisterNative(source.NativeHandle, temp.NativeHandle);
+            // The result must be copied into the caller's list before the temporary is released,
+            // because after ReleaseMat its contents are gone.
+            SharedInstances.MatToList(temp, list);
+            // The temporary is freed here on the normal path; if the native call or the list copy
+            // throws, this line is not reached.
+            SharedInstances.ReleaseMat(temp);
+        }
+
+        public static void MixFirstElements(List<Interop.Mat> list0, List<Interop.Mat> list1, Interop.IntVector vector)
+        {
+            // Only the vector goes through ArgumentRejected; the two lists are passed straight to
+            // ListToMat.
+            if (vector != null)
+                SharedInstances.ArgumentRejected(vector);
+            // Each list is packed into its own Mat, and the two handles go to native code in the
+            // same order as the lists.
+            Interop.Mat first = SharedInstances.ListToMat(list0);
+            Interop.Mat second = SharedInstances.ListToMat(list1);
+            SharedInstances.MixFirstElementsNative(first.NativeHandle, second.NativeHandle, vector.NativeHandle);
+        }
+
+        public static void ApplyBlendState(Interop.Mat first, Interop.Mat second, int i)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.ApplyBlendStateNative(first.NativeHandle, second.NativeHandle, i);
+        }
+
+        public static void SetFilterMode(Interop.Mat first, Interop.Mat second, int i)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.SetFilterModeNative(first.NativeHandle, second.NativeHandle, i);
+        }
+
+        public static void SetClipMode(Interop.Mat first, Interop.Mat second, int i)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.SetClipModeNative(first.NativeHandle, second.NativeHandle, i);
+        }
+
+        public static void ResetMaskState(Interop.Mat first, Interop.Mat second, int i)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.ResetMaskStateNative(first.NativeHandle, second.NativeHandle, i);
+        }
+
+        /// <summary>
+        /// The two ints go to native code between the two handles, in the same order as the
+        /// parameters.
+        /// </summary>
+        public static void FillRectangle(Interop.Mat first, int i, int i0, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.FillRectangleNative(first.NativeHandle, i, i0, second.NativeHandle);
+        }
+
+        public static void SetOutputTarget(List<Interop.Mat> list, Interop.Mat target)
+        {
+            if (target != null)
+                SharedInstances.ArgumentRejected(target);
+            IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
+            SharedInstances.SetOutputTargetNative(listHandle, target.NativeHandle);
+        }
+
+        public static void AttachListener(List<Interop.Mat> list, Interop.Mat target)
+        {
+            if (target != null)
+                SharedInstances.ArgumentRejected(target);
+            IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
+            SharedInstances.AttachListenerNative(listHandle, target.NativeHandle);
+        }
+
+        /// <summary>
+        /// All four Mats are checked before the native call, so if a later argument throws, no
+        /// native work has started.
+        /// </summary>
+        public static void ConfigureQuadPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            if (fourth != null)
+                SharedInstances.ArgumentRejected(fourth);
+            SharedInstances.ConfigureQuadPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
+        }
+
+        public static void TransformTriple(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.TransformTripleNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void ConfigureSurfacePass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            if (fourth != null)
+                SharedInstances.ArgumentRejected(fourth);
+            SharedInstances.ConfigureSurfacePassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
+        }
+
+        public static void ProcessTripleOrdered(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.ProcessTripleOrderedNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void ConfigureBlendPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            if (fourth != null)
+                SharedInstances.ArgumentRejected(fourth);
+            SharedInstances.ConfigureBlendPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
+        }
+
+        public static void ApplyColorMatrix(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.ApplyColorMatrixNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void ResolveSamplerState(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.ResolveSamplerStateNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void SetTextureLevel(Interop.Mat first, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.SetTextureLevelNative(first.NativeHandle, second.NativeHandle);
+        }
+
+        public static void UploadTextureData(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.UploadTextureDataNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void CopyTextureRegion(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.CopyTextureRegionNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        /// <summary>
+        /// Takes lower and upper bound Scalars, which are flattened into raw channel values for the
+        /// native call.
+        /// </summary>
+        public static void ApplyScalarFill(Interop.Mat source, Scalar lower, Scalar upper, Interop.Mat target)
+        {
+            if (source != null)
+                SharedInstances.ArgumentRejected(source);
+            if (target != null)
+                SharedInstances.ArgumentRejected(target);
+            // Four channels are read from each Scalar, so lower.val and upper.val must each hold
+            // at least four entries; a shorter array throws IndexOutOfRangeException before
+            // anything reaches native code.
+            double[] lowerValues = lower.val;
+            double[] upperValues = upper.val;
+            // The bounds go across as eight separate doubles, lower first and then upper, each in
+            // channel order 0 to 3, with the target handle last.
+            SharedInstances.ApplyScalarFillNative(source.NativeHandle,
+                lowerValues[0], lowerValues[1], lowerValues[2], lowerValues[3],
+                upperValues[0], upperValues[1], upperValues[2], upperValues[3],
+                target.NativeHandle);
+        }
+
+        /// <summary>
+        /// The trailing int is passed to native code unchanged after the three handles.
+        /// </summary>
+        public static void RenderCompositeLayer(Interop.Mat first, Interop.Mat second, Interop.Mat third, int i)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.RenderCompositeLayerNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, i);
+        }
+
+        public static void SwapRenderTargets(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.SwapRenderTargetsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void BindDepthTarget(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            SharedInstances.BindDepthTargetNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
+        }
+
+        public static void InitializeBuffer(Interop.Mat first, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.InitializeBufferNative(first.NativeHandle, second.NativeHandle);
+        }
+
+        /// <summary>
+        /// The double is passed to native code unchanged, between the source and destination
+        /// handles.
+        /// </summary>
+        public static void ScaleAndStore(Interop.Mat first, double d, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.ScaleAndStoreNative(first.NativeHandle, d, second.NativeHandle);
+        }
+
+        public static void UpdateSwapchain(Interop.Mat first, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.UpdateSwapchainNative(first.NativeHandle, second.NativeHandle);
+        }
+
+        public static void ReleaseResource(Interop.Mat first, Interop.Mat second)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            SharedInstances.ReleaseResourceNative(first.NativeHandle, second.NativeHandle);
+        }
+
+        /// <summary>
+        /// All four Mats are checked before the flag is converted and the draw call goes out.
+        /// </summary>
+        public static void ExecuteDrawCall(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, bool flag)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            if (fourth != null)
+                SharedInstances.ArgumentRejected(fourth);
+            // The native call takes the flag as a byte, so true is sent as 1 and false as 0.
+            byte flagValue = (byte)(flag ? 1 : 0);
+            SharedInstances.ExecuteDrawCallNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, flagValue);
+        }
+
+        public static void ComposeFinalPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        {
+            if (first != null)
+                SharedInstances.ArgumentRejected(first);
+            if (second != null)
+                SharedInstances.ArgumentRejected(second);
+            if (third != null)
+                SharedInstances.ArgumentRejected(third);
+            if (fourth != null)
+                SharedInstances.ArgumentRejected(fourth);
+            SharedInstances.ComposeFinalPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
+        }
+    }
+}

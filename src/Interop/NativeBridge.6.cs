@@ -1,0 +1,475 @@
+namespace Interop {
+    /// <summary>
+    /// Every public method here follows one pattern. Each matrix argument that is not null goes
+    /// through SharedInstances.ArgumentRejected, in parameter order. Only then are the handles read
+    /// and passed, with any numbers or flags, to the matching SharedInstances native delegate. Keep
+    /// new entry points in this shape so that every matrix is checked before native code runs.
+    /// </summary>
+    public class NativeBridge {
+        /// <summary>
+        /// Returns the native routine's double unchanged. The int goes through as is, with no range
+        /// check here.
+        /// </summary>
+        public static double CheckedDoubleWithTwoHandlesAndInt(Mat first, Mat second, int value) {
+            if (first != null) {
+                // The checks run one after another. If a check throws, the checks after it and the
+                // native call are skipped.
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            // The handles are read only after every check has run, so a check sees the matrix
+            // before native code does.
+            return SharedInstances.NativeDoubleWithTwoHandlesAndInt.Invoke(first.Handle, second.Handle, value);
+        }
+        /// <summary>
+        /// This has the same shape as the previous method without the int argument. It returns the
+        /// native double unchanged.
+        /// </summary>
+        public static double CheckedDoubleWithTwoHandles(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            return SharedInstances.NativeDoubleWithTwoHandles.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// Returns the native routine's bool unchanged, with no mapping or inversion here.
+        /// </summary>
+        public static bool CheckedBoolWithThreeHandles(Mat first, Mat second, Mat third) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            // The handles go to native code in the same order as the parameters. The routine
+            // depends on that order, so reordering parameters changes its meaning.
+            return SharedInstances.NativeBoolWithThreeHandles.Invoke(first.Handle, second.Handle, third.Handle);
+        }
+        /// <summary>
+        /// This has the same shape as the three-matrix version and returns the native bool
+        /// unchanged.
+        /// </summary>
+        public static bool CheckedBoolWithTwoHandles(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            return SharedInstances.NativeBoolWithTwoHandles.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// Names ending in Alt, AltTwo and AltThree have signatures identical to their plain
+        /// counterparts. Only the native delegate they call differs, so choosing the wrong one
+        /// compiles silently.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandles(Mat first, Mat second, Mat third) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            SharedInstances.NativeVoidWithThreeHandles.Invoke(first.Handle, second.Handle, third.Handle);
+        }
+        /// <summary>
+        /// value1 and value2 go to native code in this order, with no range checks here.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandlesAndTwoInts(Mat first, Mat second, Mat third, int value1, int value2) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            // The two ints follow the three handles, matching the native delegate's parameter
+            // order.
+            SharedInstances.NativeVoidWithThreeHandlesAndTwoInts.Invoke(first.Handle, second.Handle, third.Handle, value1, value2);
+        }
+        public static void CheckedVoidWithThreeHandlesAndInt(Mat first, Mat second, Mat third, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            SharedInstances.NativeVoidWithThreeHandlesAndInt.Invoke(first.Handle, second.Handle, third.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithThreeHandlesAndInt but calls
+        /// NativeVoidWithThreeHandlesAndIntAlt.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandlesAndIntAlt(Mat first, Mat second, Mat third, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            SharedInstances.NativeVoidWithThreeHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithThreeHandles but calls
+        /// NativeVoidWithThreeHandlesAlt.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandlesAlt(Mat first, Mat second, Mat third) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            SharedInstances.NativeVoidWithThreeHandlesAlt.Invoke(first.Handle, second.Handle, third.Handle);
+        }
+        /// <summary>
+        /// All four matrices are checked, in parameter order, before any handle is read.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAndInt(Mat first, Mat second, Mat third, Mat fourth, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            // The int comes last, after the four handles.
+            SharedInstances.NativeVoidWithFourHandlesAndInt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
+        }
+        /// <summary>
+        /// This is the four-matrix form with no extra value.
+        /// </summary>
+        public static void CheckedVoidWithFourHandles(Mat first, Mat second, Mat third, Mat fourth) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandles.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
+        }
+        /// <summary>
+        /// The double is passed to native code unchanged, with no check for NaN or infinity here.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandlesAndDouble(Mat first, Mat second, Mat third, double value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            SharedInstances.NativeVoidWithThreeHandlesAndDouble.Invoke(first.Handle, second.Handle, third.Handle, value);
+        }
+        /// <summary>
+        /// This is the four-matrix form with a trailing double that is passed unchanged.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAndDouble(Mat first, Mat second, Mat third, Mat fourth, double value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandlesAndDouble.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// NativeVoidWithFourHandlesAlt.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAlt(Mat first, Mat second, Mat third, Mat fourth) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandlesAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// NativeVoidWithFourHandlesAltTwo.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAltTwo(Mat first, Mat second, Mat third, Mat fourth) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandlesAltTwo.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithFourHandlesAndInt but calls
+        /// NativeVoidWithFourHandlesAndIntAlt.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAndIntAlt(Mat first, Mat second, Mat third, Mat fourth, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// NativeVoidWithFourHandlesAltThree.
+        /// </summary>
+        public static void CheckedVoidWithFourHandlesAltThree(Mat first, Mat second, Mat third, Mat fourth) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            SharedInstances.NativeVoidWithFourHandlesAltThree.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
+        }
+        /// <summary>
+        /// All five matrices are checked in order before the single native call.
+        /// </summary>
+        public static void CheckedVoidWithFiveHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            if (fourth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fourth);
+            }
+            if (fifth != null) {
+                SharedInstances.ArgumentRejected.Invoke(fifth);
+            }
+            SharedInstances.NativeVoidWithFiveHandles.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, fifth.Handle);
+        }
+        /// <summary>
+        /// Returns the native routine's double unchanged.
+        /// </summary>
+        public static double CheckedDoubleWithThreeHandles(Mat first, Mat second, Mat third) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            return SharedInstances.NativeDoubleWithThreeHandles.Invoke(first.Handle, second.Handle, third.Handle);
+        }
+        /// <summary>
+        /// Two matrices are followed by two ints, which are passed in order.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndTwoInts(Mat first, Mat second, int value1, int value2) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndTwoInts.Invoke(first.Handle, second.Handle, value1, value2);
+        }
+        /// <summary>
+        /// Two matrices are followed by one int, which is passed unchanged.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndInt(Mat first, Mat second, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndInt.Invoke(first.Handle, second.Handle, value);
+        }
+        /// <summary>
+        /// This is the two-matrix form with no extra value.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandles(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandles.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandlesAndTwoInts but calls the Alt
+        /// native delegate.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndTwoIntsAlt(Mat first, Mat second, int value1, int value2) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndTwoIntsAlt.Invoke(first.Handle, second.Handle, value1, value2);
+        }
+        /// <summary>
+        /// There are three further Alt variants with this signature, each bound to a different
+        /// native delegate.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndIntAlt(Mat first, Mat second, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndIntAlt.Invoke(first.Handle, second.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// NativeVoidWithTwoHandlesAlt.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAlt(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAlt.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandlesAndInt but calls
+        /// NativeVoidWithTwoHandlesAndIntAltTwo.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndIntAltTwo(Mat first, Mat second, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndIntAltTwo.Invoke(first.Handle, second.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// NativeVoidWithTwoHandlesAltTwo.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAltTwo(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAltTwo.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandlesAndInt but calls
+        /// NativeVoidWithTwoHandlesAndIntAltThree.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAndIntAltThree(Mat first, Mat second, int value) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAndIntAltThree.Invoke(first.Handle, second.Handle, value);
+        }
+        /// <summary>
+        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// NativeVoidWithTwoHandlesAltThree.
+        /// </summary>
+        public static void CheckedVoidWithTwoHandlesAltThree(Mat first, Mat second) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            SharedInstances.NativeVoidWithTwoHandlesAltThree.Invoke(first.Handle, second.Handle);
+        }
+        /// <summary>
+        /// The bool is converted to a byte before crossing to native code, while the int is passed
+        /// unchanged.
+        /// </summary>
+        public static void CheckedVoidWithThreeHandlesIntAndBool(Mat first, Mat second, Mat third, int value, bool flag) {
+            if (first != null) {
+                SharedInstances.ArgumentRejected.Invoke(first);
+            }
+            if (second != null) {
+                SharedInstances.ArgumentRejected.Invoke(second);
+            }
+            if (third != null) {
+                SharedInstances.ArgumentRejected.Invoke(third);
+            }
+            // Convert.ToByte maps true to 1 and false to 0, so the native side receives exactly
+            // one of those two byte values.
+            SharedInstances.NativeVoidWithThreeHandlesIntAndBool.Invoke(first.Handle, second.Handle, third.Handle, value, System.Convert.ToByte(flag));
+        }
+    }
+}

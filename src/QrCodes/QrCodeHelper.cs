@@ -1,0 +1,12 @@
+namespace QrCodes
+{
+	/// <summary>
+	/// Holds no state or behavior.
+	/// </summary>
+	public class QrCodeHelper
+	{
+		public QrCodeHelper()
+		{
+		}
+	}
+}
