@@ -429,3 +429,32 @@ internal class ResourceConstants
 			IntSetting184 = ConstReader.ReadInt(BlobHolder.Payload, 1120, 190, 868478587);
 		}
 }
+
+/// <summary>
+/// Holders of the hidden data read above and through the decoder members. The arrays are left
+/// unassigned: no key or data ships with this code.
+/// </summary>
+internal class BlobHolder
+{
+    public static byte[] Payload;
+}
+
+internal class ResourceData
+{
+    public static byte[] SecondBlob;
+
+    public static byte[] ThirdBlob;
+
+    public static byte[] FourthBlob;
+
+    public static byte[] FifthBlob;
+
+    public static byte[] SixthBlob;
+
+    public static byte[] SeventhBlob;
+}
+
+internal class Resources2
+{
+    public static byte[] ThirdBlob;
+}

@@ -19,175 +19,175 @@ namespace Aruco
         /// that build, or the first call fails at run time.
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_create_10")]
-        private static extern IntPtr NativeCreate();
+        internal static extern IntPtr NativeCreate();
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1adaptiveThreshWinSizeMin_10")]
-        private static extern int NativeGetAdaptiveThreshWinSizeMin(IntPtr nativeObj);
+        internal static extern int NativeGetAdaptiveThreshWinSizeMin(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1adaptiveThreshWinSizeMin_10")]
-        private static extern void NativeSetAdaptiveThreshWinSizeMin(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAdaptiveThreshWinSizeMin(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1adaptiveThreshWinSizeMax_10")]
-        private static extern int NativeGetAdaptiveThreshWinSizeMax(IntPtr nativeObj);
+        internal static extern int NativeGetAdaptiveThreshWinSizeMax(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1adaptiveThreshWinSizeMax_10")]
-        private static extern void NativeSetAdaptiveThreshWinSizeMax(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAdaptiveThreshWinSizeMax(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1adaptiveThreshWinSizeStep_10")]
-        private static extern int NativeGetAdaptiveThreshWinSizeStep(IntPtr nativeObj);
+        internal static extern int NativeGetAdaptiveThreshWinSizeStep(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1adaptiveThreshWinSizeStep_10")]
-        private static extern void NativeSetAdaptiveThreshWinSizeStep(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAdaptiveThreshWinSizeStep(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1adaptiveThreshConstant_10")]
-        private static extern double NativeGetAdaptiveThreshConstant(IntPtr nativeObj);
+        internal static extern double NativeGetAdaptiveThreshConstant(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1adaptiveThreshConstant_10")]
-        private static extern void NativeSetAdaptiveThreshConstant(IntPtr nativeObj, double value);
+        internal static extern void NativeSetAdaptiveThreshConstant(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minMarkerPerimeterRate_10")]
-        private static extern double NativeGetMinMarkerPerimeterRate(IntPtr nativeObj);
+        internal static extern double NativeGetMinMarkerPerimeterRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minMarkerPerimeterRate_10")]
-        private static extern void NativeSetMinMarkerPerimeterRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMinMarkerPerimeterRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1maxMarkerPerimeterRate_10")]
-        private static extern double NativeGetMaxMarkerPerimeterRate(IntPtr nativeObj);
+        internal static extern double NativeGetMaxMarkerPerimeterRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1maxMarkerPerimeterRate_10")]
-        private static extern void NativeSetMaxMarkerPerimeterRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMaxMarkerPerimeterRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1polygonalApproxAccuracyRate_10")]
-        private static extern double NativeGetPolygonalApproxAccuracyRate(IntPtr nativeObj);
+        internal static extern double NativeGetPolygonalApproxAccuracyRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1polygonalApproxAccuracyRate_10")]
-        private static extern void NativeSetPolygonalApproxAccuracyRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetPolygonalApproxAccuracyRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minCornerDistanceRate_10")]
-        private static extern double NativeGetMinCornerDistanceRate(IntPtr nativeObj);
+        internal static extern double NativeGetMinCornerDistanceRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minCornerDistanceRate_10")]
-        private static extern void NativeSetMinCornerDistanceRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMinCornerDistanceRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minDistanceToBorder_10")]
-        private static extern int NativeGetMinDistanceToBorder(IntPtr nativeObj);
+        internal static extern int NativeGetMinDistanceToBorder(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minDistanceToBorder_10")]
-        private static extern void NativeSetMinDistanceToBorder(IntPtr nativeObj, int value);
+        internal static extern void NativeSetMinDistanceToBorder(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minMarkerDistanceRate_10")]
-        private static extern double NativeGetMinMarkerDistanceRate(IntPtr nativeObj);
+        internal static extern double NativeGetMinMarkerDistanceRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minMarkerDistanceRate_10")]
-        private static extern void NativeSetMinMarkerDistanceRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMinMarkerDistanceRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1cornerRefinementMethod_10")]
-        private static extern int NativeGetCornerRefinementMethod(IntPtr nativeObj);
+        internal static extern int NativeGetCornerRefinementMethod(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1cornerRefinementMethod_10")]
-        private static extern void NativeSetCornerRefinementMethod(IntPtr nativeObj, int value);
+        internal static extern void NativeSetCornerRefinementMethod(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1cornerRefinementWinSize_10")]
-        private static extern int NativeGetCornerRefinementWinSize(IntPtr nativeObj);
+        internal static extern int NativeGetCornerRefinementWinSize(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1cornerRefinementWinSize_10")]
-        private static extern void NativeSetCornerRefinementWinSize(IntPtr nativeObj, int value);
+        internal static extern void NativeSetCornerRefinementWinSize(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1cornerRefinementMaxIterations_10")]
-        private static extern int NativeGetCornerRefinementMaxIterations(IntPtr nativeObj);
+        internal static extern int NativeGetCornerRefinementMaxIterations(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1cornerRefinementMaxIterations_10")]
-        private static extern void NativeSetCornerRefinementMaxIterations(IntPtr nativeObj, int value);
+        internal static extern void NativeSetCornerRefinementMaxIterations(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1cornerRefinementMinAccuracy_10")]
-        private static extern double NativeGetCornerRefinementMinAccuracy(IntPtr nativeObj);
+        internal static extern double NativeGetCornerRefinementMinAccuracy(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1cornerRefinementMinAccuracy_10")]
-        private static extern void NativeSetCornerRefinementMinAccuracy(IntPtr nativeObj, double value);
+        internal static extern void NativeSetCornerRefinementMinAccuracy(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1markerBorderBits_10")]
-        private static extern int NativeGetMarkerBorderBits(IntPtr nativeObj);
+        internal static extern int NativeGetMarkerBorderBits(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1markerBorderBits_10")]
-        private static extern void NativeSetMarkerBorderBits(IntPtr nativeObj, int value);
+        internal static extern void NativeSetMarkerBorderBits(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1perspectiveRemovePixelPerCell_10")]
-        private static extern int NativeGetPerspectiveRemovePixelPerCell(IntPtr nativeObj);
+        internal static extern int NativeGetPerspectiveRemovePixelPerCell(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1perspectiveRemovePixelPerCell_10")]
-        private static extern void NativeSetPerspectiveRemovePixelPerCell(IntPtr nativeObj, int value);
+        internal static extern void NativeSetPerspectiveRemovePixelPerCell(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1perspectiveRemoveIgnoredMarginPerCell_10")]
-        private static extern double NativeGetPerspectiveRemoveIgnoredMarginPerCell(IntPtr nativeObj);
+        internal static extern double NativeGetPerspectiveRemoveIgnoredMarginPerCell(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1perspectiveRemoveIgnoredMarginPerCell_10")]
-        private static extern void NativeSetPerspectiveRemoveIgnoredMarginPerCell(IntPtr nativeObj, double value);
+        internal static extern void NativeSetPerspectiveRemoveIgnoredMarginPerCell(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1maxErroneousBitsInBorderRate_10")]
-        private static extern double NativeGetMaxErroneousBitsInBorderRate(IntPtr nativeObj);
+        internal static extern double NativeGetMaxErroneousBitsInBorderRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1maxErroneousBitsInBorderRate_10")]
-        private static extern void NativeSetMaxErroneousBitsInBorderRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMaxErroneousBitsInBorderRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minOtsuStdDev_10")]
-        private static extern double NativeGetMinOtsuStdDev(IntPtr nativeObj);
+        internal static extern double NativeGetMinOtsuStdDev(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minOtsuStdDev_10")]
-        private static extern void NativeSetMinOtsuStdDev(IntPtr nativeObj, double value);
+        internal static extern void NativeSetMinOtsuStdDev(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1errorCorrectionRate_10")]
-        private static extern double NativeGetErrorCorrectionRate(IntPtr nativeObj);
+        internal static extern double NativeGetErrorCorrectionRate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1errorCorrectionRate_10")]
-        private static extern void NativeSetErrorCorrectionRate(IntPtr nativeObj, double value);
+        internal static extern void NativeSetErrorCorrectionRate(IntPtr nativeObj, double value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagQuadDecimate_10")]
-        private static extern float NativeGetAprilTagQuadDecimate(IntPtr nativeObj);
+        internal static extern float NativeGetAprilTagQuadDecimate(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagQuadDecimate_10")]
-        private static extern void NativeSetAprilTagQuadDecimate(IntPtr nativeObj, float value);
+        internal static extern void NativeSetAprilTagQuadDecimate(IntPtr nativeObj, float value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagQuadSigma_10")]
-        private static extern float NativeGetAprilTagQuadSigma(IntPtr nativeObj);
+        internal static extern float NativeGetAprilTagQuadSigma(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagQuadSigma_10")]
-        private static extern void NativeSetAprilTagQuadSigma(IntPtr nativeObj, float value);
+        internal static extern void NativeSetAprilTagQuadSigma(IntPtr nativeObj, float value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagMinClusterPixels_10")]
-        private static extern int NativeGetAprilTagMinClusterPixels(IntPtr nativeObj);
+        internal static extern int NativeGetAprilTagMinClusterPixels(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagMinClusterPixels_10")]
-        private static extern void NativeSetAprilTagMinClusterPixels(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAprilTagMinClusterPixels(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagMaxNmaxima_10")]
-        private static extern int NativeGetAprilTagMaxNmaxima(IntPtr nativeObj);
+        internal static extern int NativeGetAprilTagMaxNmaxima(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagMaxNmaxima_10")]
-        private static extern void NativeSetAprilTagMaxNmaxima(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAprilTagMaxNmaxima(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagCriticalRad_10")]
-        private static extern float NativeGetAprilTagCriticalRad(IntPtr nativeObj);
+        internal static extern float NativeGetAprilTagCriticalRad(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagCriticalRad_10")]
-        private static extern void NativeSetAprilTagCriticalRad(IntPtr nativeObj, float value);
+        internal static extern void NativeSetAprilTagCriticalRad(IntPtr nativeObj, float value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagMaxLineFitMse_10")]
-        private static extern float NativeGetAprilTagMaxLineFitMse(IntPtr nativeObj);
+        internal static extern float NativeGetAprilTagMaxLineFitMse(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagMaxLineFitMse_10")]
-        private static extern void NativeSetAprilTagMaxLineFitMse(IntPtr nativeObj, float value);
+        internal static extern void NativeSetAprilTagMaxLineFitMse(IntPtr nativeObj, float value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagMinWhiteBlackDiff_10")]
-        private static extern int NativeGetAprilTagMinWhiteBlackDiff(IntPtr nativeObj);
+        internal static extern int NativeGetAprilTagMinWhiteBlackDiff(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagMinWhiteBlackDiff_10")]
-        private static extern void NativeSetAprilTagMinWhiteBlackDiff(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAprilTagMinWhiteBlackDiff(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1aprilTagDeglitch_10")]
-        private static extern int NativeGetAprilTagDeglitch(IntPtr nativeObj);
+        internal static extern int NativeGetAprilTagDeglitch(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1aprilTagDeglitch_10")]
-        private static extern void NativeSetAprilTagDeglitch(IntPtr nativeObj, int value);
+        internal static extern void NativeSetAprilTagDeglitch(IntPtr nativeObj, int value);
         
         /// <summary>
         /// The native side uses a one-byte boolean. U1 marshalling keeps the managed bool from
@@ -195,14 +195,14 @@ namespace Aruco
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1detectInvertedMarker_10")]
         [return: MarshalAsAttribute(UnmanagedType.U1)]
-        private static extern bool NativeGetDetectInvertedMarker(IntPtr nativeObj);
+        internal static extern bool NativeGetDetectInvertedMarker(IntPtr nativeObj);
         
         /// <summary>
         /// The flag crosses as a single byte. The public setter supplies 1 for true and 0 for
         /// false.
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1detectInvertedMarker_10")]
-        private static extern void NativeSetDetectInvertedMarker(
+        internal static extern void NativeSetDetectInvertedMarker(
                     IntPtr nativeObj, 
                     [MarshalAsAttribute(UnmanagedType.U1)] bool value);
         
@@ -211,34 +211,34 @@ namespace Aruco
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1useAruco3Detection_10")]
         [return: MarshalAsAttribute(UnmanagedType.U1)]
-        private static extern bool NativeGetUseAruco3Detection(IntPtr nativeObj);
+        internal static extern bool NativeGetUseAruco3Detection(IntPtr nativeObj);
         
         /// <summary>
         /// Marshalled as a single byte, like the inverted-marker setter.
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1useAruco3Detection_10")]
-        private static extern void NativeSetUseAruco3Detection(
+        internal static extern void NativeSetUseAruco3Detection(
                     IntPtr nativeObj, 
                     [MarshalAsAttribute(UnmanagedType.U1)] bool value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minSideLengthCanonicalImg_10")]
-        private static extern int NativeGetMinSideLengthCanonicalImg(IntPtr nativeObj);
+        internal static extern int NativeGetMinSideLengthCanonicalImg(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minSideLengthCanonicalImg_10")]
-        private static extern void NativeSetMinSideLengthCanonicalImg(IntPtr nativeObj, int value);
+        internal static extern void NativeSetMinSideLengthCanonicalImg(IntPtr nativeObj, int value);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_get_1minMarkerLengthRatioOriginalImg_10")]
-        private static extern float NativeGetMinMarkerLengthRatioOriginalImg(IntPtr nativeObj);
+        internal static extern float NativeGetMinMarkerLengthRatioOriginalImg(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_set_1minMarkerLengthRatioOriginalImg_10")]
-        private static extern void NativeSetMinMarkerLengthRatioOriginalImg(IntPtr nativeObj, float value);
+        internal static extern void NativeSetMinMarkerLengthRatioOriginalImg(IntPtr nativeObj, float value);
         
         /// <summary>
         /// Frees the native settings object. After this call, the handle passed in must not be used
         /// again.
         /// </summary>
         [DllImport("__Internal", EntryPoint="aruco_DetectorParameters_delete")]
-        private static extern void NativeDelete(IntPtr nativeObj);
+        internal static extern void NativeDelete(IntPtr nativeObj);
         
         /// <summary>
         /// The release and the base step run in a fixed order. The handle is handled first, and the
@@ -266,8 +266,7 @@ namespace Aruco
             finally
             {
                 // This runs in finally so the base step still happens if the release above throws.
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                SharedInstances.rdb(this, (disposing ? ((byte)(1)) : ((byte)(0))));
+                base.Dispose(disposing);
             }
         }
         

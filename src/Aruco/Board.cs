@@ -81,7 +81,7 @@ namespace Aruco
         }
 
         /// <summary>
-        /// Only disposal is checked here; a null dictionary or ids still reaches GetAddress or css
+        /// Only disposal is checked here; a null dictionary or ids still reaches GetNativePointer or css
         /// and throws NullReferenceException.
         /// </summary>
         public static Board CreateBoard(List<Mat> objPoints, ArucoDictionary dictionary, Mat ids)
@@ -91,7 +91,7 @@ namespace Aruco
 
             // The list is packed into one Mat, the form the native create call takes.
             Mat objPoints_mat = Converters.vector_Mat_to_Mat(objPoints);
-            IntPtr retVal = aruco_Board_create_10(objPoints_mat.css, dictionary.GetAddress(), ids.css);
+            IntPtr retVal = aruco_Board_create_10(objPoints_mat.css, dictionary.GetNativePointer(), ids.css);
             // A zero pointer from native create becomes an exception, not an empty Board.
             return FromAddress(ThrowIfNullIntPtr(retVal));
         }
@@ -123,7 +123,7 @@ namespace Aruco
         {
             ThrowIfDisposed();
 
-            return ArucoDictionary.FromAddress(ThrowIfNullIntPtr(aruco_Board_get_1dictionary_10(css)));
+            return ArucoDictionary.FromNativePointer(ThrowIfNullIntPtr(aruco_Board_get_1dictionary_10(css)));
         }
 
         public IntVector GetIds()

@@ -106,13 +106,13 @@ namespace Aruco
         /// <summary>
         /// squaresX by squaresY gives the chessboard grid; for example 5 by 7 squares with
         /// squareLength 0.04 and markerLength 0.02 makes each marker half its square. A null
-        /// dictionary fails at GetAddress.
+        /// dictionary fails at GetNativePointer.
         /// </summary>
         public static CharucoBoard CreateFromDictionary(int squaresX, int squaresY, float squareLength, float markerLength, ArucoDictionary dictionary)
         {
             if (dictionary != null) dictionary.ThrowIfDisposed();
 
-            IntPtr retVal = aruco_CharucoBoard_create_10(squaresX, squaresY, squareLength, markerLength, dictionary.GetAddress());
+            IntPtr retVal = aruco_CharucoBoard_create_10(squaresX, squaresY, squareLength, markerLength, dictionary.GetNativePointer());
             var tmpObj = CharucoBoard.FromAddress5(ThrowIfNullIntPtr(retVal));
             return tmpObj;
         }

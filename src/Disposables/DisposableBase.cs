@@ -15,7 +15,7 @@ public abstract class DisposableBase : System.IDisposable
     {
       return isDisposeEnabled;
     }
-    protected set
+    protected internal set
     {
       isDisposeEnabled = value;
     }
@@ -68,7 +68,7 @@ public abstract class DisposableBase : System.IDisposable
   /// <summary>
   /// マネージ リソースとアンマネージ リソースの両方を解放します。
   /// </summary>
-  protected virtual void Dispose3(bool disposing)
+  protected virtual void Dispose(bool disposing)
   {
     // The state only changes when the object is not yet disposed, so repeated calls leave it
     // unchanged.
@@ -78,6 +78,9 @@ public abstract class DisposableBase : System.IDisposable
       SharedInstances.SetDisposedState.Invoke(this, disposed);
     }
   }
+
+  /// <summary>Lets the dispose proxy reach the protected hook.</summary>
+  internal void CallDispose(bool disposing) => Dispose(disposing);
 
   /// <summary>
   /// インスタンスが解放されていた場合は

@@ -6,10 +6,13 @@ namespace Disposables;
 public abstract class NativeObject : DisposableBase
 {
   /// <summary>
-  /// Holds the native pointer. It is IntPtr.Zero after Dispose3 or when built with a constructor
+  /// Holds the native pointer. It is IntPtr.Zero after Dispose or when built with a constructor
   /// that takes no pointer.
   /// </summary>
   internal nint handle;
+
+  /// <summary>The name TickMeter reads the handle under.</summary>
+  protected internal nint css { get => handle; set => handle = value; }
 
   /// <summary>
   /// <see cref="NativeObject" />
@@ -57,7 +60,7 @@ public abstract class NativeObject : DisposableBase
   /// <summary>
   /// マネージ リソースとアンマネージ リソースの両方を解放します。
   /// </summary>
-  protected override void Dispose3(bool disposing)
+  protected override void Dispose(bool disposing)
   {
     // The handle is cleared first, and the base call is in finally, so the disposed state is
     // recorded even if clearing throws.
@@ -67,7 +70,7 @@ public abstract class NativeObject : DisposableBase
     }
     finally
     {
-      base.Dispose3(disposing);
+      base.Dispose(disposing);
     }
   }
 }

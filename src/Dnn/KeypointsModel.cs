@@ -47,7 +47,7 @@ namespace Dnn
             // A null frame is let through here and then throws on frame.nativeObj.
             if (frame != null) { frame.ThrowIfDisposed(); }
 
-            PointMatrix result = PointMatrix.__fromPtr__(ThrowIfNullIntPtr(DnnKeypointsModel_estimate_10(nativeObj, frame.nativeObj, thresh)));
+            PointMatrix result = PointMatrix.FromHandle(ThrowIfNullIntPtr(DnnKeypointsModel_estimate_10(nativeObj, frame.nativeObj, thresh)));
 
             return result;
         }
@@ -62,7 +62,7 @@ namespace Dnn
 
             if (frame != null) { frame.ThrowIfDisposed(); }
 
-            PointMatrix result = PointMatrix.__fromPtr__(ThrowIfNullIntPtr(DnnKeypointsModel_estimate_11(nativeObj, frame.nativeObj)));
+            PointMatrix result = PointMatrix.FromHandle(ThrowIfNullIntPtr(DnnKeypointsModel_estimate_11(nativeObj, frame.nativeObj)));
 
             return result;
         }

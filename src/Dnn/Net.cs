@@ -309,7 +309,7 @@ namespace Dnn
             IntPtr nativeObj = dnn_Net_getLayer_10(nativeHandle, layerId);
             // Each call returns a new Layer wrapper around the pointer from native code. Two calls
             // for the same id give two separate wrappers.
-            return Layer.FromHandle(ThrowIfNullIntPtr(nativeObj));
+            return Layer.FromHandle3(ThrowIfNullIntPtr(nativeObj));
         }
 
         [Obsolete("This method is deprecated.")]
@@ -317,7 +317,7 @@ namespace Dnn
         {
             ThrowIfDisposed();
             IntPtr nativeObj = dnn_Net_getLayer_11(nativeHandle, layerName);
-            return Layer.FromHandle(ThrowIfNullIntPtr(nativeObj));
+            return Layer.FromHandle3(ThrowIfNullIntPtr(nativeObj));
         }
 
         [Obsolete("This method is deprecated.")]
@@ -330,8 +330,8 @@ namespace Dnn
                 // throws instead of sending a freed handle to native code.
                 layerId.ThrowIfDisposed();
             }
-            IntPtr nativeObj = dnn_Net_getLayer_12(nativeHandle, layerId.GetNativeHandle());
-            return Layer.FromHandle(ThrowIfNullIntPtr(nativeObj));
+            IntPtr nativeObj = dnn_Net_getLayer_12(nativeHandle, layerId.GetHandle());
+            return Layer.FromHandle3(ThrowIfNullIntPtr(nativeObj));
         }
 
         public void Connect(string outPin, string inpPin)

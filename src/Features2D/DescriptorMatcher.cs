@@ -13,90 +13,90 @@ namespace Features2D
         /// library. Each entry point name must exactly match the exported native symbol.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_add_10")]
-        private static extern void NativeAdd(IntPtr @p0, IntPtr @p1);
+        internal static extern void NativeAdd(IntPtr @p0, IntPtr @p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_getTrainDescriptors_10")]
-        private static extern IntPtr NativeGetTrainDescriptors(IntPtr @p0);
+        internal static extern IntPtr NativeGetTrainDescriptors(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_clear_10")]
-        private static extern void NativeClear(IntPtr @p0);
+        internal static extern void NativeClear(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_empty_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool NativeEmpty(IntPtr @p0);
+        internal static extern bool NativeEmpty(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_isMaskSupported_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool NativeIsMaskSupported(IntPtr @p0);
+        internal static extern bool NativeIsMaskSupported(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_train_10")]
-        private static extern void NativeTrain(IntPtr @p0);
+        internal static extern void NativeTrain(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_match_10")]
-        private static extern void NativeMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, IntPtr @p4);
+        internal static extern void NativeMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, IntPtr @p4);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_match_11")]
-        private static extern void NativeMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3);
+        internal static extern void NativeMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_10")]
-        private static extern void NativeKnnMatchWithMaskFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4, IntPtr @p5, [MarshalAs(UnmanagedType.U1)] bool @p6);
+        internal static extern void NativeKnnMatchWithMaskFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4, IntPtr @p5, [MarshalAs(UnmanagedType.U1)] bool @p6);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_11")]
-        private static extern void NativeKnnMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4, IntPtr @p5);
+        internal static extern void NativeKnnMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4, IntPtr @p5);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_12")]
-        private static extern void NativeKnnMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4);
+        internal static extern void NativeKnnMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.I4)] int @p4);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_10")]
-        private static extern void NativeRadiusMatchWithMaskFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4, IntPtr @p5, [MarshalAs(UnmanagedType.U1)] bool @p6);
+        internal static extern void NativeRadiusMatchWithMaskFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4, IntPtr @p5, [MarshalAs(UnmanagedType.U1)] bool @p6);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_11")]
-        private static extern void NativeRadiusMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4, IntPtr @p5);
+        internal static extern void NativeRadiusMatchWithMask(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4, IntPtr @p5);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_12")]
-        private static extern void NativeRadiusMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4);
+        internal static extern void NativeRadiusMatch(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3, [MarshalAs(UnmanagedType.R4)] float @p4);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_match_12")]
-        private static extern void NativeMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3);
+        internal static extern void NativeMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, IntPtr @p3);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_match_13")]
-        private static extern void NativeMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2);
+        internal static extern void NativeMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_13")]
-        private static extern void NativeKnnMatchAgainstWithFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3, IntPtr @p4, [MarshalAs(UnmanagedType.U1)] bool @p5);
+        internal static extern void NativeKnnMatchAgainstWithFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3, IntPtr @p4, [MarshalAs(UnmanagedType.U1)] bool @p5);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_14")]
-        private static extern void NativeKnnMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3, IntPtr @p4);
+        internal static extern void NativeKnnMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3, IntPtr @p4);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_knnMatch_15")]
-        private static extern void NativeKnnMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3);
+        internal static extern void NativeKnnMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.I4)] int @p3);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_13")]
-        private static extern void NativeRadiusMatchAgainstWithFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3, IntPtr @p4, [MarshalAs(UnmanagedType.U1)] bool @p5);
+        internal static extern void NativeRadiusMatchAgainstWithFlag(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3, IntPtr @p4, [MarshalAs(UnmanagedType.U1)] bool @p5);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_14")]
-        private static extern void NativeRadiusMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3, IntPtr @p4);
+        internal static extern void NativeRadiusMatchAgainstWithMasks(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3, IntPtr @p4);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_radiusMatch_15")]
-        private static extern void NativeRadiusMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3);
+        internal static extern void NativeRadiusMatchAgainst(IntPtr @p0, IntPtr @p1, IntPtr @p2, [MarshalAs(UnmanagedType.R4)] float @p3);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_write_10")]
-        private static extern void NativeWrite(IntPtr @p0, string @p1);
+        internal static extern void NativeWrite(IntPtr @p0, string @p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_read_10")]
-        private static extern void NativeRead(IntPtr @p0, string @p1);
+        internal static extern void NativeRead(IntPtr @p0, string @p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_clone_10")]
-        private static extern IntPtr NativeCloneWithFlag(IntPtr @p0, [MarshalAs(UnmanagedType.U1)] bool @p1);
+        internal static extern IntPtr NativeCloneWithFlag(IntPtr @p0, [MarshalAs(UnmanagedType.U1)] bool @p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_clone_11")]
-        private static extern IntPtr NativeClone(IntPtr @p0);
+        internal static extern IntPtr NativeClone(IntPtr @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_create_10")]
-        private static extern IntPtr NativeCreateByName(string @p0);
+        internal static extern IntPtr NativeCreateByName(string @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_create_11")]
-        private static extern IntPtr NativeCreateByType(int @p0);
+        internal static extern IntPtr NativeCreateByType(int @p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_DescriptorMatcher_delete")]
         private static extern void NativeDelete(IntPtr @p0);

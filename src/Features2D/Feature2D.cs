@@ -111,6 +111,12 @@ public static Feature2D FromPointer(IntPtr addr)
     return new Feature2D(addr);
 }
 
+// List packing helpers used by the batch methods, over the shared Mat list converters.
+static Mat VectorOfMat_to_Native(List<Mat> mats) => MatConversion.MatConverter.CreateMatFromMatHandles(mats);
+static void Native_to_VectorOfMat(Mat m, List<Mat> mats) => MatConversion.MatConverter.ReadMatHandles(m, mats);
+static Mat VectorOfKeyPoint_to_Native(List<VertexBuffer2> kps, List<Mat> mats) => MatConversion.MatConverter.AppendMatsFromWrapperB(kps, mats);
+static void Native_to_VectorOfKeyPoint(Mat m, List<VertexBuffer2> kps) => MatConversion.MatConverter.WrapMatsIntoWrapperB(m, kps);
+
 // Instance methods
 public void DetectKeypoints(Mat image, VertexBuffer2 keypoints, Mat mask)
 {

@@ -10,31 +10,31 @@ namespace Features2D {
     /// </summary>
     public class AffineFeature : Feature2D {
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_create_10")]
-        private static extern IntPtr features2d_AffineFeature_create_10(IntPtr backendNativeObj, int maxTilt, int minTilt, float tiltStep, float rotateStepBase);
+        internal static extern IntPtr features2d_AffineFeature_create_10(IntPtr backendNativeObj, int maxTilt, int minTilt, float tiltStep, float rotateStepBase);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_create_11")]
-        private static extern IntPtr features2d_AffineFeature_create_11(IntPtr backendNativeObj, int maxTilt, int minTilt, float tiltStep);
+        internal static extern IntPtr features2d_AffineFeature_create_11(IntPtr backendNativeObj, int maxTilt, int minTilt, float tiltStep);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_create_12")]
-        private static extern IntPtr features2d_AffineFeature_create_12(IntPtr backendNativeObj, int maxTilt, int minTilt);
+        internal static extern IntPtr features2d_AffineFeature_create_12(IntPtr backendNativeObj, int maxTilt, int minTilt);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_create_13")]
-        private static extern IntPtr features2d_AffineFeature_create_13(IntPtr backendNativeObj, int maxTilt);
+        internal static extern IntPtr features2d_AffineFeature_create_13(IntPtr backendNativeObj, int maxTilt);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_create_14")]
-        private static extern IntPtr features2d_AffineFeature_create_14(IntPtr backendNativeObj);
+        internal static extern IntPtr features2d_AffineFeature_create_14(IntPtr backendNativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_setViewParams_10")]
-        private static extern void features2d_AffineFeature_setViewParams_10(IntPtr nativeObj, IntPtr tiltsNativeObj, IntPtr rollsNativeObj);
+        internal static extern void features2d_AffineFeature_setViewParams_10(IntPtr nativeObj, IntPtr tiltsNativeObj, IntPtr rollsNativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_getViewParams_10")]
-        private static extern void features2d_AffineFeature_getViewParams_10(IntPtr nativeObj, IntPtr tiltsNativeObj, IntPtr rollsNativeObj);
+        internal static extern void features2d_AffineFeature_getViewParams_10(IntPtr nativeObj, IntPtr tiltsNativeObj, IntPtr rollsNativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_getDefaultName_10")]
-        private static extern IntPtr features2d_AffineFeature_getDefaultName_10(IntPtr nativeObj);
+        internal static extern IntPtr features2d_AffineFeature_getDefaultName_10(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AffineFeature_delete")]
-        private static extern void features2d_AffineFeature_delete(IntPtr nativeObj);
+        internal static extern void features2d_AffineFeature_delete(IntPtr nativeObj);
         
         /// <summary>
         /// The pointer is cleared after the native release, so a repeat Dispose skips the release
@@ -52,8 +52,7 @@ namespace Features2D {
                 }
             }
             finally {
-                // disposing is passed to the base as a byte, 1 or 0, rather than as a bool.
-                SharedInstances.qoe.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
         

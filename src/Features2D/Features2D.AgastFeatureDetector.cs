@@ -10,48 +10,48 @@ namespace Features2D {
     /// </summary>
     public class AgastFeatureDetector : Feature2D {
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_create_10")]
-        private static extern IntPtr features2d_AgastFeatureDetector_create_10(
+        internal static extern IntPtr features2d_AgastFeatureDetector_create_10(
                     int threshold, 
                     [MarshalAs(UnmanagedType.U1)] bool nonmaxSuppression, 
                     int type);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_create_11")]
-        private static extern IntPtr features2d_AgastFeatureDetector_create_11(
+        internal static extern IntPtr features2d_AgastFeatureDetector_create_11(
                     int threshold, 
                     [MarshalAs(UnmanagedType.U1)] bool nonmaxSuppression);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_create_12")]
-        private static extern IntPtr features2d_AgastFeatureDetector_create_12(int threshold);
+        internal static extern IntPtr features2d_AgastFeatureDetector_create_12(int threshold);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_create_13")]
-        private static extern IntPtr features2d_AgastFeatureDetector_create_13();
+        internal static extern IntPtr features2d_AgastFeatureDetector_create_13();
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_setThreshold_10")]
-        private static extern void features2d_AgastFeatureDetector_setThreshold_10(IntPtr nativeObj, int threshold);
+        internal static extern void features2d_AgastFeatureDetector_setThreshold_10(IntPtr nativeObj, int threshold);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_getThreshold_10")]
-        private static extern int features2d_AgastFeatureDetector_getThreshold_10(IntPtr nativeObj);
+        internal static extern int features2d_AgastFeatureDetector_getThreshold_10(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_setNonmaxSuppression_10")]
-        private static extern void features2d_AgastFeatureDetector_setNonmaxSuppression_10(
+        internal static extern void features2d_AgastFeatureDetector_setNonmaxSuppression_10(
                     IntPtr nativeObj, 
                     [MarshalAs(UnmanagedType.U1)] bool value);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_getNonmaxSuppression_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool features2d_AgastFeatureDetector_getNonmaxSuppression_10(IntPtr nativeObj);
+        internal static extern bool features2d_AgastFeatureDetector_getNonmaxSuppression_10(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_setType_10")]
-        private static extern void features2d_AgastFeatureDetector_setType_10(IntPtr nativeObj, int type);
+        internal static extern void features2d_AgastFeatureDetector_setType_10(IntPtr nativeObj, int type);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_getType_10")]
-        private static extern int features2d_AgastFeatureDetector_getType_10(IntPtr nativeObj);
+        internal static extern int features2d_AgastFeatureDetector_getType_10(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_getDefaultName_10")]
-        private static extern IntPtr features2d_AgastFeatureDetector_getDefaultName_10(IntPtr nativeObj);
+        internal static extern IntPtr features2d_AgastFeatureDetector_getDefaultName_10(IntPtr nativeObj);
         
         [DllImport("__Internal", EntryPoint="features2d_AgastFeatureDetector_delete")]
-        private static extern void features2d_AgastFeatureDetector_delete(IntPtr nativeObj);
+        internal static extern void features2d_AgastFeatureDetector_delete(IntPtr nativeObj);
         
         /// <summary>
         /// Same release order as the other detectors: free the native object with pxf, zero css,
@@ -67,7 +67,7 @@ namespace Features2D {
                 }
             }
             finally {
-                SharedInstances.qoe.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
         

@@ -15,12 +15,12 @@ namespace Features2D {
         [DllImport("__Internal", EntryPoint = "features2d_FlannBasedMatcher_delete")]
         static extern void features2d_FlannBasedMatcher_delete(IntPtr self);
         /// <summary>
-        /// The disposed check runs before delete so a second Dispose never frees the same native
-        /// handle twice; the finally block makes sure the base cleanup runs even if delete throws.
+        /// The handle is zeroed after delete so a second Dispose never frees the same native handle
+        /// twice; the finally block makes sure the base cleanup runs even if delete throws.
         /// </summary>
         protected override void Dispose(bool disposing) {
             try {
-                if (!disposed) {
+                if (IsEnabledDispose) {
                     if (nativeObj != IntPtr.Zero) {
                         features2d_FlannBasedMatcher_delete(nativeObj);
                     }

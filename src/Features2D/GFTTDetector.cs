@@ -63,7 +63,7 @@ namespace Features2D {
         /// </summary>
         protected override void Dispose(bool disposing) {
             try {
-                if (!disposed) {
+                if (IsEnabledDispose) {
                     if (nativeObj != IntPtr.Zero) {
                         features2d_GFTTDetector_delete(nativeObj);
                     }

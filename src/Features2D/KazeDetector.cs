@@ -58,7 +58,7 @@ namespace Features2D {
         /// </summary>
         protected override void Dispose(bool disposing) {
             try {
-                if (!disposed) {
+                if (IsEnabledDispose) {
                     if (nativeObj != IntPtr.Zero) {
                         features2d_KAZE_delete(nativeObj);
                     }

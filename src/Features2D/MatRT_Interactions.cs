@@ -15,97 +15,97 @@ namespace Features2D
     public class Akaze : Feature2D
     {
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_10")]
-        static extern IntPtr features2d_AKAZE_create_10(int p0, int p1, int p2, float p3, int p4, int p5, int p6);
+        internal static extern IntPtr features2d_AKAZE_create_10(int p0, int p1, int p2, float p3, int p4, int p5, int p6);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_10.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_11")]
-        static extern IntPtr features2d_AKAZE_create_11(int p0, int p1, int p2, float p3, int p4, int p5);
+        internal static extern IntPtr features2d_AKAZE_create_11(int p0, int p1, int p2, float p3, int p4, int p5);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_11.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_12")]
-        static extern IntPtr features2d_AKAZE_create_12(int p0, int p1, int p2, float p3, int p4);
+        internal static extern IntPtr features2d_AKAZE_create_12(int p0, int p1, int p2, float p3, int p4);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_12.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_13")]
-        static extern IntPtr features2d_AKAZE_create_13(int p0, int p1, int p2, float p3);
+        internal static extern IntPtr features2d_AKAZE_create_13(int p0, int p1, int p2, float p3);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_13.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_14")]
-        static extern IntPtr features2d_AKAZE_create_14(int p0, int p1, int p2);
+        internal static extern IntPtr features2d_AKAZE_create_14(int p0, int p1, int p2);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_14.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_15")]
-        static extern IntPtr features2d_AKAZE_create_15(int p0, int p1);
+        internal static extern IntPtr features2d_AKAZE_create_15(int p0, int p1);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_15.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_16")]
-        static extern IntPtr features2d_AKAZE_create_16(int p0);
+        internal static extern IntPtr features2d_AKAZE_create_16(int p0);
 
         /// <summary>
         /// overload of features2d_AKAZE_create_16.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_create_17")]
-        static extern IntPtr features2d_AKAZE_create_17();
+        internal static extern IntPtr features2d_AKAZE_create_17();
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setDescriptorType_10")]
-        static extern void features2d_AKAZE_setDescriptorType_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setDescriptorType_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getDescriptorType_10")]
-        static extern int features2d_AKAZE_getDescriptorType_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getDescriptorType_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setDescriptorSize_10")]
-        static extern void features2d_AKAZE_setDescriptorSize_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setDescriptorSize_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getDescriptorSize_10")]
-        static extern int features2d_AKAZE_getDescriptorSize_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getDescriptorSize_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setDescriptorChannels_10")]
-        static extern void features2d_AKAZE_setDescriptorChannels_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setDescriptorChannels_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getDescriptorChannels_10")]
-        static extern int features2d_AKAZE_getDescriptorChannels_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getDescriptorChannels_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setThreshold_10")]
-        static extern void features2d_AKAZE_setThreshold_10(IntPtr p0, double p1);
+        internal static extern void features2d_AKAZE_setThreshold_10(IntPtr p0, double p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getThreshold_10")]
-        static extern double features2d_AKAZE_getThreshold_10(IntPtr p0);
+        internal static extern double features2d_AKAZE_getThreshold_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setNOctaves_10")]
-        static extern void features2d_AKAZE_setNOctaves_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setNOctaves_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getNOctaves_10")]
-        static extern int features2d_AKAZE_getNOctaves_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getNOctaves_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setNOctaveLayers_10")]
-        static extern void features2d_AKAZE_setNOctaveLayers_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setNOctaveLayers_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getNOctaveLayers_10")]
-        static extern int features2d_AKAZE_getNOctaveLayers_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getNOctaveLayers_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_setDiffusivity_10")]
-        static extern void features2d_AKAZE_setDiffusivity_10(IntPtr p0, int p1);
+        internal static extern void features2d_AKAZE_setDiffusivity_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getDiffusivity_10")]
-        static extern int features2d_AKAZE_getDiffusivity_10(IntPtr p0);
+        internal static extern int features2d_AKAZE_getDiffusivity_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_getDefaultName_10")]
-        static extern IntPtr features2d_AKAZE_getDefaultName_10(IntPtr p0);
+        internal static extern IntPtr features2d_AKAZE_getDefaultName_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "features2d_AKAZE_delete")]
-        static extern void features2d_AKAZE_delete(IntPtr nativeRef);
+        internal static extern void features2d_AKAZE_delete(IntPtr nativeRef);
 
         /// <summary>
         /// Native release and managed teardown are split so the managed step in the finally block
@@ -127,9 +127,8 @@ namespace Features2D
             }
             finally
             {
-                // The disposing flag crosses as a byte, 1 for true and 0 for false, and this step
-                // runs whether or not the release above succeeded.
-                SharedInstances.qoe.Invoke(this, (byte)(disposing ? 1 : 0));
+                // This step runs whether or not the release above succeeded.
+                base.Dispose(disposing);
             }
         }
 		/// <summary>
@@ -403,16 +402,16 @@ namespace Features2D
 		static extern IntPtr features2d_BFMatcher_BFMatcher_12();
 
 		[DllImport("__Internal", EntryPoint = "features2d_BFMatcher_create_10")]
-		static extern IntPtr features2d_BFMatcher_create_10(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+		internal static extern IntPtr features2d_BFMatcher_create_10(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BFMatcher_create_11")]
-		static extern IntPtr features2d_BFMatcher_create_11(int p0);
+		internal static extern IntPtr features2d_BFMatcher_create_11(int p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BFMatcher_create_12")]
-		static extern IntPtr features2d_BFMatcher_create_12();
+		internal static extern IntPtr features2d_BFMatcher_create_12();
 
 		[DllImport("__Internal", EntryPoint = "features2d_BFMatcher_delete")]
-		static extern void features2d_BFMatcher_delete(IntPtr nativeRef);
+		internal static extern void features2d_BFMatcher_delete(IntPtr nativeRef);
 
 		/// <summary>
 		/// Uses the same release pattern as Akaze, with a different managed teardown step in the
@@ -431,7 +430,7 @@ namespace Features2D
 			finally
 			{
 				// Runs even when the native release throws.
-				SharedInstances.vec.Invoke(this, (byte)(disposing ? 1 : 0));
+				base.Dispose(disposing);
 			}
 		}
 		protected internal BFMatcher(IntPtr addr) : base(addr) { }
@@ -482,22 +481,22 @@ namespace Features2D
 	public class BOWImgDescriptorExtractor : NativeObject
 	{
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_setVocabulary_10")]
-		static extern void features2d_BOWImgDescriptorExtractor_setVocabulary_10(IntPtr p0, IntPtr p1);
+		internal static extern void features2d_BOWImgDescriptorExtractor_setVocabulary_10(IntPtr p0, IntPtr p1);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_getVocabulary_10")]
-		static extern IntPtr features2d_BOWImgDescriptorExtractor_getVocabulary_10(IntPtr p0);
+		internal static extern IntPtr features2d_BOWImgDescriptorExtractor_getVocabulary_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_compute_10")]
-		static extern void features2d_BOWImgDescriptorExtractor_compute_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+		internal static extern void features2d_BOWImgDescriptorExtractor_compute_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_descriptorSize_10")]
-		static extern int features2d_BOWImgDescriptorExtractor_descriptorSize_10(IntPtr p0);
+		internal static extern int features2d_BOWImgDescriptorExtractor_descriptorSize_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_descriptorType_10")]
-		static extern int features2d_BOWImgDescriptorExtractor_descriptorType_10(IntPtr p0);
+		internal static extern int features2d_BOWImgDescriptorExtractor_descriptorType_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWImgDescriptorExtractor_delete")]
-		static extern void features2d_BOWImgDescriptorExtractor_delete(IntPtr nativeRef);
+		internal static extern void features2d_BOWImgDescriptorExtractor_delete(IntPtr nativeRef);
 
 		/// <summary>
 		/// Same release pattern as the other wrappers; the managed teardown step here is shared
@@ -515,7 +514,7 @@ namespace Features2D
 			}
 			finally
 			{
-				SharedInstances.rdb.Invoke(this, (byte)(disposing ? 1 : 0));
+				base.Dispose(disposing);
 			}
 		}
 		protected internal BOWImgDescriptorExtractor(IntPtr addr) : base(addr) { }
@@ -620,13 +619,13 @@ namespace Features2D
 		static extern IntPtr features2d_BOWKMeansTrainer_BOWKMeansTrainer_13(int p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWKMeansTrainer_cluster_10")]
-		static extern IntPtr features2d_BOWKMeansTrainer_cluster_10(IntPtr p0);
+		internal static extern IntPtr features2d_BOWKMeansTrainer_cluster_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWKMeansTrainer_cluster_11")]
-		static extern IntPtr features2d_BOWKMeansTrainer_cluster_11(IntPtr p0, IntPtr p1);
+		internal static extern IntPtr features2d_BOWKMeansTrainer_cluster_11(IntPtr p0, IntPtr p1);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWKMeansTrainer_delete")]
-		static extern void features2d_BOWKMeansTrainer_delete(IntPtr nativeRef);
+		internal static extern void features2d_BOWKMeansTrainer_delete(IntPtr nativeRef);
 
 		/// <summary>
 		/// Same release pattern as the other wrappers, with its own native release and managed
@@ -644,7 +643,7 @@ namespace Features2D
 			}
 			finally
 			{
-				SharedInstances.wbn.Invoke(this, (byte)(disposing ? 1 : 0));
+				base.Dispose(disposing);
 			}
 		}
 		/// <summary>
@@ -694,25 +693,25 @@ namespace Features2D
 	public class BOWTrainer : NativeObject
 	{
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_add_10")]
-		static extern void features2d_BOWTrainer_add_10(IntPtr p0, IntPtr p1);
+		internal static extern void features2d_BOWTrainer_add_10(IntPtr p0, IntPtr p1);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_getDescriptors_10")]
-		static extern IntPtr features2d_BOWTrainer_getDescriptors_10(IntPtr p0);
+		internal static extern IntPtr features2d_BOWTrainer_getDescriptors_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_descriptorsCount_10")]
-		static extern int features2d_BOWTrainer_descriptorsCount_10(IntPtr p0);
+		internal static extern int features2d_BOWTrainer_descriptorsCount_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_clear_10")]
-		static extern void features2d_BOWTrainer_clear_10(IntPtr p0);
+		internal static extern void features2d_BOWTrainer_clear_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_cluster_10")]
-		static extern IntPtr features2d_BOWTrainer_cluster_10(IntPtr p0);
+		internal static extern IntPtr features2d_BOWTrainer_cluster_10(IntPtr p0);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_cluster_11")]
-		static extern IntPtr features2d_BOWTrainer_cluster_11(IntPtr p0, IntPtr p1);
+		internal static extern IntPtr features2d_BOWTrainer_cluster_11(IntPtr p0, IntPtr p1);
 
 		[DllImport("__Internal", EntryPoint = "features2d_BOWTrainer_delete")]
-		static extern void features2d_BOWTrainer_delete(IntPtr nativeRef);
+		internal static extern void features2d_BOWTrainer_delete(IntPtr nativeRef);
 
 		/// <summary>
 		/// Releases through this class's own native delete; subclasses replace this whole method.
@@ -729,7 +728,7 @@ namespace Features2D
 			}
 			finally
 			{
-				SharedInstances.rdb.Invoke(this, (byte)(disposing ? 1 : 0));
+				base.Dispose(disposing);
 			}
 		}
 		protected internal BOWTrainer(IntPtr addr) : base(addr) { }

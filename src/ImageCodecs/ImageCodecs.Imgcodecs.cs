@@ -7,67 +7,67 @@ namespace ImageCodecs {
     
     public class Imgcodecs {
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imread_10")]
-        private static extern IntPtr imgcodecs_Imgcodecs_imread_10(string filename, int flags);
+        internal static extern IntPtr imgcodecs_Imgcodecs_imread_10(string filename, int flags);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imread_11")]
-        private static extern IntPtr imgcodecs_Imgcodecs_imread_11(string filename);
+        internal static extern IntPtr imgcodecs_Imgcodecs_imread_11(string filename);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imreadmulti_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imreadmulti_10(string filename, IntPtr matsNativeObj, int flags);
+        internal static extern bool imgcodecs_Imgcodecs_imreadmulti_10(string filename, IntPtr matsNativeObj, int flags);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imreadmulti_11")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imreadmulti_11(string filename, IntPtr matsNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imreadmulti_11(string filename, IntPtr matsNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imreadmulti_12")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imreadmulti_12(string filename, IntPtr matsNativeObj, int start, int count, int flags);
+        internal static extern bool imgcodecs_Imgcodecs_imreadmulti_12(string filename, IntPtr matsNativeObj, int start, int count, int flags);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imreadmulti_13")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imreadmulti_13(string filename, IntPtr matsNativeObj, int start, int count);
+        internal static extern bool imgcodecs_Imgcodecs_imreadmulti_13(string filename, IntPtr matsNativeObj, int start, int count);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imcount_10")]
-        private static extern long imgcodecs_Imgcodecs_imcount_10(string filename, int flags);
+        internal static extern long imgcodecs_Imgcodecs_imcount_10(string filename, int flags);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imcount_11")]
-        private static extern long imgcodecs_Imgcodecs_imcount_11(string filename);
+        internal static extern long imgcodecs_Imgcodecs_imcount_11(string filename);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imwrite_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imwrite_10(string filename, IntPtr imgNativeObj, IntPtr paramsNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imwrite_10(string filename, IntPtr imgNativeObj, IntPtr paramsNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imwrite_11")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imwrite_11(string filename, IntPtr imgNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imwrite_11(string filename, IntPtr imgNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imwritemulti_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imwritemulti_10(string filename, IntPtr imgNativeObj, IntPtr paramsNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imwritemulti_10(string filename, IntPtr imgNativeObj, IntPtr paramsNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imwritemulti_11")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imwritemulti_11(string filename, IntPtr imgNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imwritemulti_11(string filename, IntPtr imgNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imdecode_10")]
-        private static extern IntPtr imgcodecs_Imgcodecs_imdecode_10(IntPtr bufNativeObj, int flags);
+        internal static extern IntPtr imgcodecs_Imgcodecs_imdecode_10(IntPtr bufNativeObj, int flags);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imencode_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imencode_10(string ext, IntPtr imgNativeObj, IntPtr bufNativeObj, IntPtr paramsNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imencode_10(string ext, IntPtr imgNativeObj, IntPtr bufNativeObj, IntPtr paramsNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_imencode_11")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_imencode_11(string ext, IntPtr imgNativeObj, IntPtr bufNativeObj);
+        internal static extern bool imgcodecs_Imgcodecs_imencode_11(string ext, IntPtr imgNativeObj, IntPtr bufNativeObj);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_haveImageReader_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_haveImageReader_10(string filename);
+        internal static extern bool imgcodecs_Imgcodecs_haveImageReader_10(string filename);
         
         [DllImport("__Internal", EntryPoint="imgcodecs_Imgcodecs_haveImageWriter_10")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool imgcodecs_Imgcodecs_haveImageWriter_10(string filename);
+        internal static extern bool imgcodecs_Imgcodecs_haveImageWriter_10(string filename);
         
         /// <summary>
         /// Returns a new Mat wrapping the native pointer after it passes through qml; the caller

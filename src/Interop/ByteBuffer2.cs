@@ -17,6 +17,10 @@ namespace Interop
 			return new ByteBuffer2(a);
 		}
 
+		protected ByteBuffer2(IntPtr addr) : base(addr)
+		{
+		}
+
 		public ByteBuffer2(params byte[] a)
 		{
 			SharedInstances.svl.Invoke(this, a);

@@ -14,6 +14,10 @@ namespace Interop
 			return new DoubleBuffer(a);
 		}
 
+		protected DoubleBuffer(IntPtr addr) : base(addr)
+		{
+		}
+
 		public DoubleBuffer(params double[] a)
 		{
 			SharedInstances.qvu.Invoke(this, a);

@@ -14,6 +14,10 @@ namespace Interop
 			return new FloatArrayBuffer(a);
 		}
 
+		protected FloatArrayBuffer(IntPtr addr) : base(addr)
+		{
+		}
+
 		public FloatArrayBuffer(params float[] a)
 		{
 			SharedInstances.vfl.Invoke(this, a);

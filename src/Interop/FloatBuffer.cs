@@ -14,6 +14,10 @@ namespace Interop
 			return new FloatBuffer(a);
 		}
 
+		protected FloatBuffer(IntPtr addr) : base(addr)
+		{
+		}
+
 		public FloatBuffer(params float[] a)
 		{
 			SharedInstances.vgr.Invoke(this, a);

@@ -22,6 +22,10 @@ public partial class Rect2dVector : Mat
 		return new Rect2dVector(nativeObj);
 	}
 
+	protected Rect2dVector(nint addr) : base(addr)
+	{
+	}
+
 	/// <summary>
 	/// Builds the matrix and loads the given rectangles into it in a single step.
 	/// </summary>
@@ -115,6 +119,10 @@ public partial class RotatedRectVector : Mat
 	public static RotatedRectVector FromNative(nint nativeObj)
 	{
 		return new RotatedRectVector(nativeObj);
+	}
+
+	protected RotatedRectVector(nint addr) : base(addr)
+	{
 	}
 
 	public RotatedRectVector(params RotatedRect[] rects)

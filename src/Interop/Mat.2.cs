@@ -255,7 +255,7 @@ namespace Interop {
 
         public bool IsEmpty() {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeIsEmpty(nativeAddress);
+            return SharedInstances.NativeMatEmpty(nativeAddress);
         }
 
         public bool IsSubmatrix() {

@@ -64,85 +64,85 @@ namespace Interop
         private static extern void core_Mat_n_1assignTo__JJI(IntPtr nativeObj, IntPtr m, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1assignTo__JJ")]
-        private static extern void core_Mat_n_1assignTo__JJ(IntPtr nativeObj, IntPtr m);
+        internal static extern void core_Mat_n_1assignTo__JJ(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1channels")]
-        private static extern int core_Mat_n_1channels(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1channels(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1checkVector__JIIZ")]
-        private static extern int core_Mat_n_1checkVector__JIIZ(IntPtr nativeObj, int elemChannels, int depth, [MarshalAs(UnmanagedType.U1)] bool requireContinuous);
+        internal static extern int core_Mat_n_1checkVector__JIIZ(IntPtr nativeObj, int elemChannels, int depth, [MarshalAs(UnmanagedType.U1)] bool requireContinuous);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1checkVector__JII")]
-        private static extern int core_Mat_n_1checkVector__JII(IntPtr nativeObj, int elemChannels, int depth);
+        internal static extern int core_Mat_n_1checkVector__JII(IntPtr nativeObj, int elemChannels, int depth);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1checkVector__JI")]
-        private static extern int core_Mat_n_1checkVector__JI(IntPtr nativeObj, int elemChannels);
+        internal static extern int core_Mat_n_1checkVector__JI(IntPtr nativeObj, int elemChannels);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1clone")]
-        private static extern IntPtr core_Mat_n_1clone(IntPtr nativeObj);
+        internal static extern IntPtr core_Mat_n_1clone(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1col")]
-        private static extern IntPtr core_Mat_n_1col(IntPtr nativeObj, int x);
+        internal static extern IntPtr core_Mat_n_1col(IntPtr nativeObj, int x);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1colRange")]
-        private static extern IntPtr core_Mat_n_1colRange(IntPtr nativeObj, int startcol, int endcol);
+        internal static extern IntPtr core_Mat_n_1colRange(IntPtr nativeObj, int startcol, int endcol);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1dims")]
-        private static extern int core_Mat_n_1dims(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1dims(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1cols")]
-        private static extern int core_Mat_n_1cols(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1cols(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1convertTo__JJIDD")]
-        private static extern void core_Mat_n_1convertTo__JJIDD(IntPtr nativeObj, IntPtr m, int rtype, double alpha, double beta);
+        internal static extern void core_Mat_n_1convertTo__JJIDD(IntPtr nativeObj, IntPtr m, int rtype, double alpha, double beta);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1convertTo__JJID")]
-        private static extern void core_Mat_n_1convertTo__JJID(IntPtr nativeObj, IntPtr m, int rtype, double alpha);
+        internal static extern void core_Mat_n_1convertTo__JJID(IntPtr nativeObj, IntPtr m, int rtype, double alpha);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1convertTo__JJI")]
-        private static extern void core_Mat_n_1convertTo__JJI(IntPtr nativeObj, IntPtr m, int rtype);
+        internal static extern void core_Mat_n_1convertTo__JJI(IntPtr nativeObj, IntPtr m, int rtype);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1copyTo__JJ")]
-        private static extern void core_Mat_n_1copyTo__JJ(IntPtr nativeObj, IntPtr m);
+        internal static extern void core_Mat_n_1copyTo__JJ(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1copyTo__JJJ")]
-        private static extern void core_Mat_n_1copyTo__JJJ(IntPtr nativeObj, IntPtr m, IntPtr mask);
+        internal static extern void core_Mat_n_1copyTo__JJJ(IntPtr nativeObj, IntPtr m, IntPtr mask);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1create__JIII")]
-        private static extern void core_Mat_n_1create__JIII(IntPtr nativeObj, int rows, int cols, int type);
+        internal static extern void core_Mat_n_1create__JIII(IntPtr nativeObj, int rows, int cols, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1create__JDDI")]
-        private static extern void core_Mat_n_1create__JDDI(IntPtr nativeObj, double width, double height, int type);
+        internal static extern void core_Mat_n_1create__JDDI(IntPtr nativeObj, double width, double height, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1create__JI_3II")]
-        private static extern void core_Mat_n_1create__JI_3II(IntPtr nativeObj, int ndims, int[] sizes, int sizesLength, int type);
+        internal static extern void core_Mat_n_1create__JI_3II(IntPtr nativeObj, int ndims, int[] sizes, int sizesLength, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1copySize")]
-        private static extern void core_Mat_n_1copySize(IntPtr nativeObj, IntPtr m);
+        internal static extern void core_Mat_n_1copySize(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1cross")]
-        private static extern IntPtr core_Mat_n_1cross(IntPtr nativeObj, IntPtr m);
+        internal static extern IntPtr core_Mat_n_1cross(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1dataAddr")]
-        private static extern long core_Mat_n_1dataAddr(IntPtr nativeObj);
+        internal static extern long core_Mat_n_1dataAddr(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1depth")]
-        private static extern int core_Mat_n_1depth(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1depth(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1diag__JI")]
-        private static extern IntPtr core_Mat_n_1diag__JI(IntPtr nativeObj, int d);
+        internal static extern IntPtr core_Mat_n_1diag__JI(IntPtr nativeObj, int d);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1diag__J")]
-        private static extern IntPtr core_Mat_n_1diag__J(IntPtr nativeObj);
+        internal static extern IntPtr core_Mat_n_1diag__J(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1dot")]
-        private static extern double core_Mat_n_1dot(IntPtr nativeObj, IntPtr m);
+        internal static extern double core_Mat_n_1dot(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1elemSize")]
-        private static extern long core_Mat_n_1elemSize(IntPtr nativeObj);
+        internal static extern long core_Mat_n_1elemSize(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1elemSize1")]
-        private static extern long core_Mat_n_1elemSize1(IntPtr nativeObj);
+        internal static extern long core_Mat_n_1elemSize1(IntPtr nativeObj);
 
         /// <summary>
         /// The native side returns a one-byte bool. Without U1 the marshaller would read a
@@ -150,131 +150,131 @@ namespace Interop
         /// </summary>
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1empty")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool core_Mat_n_1empty(IntPtr nativeObj);
+        internal static extern bool core_Mat_n_1empty(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1eye__III")]
-        private static extern IntPtr core_Mat_n_1eye__III(int rows, int cols, int type);
+        internal static extern IntPtr core_Mat_n_1eye__III(int rows, int cols, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1eye__DDI")]
-        private static extern IntPtr core_Mat_n_1eye__DDI(double width, double height, int type);
+        internal static extern IntPtr core_Mat_n_1eye__DDI(double width, double height, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1inv__JI")]
-        private static extern IntPtr core_Mat_n_1inv__JI(IntPtr nativeObj, int method);
+        internal static extern IntPtr core_Mat_n_1inv__JI(IntPtr nativeObj, int method);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1inv__J")]
-        private static extern IntPtr core_Mat_n_1inv__J(IntPtr nativeObj);
+        internal static extern IntPtr core_Mat_n_1inv__J(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1isContinuous")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool core_Mat_n_1isContinuous(IntPtr nativeObj);
+        internal static extern bool core_Mat_n_1isContinuous(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1isSubmatrix")]
         [return: MarshalAs(UnmanagedType.U1)]
-        private static extern bool core_Mat_n_1isSubmatrix(IntPtr nativeObj);
+        internal static extern bool core_Mat_n_1isSubmatrix(IntPtr nativeObj);
 
         /// <summary>
         /// Each array must hold at least two doubles (width then height, or x then y). The native
         /// side writes into them, so they are marked In/Out.
         /// </summary>
         [DllImport(LIBNAME, EntryPoint = "core_Mat_locateROI_10")]
-        private static extern void core_Mat_locateROI_10(IntPtr nativeObj, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] wholeSize_out, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] ofs_out);
+        internal static extern void core_Mat_locateROI_10(IntPtr nativeObj, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] wholeSize_out, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] ofs_out);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1mul__JJD")]
-        private static extern IntPtr core_Mat_n_1mul__JJD(IntPtr nativeObj, IntPtr m, double scale);
+        internal static extern IntPtr core_Mat_n_1mul__JJD(IntPtr nativeObj, IntPtr m, double scale);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1mul__JJ")]
-        private static extern IntPtr core_Mat_n_1mul__JJ(IntPtr nativeObj, IntPtr m);
+        internal static extern IntPtr core_Mat_n_1mul__JJ(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1matMul__JJ")]
-        private static extern IntPtr core_Mat_n_1matMul__JJ(IntPtr nativeObj, IntPtr m);
+        internal static extern IntPtr core_Mat_n_1matMul__JJ(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1ones__III")]
-        private static extern IntPtr core_Mat_n_1ones__III(int rows, int cols, int type);
+        internal static extern IntPtr core_Mat_n_1ones__III(int rows, int cols, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1ones__DDI")]
-        private static extern IntPtr core_Mat_n_1ones__DDI(double width, double height, int type);
+        internal static extern IntPtr core_Mat_n_1ones__DDI(double width, double height, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1ones__I_3II")]
-        private static extern IntPtr core_Mat_n_1ones__I_3II(int ndims, int[] sizes, int sizesLength, int type);
+        internal static extern IntPtr core_Mat_n_1ones__I_3II(int ndims, int[] sizes, int sizesLength, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1push_1back")]
-        private static extern void core_Mat_n_1push_1back(IntPtr nativeObj, IntPtr m);
+        internal static extern void core_Mat_n_1push_1back(IntPtr nativeObj, IntPtr m);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1release")]
-        private static extern void core_Mat_n_1release(IntPtr nativeObj);
+        internal static extern void core_Mat_n_1release(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1reshape__JII")]
-        private static extern IntPtr core_Mat_n_1reshape__JII(IntPtr nativeObj, int cn, int rows);
+        internal static extern IntPtr core_Mat_n_1reshape__JII(IntPtr nativeObj, int cn, int rows);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1reshape__JI")]
-        private static extern IntPtr core_Mat_n_1reshape__JI(IntPtr nativeObj, int cn);
+        internal static extern IntPtr core_Mat_n_1reshape__JI(IntPtr nativeObj, int cn);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1reshape_11")]
-        private static extern IntPtr core_Mat_n_1reshape_11(IntPtr nativeObj, int cn, int newndims, int[] newsz, int newszLength);
+        internal static extern IntPtr core_Mat_n_1reshape_11(IntPtr nativeObj, int cn, int newndims, int[] newsz, int newszLength);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1row")]
-        private static extern IntPtr core_Mat_n_1row(IntPtr nativeObj, int y);
+        internal static extern IntPtr core_Mat_n_1row(IntPtr nativeObj, int y);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1rowRange")]
-        private static extern IntPtr core_Mat_n_1rowRange(IntPtr nativeObj, int startrow, int endrow);
+        internal static extern IntPtr core_Mat_n_1rowRange(IntPtr nativeObj, int startrow, int endrow);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1rows")]
-        private static extern int core_Mat_n_1rows(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1rows(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1setTo__JDDDD")]
-        private static extern IntPtr core_Mat_n_1setTo__JDDDD(IntPtr nativeObj, double s_val0, double s_val1, double s_val2, double s_val3);
+        internal static extern IntPtr core_Mat_n_1setTo__JDDDD(IntPtr nativeObj, double s_val0, double s_val1, double s_val2, double s_val3);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1setTo__JDDDDJ")]
-        private static extern IntPtr core_Mat_n_1setTo__JDDDDJ(IntPtr nativeObj, double s_val0, double s_val1, double s_val2, double s_val3, IntPtr mask);
+        internal static extern IntPtr core_Mat_n_1setTo__JDDDDJ(IntPtr nativeObj, double s_val0, double s_val1, double s_val2, double s_val3, IntPtr mask);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1setTo__JJJ")]
-        private static extern IntPtr core_Mat_n_1setTo__JJJ(IntPtr nativeObj, IntPtr value, IntPtr mask);
+        internal static extern IntPtr core_Mat_n_1setTo__JJJ(IntPtr nativeObj, IntPtr value, IntPtr mask);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1setTo__JJ")]
-        private static extern IntPtr core_Mat_n_1setTo__JJ(IntPtr nativeObj, IntPtr value);
+        internal static extern IntPtr core_Mat_n_1setTo__JJ(IntPtr nativeObj, IntPtr value);
 
         /// <summary>
         /// The result is written into a caller-supplied array of two doubles, width first, then
         /// height.
         /// </summary>
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1size")]
-        private static extern void core_Mat_n_1size(IntPtr nativeObj, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] retVal);
+        internal static extern void core_Mat_n_1size(IntPtr nativeObj, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 2)] double[] retVal);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1size_1i__JI")]
-        private static extern int core_Mat_n_1size_1i__JI(IntPtr nativeObj, int i);
+        internal static extern int core_Mat_n_1size_1i__JI(IntPtr nativeObj, int i);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1step1__JI")]
-        private static extern long core_Mat_n_1step1__JI(IntPtr nativeObj, int i);
+        internal static extern long core_Mat_n_1step1__JI(IntPtr nativeObj, int i);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1step1__J")]
-        private static extern long core_Mat_n_1step1__J(IntPtr nativeObj);
+        internal static extern long core_Mat_n_1step1__J(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1submat_1rr")]
-        private static extern IntPtr core_Mat_n_1submat_1rr(IntPtr nativeObj, int rowStart, int rowEnd, int colStart, int colEnd);
+        internal static extern IntPtr core_Mat_n_1submat_1rr(IntPtr nativeObj, int rowStart, int rowEnd, int colStart, int colEnd);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1submat_1ranges")]
-        private static extern IntPtr core_Mat_n_1submat_1ranges(IntPtr nativeObj, int[] ranges, int rangesLength);
+        internal static extern IntPtr core_Mat_n_1submat_1ranges(IntPtr nativeObj, int[] ranges, int rangesLength);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1submat")]
-        private static extern IntPtr core_Mat_n_1submat(IntPtr nativeObj, int roi_x, int roi_y, int roi_width, int roi_height);
+        internal static extern IntPtr core_Mat_n_1submat(IntPtr nativeObj, int roi_x, int roi_y, int roi_width, int roi_height);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1t")]
-        private static extern IntPtr core_Mat_n_1t(IntPtr nativeObj);
+        internal static extern IntPtr core_Mat_n_1t(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1total")]
-        private static extern long core_Mat_n_1total(IntPtr nativeObj);
+        internal static extern long core_Mat_n_1total(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1type")]
-        private static extern int core_Mat_n_1type(IntPtr nativeObj);
+        internal static extern int core_Mat_n_1type(IntPtr nativeObj);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1zeros__III")]
-        private static extern IntPtr core_Mat_n_1zeros__III(int rows, int cols, int type);
+        internal static extern IntPtr core_Mat_n_1zeros__III(int rows, int cols, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1zeros__DDI")]
-        private static extern IntPtr core_Mat_n_1zeros__DDI(double width, double height, int type);
+        internal static extern IntPtr core_Mat_n_1zeros__DDI(double width, double height, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1zeros__I_3II")]
-        private static extern IntPtr core_Mat_n_1zeros__I_3II(int ndims, int[] sizes, int sizesLength, int type);
+        internal static extern IntPtr core_Mat_n_1zeros__I_3II(int ndims, int[] sizes, int sizesLength, int type);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_n_1delete")]
         private static extern void core_Mat_n_1delete(IntPtr nativeObj);
@@ -318,22 +318,22 @@ namespace Interop
         /// position 3 and not to offset.
         /// </summary>
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nPutBwOffset")]
-        private static extern int core_Mat_nPutBwOffset(IntPtr self, int row, int col, int count, int offset, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] data);
+        internal static extern int core_Mat_nPutBwOffset(IntPtr self, int row, int col, int count, int offset, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] data);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nPutBwIdxOffset")]
-        private static extern int core_Mat_nPutBwIdxOffset(IntPtr self, int[] idx, int idxLength, int count, int offset, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] data);
+        internal static extern int core_Mat_nPutBwIdxOffset(IntPtr self, int[] idx, int idxLength, int count, int offset, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] data);
 
         /// <summary>
         /// In/Out lets the values that native code writes into the array reach the managed side.
         /// </summary>
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetB")]
-        private static extern int core_Mat_nGetB(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] vals);
+        internal static extern int core_Mat_nGetB(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetBIdx")]
-        private static extern int core_Mat_nGetBIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] vals);
+        internal static extern int core_Mat_nGetBIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetS")]
-        private static extern int core_Mat_nGetS(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] short[] vals);
+        internal static extern int core_Mat_nGetS(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] short[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetSIdx")]
         private static extern int core_Mat_nGetSIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] short[] vals);
@@ -351,16 +351,16 @@ namespace Interop
         private static extern int core_Mat_nGetFIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] float[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetD")]
-        private static extern int core_Mat_nGetD(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
+        internal static extern int core_Mat_nGetD(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetDIdx")]
-        private static extern int core_Mat_nGetDIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
+        internal static extern int core_Mat_nGetDIdx(IntPtr self, int[] idx, int idxLength, int count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGet")]
-        private static extern int core_Mat_nGet(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
+        internal static extern int core_Mat_nGet(IntPtr self, int row, int col, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nGetIdx")]
-        private static extern int core_Mat_nGetIdx(IntPtr self, int[] idx, int idxLength, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
+        internal static extern int core_Mat_nGetIdx(IntPtr self, int[] idx, int idxLength, int count, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] vals);
 
         [DllImport(LIBNAME, EntryPoint = "core_Mat_nDump")]
         private static extern IntPtr core_Mat_nDump(IntPtr nativeObj);
@@ -369,7 +369,7 @@ namespace Interop
         /// Releases the native matrix at most once. Disposal is skipped entirely when
         /// IsEnabledDispose is false, so the native object is left for other code to free.
         /// </summary>
-        protected override void Dispose2(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // The try/finally makes sure the base class still runs its cleanup even if the native
             // delete throws.
@@ -382,14 +382,14 @@ namespace Interop
                     // attempted.
                     if (nativeAddress != IntPtr.Zero)
                         core_Mat_n_1delete(nativeAddress);
-                    // Clearing the address after deleting prevents a second Dispose2 call from
+                    // Clearing the address after deleting prevents a second Dispose call from
                     // freeing the same native matrix twice.
                     nativeAddress = IntPtr.Zero;
                 }
             }
             finally
             {
-                base.Dispose2(disposing);
+                base.Dispose(disposing);
             }
         }
 

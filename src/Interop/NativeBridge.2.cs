@@ -11,36 +11,36 @@ namespace Interop
         /// back to back (296 + 9 = 305, 305 + 14 = 319), so changing one length or offset means
         /// shifting the ones after it.
         /// </summary>
-        private static string ReadStringA()
+        internal static string ReadStringA()
         {
             return SharedInstances.DecodeString.Invoke(ResourceData.SixthBlob, 296, 9, 223, -401684838);
         }
 
-        private static string ReadStringB()
+        internal static string ReadStringB()
         {
             return SharedInstances.DecodeString.Invoke(ResourceData.SixthBlob, 305, 14, 49, 776364925);
         }
 
-        private static int GetFirstCode()
+        internal static int GetFirstCode()
         {
             return ResourceConstants.IntSetting022;
         }
 
-        private static int GetSecondCode()
+        internal static int GetSecondCode()
         {
             // Multiplication here wraps on overflow in the default unchecked context rather than
             // throwing.
             return 1332775963 * ResourceConstants.IntSetting054;
         }
 
-        private static int GetThirdCode()
+        internal static int GetThirdCode()
         {
             // Addition wraps in the same way, so the result depends on both operands exactly as
             // written.
             return -770875376 + ResourceConstants.IntSetting001;
         }
 
-        private static string ReadStringC()
+        internal static string ReadStringC()
         {
             return SharedInstances.DecodeString.Invoke(ResourceData.SixthBlob, 319, 4, 21, 1978406032);
         }

@@ -8,7 +8,7 @@ namespace Interop
     /// Static wrappers that pass each argument to SharedInstances.ArgumentRejected and then forward
     /// the raw native handles, in parameter order, to the matching native routine.
     /// </summary>
-    public class NativeBridge
+    public partial class NativeBridge
     {
         /// <summary>
         /// Every non-null Mat goes through ArgumentRejected before any handle is read, so the

@@ -9,7 +9,7 @@ namespace Interop
 	/// parameter order. The native side keys on argument position alone, so the order here must
 	/// match the native signature exactly.
 	/// </summary>
-	public class NativeBridge
+	public partial class NativeBridge
 	{
 	
 		public static void InvokeQuadFlag(Mat matA, Mat matB, Mat matC, Mat matD, bool flag)

@@ -5,7 +5,7 @@ namespace Interop {
     /// and passed, with any numbers or flags, to the matching SharedInstances native delegate. Keep
     /// new entry points in this shape so that every matrix is checked before native code runs.
     /// </summary>
-    public class NativeBridge {
+    public partial class NativeBridge {
         /// <summary>
         /// Returns the native routine's double unchanged. The int goes through as is, with no range
         /// check here.

@@ -8,7 +8,7 @@ namespace Interop
     /// at call time, so every Mat passed in must still hold a live native object for the length of
     /// the native call.
     /// </summary>
-    public class NativeBridge
+    public partial class NativeBridge
     {
         public static void CallThreeHandlesWithFlag(Mat first, Mat second, Mat third, int flag)
         {

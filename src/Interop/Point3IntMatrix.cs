@@ -15,6 +15,10 @@ namespace Interop
         {
             return new Point3IntMatrix(nativeRef);
         }
+
+        protected Point3IntMatrix(IntPtr addr) : base(addr)
+        {
+        }
         /// <summary>
         /// With no arguments the matrix stays unallocated, because FromPoints ignores empty input.
         /// </summary>

@@ -15,6 +15,19 @@ namespace Interop
         {
             return new Point3Matrix(nativeRef);
         }
+
+        protected Point3Matrix(IntPtr addr) : base(addr)
+        {
+        }
+
+        /// <summary>
+        /// A new header over all rows of m; the data is shared, not copied.
+        /// </summary>
+        public Point3Matrix(Mat m) : base(m, new PrivaNor.OpenCVForUnity.CoreModule.Range(0, m.rows()))
+        {
+        }
+
+        public static Point3Matrix FromNativeAddr(IntPtr addr) => FromHandle(addr);
         /// <summary>
         /// With no arguments the matrix stays unallocated, because FromPoints ignores empty input.
         /// </summary>

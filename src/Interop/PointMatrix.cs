@@ -15,6 +15,17 @@ namespace Interop
         {
             return new PointMatrix(nativeRef);
         }
+
+        protected PointMatrix(IntPtr addr) : base(addr)
+        {
+        }
+
+        /// <summary>
+        /// A new header over all rows of m; the data is shared, not copied.
+        /// </summary>
+        public PointMatrix(Mat m) : base(m, new PrivaNor.OpenCVForUnity.CoreModule.Range(0, m.rows()))
+        {
+        }
         /// <summary>
         /// With no arguments the matrix stays unallocated, because FromPoints ignores empty input.
         /// </summary>
@@ -30,7 +41,7 @@ namespace Interop
             // A count of zero or less leaves the current allocation untouched.
             if ((count > 0))
             {
-                create(count, 1, CvType.CV_32SC2);
+                create(count, 1, CvType.CV_32FC2);
             }
         }
         /// <summary>

@@ -15,6 +15,10 @@ namespace Interop
         {
             return new RectMatrix(nativeRef);
         }
+
+        protected RectMatrix(IntPtr addr) : base(addr)
+        {
+        }
         /// <summary>
         /// With no arguments the matrix stays unallocated, because FromRects ignores empty input.
         /// </summary>

@@ -9,48 +9,48 @@ namespace Interop {
         /// separately loaded library.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_TickMeter_10")]
-        private static extern nint NativeCreate();
+        internal static extern nint NativeCreate();
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_start_10")]
-        private static extern void NativeStart(nint obj);
+        internal static extern void NativeStart(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_stop_10")]
-        private static extern void NativeStop(nint obj);
+        internal static extern void NativeStop(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getTimeTicks_10")]
-        private static extern long NativeGetTimeTicks(nint obj);
+        internal static extern long NativeGetTimeTicks(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getTimeMicro_10")]
-        private static extern double NativeGetTimeMicro(nint obj);
+        internal static extern double NativeGetTimeMicro(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getTimeMilli_10")]
-        private static extern double NativeGetTimeMilli(nint obj);
+        internal static extern double NativeGetTimeMilli(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getTimeSec_10")]
-        private static extern double NativeGetTimeSec(nint obj);
+        internal static extern double NativeGetTimeSec(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getCounter_10")]
-        private static extern long NativeGetCounter(nint obj);
+        internal static extern long NativeGetCounter(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getFPS_10")]
-        private static extern double NativeGetFPS(nint obj);
+        internal static extern double NativeGetFPS(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getAvgTimeSec_10")]
-        private static extern double NativeGetAvgTimeSec(nint obj);
+        internal static extern double NativeGetAvgTimeSec(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_getAvgTimeMilli_10")]
-        private static extern double NativeGetAvgTimeMilli(nint obj);
+        internal static extern double NativeGetAvgTimeMilli(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_reset_10")]
-        private static extern void NativeReset(nint obj);
+        internal static extern void NativeReset(nint obj);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "core_TickMeter_delete")]
-        private static extern void NativeDelete(nint obj);
+        internal static extern void NativeDelete(nint obj);
         /// <summary>
         /// Frees the native timer at most once: css is zeroed after use, so a later call skips the
         /// inner block.
         /// </summary>
-        protected override void Dispose3(bool disposing) {
+        protected override void Dispose(bool disposing) {
             object self = this;
             nint handle = System.IntPtr.Zero;
             object target = null;
@@ -75,7 +75,7 @@ namespace Interop {
                     flag = (byte)(disposing ? 1 : 0);
                     target = current;
                     // Sits in finally so it still runs when the release step throws.
-                    SharedInstances.rdb.Invoke(target, flag);
+                    base.Dispose(disposing);
                 }
             }
         }

@@ -14,6 +14,17 @@ namespace Interop
 			return new VertexBuffer(a);
 		}
 
+		protected VertexBuffer(IntPtr addr) : base(addr)
+		{
+		}
+
+		/// <summary>
+		/// A new header over all rows of m; the data is shared, not copied.
+		/// </summary>
+		public VertexBuffer(Mat m) : base(m, new PrivaNor.OpenCVForUnity.CoreModule.Range(0, m.rows()))
+		{
+		}
+
 		/// <summary>
 		/// Each match is packed into four floats per row.
 		/// </summary>

@@ -13,6 +13,10 @@ namespace Interop
             return new FloatVector(addr);
         }
 
+        protected FloatVector(nint addr) : base(addr)
+        {
+        }
+
         public FloatVector(params float[] a)
         {
             Assign(a);
@@ -109,6 +113,12 @@ namespace Interop
             return new IntVector(addr);
         }
 
+        protected IntVector(nint addr) : base(addr)
+        {
+        }
+
+        public static IntVector FromNativeAddr(nint addr) => FromHandle(addr);
+
         public IntVector(params int[] a)
         {
             Assign(a);
@@ -181,6 +191,10 @@ namespace Interop
         public static IntBuffer FromHandle(nint addr)
         {
             return new IntBuffer(addr);
+        }
+
+        protected IntBuffer(nint addr) : base(addr)
+        {
         }
 
         public IntBuffer(params int[] a)
@@ -265,6 +279,17 @@ namespace Interop
         public static VertexBuffer2 FromHandle(nint addr)
         {
             return new VertexBuffer2(addr);
+        }
+
+        protected VertexBuffer2(nint addr) : base(addr)
+        {
+        }
+
+        /// <summary>
+        /// A new header over all rows of m; the data is shared, not copied.
+        /// </summary>
+        public VertexBuffer2(Mat m) : base(m, new PrivaNor.OpenCVForUnity.CoreModule.Range(0, m.rows()))
+        {
         }
 
         public VertexBuffer2(params KeyPoint[] a)
@@ -356,6 +381,17 @@ namespace Interop
         public static PointBuffer FromHandle(nint addr)
         {
             return new PointBuffer(addr);
+        }
+
+        protected PointBuffer(nint addr) : base(addr)
+        {
+        }
+
+        /// <summary>
+        /// A new header over all rows of m; the data is shared, not copied.
+        /// </summary>
+        public PointBuffer(Mat m) : base(m, new PrivaNor.OpenCVForUnity.CoreModule.Range(0, m.rows()))
+        {
         }
 
         public PointBuffer(params PrivaNor.OpenCVForUnity.CoreModule.Point[] a)

@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using OpenCvTypes = Interop;
+using OpenCVSharpException = Interop.MatException;
 
 namespace MachineLearning
 {
@@ -55,7 +57,7 @@ namespace MachineLearning
     // Free the native tree only when this wrapper owns its memory, then zero the handle so a
     // second Dispose cannot delete it again. The base Dispose runs in finally so base cleanup
     // happens even if the native delete throws.
-    try {if (PINVOKE._SwigCMemOwn(this)) {if (css != IntPtr.Zero) ml_DTrees_delete(css); css = IntPtr.Zero;}} finally {base.Dispose(disposing);}
+    try {if (IsEnabledDispose) {if (css != IntPtr.Zero) ml_DTrees_delete(css); css = IntPtr.Zero;}} finally {base.Dispose(disposing);}
         }
         #endregion
 

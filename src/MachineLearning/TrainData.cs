@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using OpenCvTypes = Interop;
 
 namespace MachineLearning
 {
@@ -34,10 +35,7 @@ namespace MachineLearning
             }
             finally
             {
-                // The flag is passed as 1 for an explicit Dispose and 0 for a finalizer path. It
-                // matches the byte form used for every bool crossing into native code in this
-                // class.
-                SharedInstances.rdb(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
         /// <summary>
@@ -501,110 +499,110 @@ namespace MachineLearning
         /// first called.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getLayout_10")]
-        private static extern int ml_TrainData_getLayout_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getLayout_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNTrainSamples_10")]
-        private static extern int ml_TrainData_getNTrainSamples_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getNTrainSamples_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNTestSamples_10")]
-        private static extern int ml_TrainData_getNTestSamples_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getNTestSamples_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNSamples_10")]
-        private static extern int ml_TrainData_getNSamples_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getNSamples_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNVars_10")]
-        private static extern int ml_TrainData_getNVars_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getNVars_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNAllVars_10")]
-        private static extern int ml_TrainData_getNAllVars_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getNAllVars_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getSample_10")]
-        private static extern void ml_TrainData_getSample_10(System.IntPtr p0, System.IntPtr p1, int p2, float p3);
+        internal static extern void ml_TrainData_getSample_10(System.IntPtr p0, System.IntPtr p1, int p2, float p3);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getSamples_10")]
-        private static extern System.IntPtr ml_TrainData_getSamples_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getSamples_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getMissing_10")]
-        private static extern System.IntPtr ml_TrainData_getMissing_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getMissing_10(System.IntPtr p0);
         /// <summary>
         /// The bools are marshalled as one-byte values (U1), matching the 1 and 0 convention used
         /// by the wrappers above.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSamples_10")]
-        private static extern System.IntPtr ml_TrainData_getTrainSamples_10(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3);
+        internal static extern System.IntPtr ml_TrainData_getTrainSamples_10(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSamples_11")]
-        private static extern System.IntPtr ml_TrainData_getTrainSamples_11(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+        internal static extern System.IntPtr ml_TrainData_getTrainSamples_11(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSamples_12")]
-        private static extern System.IntPtr ml_TrainData_getTrainSamples_12(System.IntPtr p0, int p1);
+        internal static extern System.IntPtr ml_TrainData_getTrainSamples_12(System.IntPtr p0, int p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSamples_13")]
-        private static extern System.IntPtr ml_TrainData_getTrainSamples_13(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTrainSamples_13(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getTrainResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTrainResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainNormCatResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getTrainNormCatResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTrainNormCatResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTestResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getTestResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTestResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTestNormCatResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getTestNormCatResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTestNormCatResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNormCatResponses_10")]
-        private static extern System.IntPtr ml_TrainData_getNormCatResponses_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getNormCatResponses_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getSampleWeights_10")]
-        private static extern System.IntPtr ml_TrainData_getSampleWeights_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getSampleWeights_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSampleWeights_10")]
-        private static extern System.IntPtr ml_TrainData_getTrainSampleWeights_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTrainSampleWeights_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTestSampleWeights_10")]
-        private static extern System.IntPtr ml_TrainData_getTestSampleWeights_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTestSampleWeights_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getVarIdx_10")]
-        private static extern System.IntPtr ml_TrainData_getVarIdx_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getVarIdx_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getVarType_10")]
-        private static extern System.IntPtr ml_TrainData_getVarType_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getVarType_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getVarSymbolFlags_10")]
-        private static extern System.IntPtr ml_TrainData_getVarSymbolFlags_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getVarSymbolFlags_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getResponseType_10")]
-        private static extern int ml_TrainData_getResponseType_10(System.IntPtr p0);
+        internal static extern int ml_TrainData_getResponseType_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTrainSampleIdx_10")]
-        private static extern System.IntPtr ml_TrainData_getTrainSampleIdx_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTrainSampleIdx_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTestSampleIdx_10")]
-        private static extern System.IntPtr ml_TrainData_getTestSampleIdx_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTestSampleIdx_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getValues_10")]
-        private static extern void ml_TrainData_getValues_10(System.IntPtr p0, int p1, System.IntPtr p2, float p3);
+        internal static extern void ml_TrainData_getValues_10(System.IntPtr p0, int p1, System.IntPtr p2, float p3);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getDefaultSubstValues_10")]
-        private static extern System.IntPtr ml_TrainData_getDefaultSubstValues_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getDefaultSubstValues_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getCatCount_10")]
-        private static extern int ml_TrainData_getCatCount_10(System.IntPtr p0, int p1);
+        internal static extern int ml_TrainData_getCatCount_10(System.IntPtr p0, int p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getClassLabels_10")]
-        private static extern System.IntPtr ml_TrainData_getClassLabels_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getClassLabels_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getCatOfs_10")]
-        private static extern System.IntPtr ml_TrainData_getCatOfs_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getCatOfs_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getCatMap_10")]
-        private static extern System.IntPtr ml_TrainData_getCatMap_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getCatMap_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_setTrainTestSplit_10")]
-        private static extern void ml_TrainData_setTrainTestSplit_10(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+        internal static extern void ml_TrainData_setTrainTestSplit_10(System.IntPtr p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_setTrainTestSplit_11")]
-        private static extern void ml_TrainData_setTrainTestSplit_11(System.IntPtr p0, int p1);
+        internal static extern void ml_TrainData_setTrainTestSplit_11(System.IntPtr p0, int p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_setTrainTestSplitRatio_10")]
-        private static extern void ml_TrainData_setTrainTestSplitRatio_10(System.IntPtr p0, double p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+        internal static extern void ml_TrainData_setTrainTestSplitRatio_10(System.IntPtr p0, double p1, [MarshalAs(UnmanagedType.U1)] bool p2);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_setTrainTestSplitRatio_11")]
-        private static extern void ml_TrainData_setTrainTestSplitRatio_11(System.IntPtr p0, double p1);
+        internal static extern void ml_TrainData_setTrainTestSplitRatio_11(System.IntPtr p0, double p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_shuffleTrainTest_10")]
-        private static extern void ml_TrainData_shuffleTrainTest_10(System.IntPtr p0);
+        internal static extern void ml_TrainData_shuffleTrainTest_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getTestSamples_10")]
-        private static extern System.IntPtr ml_TrainData_getTestSamples_10(System.IntPtr p0);
+        internal static extern System.IntPtr ml_TrainData_getTestSamples_10(System.IntPtr p0);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getNames_10")]
-        private static extern void ml_TrainData_getNames_10(System.IntPtr p0, System.IntPtr p1);
+        internal static extern void ml_TrainData_getNames_10(System.IntPtr p0, System.IntPtr p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getSubVector_10")]
-        private static extern System.IntPtr ml_TrainData_getSubVector_10(System.IntPtr p0, System.IntPtr p1);
+        internal static extern System.IntPtr ml_TrainData_getSubVector_10(System.IntPtr p0, System.IntPtr p1);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_getSubMatrix_10")]
-        private static extern System.IntPtr ml_TrainData_getSubMatrix_10(System.IntPtr p0, System.IntPtr p1, int p2);
+        internal static extern System.IntPtr ml_TrainData_getSubMatrix_10(System.IntPtr p0, System.IntPtr p1, int p2);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_create_10")]
-        private static extern System.IntPtr ml_TrainData_create_10(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4, System.IntPtr p5, System.IntPtr p6);
+        internal static extern System.IntPtr ml_TrainData_create_10(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4, System.IntPtr p5, System.IntPtr p6);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_create_11")]
-        private static extern System.IntPtr ml_TrainData_create_11(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4, System.IntPtr p5);
+        internal static extern System.IntPtr ml_TrainData_create_11(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4, System.IntPtr p5);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_create_12")]
-        private static extern System.IntPtr ml_TrainData_create_12(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4);
+        internal static extern System.IntPtr ml_TrainData_create_12(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_create_13")]
-        private static extern System.IntPtr ml_TrainData_create_13(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern System.IntPtr ml_TrainData_create_13(System.IntPtr p0, int p1, System.IntPtr p2, System.IntPtr p3);
         [DllImport("__Internal", EntryPoint = "ml_TrainData_create_14")]
-        private static extern System.IntPtr ml_TrainData_create_14(System.IntPtr p0, int p1, System.IntPtr p2);
+        internal static extern System.IntPtr ml_TrainData_create_14(System.IntPtr p0, int p1, System.IntPtr p2);
         /// <summary>
         /// Native release entry for a data set handle. It must receive each handle at most once.
         /// </summary>
         [DllImport("__Internal", EntryPoint = "ml_TrainData_delete")]
-        private static extern void ml_TrainData_delete(System.IntPtr p0);
+        internal static extern void ml_TrainData_delete(System.IntPtr p0);
 
         #endregion
     }

@@ -9,43 +9,43 @@ namespace MachineLearning
     public class BoostClassifier : DecisionTree
     {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_getBoostType_10")]
-        private static extern int NativeGetBoostType(System.IntPtr handle);
+        internal static extern int NativeGetBoostType(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_setBoostType_10")]
-        private static extern void NativeSetBoostType(System.IntPtr handle, int value);
+        internal static extern void NativeSetBoostType(System.IntPtr handle, int value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_getWeakCount_10")]
-        private static extern int NativeGetWeakCount(System.IntPtr handle);
+        internal static extern int NativeGetWeakCount(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_setWeakCount_10")]
-        private static extern void NativeSetWeakCount(System.IntPtr handle, int value);
+        internal static extern void NativeSetWeakCount(System.IntPtr handle, int value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_getWeightTrimRate_10")]
-        private static extern double NativeGetWeightTrimRate(System.IntPtr handle);
+        internal static extern double NativeGetWeightTrimRate(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_setWeightTrimRate_10")]
-        private static extern void NativeSetWeightTrimRate(System.IntPtr handle, double value);
+        internal static extern void NativeSetWeightTrimRate(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_create_10")]
-        private static extern System.IntPtr NativeCreate();
+        internal static extern System.IntPtr NativeCreate();
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_load_10")]
-        private static extern System.IntPtr NativeLoadWithName(string filePath, string nodeName);
+        internal static extern System.IntPtr NativeLoadWithName(string filePath, string nodeName);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_load_11")]
-        private static extern System.IntPtr NativeLoad(string filePath);
+        internal static extern System.IntPtr NativeLoad(string filePath);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_Boost_delete")]
-        private static extern void NativeDelete(System.IntPtr handle);
+        internal static extern void NativeDelete(System.IntPtr handle);
 
         protected override void Dispose(bool disposing)
         {
@@ -66,7 +66,7 @@ namespace MachineLearning
             {
                 // The base Dispose runs in finally, so base cleanup happens even if the native
                 // delete throws.
-                SharedInstances.tat.Invoke(this, disposing ? (byte)1 : (byte)0);
+                base.Dispose(disposing);
             }
         }
 

@@ -9,151 +9,151 @@ namespace MachineLearning
     public class AnnMlp : StatModel
     {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setTrainMethod_10")]
-        private static extern void NativeSetTrainMethod10(System.IntPtr handle, int method, double param1, double param2);
+        internal static extern void NativeSetTrainMethod10(System.IntPtr handle, int method, double param1, double param2);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setTrainMethod_11")]
-        private static extern void NativeSetTrainMethod11(System.IntPtr handle, int method, double param1);
+        internal static extern void NativeSetTrainMethod11(System.IntPtr handle, int method, double param1);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setTrainMethod_12")]
-        private static extern void NativeSetTrainMethod12(System.IntPtr handle, int method);
+        internal static extern void NativeSetTrainMethod12(System.IntPtr handle, int method);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getTrainMethod_10")]
-        private static extern int NativeGetTrainMethod(System.IntPtr handle);
+        internal static extern int NativeGetTrainMethod(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setActivationFunction_10")]
-        private static extern void NativeSetActivationFunction10(System.IntPtr handle, int type, double param1, double param2);
+        internal static extern void NativeSetActivationFunction10(System.IntPtr handle, int type, double param1, double param2);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setActivationFunction_11")]
-        private static extern void NativeSetActivationFunction11(System.IntPtr handle, int type, double param1);
+        internal static extern void NativeSetActivationFunction11(System.IntPtr handle, int type, double param1);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setActivationFunction_12")]
-        private static extern void NativeSetActivationFunction12(System.IntPtr handle, int type);
+        internal static extern void NativeSetActivationFunction12(System.IntPtr handle, int type);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setLayerSizes_10")]
-        private static extern void NativeSetLayerSizes(System.IntPtr handle, System.IntPtr layerSizes);
+        internal static extern void NativeSetLayerSizes(System.IntPtr handle, System.IntPtr layerSizes);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getLayerSizes_10")]
-        private static extern System.IntPtr NativeGetLayerSizes(System.IntPtr handle);
+        internal static extern System.IntPtr NativeGetLayerSizes(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getTermCriteria_10")]
-        private static extern void NativeGetTermCriteria(System.IntPtr handle, double[] values);
+        internal static extern void NativeGetTermCriteria(System.IntPtr handle, double[] values);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setTermCriteria_10")]
-        private static extern void NativeSetTermCriteria(System.IntPtr handle, int type, int maxCount, double epsilon);
+        internal static extern void NativeSetTermCriteria(System.IntPtr handle, int type, int maxCount, double epsilon);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getBackpropWeightScale_10")]
-        private static extern double NativeGetBackpropWeightScale(System.IntPtr handle);
+        internal static extern double NativeGetBackpropWeightScale(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setBackpropWeightScale_10")]
-        private static extern void NativeSetBackpropWeightScale(System.IntPtr handle, double value);
+        internal static extern void NativeSetBackpropWeightScale(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getBackpropMomentumScale_10")]
-        private static extern double NativeGetBackpropMomentumScale(System.IntPtr handle);
+        internal static extern double NativeGetBackpropMomentumScale(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setBackpropMomentumScale_10")]
-        private static extern void NativeSetBackpropMomentumScale(System.IntPtr handle, double value);
+        internal static extern void NativeSetBackpropMomentumScale(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getRpropDW0_10")]
-        private static extern double NativeGetRpropDW0(System.IntPtr handle);
+        internal static extern double NativeGetRpropDW0(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setRpropDW0_10")]
-        private static extern void NativeSetRpropDW0(System.IntPtr handle, double value);
+        internal static extern void NativeSetRpropDW0(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getRpropDWPlus_10")]
-        private static extern double NativeGetRpropDWPlus(System.IntPtr handle);
+        internal static extern double NativeGetRpropDWPlus(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setRpropDWPlus_10")]
-        private static extern void NativeSetRpropDWPlus(System.IntPtr handle, double value);
+        internal static extern void NativeSetRpropDWPlus(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getRpropDWMinus_10")]
-        private static extern double NativeGetRpropDWMinus(System.IntPtr handle);
+        internal static extern double NativeGetRpropDWMinus(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setRpropDWMinus_10")]
-        private static extern void NativeSetRpropDWMinus(System.IntPtr handle, double value);
+        internal static extern void NativeSetRpropDWMinus(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getRpropDWMin_10")]
-        private static extern double NativeGetRpropDWMin(System.IntPtr handle);
+        internal static extern double NativeGetRpropDWMin(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setRpropDWMin_10")]
-        private static extern void NativeSetRpropDWMin(System.IntPtr handle, double value);
+        internal static extern void NativeSetRpropDWMin(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getRpropDWMax_10")]
-        private static extern double NativeGetRpropDWMax(System.IntPtr handle);
+        internal static extern double NativeGetRpropDWMax(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setRpropDWMax_10")]
-        private static extern void NativeSetRpropDWMax(System.IntPtr handle, double value);
+        internal static extern void NativeSetRpropDWMax(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getAnnealInitialT_10")]
-        private static extern double NativeGetAnnealInitialT(System.IntPtr handle);
+        internal static extern double NativeGetAnnealInitialT(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setAnnealInitialT_10")]
-        private static extern void NativeSetAnnealInitialT(System.IntPtr handle, double value);
+        internal static extern void NativeSetAnnealInitialT(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getAnnealFinalT_10")]
-        private static extern double NativeGetAnnealFinalT(System.IntPtr handle);
+        internal static extern double NativeGetAnnealFinalT(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setAnnealFinalT_10")]
-        private static extern void NativeSetAnnealFinalT(System.IntPtr handle, double value);
+        internal static extern void NativeSetAnnealFinalT(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getAnnealCoolingRatio_10")]
-        private static extern double NativeGetAnnealCoolingRatio(System.IntPtr handle);
+        internal static extern double NativeGetAnnealCoolingRatio(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setAnnealCoolingRatio_10")]
-        private static extern void NativeSetAnnealCoolingRatio(System.IntPtr handle, double value);
+        internal static extern void NativeSetAnnealCoolingRatio(System.IntPtr handle, double value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getAnnealItePerStep_10")]
-        private static extern int NativeGetAnnealItePerStep(System.IntPtr handle);
+        internal static extern int NativeGetAnnealItePerStep(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_setAnnealItePerStep_10")]
-        private static extern void NativeSetAnnealItePerStep(System.IntPtr handle, int value);
+        internal static extern void NativeSetAnnealItePerStep(System.IntPtr handle, int value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_getWeights_10")]
-        private static extern System.IntPtr NativeGetWeights(System.IntPtr handle, int layerIndex);
+        internal static extern System.IntPtr NativeGetWeights(System.IntPtr handle, int layerIndex);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_create_10")]
-        private static extern System.IntPtr NativeCreate();
+        internal static extern System.IntPtr NativeCreate();
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_load_10")]
-        private static extern System.IntPtr NativeLoad(string filePath);
+        internal static extern System.IntPtr NativeLoad(string filePath);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"ml_ANN_1MLP_delete")]
-        private static extern void NativeDelete(System.IntPtr handle);
+        internal static extern void NativeDelete(System.IntPtr handle);
 
         protected override void Dispose(bool disposing)
         {
@@ -174,7 +174,7 @@ namespace MachineLearning
             {
                 // The base class cleanup runs in finally, so it still runs after a failed native
                 // delete.
-                SharedInstances.rfq.Invoke(this, disposing ? (byte)1 : (byte)0);
+                base.Dispose(disposing);
             }
         }
 

@@ -16,7 +16,7 @@ namespace Objdetect
         /// Frees the native detector only when this wrapper may dispose it, then always lets the
         /// base class finish its own release even if the native delete throws.
         /// </summary>
-        protected override void ReleaseUnmanaged(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             try
             {
@@ -36,7 +36,7 @@ namespace Objdetect
             finally
             {
                 // Runs in finally so the base release happens whatever the native delete does.
-                base.ReleaseUnmanaged(disposing: disposing);
+                base.Dispose(disposing: disposing);
             }
         }
 

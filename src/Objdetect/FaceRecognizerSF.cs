@@ -15,7 +15,7 @@ namespace Objdetect
         /// Frees the native recognizer only when disposal is enabled; the base release runs in
         /// finally whether or not the native delete succeeds.
         /// </summary>
-        protected override void ReleaseUnmanaged(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             try
             {
@@ -32,7 +32,7 @@ namespace Objdetect
             }
             finally
             {
-                base.ReleaseUnmanaged(disposing: disposing);
+                base.Dispose(disposing: disposing);
             }
         }
 

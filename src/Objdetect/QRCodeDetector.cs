@@ -13,7 +13,7 @@ public class QRCodeDetector : NativeObject
     protected override void Dispose(bool a)
     {
         try {
-            if (IsDisposeEnabled)
+            if (IsEnabledDispose)
             {
                 // A zero handle is never passed to the native delete, so a failed or repeated
                 // dispose does not free twice.

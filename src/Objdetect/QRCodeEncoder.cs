@@ -13,7 +13,7 @@ public class QRCodeEncoder : NativeObject
     protected override void Dispose(bool a)
     {
         try {
-            if (IsDisposeEnabled)
+            if (IsEnabledDispose)
             {
                 // A zero handle is not deleted, so double dispose stays harmless.
                 if(css!=System.IntPtr.Zero)

@@ -9,27 +9,27 @@ namespace Objdetect
     public class QRCodeEncoderParams : Runtime2.NativeObject
     {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_QRCodeEncoder_1Params_10")]
-        private static extern System.IntPtr NativeCreate();
+        internal static extern System.IntPtr NativeCreate();
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_get_1version_10")]
-        private static extern int NativeGetVersion(System.IntPtr handle);
+        internal static extern int NativeGetVersion(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_set_1version_10")]
-        private static extern void NativeSetVersion(System.IntPtr handle, int value);
+        internal static extern void NativeSetVersion(System.IntPtr handle, int value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_get_1structure_1number_10")]
-        private static extern int NativeGetStructureNumber(System.IntPtr handle);
+        internal static extern int NativeGetStructureNumber(System.IntPtr handle);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_set_1structure_1number_10")]
-        private static extern void NativeSetStructureNumber(System.IntPtr handle, int value);
+        internal static extern void NativeSetStructureNumber(System.IntPtr handle, int value);
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint=@"objdetect_QRCodeEncoder_1Params_delete")]
-        private static extern void NativeDelete(System.IntPtr handle);
+        internal static extern void NativeDelete(System.IntPtr handle);
 
         protected override void Dispose(bool disposing)
         {
@@ -51,7 +51,7 @@ namespace Objdetect
             finally
             {
                 // The base Dispose runs in finally, so it still runs if the native delete throws.
-                SharedInstances.rdb.Invoke(this, disposing ? (byte)1 : (byte)0);
+                base.Dispose(disposing);
             }
         }
 

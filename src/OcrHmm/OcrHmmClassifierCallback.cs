@@ -9,7 +9,7 @@ namespace OcrHmm
     public class OcrHmmClassifierCallback : Runtime2.NativeObject
     {
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_1ClassifierCallback_delete")]
-        private extern static void NativeDelete(System.IntPtr p0);
+        internal extern static void NativeDelete(System.IntPtr p0);
 
         /// <summary>
         /// Disposal follows the same rule as the decoder. The native object is deleted once when
@@ -31,7 +31,7 @@ namespace OcrHmm
             }
             finally
             {
-                SharedInstances.DisposeCallbackBase(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 

@@ -6,34 +6,34 @@ namespace OcrHmm
     public class OcrHmmDecoder : OcrBase
     {
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_run_10")]
-        private extern static System.IntPtr NativeRunAt(System.IntPtr p0, System.IntPtr p1, int p2, int p3);
+        internal extern static System.IntPtr NativeRunAt(System.IntPtr p0, System.IntPtr p1, int p2, int p3);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_run_11")]
-        private extern static System.IntPtr NativeRunChannel(System.IntPtr p0, System.IntPtr p1, int p2);
+        internal extern static System.IntPtr NativeRunChannel(System.IntPtr p0, System.IntPtr p1, int p2);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_run_12")]
-        private extern static System.IntPtr NativeRunWithMask(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, int p3, int p4);
+        internal extern static System.IntPtr NativeRunWithMask(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, int p3, int p4);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_run_13")]
-        private extern static System.IntPtr NativeRunWithMaskAndChannel(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, int p3);
+        internal extern static System.IntPtr NativeRunWithMaskAndChannel(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, int p3);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_create_10")]
-        private extern static System.IntPtr NativeCreateWithClassifier(System.IntPtr p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4);
+        internal extern static System.IntPtr NativeCreateWithClassifier(System.IntPtr p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_create_11")]
-        private extern static System.IntPtr NativeCreateWithClassifierDefaults(System.IntPtr p0, string p1, System.IntPtr p2, System.IntPtr p3);
+        internal extern static System.IntPtr NativeCreateWithClassifierDefaults(System.IntPtr p0, string p1, System.IntPtr p2, System.IntPtr p3);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_create_12")]
-        private extern static System.IntPtr NativeCreateWithEmissions(string p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4, int p5);
+        internal extern static System.IntPtr NativeCreateWithEmissions(string p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4, int p5);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_create_13")]
-        private extern static System.IntPtr NativeCreateWithTransitions(string p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4);
+        internal extern static System.IntPtr NativeCreateWithTransitions(string p0, string p1, System.IntPtr p2, System.IntPtr p3, int p4);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_create_14")]
-        private extern static System.IntPtr NativeCreateBasic(string p0, string p1, System.IntPtr p2, System.IntPtr p3);
+        internal extern static System.IntPtr NativeCreateBasic(string p0, string p1, System.IntPtr p2, System.IntPtr p3);
 
         [DllImport("__Internal", EntryPoint="text_OCRHMMDecoder_delete")]
-        private extern static void NativeDelete(System.IntPtr p0);
+        internal extern static void NativeDelete(System.IntPtr p0);
 
         /// <summary>
         /// The native handle is released only when the shared registry allows disposal for this
@@ -57,8 +57,7 @@ namespace OcrHmm
             }
             finally
             {
-                // The disposing flag is passed as a byte (1 for true, 0 for false), not as a bool.
-                SharedInstances.DisposeDecoderBase(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 

@@ -7,7 +7,7 @@ namespace OcrHmm
     {
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "text_TextDetector_detect_10")]
-        private static extern void NativeDetect(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern void NativeDetect(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
 
         /// <summary>
         /// Frees the native detector before handing off to the base dispose, so the handle is never
@@ -35,12 +35,12 @@ namespace OcrHmm
             finally
             {
                 // In a finally block, so the base cleanup runs even if the native delete throws.
-                SharedInstances.DisposeNativeObject.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
         }
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "text_TextDetector_delete")]
-        private static extern void NativeDelete(System.IntPtr p0);
+        internal static extern void NativeDelete(System.IntPtr p0);
 
 
 

@@ -23,7 +23,7 @@ namespace OcrHmm {
         /// <param name="nonMaxSuppression">Whenever non-maximum suppression is done over the branch probabilities</param>
         /// <param name="minProbabilityDiff">The minimum probability difference between local maxima and local minima ERs</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_10")]
-        private static extern nint text_Text_createERFilterNM1_10 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression, float minProbabilityDiff );
+        internal static extern nint text_Text_createERFilterNM1_10 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression, float minProbabilityDiff );
 
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace OcrHmm {
         /// <param name="minProbability">The minimum probability P(er|character) allowed for retrieved ER's</param>
         /// <param name="nonMaxSuppression">Whenever non-maximum suppression is done over the branch probabilities</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_11")]
-        private static extern nint text_Text_createERFilterNM1_11 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression );
+        internal static extern nint text_Text_createERFilterNM1_11 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression );
 
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace OcrHmm {
         /// <param name="maxArea">The maximum area (% of image size) allowed for retrieved ER's</param>
         /// <param name="minProbability">The minimum probability P(er|character) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_12")]
-        private static extern nint text_Text_createERFilterNM1_12 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability );
+        internal static extern nint text_Text_createERFilterNM1_12 ( nint cb, int thresholddelta, float minArea, float maxArea, float minProbability );
 
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace OcrHmm {
         /// <param name="minArea">The minimum area (% of image size) allowed for retrieved ER's</param>
         /// <param name="maxArea">The maximum area (% of image size) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_13")]
-        private static extern nint text_Text_createERFilterNM1_13 ( nint cb, int thresholddelta, float minArea, float maxArea );
+        internal static extern nint text_Text_createERFilterNM1_13 ( nint cb, int thresholddelta, float minArea, float maxArea );
 
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace OcrHmm {
         /// <param name="thresholddelta">Threshold step in subsequent thresholds when extracting the component tree</param>
         /// <param name="minArea">The minimum area (% of image size) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_14")]
-        private static extern nint text_Text_createERFilterNM1_14 ( nint cb, int thresholddelta, float minArea );
+        internal static extern nint text_Text_createERFilterNM1_14 ( nint cb, int thresholddelta, float minArea );
 
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace OcrHmm {
         /// <param name="cb">Callback with the classifier model</param>
         /// <param name="thresholddelta">Threshold step in subsequent thresholds when extracting the component tree</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_15")]
-        private static extern nint text_Text_createERFilterNM1_15 ( nint cb, int thresholddelta );
+        internal static extern nint text_Text_createERFilterNM1_15 ( nint cb, int thresholddelta );
 
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace OcrHmm {
         /// </summary>
         /// <param name="cb">Callback with the classifier model</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_16")]
-        private static extern nint text_Text_createERFilterNM1_16 ( nint cb );
+        internal static extern nint text_Text_createERFilterNM1_16 ( nint cb );
 
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace OcrHmm {
         /// <param name="cb">Callback with the classifier model</param>
         /// <param name="minProbability">The minimum probability for accepting a group</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM2_10")]
-        private static extern nint text_Text_createERFilterNM2_10 ( nint cb, float minProbability );
+        internal static extern nint text_Text_createERFilterNM2_10 ( nint cb, float minProbability );
 
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace OcrHmm {
         /// </summary>
         /// <param name="cb">Callback with the classifier model</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM2_11")]
-        private static extern nint text_Text_createERFilterNM2_11 ( nint cb );
+        internal static extern nint text_Text_createERFilterNM2_11 ( nint cb );
 
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace OcrHmm {
         /// <param name="nonMaxSuppression">Whenever non-maximum suppression is done over the branch probabilities</param>
         /// <param name="minProbabilityDiff">The minimum probability difference between local maxima and local minima ERs</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_17")]
-        private static extern nint text_Text_createERFilterNM1_17 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression, float minProbabilityDiff );
+        internal static extern nint text_Text_createERFilterNM1_17 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression, float minProbabilityDiff );
 
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace OcrHmm {
         /// <param name="minProbability">The minimum probability P(er|character) allowed for retrieved ER's</param>
         /// <param name="nonMaxSuppression">Whenever non-maximum suppression is done over the branch probabilities</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_18")]
-        private static extern nint text_Text_createERFilterNM1_18 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression );
+        internal static extern nint text_Text_createERFilterNM1_18 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability, [MarshalAs (UnmanagedType.U1)] bool nonMaxSuppression );
 
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace OcrHmm {
         /// <param name="maxArea">The maximum area (% of image size) allowed for retrieved ER's</param>
         /// <param name="minProbability">The minimum probability P(er|character) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_19")]
-        private static extern nint text_Text_createERFilterNM1_19 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability );
+        internal static extern nint text_Text_createERFilterNM1_19 ( string filename, int thresholddelta, float minArea, float maxArea, float minProbability );
 
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace OcrHmm {
         /// <param name="minArea">The minimum area (% of image size) allowed for retrieved ER's</param>
         /// <param name="maxArea">The maximum area (% of image size) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_110")]
-        private static extern nint text_Text_createERFilterNM1_110 ( string filename, int thresholddelta, float minArea, float maxArea );
+        internal static extern nint text_Text_createERFilterNM1_110 ( string filename, int thresholddelta, float minArea, float maxArea );
 
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace OcrHmm {
         /// <param name="thresholddelta">Threshold step in subsequent thresholds when extracting the component tree</param>
         /// <param name="minArea">The minimum area (% of image size) allowed for retrieved ER's</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_111")]
-        private static extern nint text_Text_createERFilterNM1_111 ( string filename, int thresholddelta, float minArea );
+        internal static extern nint text_Text_createERFilterNM1_111 ( string filename, int thresholddelta, float minArea );
 
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace OcrHmm {
         /// <param name="filename">The XML or YAML file with the classifier model (e.g. trained_classifierNM1.xml)</param>
         /// <param name="thresholddelta">Threshold step in subsequent thresholds when extracting the component tree</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_112")]
-        private static extern nint text_Text_createERFilterNM1_112 ( string filename, int thresholddelta );
+        internal static extern nint text_Text_createERFilterNM1_112 ( string filename, int thresholddelta );
 
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace OcrHmm {
         /// </summary>
         /// <param name="filename">The XML or YAML file with the classifier model (e.g. trained_classifierNM1.xml)</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM1_113")]
-        private static extern nint text_Text_createERFilterNM1_113 ( string filename );
+        internal static extern nint text_Text_createERFilterNM1_113 ( string filename );
 
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace OcrHmm {
         /// <param name="filename">The XML or YAML file with the classifier model (e.g. trained_classifier_erGrouping.xml)</param>
         /// <param name="minProbability">The minimum probability for accepting a group</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM2_12")]
-        private static extern nint text_Text_createERFilterNM2_12 ( string filename, float minProbability );
+        internal static extern nint text_Text_createERFilterNM2_12 ( string filename, float minProbability );
 
 
         /// <summary>
@@ -197,21 +197,21 @@ namespace OcrHmm {
         /// </summary>
         /// <param name="filename">The XML or YAML file with the classifier model (e.g. trained_classifier_erGrouping.xml)</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_createERFilterNM2_13")]
-        private static extern nint text_Text_createERFilterNM2_13 ( string filename );
+        internal static extern nint text_Text_createERFilterNM2_13 ( string filename );
 
 
         /// <summary>
         ///   <para>Allow to implicitly load the default classifier when creating an ERFilter object. The function takes as parameter the XML or YAML file with the classifier model (e.g. trained_classifierNM1.xml) returns a pointer to ERFilter::Callback.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadClassifierNM1_10")]
-        private static extern nint text_Text_loadClassifierNM1_10 ( string filename );
+        internal static extern nint text_Text_loadClassifierNM1_10 ( string filename );
 
 
         /// <summary>
         ///   <para>Allow to implicitly load the default classifier when creating an ERFilter object. The function takes as parameter the XML or YAML file with the classifier model (e.g. trained_classifier_erGrouping.xml) returns a pointer to ERFilter::Callback.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadClassifierNM2_10")]
-        private static extern nint text_Text_loadClassifierNM2_10 ( string filename );
+        internal static extern nint text_Text_loadClassifierNM2_10 ( string filename );
 
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace OcrHmm {
         /// <param name="_channels">Output vector&lt; Mat &gt; where computed channels are stored.</param>
         /// <param name="_mode">Mode of operation.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_computeNMChannels_10")]
-        private static extern void text_Text_computeNMChannels_10 ( nint _src, nint _channels, int _mode );
+        internal static extern void text_Text_computeNMChannels_10 ( nint _src, nint _channels, int _mode );
 
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace OcrHmm {
         /// <param name="_src">Source image. Must be RGB CV_8UC3.</param>
         /// <param name="_channels">Output vector&lt; Mat &gt; where computed channels are stored.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_computeNMChannels_11")]
-        private static extern void text_Text_computeNMChannels_11 ( nint _src, nint _channels );
+        internal static extern void text_Text_computeNMChannels_11 ( nint _src, nint _channels );
 
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace OcrHmm {
         /// <param name="filename">The XML or YAML file with the classifier model.</param>
         /// <param name="minProbability">The minimum probability for accepting a group.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_erGrouping_10")]
-        private static extern void text_Text_erGrouping_10 ( nint image, nint channel, nint regions, nint groups_rects, int method, string filename, float minProbability );
+        internal static extern void text_Text_erGrouping_10 ( nint image, nint channel, nint regions, nint groups_rects, int method, string filename, float minProbability );
 
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace OcrHmm {
         /// <param name="method">Grouping method.</param>
         /// <param name="filename">The XML or YAML file with the classifier model.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_erGrouping_11")]
-        private static extern void text_Text_erGrouping_11 ( nint image, nint channel, nint regions, nint groups_rects, int method, string filename );
+        internal static extern void text_Text_erGrouping_11 ( nint image, nint channel, nint regions, nint groups_rects, int method, string filename );
 
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace OcrHmm {
         /// <param name="groups_rects">The output of the algorithm are stored in this parameter as list of rectangles.</param>
         /// <param name="method">Grouping method.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_erGrouping_12")]
-        private static extern void text_Text_erGrouping_12 ( nint image, nint channel, nint regions, nint groups_rects, int method );
+        internal static extern void text_Text_erGrouping_12 ( nint image, nint channel, nint regions, nint groups_rects, int method );
 
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace OcrHmm {
         /// <param name="regions">Vector of ER's retreived from the ERFilter algorithm from each channel.</param>
         /// <param name="groups_rects">The output of the algorithm are stored in this parameter as list of rectangles.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_erGrouping_13")]
-        private static extern void text_Text_erGrouping_13 ( nint image, nint channel, nint regions, nint groups_rects );
+        internal static extern void text_Text_erGrouping_13 ( nint image, nint channel, nint regions, nint groups_rects );
 
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace OcrHmm {
         /// <param name="er_filter2">The ERFilter produced for the second stage of classification.</param>
         /// <param name="regions">The resulting regions.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectRegions_10")]
-        private static extern void text_Text_detectRegions_10 ( nint image, nint er_filter1, nint er_filter2, nint regions );
+        internal static extern void text_Text_detectRegions_10 ( nint image, nint er_filter1, nint er_filter2, nint regions );
 
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace OcrHmm {
         /// <param name="filename">The XML or YAML file with the classifier model.</param>
         /// <param name="minProbability">The minimum probability for accepting a group.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectRegions_11")]
-        private static extern void text_Text_detectRegions_11 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method, string filename, float minProbability );
+        internal static extern void text_Text_detectRegions_11 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method, string filename, float minProbability );
 
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace OcrHmm {
         /// <param name="method">Grouping method.</param>
         /// <param name="filename">The XML or YAML file with the classifier model.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectRegions_12")]
-        private static extern void text_Text_detectRegions_12 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method, string filename );
+        internal static extern void text_Text_detectRegions_12 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method, string filename );
 
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace OcrHmm {
         /// <param name="groups_rects">The resulting text boxes.</param>
         /// <param name="method">Grouping method.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectRegions_13")]
-        private static extern void text_Text_detectRegions_13 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method );
+        internal static extern void text_Text_detectRegions_13 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects, int method );
 
 
         /// <summary>
@@ -341,63 +341,63 @@ namespace OcrHmm {
         /// <param name="er_filter2">The ERFilter produced for the second stage of classification.</param>
         /// <param name="groups_rects">The resulting text boxes.</param>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectRegions_14")]
-        private static extern void text_Text_detectRegions_14 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects );
+        internal static extern void text_Text_detectRegions_14 ( nint image, nint er_filter1, nint er_filter2, nint groups_rects );
 
 
         /// <summary>
         /// <para>Allow to implicitly load the default character classifier when creating an OCRHMMDecoder object.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadOCRHMMClassifierNM_10")]
-        private static extern nint text_Text_loadOCRHMMClassifierNM_10 ( string filename );
+        internal static extern nint text_Text_loadOCRHMMClassifierNM_10 ( string filename );
 
 
         /// <summary>
         /// <para>Allow to implicitly load the default character classifier when creating an OCRHMMDecoder object.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadOCRHMMClassifierCNN_10")]
-        private static extern nint text_Text_loadOCRHMMClassifierCNN_10 ( string filename );
+        internal static extern nint text_Text_loadOCRHMMClassifierCNN_10 ( string filename );
 
 
         /// <summary>
         /// <para>Loads a character classifier of the given type.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadOCRHMMClassifier_10")]
-        private static extern nint text_Text_loadOCRHMMClassifier_10 ( string filename, int classifier );
+        internal static extern nint text_Text_loadOCRHMMClassifier_10 ( string filename, int classifier );
 
 
         /// <summary>
         /// <para>Creates a table of transition probabilities between characters.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_createOCRHMMTransitionsTable_10")]
-        private static extern nint text_Text_createOCRHMMTransitionsTable_10 ( string vocabulary, nint lexicon );
+        internal static extern nint text_Text_createOCRHMMTransitionsTable_10 ( string vocabulary, nint lexicon );
 
 
         /// <summary>
         /// <para>Loads a character classifier for beam search decoding.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_loadOCRBeamSearchClassifierCNN_10")]
-        private static extern nint text_Text_loadOCRBeamSearchClassifierCNN_10 ( string filename );
+        internal static extern nint text_Text_loadOCRBeamSearchClassifierCNN_10 ( string filename );
 
 
         /// <summary>
         /// <para>Stroke width transform text detection.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectTextSWT_10")]
-        private static extern void text_Text_detectTextSWT_10 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light, nint draw, nint chainBBs );
+        internal static extern void text_Text_detectTextSWT_10 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light, nint draw, nint chainBBs );
 
 
         /// <summary>
         /// <para>Stroke width transform text detection.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectTextSWT_11")]
-        private static extern void text_Text_detectTextSWT_11 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light, nint draw );
+        internal static extern void text_Text_detectTextSWT_11 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light, nint draw );
 
 
         /// <summary>
         /// <para>Stroke width transform text detection.</para>
         /// </summary>
         [DllImport ("__Internal", EntryPoint ="text_Text_detectTextSWT_12")]
-        private static extern void text_Text_detectTextSWT_12 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light );
+        internal static extern void text_Text_detectTextSWT_12 ( nint input, nint result, [MarshalAs (UnmanagedType.U1)] bool dark_on_light );
 
 
         /// <summary>

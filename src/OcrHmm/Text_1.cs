@@ -7,7 +7,7 @@ namespace OcrHmm
     {
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "text_TextDetectorCNN_detect_10")]
-        private static extern void NativeDetect(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern void NativeDetect(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
 
         /// <summary>
         /// Deletes through the CNN-specific native delete rather than the base detector's delete,
@@ -32,17 +32,17 @@ namespace OcrHmm
             {
                 // Runs in finally so the TextDetector cleanup still happens when the native delete
                 // throws.
-                SharedInstances.DisposeTextDetector.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
         }
 
 
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "text_TextDetectorCNN_create_10")]
-        private static extern System.IntPtr NativeCreate(string p0, string p1);
+        internal static extern System.IntPtr NativeCreate(string p0, string p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "text_TextDetectorCNN_delete")]
-        private static extern void NativeDelete(System.IntPtr p0);
+        internal static extern void NativeDelete(System.IntPtr p0);
 
 
 

@@ -5,10 +5,10 @@ namespace Photo {
     /// </summary>
     public class AlignExposures : Interop.Algorithm {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignExposures_process_10")]
-        private static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
+        internal static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignExposures_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
         /// The release step runs only when SharedInstances.rgn returns true for this instance. The
@@ -25,8 +25,8 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                // The disposing flag is passed on as a byte, 1 for true and 0 for false.
-                SharedInstances.uwn.Invoke(this, (byte)(disposing ? 1 : 0));
+                // The disposing flag is passed on to the base class.
+                base.Dispose(disposing);
             }
         }
 
@@ -64,43 +64,43 @@ namespace Photo {
     /// </summary>
     public class AlignMtb : AlignExposures {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_process_10")]
-        private static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
+        internal static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_process_11")]
-        private static extern void NativeProcessLists(nint p0, nint p1, nint p2);
+        internal static extern void NativeProcessLists(nint p0, nint p1, nint p2);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_calculateShift_10")]
-        private static extern void NativeCalculateShift(nint p0, nint p1, nint p2, double[] p3);
+        internal static extern void NativeCalculateShift(nint p0, nint p1, nint p2, double[] p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_shiftMat_10")]
-        private static extern void NativeShiftMat(nint p0, nint p1, nint p2, double p3, double p4);
+        internal static extern void NativeShiftMat(nint p0, nint p1, nint p2, double p3, double p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_computeBitmaps_10")]
-        private static extern void NativeComputeBitmaps(nint p0, nint p1, nint p2, nint p3);
+        internal static extern void NativeComputeBitmaps(nint p0, nint p1, nint p2, nint p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_getMaxBits_10")]
-        private static extern int NativeGetMaxBits(nint p0);
+        internal static extern int NativeGetMaxBits(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_setMaxBits_10")]
-        private static extern void NativeSetMaxBits(nint p0, int p1);
+        internal static extern void NativeSetMaxBits(nint p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_getExcludeRange_10")]
-        private static extern int NativeGetExcludeRange(nint p0);
+        internal static extern int NativeGetExcludeRange(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_setExcludeRange_10")]
-        private static extern void NativeSetExcludeRange(nint p0, int p1);
+        internal static extern void NativeSetExcludeRange(nint p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_getCut_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        private static extern bool NativeGetCut(nint p0);
+        internal static extern bool NativeGetCut(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_setCut_10")]
-        private static extern void NativeSetCut(nint p0,
+        internal static extern void NativeSetCut(nint p0,
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             bool p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_AlignMTB_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
         /// Same disposal pattern as the base class, with this class's own release call. The finally
@@ -113,7 +113,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.stp.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 
@@ -228,10 +228,10 @@ namespace Photo {
     /// </summary>
     public class CalibrateCrf : Interop.Algorithm {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateCRF_process_10")]
-        private static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3);
+        internal static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateCRF_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
         /// Same release pattern as the other wrappers. css is zeroed inside the guarded branch, so
@@ -244,7 +244,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.uwn.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 
@@ -273,31 +273,31 @@ namespace Photo {
     /// </summary>
     public class CalibrateDebevec : CalibrateCrf {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_getLambda_10")]
-        private static extern float NativeGetLambda(nint p0);
+        internal static extern float NativeGetLambda(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_setLambda_10")]
-        private static extern void NativeSetLambda(nint p0, float p1);
+        internal static extern void NativeSetLambda(nint p0, float p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_getSamples_10")]
-        private static extern int NativeGetSamples(nint p0);
+        internal static extern int NativeGetSamples(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_setSamples_10")]
-        private static extern void NativeSetSamples(nint p0, int p1);
+        internal static extern void NativeSetSamples(nint p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_getRandom_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        private static extern bool NativeGetRandom(nint p0);
+        internal static extern bool NativeGetRandom(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_setRandom_10")]
-        private static extern void NativeSetRandom(nint p0,
+        internal static extern void NativeSetRandom(nint p0,
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             bool p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateDebevec_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
-        /// Uses its own release call, then passes the disposing flag on through sme.
+        /// Uses its own release call, then passes the disposing flag on to the base class.
         /// CalibrateRobertson's Dispose does the same.
         /// </summary>
         protected override void Dispose(bool disposing) {
@@ -307,7 +307,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.sme.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 
@@ -359,22 +359,22 @@ namespace Photo {
     /// </summary>
     public class CalibrateRobertson : CalibrateCrf {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_getMaxIter_10")]
-        private static extern int NativeGetMaxIter(nint p0);
+        internal static extern int NativeGetMaxIter(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_setMaxIter_10")]
-        private static extern void NativeSetMaxIter(nint p0, int p1);
+        internal static extern void NativeSetMaxIter(nint p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_getThreshold_10")]
-        private static extern float NativeGetThreshold(nint p0);
+        internal static extern float NativeGetThreshold(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_setThreshold_10")]
-        private static extern void NativeSetThreshold(nint p0, float p1);
+        internal static extern void NativeSetThreshold(nint p0, float p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_getRadiance_10")]
-        private static extern nint NativeGetRadiance(nint p0);
+        internal static extern nint NativeGetRadiance(nint p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_CalibrateRobertson_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         protected override void Dispose(bool disposing) {
             try {
@@ -383,7 +383,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.sme.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 
@@ -431,16 +431,16 @@ namespace Photo {
     /// </summary>
     public class MergeDebevec : MergeExposures {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_MergeDebevec_process_10")]
-        private static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
+        internal static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_MergeDebevec_process_11")]
-        private static extern void NativeProcessWithResponse(nint p0, nint p1, nint p2, nint p3);
+        internal static extern void NativeProcessWithResponse(nint p0, nint p1, nint p2, nint p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_MergeDebevec_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
-        /// Releases through ugj and passes the disposing flag on through uvl, in the same
+        /// Releases through ugj and passes the disposing flag on to the base class, in the same
         /// try/finally shape as the other wrappers.
         /// </summary>
         protected override void Dispose(bool disposing) {
@@ -450,7 +450,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.uvl.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 
@@ -493,10 +493,10 @@ namespace Photo {
     /// </summary>
     public class MergeExposures : Interop.Algorithm {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_MergeExposures_process_10")]
-        private static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
+        internal static extern void NativeProcess(nint p0, nint p1, nint p2, nint p3, nint p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "photo_MergeExposures_delete")]
-        private static extern void NativeDelete(nint p0);
+        internal static extern void NativeDelete(nint p0);
 
         /// <summary>
         /// Releases through rzr only when rgn allows it. The disposing flag is passed on in the
@@ -509,7 +509,7 @@ namespace Photo {
                     css = System.IntPtr.Zero;
                 }
             } finally {
-                SharedInstances.uwn.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
 

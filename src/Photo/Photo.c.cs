@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using Altalor.Obfuz;
 namespace Photo
 {
     /// <summary>

@@ -588,12 +588,12 @@ namespace ImageHashing {
         /// <summary>
         /// Wraps the native address returned for the block means. A zero return throws rather than
         /// yielding an empty buffer. Lifetime of the returned buffer is governed by
-        /// DoubleBuffer.FromAddress, not by this hash object.
+        /// DoubleBuffer.FromHandle, not by this hash object.
         /// </summary>
         public Interop.DoubleBuffer GetMean() {
             ThrowIfDisposed();
             nint mean = NativeGetMean(nativeObj);
-            return Interop.DoubleBuffer.FromAddress(ThrowIfNullIntPtr(mean));
+            return Interop.DoubleBuffer.FromHandle(ThrowIfNullIntPtr(mean));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace QrCodes
 	/// <summary>
 	/// Owns one native detector through NativePointer, which Dispose frees.
 	/// </summary>
-	public class QrCodeDetector : f.NativeObject
+	public class QrCodeDetector : Runtime2.NativeObject
 	{
 		[DllImport("__Internal", EntryPoint="wechat_1qrcode_WeChatQRCode_WeChatQRCode_10")]
 		private static extern IntPtr NativeCreate4(string p0, string p1, string p2, string p3);

@@ -8,19 +8,19 @@ namespace StructuredLight
     {
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_create_10")]
-        private static extern System.IntPtr NativeCreate(int p0, int p1);
+        internal static extern System.IntPtr NativeCreate(int p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_getNumberOfPatternImages_10")]
-        private static extern long NativeGetNumberOfPatternImages(System.IntPtr p0);
+        internal static extern long NativeGetNumberOfPatternImages(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_setWhiteThreshold_10")]
-        private static extern void NativeSetWhiteThreshold(System.IntPtr p0, long p1);
+        internal static extern void NativeSetWhiteThreshold(System.IntPtr p0, long p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_setBlackThreshold_10")]
-        private static extern void NativeSetBlackThreshold(System.IntPtr p0, long p1);
+        internal static extern void NativeSetBlackThreshold(System.IntPtr p0, long p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_getImagesForShadowMasks_10")]
-        private static extern void NativeGetImagesForShadowMasks(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
+        internal static extern void NativeGetImagesForShadowMasks(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_GrayCodePattern_getProjPixel_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -8,34 +8,34 @@ namespace StructuredLight
     {
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_create_10")]
-        private static extern System.IntPtr NativeCreateWithParams(System.IntPtr p0);
+        internal static extern System.IntPtr NativeCreateWithParams(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_create_11")]
-        private static extern System.IntPtr NativeCreate();
+        internal static extern System.IntPtr NativeCreate();
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_computePhaseMap_10")]
-        private static extern void NativeComputePhaseMapFull(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4);
+        internal static extern void NativeComputePhaseMapFull(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3, System.IntPtr p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_computePhaseMap_11")]
-        private static extern void NativeComputePhaseMapMasked(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern void NativeComputePhaseMapMasked(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_computePhaseMap_12")]
-        private static extern void NativeComputePhaseMap(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
+        internal static extern void NativeComputePhaseMap(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_unwrapPhaseMap_10")]
-        private static extern void NativeUnwrapPhaseMapMasked(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, double p3, double p4, System.IntPtr p5);
+        internal static extern void NativeUnwrapPhaseMapMasked(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, double p3, double p4, System.IntPtr p5);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_unwrapPhaseMap_11")]
-        private static extern void NativeUnwrapPhaseMap(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, double p3, double p4);
+        internal static extern void NativeUnwrapPhaseMap(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, double p3, double p4);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_findProCamMatches_10")]
-        private static extern void NativeFindProCamMatches(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern void NativeFindProCamMatches(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_computeDataModulationTerm_10")]
-        private static extern void NativeComputeDataModulationTerm(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+        internal static extern void NativeComputeDataModulationTerm(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_delete")]
-        private static extern void NativeDelete(System.IntPtr p0);
+        internal static extern void NativeDelete(System.IntPtr p0);
 
         /// <summary>
         /// Frees the sinusoidal native object, then hands the rest of the cleanup to the
@@ -59,7 +59,7 @@ namespace StructuredLight
             finally
             {
                 // Runs in finally so the base cleanup still happens when the native delete throws.
-                SharedInstances.DisposeStructuredLightPattern.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
         }
 

@@ -6,60 +6,60 @@ namespace StructuredLight
     {
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_SinusoidalPattern_1Params_10")]
-        private static extern System.IntPtr NativeCreate();
+        internal static extern System.IntPtr NativeCreate();
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1width_10")]
-        private static extern int NativeGetWidth(System.IntPtr p0);
+        internal static extern int NativeGetWidth(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1width_10")]
-        private static extern void NativeSetWidth(System.IntPtr p0, int p1);
+        internal static extern void NativeSetWidth(System.IntPtr p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1height_10")]
-        private static extern int NativeGetHeight(System.IntPtr p0);
+        internal static extern int NativeGetHeight(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1height_10")]
-        private static extern void NativeSetHeight(System.IntPtr p0, int p1);
+        internal static extern void NativeSetHeight(System.IntPtr p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1nbrOfPeriods_10")]
-        private static extern int NativeGetNbrOfPeriods(System.IntPtr p0);
+        internal static extern int NativeGetNbrOfPeriods(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1nbrOfPeriods_10")]
-        private static extern void NativeSetNbrOfPeriods(System.IntPtr p0, int p1);
+        internal static extern void NativeSetNbrOfPeriods(System.IntPtr p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1shiftValue_10")]
-        private static extern float NativeGetShiftValue(System.IntPtr p0);
+        internal static extern float NativeGetShiftValue(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1shiftValue_10")]
-        private static extern void NativeSetShiftValue(System.IntPtr p0, float p1);
+        internal static extern void NativeSetShiftValue(System.IntPtr p0, float p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1methodId_10")]
-        private static extern int NativeGetMethodId(System.IntPtr p0);
+        internal static extern int NativeGetMethodId(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1methodId_10")]
-        private static extern void NativeSetMethodId(System.IntPtr p0, int p1);
+        internal static extern void NativeSetMethodId(System.IntPtr p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1nbrOfPixelsBetweenMarkers_10")]
-        private static extern int NativeGetNbrOfPixelsBetweenMarkers(System.IntPtr p0);
+        internal static extern int NativeGetNbrOfPixelsBetweenMarkers(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1nbrOfPixelsBetweenMarkers_10")]
-        private static extern void NativeSetNbrOfPixelsBetweenMarkers(System.IntPtr p0, int p1);
+        internal static extern void NativeSetNbrOfPixelsBetweenMarkers(System.IntPtr p0, int p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1horizontal_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        private static extern bool NativeGetHorizontal(System.IntPtr p0);
+        internal static extern bool NativeGetHorizontal(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1horizontal_10")]
-        private static extern void NativeSetHorizontal(System.IntPtr p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
+        internal static extern void NativeSetHorizontal(System.IntPtr p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_get_1setMarkers_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        private static extern bool NativeGetMarkersEnabled(System.IntPtr p0);
+        internal static extern bool NativeGetMarkersEnabled(System.IntPtr p0);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_set_1setMarkers_10")]
-        private static extern void NativeSetMarkersEnabled(System.IntPtr p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
+        internal static extern void NativeSetMarkersEnabled(System.IntPtr p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_SinusoidalPattern_1Params_delete")]
-        private static extern void NativeDelete(System.IntPtr p0);
+        internal static extern void NativeDelete(System.IntPtr p0);
 
         /// <summary>
         /// Frees the native parameter block; the base dispose then runs in finally.
@@ -81,7 +81,7 @@ namespace StructuredLight
             }
             finally
             {
-                SharedInstances.DisposeNativeObject.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
         }
 

@@ -9,10 +9,10 @@ namespace StructuredLight
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_StructuredLightPattern_generate_10")]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        private static extern bool NativeGenerate(System.IntPtr p0, System.IntPtr p1);
+        internal static extern bool NativeGenerate(System.IntPtr p0, System.IntPtr p1);
 
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "structured_1light_StructuredLightPattern_delete")]
-        private static extern void NativeDelete(System.IntPtr p0);
+        internal static extern void NativeDelete(System.IntPtr p0);
 
         /// <summary>
         /// Base-level cleanup: deletes the pattern handle if one is still set, then falls through
@@ -36,7 +36,7 @@ namespace StructuredLight
             finally
             {
                 // In finally so the Algorithm cleanup still runs if the native delete throws.
-                SharedInstances.DisposeAlgorithm.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
         }
 

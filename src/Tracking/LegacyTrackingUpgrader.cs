@@ -23,7 +23,7 @@ namespace Tracking
             // The native call returns a new tracker object. A zero result throws before wrapping,
             // so the returned Tracker always holds a non-zero pointer.
             IntPtr upgraded = NativeUpgradeTrackingApi(legacyTracker.GetNativePointer());
-            return Tracker.FromNativePointer(NativeObject.ThrowIfNullIntPtr(upgraded));
+            return Tracker.FromPointer(NativeObject.ThrowIfNullIntPtr(upgraded));
         }
     }
 }

@@ -55,6 +55,8 @@ namespace Tracking
 			return new ObjectTracker(addr);
 		}
 
+		public IntPtr GetNativePointer() => NativePointer;
+
 		/// <summary>
 		/// Must be called with the first frame and the starting box before the tracker is updated.
 		/// The box is passed as x, y, width, height.

@@ -26,8 +26,7 @@ public class PctSignaturesSqfd : Interop.Algorithm {
             // delete, so the native object is never freed twice.
             this.css = System.IntPtr.Zero;
         } finally {
-            // The bool is passed as a single byte: 1 for disposing, 0 otherwise.
-            SharedInstances.uwn((this), (byte)((disposing) ? 1 : 0));
+            base.Dispose(disposing);
         }
     }
 
@@ -37,19 +36,19 @@ public class PctSignaturesSqfd : Interop.Algorithm {
     protected internal PctSignaturesSqfd(System.IntPtr addr) : base(addr) { }
 
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_create_10")]
-    private static extern System.IntPtr NativeCreateWithAlpha(int p0, int p1, float p2);
+    internal static extern System.IntPtr NativeCreateWithAlpha(int p0, int p1, float p2);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_create_11")]
-    private static extern System.IntPtr NativeCreateWithDimensions(int p0, int p1);
+    internal static extern System.IntPtr NativeCreateWithDimensions(int p0, int p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_create_12")]
-    private static extern System.IntPtr NativeCreateWithSampleCount(int p0);
+    internal static extern System.IntPtr NativeCreateWithSampleCount(int p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_create_13")]
-    private static extern System.IntPtr NativeCreateDefault();
+    internal static extern System.IntPtr NativeCreateDefault();
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_computeQuadraticFormDistance_10")]
-    private static extern float NativeComputeDistance(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
+    internal static extern float NativeComputeDistance(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_computeQuadraticFormDistances_10")]
-    private static extern void NativeComputeDistances(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
+    internal static extern void NativeComputeDistances(System.IntPtr p0, System.IntPtr p1, System.IntPtr p2, System.IntPtr p3);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_PCTSignaturesSQFD_delete")]
-    private static extern void NativeDelete(System.IntPtr p0);
+    internal static extern void NativeDelete(System.IntPtr p0);
     /// <summary>
     /// Wraps a pointer the caller already holds. The new wrapper frees that native object on
     /// disposal, so the same address must not be wrapped twice.
@@ -171,7 +170,7 @@ public class PctSignaturesSqfd : Interop.Algorithm {
 public class StarDetector : Features2D.Feature2D {
     /// <summary>
     /// Same release pattern as the other wrappers, except that here the native free is wly and the
-    /// finally call is qoe.
+    /// finally call is the base Dispose.
     /// </summary>
     protected override void Dispose(bool disposing) {
         try {
@@ -184,26 +183,26 @@ public class StarDetector : Features2D.Feature2D {
             // The handle is zeroed so that repeated disposal skips the native free.
             this.css = System.IntPtr.Zero;
         } finally {
-            SharedInstances.qoe((this), (byte)((disposing) ? 1 : 0));
+            base.Dispose(disposing);
         }
     }
 
     protected internal StarDetector(System.IntPtr addr) : base(addr) { }
 
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_10")]
-    private static extern System.IntPtr NativeCreateWithAllParams(int p0, int p1, int p2, int p3, int p4);
+    internal static extern System.IntPtr NativeCreateWithAllParams(int p0, int p1, int p2, int p3, int p4);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_11")]
-    private static extern System.IntPtr NativeCreateWithFourParams(int p0, int p1, int p2, int p3);
+    internal static extern System.IntPtr NativeCreateWithFourParams(int p0, int p1, int p2, int p3);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_12")]
-    private static extern System.IntPtr NativeCreateWithThreeParams(int p0, int p1, int p2);
+    internal static extern System.IntPtr NativeCreateWithThreeParams(int p0, int p1, int p2);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_13")]
-    private static extern System.IntPtr NativeCreateWithTwoParams(int p0, int p1);
+    internal static extern System.IntPtr NativeCreateWithTwoParams(int p0, int p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_14")]
-    private static extern System.IntPtr NativeCreateWithOneParam(int p0);
+    internal static extern System.IntPtr NativeCreateWithOneParam(int p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_create_15")]
-    private static extern System.IntPtr NativeCreateDefault();
+    internal static extern System.IntPtr NativeCreateDefault();
     [DllImport("__Internal", EntryPoint = "xfeatures2d_StarDetector_delete")]
-    private static extern void NativeDelete(System.IntPtr p0);
+    internal static extern void NativeDelete(System.IntPtr p0);
     /// <summary>
     /// Wraps an existing native address without creating a new object; the wrapper then owns it.
     /// </summary>
@@ -331,7 +330,7 @@ public class StarDetector : Features2D.Feature2D {
 /// </summary>
 public class TbmrDetector : AffineFeature2D {
     /// <summary>
-    /// Same release pattern, using vrx for the native free and tla in the finally block.
+    /// Same release pattern, using vrx for the native free and the base Dispose in the finally block.
     /// </summary>
     protected override void Dispose(bool disposing) {
         try {
@@ -344,40 +343,40 @@ public class TbmrDetector : AffineFeature2D {
             // Zeroing the handle after release keeps a repeated Dispose from freeing again.
             this.css = System.IntPtr.Zero;
         } finally {
-            SharedInstances.tla((this), (byte)((disposing) ? 1 : 0));
+            base.Dispose(disposing);
         }
     }
 
     protected internal TbmrDetector(System.IntPtr addr) : base(addr) { }
 
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_create_10")]
-    private static extern System.IntPtr NativeCreateWithAllParams(int p0, float p1, float p2, int p3);
+    internal static extern System.IntPtr NativeCreateWithAllParams(int p0, float p1, float p2, int p3);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_create_11")]
-    private static extern System.IntPtr NativeCreateWithThreeParams(int p0, float p1, float p2);
+    internal static extern System.IntPtr NativeCreateWithThreeParams(int p0, float p1, float p2);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_create_12")]
-    private static extern System.IntPtr NativeCreateWithTwoParams(int p0, float p1);
+    internal static extern System.IntPtr NativeCreateWithTwoParams(int p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_create_13")]
-    private static extern System.IntPtr NativeCreateWithOneParam(int p0);
+    internal static extern System.IntPtr NativeCreateWithOneParam(int p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_create_14")]
-    private static extern System.IntPtr NativeCreateDefault();
+    internal static extern System.IntPtr NativeCreateDefault();
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_setMinArea_10")]
-    private static extern void NativeSetMinArea(System.IntPtr p0, int p1);
+    internal static extern void NativeSetMinArea(System.IntPtr p0, int p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_getMinArea_10")]
-    private static extern int NativeGetMinArea(System.IntPtr p0);
+    internal static extern int NativeGetMinArea(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_setMaxAreaRelative_10")]
-    private static extern void NativeSetMaxAreaRelative(System.IntPtr p0, float p1);
+    internal static extern void NativeSetMaxAreaRelative(System.IntPtr p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_getMaxAreaRelative_10")]
-    private static extern float NativeGetMaxAreaRelative(System.IntPtr p0);
+    internal static extern float NativeGetMaxAreaRelative(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_setScaleFactor_10")]
-    private static extern void NativeSetScaleFactor(System.IntPtr p0, float p1);
+    internal static extern void NativeSetScaleFactor(System.IntPtr p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_getScaleFactor_10")]
-    private static extern float NativeGetScaleFactor(System.IntPtr p0);
+    internal static extern float NativeGetScaleFactor(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_setNScales_10")]
-    private static extern void NativeSetNScales(System.IntPtr p0, int p1);
+    internal static extern void NativeSetNScales(System.IntPtr p0, int p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_getNScales_10")]
-    private static extern int NativeGetNScales(System.IntPtr p0);
+    internal static extern int NativeGetNScales(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_TBMR_delete")]
-    private static extern void NativeDelete(System.IntPtr p0);
+    internal static extern void NativeDelete(System.IntPtr p0);
     /// <summary>
     /// Wraps an existing native address; disposing the result frees that object.
     /// </summary>
@@ -552,7 +551,7 @@ public class TbmrDetector : AffineFeature2D {
 /// </summary>
 public class VggDescriptor : Features2D.Feature2D {
     /// <summary>
-    /// Same release pattern as StarDetector: tbp frees the native object, and qoe runs in the
+    /// Same release pattern as StarDetector: tbp frees the native object, and the base Dispose runs in the
     /// finally block.
     /// </summary>
     protected override void Dispose(bool disposing) {
@@ -566,51 +565,51 @@ public class VggDescriptor : Features2D.Feature2D {
             // The handle is cleared so that a later Dispose skips the native free.
             this.css = System.IntPtr.Zero;
         } finally {
-            SharedInstances.qoe((this), (byte)((disposing) ? 1 : 0));
+            base.Dispose(disposing);
         }
     }
 
     protected internal VggDescriptor(System.IntPtr addr) : base(addr) { }
 
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_10")]
-    private static extern System.IntPtr NativeCreateWithAllParams(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3, float p4, [MarshalAs(UnmanagedType.U1)] bool p5);
+    internal static extern System.IntPtr NativeCreateWithAllParams(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3, float p4, [MarshalAs(UnmanagedType.U1)] bool p5);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_11")]
-    private static extern System.IntPtr NativeCreateWithScale(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3, float p4);
+    internal static extern System.IntPtr NativeCreateWithScale(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3, float p4);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_12")]
-    private static extern System.IntPtr NativeCreateWithNormalize(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3);
+    internal static extern System.IntPtr NativeCreateWithNormalize(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2, [MarshalAs(UnmanagedType.U1)] bool p3);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_13")]
-    private static extern System.IntPtr NativeCreateWithSigma(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    internal static extern System.IntPtr NativeCreateWithSigma(int p0, float p1, [MarshalAs(UnmanagedType.U1)] bool p2);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_14")]
-    private static extern System.IntPtr NativeCreateWithTwoParams(int p0, float p1);
+    internal static extern System.IntPtr NativeCreateWithTwoParams(int p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_15")]
-    private static extern System.IntPtr NativeCreateWithOneParam(int p0);
+    internal static extern System.IntPtr NativeCreateWithOneParam(int p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_create_16")]
-    private static extern System.IntPtr NativeCreateDefault();
+    internal static extern System.IntPtr NativeCreateDefault();
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_setSigma_10")]
-    private static extern void NativeSetSigma(System.IntPtr p0, float p1);
+    internal static extern void NativeSetSigma(System.IntPtr p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_getSigma_10")]
-    private static extern float NativeGetSigma(System.IntPtr p0);
+    internal static extern float NativeGetSigma(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_setUseNormalizeImage_10")]
-    private static extern void NativeSetUseNormalizeImage(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    internal static extern void NativeSetUseNormalizeImage(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_getUseNormalizeImage_10")]
     [return: MarshalAs(UnmanagedType.U1)]
-    private static extern bool NativeGetUseNormalizeImage(System.IntPtr p0);
+    internal static extern bool NativeGetUseNormalizeImage(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_setUseScaleOrientation_10")]
-    private static extern void NativeSetUseScaleOrientation(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    internal static extern void NativeSetUseScaleOrientation(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_getUseScaleOrientation_10")]
     [return: MarshalAs(UnmanagedType.U1)]
-    private static extern bool NativeGetUseScaleOrientation(System.IntPtr p0);
+    internal static extern bool NativeGetUseScaleOrientation(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_setScaleFactor_10")]
-    private static extern void NativeSetScaleFactor(System.IntPtr p0, float p1);
+    internal static extern void NativeSetScaleFactor(System.IntPtr p0, float p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_getScaleFactor_10")]
-    private static extern float NativeGetScaleFactor(System.IntPtr p0);
+    internal static extern float NativeGetScaleFactor(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_setUseNormalizeDescriptor_10")]
-    private static extern void NativeSetUseNormalizeDescriptor(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    internal static extern void NativeSetUseNormalizeDescriptor(System.IntPtr p0, [MarshalAs(UnmanagedType.U1)] bool p1);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_getUseNormalizeDescriptor_10")]
     [return: MarshalAs(UnmanagedType.U1)]
-    private static extern bool NativeGetUseNormalizeDescriptor(System.IntPtr p0);
+    internal static extern bool NativeGetUseNormalizeDescriptor(System.IntPtr p0);
     [DllImport("__Internal", EntryPoint = "xfeatures2d_VGG_delete")]
-    private static extern void NativeDelete(System.IntPtr p0);
+    internal static extern void NativeDelete(System.IntPtr p0);
     /// <summary>
     /// Wraps an existing native address; the wrapper then owns that object.
     /// </summary>

@@ -11,19 +11,19 @@ namespace Ximgproc
     public class AdaptiveManifoldFilter : Algorithm
     {
         [DllImport("__Internal", EntryPoint = "ximgproc_AdaptiveManifoldFilter_filter_10")]
-        private static extern void ximgproc_AdaptiveManifoldFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+        internal static extern void ximgproc_AdaptiveManifoldFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_AdaptiveManifoldFilter_filter_11")]
-        private static extern void ximgproc_AdaptiveManifoldFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2);
+        internal static extern void ximgproc_AdaptiveManifoldFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_AdaptiveManifoldFilter_collectGarbage_10")]
-        private static extern void ximgproc_AdaptiveManifoldFilter_collectGarbage_10(IntPtr p0);
+        internal static extern void ximgproc_AdaptiveManifoldFilter_collectGarbage_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_AdaptiveManifoldFilter_create_10")]
-        private static extern IntPtr ximgproc_AdaptiveManifoldFilter_create_10();
+        internal static extern IntPtr ximgproc_AdaptiveManifoldFilter_create_10();
 
         [DllImport("__Internal", EntryPoint = "ximgproc_AdaptiveManifoldFilter_delete")]
-        private static extern void ximgproc_AdaptiveManifoldFilter_delete(IntPtr p0);
+        internal static extern void ximgproc_AdaptiveManifoldFilter_delete(IntPtr p0);
 
         /// <summary>
         /// The handle is freed only when SharedInstances allows disposal for this instance. The
@@ -47,9 +47,7 @@ namespace Ximgproc
             }
             finally
             {
-                byte flag = (byte)(disposing ? 1 : 0);
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                SharedInstances.DisposeAlgorithm(this, flag);
+                base.Dispose(disposing);
             }
         }
 

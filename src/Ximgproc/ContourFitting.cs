@@ -11,25 +11,25 @@ namespace Ximgproc
     public class ContourFitting : Algorithm
     {
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_estimateTransformation_10")]
-        private static extern void ximgproc_ContourFitting_estimateTransformation_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, double[] p4, [MarshalAs(UnmanagedType.U1)] bool p5);
+        internal static extern void ximgproc_ContourFitting_estimateTransformation_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, double[] p4, [MarshalAs(UnmanagedType.U1)] bool p5);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_estimateTransformation_11")]
-        private static extern void ximgproc_ContourFitting_estimateTransformation_11(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, double[] p4);
+        internal static extern void ximgproc_ContourFitting_estimateTransformation_11(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, double[] p4);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_setCtrSize_10")]
-        private static extern void ximgproc_ContourFitting_setCtrSize_10(IntPtr p0, int p1);
+        internal static extern void ximgproc_ContourFitting_setCtrSize_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_setFDSize_10")]
-        private static extern void ximgproc_ContourFitting_setFDSize_10(IntPtr p0, int p1);
+        internal static extern void ximgproc_ContourFitting_setFDSize_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_getCtrSize_10")]
-        private static extern int ximgproc_ContourFitting_getCtrSize_10(IntPtr p0);
+        internal static extern int ximgproc_ContourFitting_getCtrSize_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_getFDSize_10")]
-        private static extern int ximgproc_ContourFitting_getFDSize_10(IntPtr p0);
+        internal static extern int ximgproc_ContourFitting_getFDSize_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_ContourFitting_delete")]
-        private static extern void ximgproc_ContourFitting_delete(IntPtr p0);
+        internal static extern void ximgproc_ContourFitting_delete(IntPtr p0);
 
         /// <summary>
         /// The handle is zeroed after delete so a repeated Dispose does nothing native. Base
@@ -51,9 +51,7 @@ namespace Ximgproc
             }
             finally
             {
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                byte flag = (byte)(disposing ? 1 : 0);
-                SharedInstances.DisposeAlgorithm(this, flag);
+                base.Dispose(disposing);
             }
         }
 

@@ -10,13 +10,13 @@ namespace Ximgproc
     public class DTFilter : Algorithm
     {
         [DllImport("__Internal", EntryPoint = "ximgproc_DTFilter_filter_10")]
-        private static extern void ximgproc_DTFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, int p3);
+        internal static extern void ximgproc_DTFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, int p3);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DTFilter_filter_11")]
-        private static extern void ximgproc_DTFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2);
+        internal static extern void ximgproc_DTFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DTFilter_delete")]
-        private static extern void ximgproc_DTFilter_delete(IntPtr p0);
+        internal static extern void ximgproc_DTFilter_delete(IntPtr p0);
 
         /// <summary>
         /// Delete runs only while the handle is non-zero, and the handle is cleared afterwards so
@@ -38,9 +38,7 @@ namespace Ximgproc
             }
             finally
             {
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                byte flag = (byte)(disposing ? 1 : 0);
-                SharedInstances.DisposeAlgorithm(this, flag);
+                base.Dispose(disposing);
             }
         }
 

@@ -11,19 +11,19 @@ namespace Ximgproc
     public class DisparityFilter : Algorithm
     {
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityFilter_filter_10")]
-        private static extern void ximgproc_DisparityFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4, int p5, int p6, int p7, int p8, IntPtr p9);
+        internal static extern void ximgproc_DisparityFilter_filter_10(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4, int p5, int p6, int p7, int p8, IntPtr p9);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityFilter_filter_11")]
-        private static extern void ximgproc_DisparityFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4, int p5, int p6, int p7, int p8);
+        internal static extern void ximgproc_DisparityFilter_filter_11(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4, int p5, int p6, int p7, int p8);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityFilter_filter_12")]
-        private static extern void ximgproc_DisparityFilter_filter_12(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4);
+        internal static extern void ximgproc_DisparityFilter_filter_12(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityFilter_filter_13")]
-        private static extern void ximgproc_DisparityFilter_filter_13(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+        internal static extern void ximgproc_DisparityFilter_filter_13(IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityFilter_delete")]
-        private static extern void ximgproc_DisparityFilter_delete(IntPtr p0);
+        internal static extern void ximgproc_DisparityFilter_delete(IntPtr p0);
 
         /// <summary>
         /// The delete is gated by SharedInstances. Zeroing the handle prevents a second native
@@ -45,9 +45,7 @@ namespace Ximgproc
             }
             finally
             {
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                byte flag = (byte)(disposing ? 1 : 0);
-                SharedInstances.DisposeAlgorithm(this, flag);
+                base.Dispose(disposing);
             }
         }
 

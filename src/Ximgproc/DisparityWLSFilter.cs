@@ -11,37 +11,37 @@ namespace Ximgproc
     public class DisparityWLSFilter : DisparityFilter
     {
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getLambda_10")]
-        private static extern double ximgproc_DisparityWLSFilter_getLambda_10(IntPtr p0);
+        internal static extern double ximgproc_DisparityWLSFilter_getLambda_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_setLambda_10")]
-        private static extern void ximgproc_DisparityWLSFilter_setLambda_10(IntPtr p0, double p1);
+        internal static extern void ximgproc_DisparityWLSFilter_setLambda_10(IntPtr p0, double p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getSigmaColor_10")]
-        private static extern double ximgproc_DisparityWLSFilter_getSigmaColor_10(IntPtr p0);
+        internal static extern double ximgproc_DisparityWLSFilter_getSigmaColor_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_setSigmaColor_10")]
-        private static extern void ximgproc_DisparityWLSFilter_setSigmaColor_10(IntPtr p0, double p1);
+        internal static extern void ximgproc_DisparityWLSFilter_setSigmaColor_10(IntPtr p0, double p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getLRCthresh_10")]
-        private static extern int ximgproc_DisparityWLSFilter_getLRCthresh_10(IntPtr p0);
+        internal static extern int ximgproc_DisparityWLSFilter_getLRCthresh_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_setLRCthresh_10")]
-        private static extern void ximgproc_DisparityWLSFilter_setLRCthresh_10(IntPtr p0, int p1);
+        internal static extern void ximgproc_DisparityWLSFilter_setLRCthresh_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getDepthDiscontinuityRadius_10")]
-        private static extern int ximgproc_DisparityWLSFilter_getDepthDiscontinuityRadius_10(IntPtr p0);
+        internal static extern int ximgproc_DisparityWLSFilter_getDepthDiscontinuityRadius_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_setDepthDiscontinuityRadius_10")]
-        private static extern void ximgproc_DisparityWLSFilter_setDepthDiscontinuityRadius_10(IntPtr p0, int p1);
+        internal static extern void ximgproc_DisparityWLSFilter_setDepthDiscontinuityRadius_10(IntPtr p0, int p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getConfidenceMap_10")]
-        private static extern IntPtr ximgproc_DisparityWLSFilter_getConfidenceMap_10(IntPtr p0);
+        internal static extern IntPtr ximgproc_DisparityWLSFilter_getConfidenceMap_10(IntPtr p0);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_getROI_10")]
-        private static extern void ximgproc_DisparityWLSFilter_getROI_10(IntPtr p0, double[] p1);
+        internal static extern void ximgproc_DisparityWLSFilter_getROI_10(IntPtr p0, double[] p1);
 
         [DllImport("__Internal", EntryPoint = "ximgproc_DisparityWLSFilter_delete")]
-        private static extern void ximgproc_DisparityWLSFilter_delete(IntPtr p0);
+        internal static extern void ximgproc_DisparityWLSFilter_delete(IntPtr p0);
 
         /// <summary>
         /// Frees the WLS handle and zeroes it. The base cleanup in finally then sees IntPtr.Zero,
@@ -63,11 +63,9 @@ namespace Ximgproc
             }
             finally
             {
-                // The disposing flag crosses as a byte: 1 for an explicit Dispose, 0 otherwise.
-                byte flag = (byte)(disposing ? 1 : 0);
                 // Cleanup continues through the DisparityFilter path so that the base type's
                 // disposal state is also finalized.
-                SharedInstances.DisposeDisparityFilter(this, flag);
+                base.Dispose(disposing);
             }
         }
 

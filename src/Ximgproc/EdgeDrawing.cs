@@ -106,7 +106,7 @@ namespace Ximgproc
             Mat retListMat = new Mat(ThrowIfNullIntPtr(retList_mat_nativeObj));
             // Copies the points out of the Mat into managed PointBuffer entries, so the returned
             // list does not refer to native memory.
-            MatUtils.copyFromMat(retListMat, retList);
+            MatConversion.MatConverter.WrapMatsIntoWrapperC(retListMat, retList);
 
 
 
@@ -125,7 +125,7 @@ namespace Ximgproc
             IntPtr retVal_nativeObj = ximgproc_EdgeDrawing_getSegmentIndicesOfLines_10(nativeObj);
 
             // Wraps the returned native vector. The same null check guards against a zero pointer.
-            return IntVector.FromNative(ThrowIfNullIntPtr(retVal_nativeObj));
+            return IntVector.FromHandle(ThrowIfNullIntPtr(retVal_nativeObj));
         }
 
         //

@@ -8,64 +8,64 @@ namespace Ximgproc
 	/// </summary>
 	public class EdgeDrawingParams : Runtime2.NativeObject
 	{
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_EdgeDrawing_1Params_10")]private static extern nint ximgproc_EdgeDrawing_1Params_EdgeDrawing_1Params_10();
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_EdgeDrawing_1Params_10")]internal static extern nint ximgproc_EdgeDrawing_1Params_EdgeDrawing_1Params_10();
 		
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1PFmode_10")]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]private static extern bool ximgproc_EdgeDrawing_1Params_get_1PFmode_10(nint p0);
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]internal static extern bool ximgproc_EdgeDrawing_1Params_get_1PFmode_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1PFmode_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1PFmode_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1PFmode_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1PFmode_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1EdgeDetectionOperator_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1EdgeDetectionOperator_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1EdgeDetectionOperator_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1EdgeDetectionOperator_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1EdgeDetectionOperator_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1EdgeDetectionOperator_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1EdgeDetectionOperator_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1EdgeDetectionOperator_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1GradientThresholdValue_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1GradientThresholdValue_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1GradientThresholdValue_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1GradientThresholdValue_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1GradientThresholdValue_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1GradientThresholdValue_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1GradientThresholdValue_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1GradientThresholdValue_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1AnchorThresholdValue_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1AnchorThresholdValue_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1AnchorThresholdValue_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1AnchorThresholdValue_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1AnchorThresholdValue_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1AnchorThresholdValue_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1AnchorThresholdValue_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1AnchorThresholdValue_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1ScanInterval_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1ScanInterval_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1ScanInterval_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1ScanInterval_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1ScanInterval_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1ScanInterval_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1ScanInterval_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1ScanInterval_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MinPathLength_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1MinPathLength_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MinPathLength_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1MinPathLength_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MinPathLength_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1MinPathLength_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MinPathLength_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1MinPathLength_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1Sigma_10")]private static extern float ximgproc_EdgeDrawing_1Params_get_1Sigma_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1Sigma_10")]internal static extern float ximgproc_EdgeDrawing_1Params_get_1Sigma_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1Sigma_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1Sigma_10(nint p0, float p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1Sigma_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1Sigma_10(nint p0, float p1);
 		
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1SumFlag_10")]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]private static extern bool ximgproc_EdgeDrawing_1Params_get_1SumFlag_10(nint p0);
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]internal static extern bool ximgproc_EdgeDrawing_1Params_get_1SumFlag_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1SumFlag_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1SumFlag_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1SumFlag_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1SumFlag_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
 		
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1NFAValidation_10")]
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]private static extern bool ximgproc_EdgeDrawing_1Params_get_1NFAValidation_10(nint p0);
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]internal static extern bool ximgproc_EdgeDrawing_1Params_get_1NFAValidation_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1NFAValidation_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1NFAValidation_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1NFAValidation_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1NFAValidation_10(nint p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MinLineLength_10")]private static extern int ximgproc_EdgeDrawing_1Params_get_1MinLineLength_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MinLineLength_10")]internal static extern int ximgproc_EdgeDrawing_1Params_get_1MinLineLength_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MinLineLength_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1MinLineLength_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MinLineLength_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1MinLineLength_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MaxDistanceBetweenTwoLines_10")]private static extern double ximgproc_EdgeDrawing_1Params_get_1MaxDistanceBetweenTwoLines_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MaxDistanceBetweenTwoLines_10")]internal static extern double ximgproc_EdgeDrawing_1Params_get_1MaxDistanceBetweenTwoLines_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MaxDistanceBetweenTwoLines_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1MaxDistanceBetweenTwoLines_10(nint p0, double p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MaxDistanceBetweenTwoLines_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1MaxDistanceBetweenTwoLines_10(nint p0, double p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1LineFitErrorThreshold_10")]private static extern double ximgproc_EdgeDrawing_1Params_get_1LineFitErrorThreshold_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1LineFitErrorThreshold_10")]internal static extern double ximgproc_EdgeDrawing_1Params_get_1LineFitErrorThreshold_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1LineFitErrorThreshold_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1LineFitErrorThreshold_10(nint p0, double p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1LineFitErrorThreshold_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1LineFitErrorThreshold_10(nint p0, double p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MaxErrorThreshold_10")]private static extern double ximgproc_EdgeDrawing_1Params_get_1MaxErrorThreshold_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_get_1MaxErrorThreshold_10")]internal static extern double ximgproc_EdgeDrawing_1Params_get_1MaxErrorThreshold_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MaxErrorThreshold_10")]private static extern void ximgproc_EdgeDrawing_1Params_set_1MaxErrorThreshold_10(nint p0, double p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_set_1MaxErrorThreshold_10")]internal static extern void ximgproc_EdgeDrawing_1Params_set_1MaxErrorThreshold_10(nint p0, double p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_delete")]private static extern void ximgproc_EdgeDrawing_1Params_delete(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_EdgeDrawing_1Params_delete")]internal static extern void ximgproc_EdgeDrawing_1Params_delete(nint p0);
 		
 		/// <summary>
 		/// Unlike the Algorithm-based wrappers, the final cleanup call here goes through the
@@ -85,7 +85,7 @@ namespace Ximgproc
 			    }
 			}
 			finally {
-			    SharedInstances.rdb.Invoke(this, (byte) (disposing ? 1 : 0));
+			    base.Dispose(disposing);
 			}
 		}
 		

@@ -8,9 +8,9 @@ namespace Ximgproc
 	/// </summary>
 	public class FastBilateralSolverFilter : Interop.Algorithm
 	{
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastBilateralSolverFilter_filter_10")]private static extern void ximgproc_FastBilateralSolverFilter_filter_10(nint p0, nint p1, nint p2, nint p3);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastBilateralSolverFilter_filter_10")]internal static extern void ximgproc_FastBilateralSolverFilter_filter_10(nint p0, nint p1, nint p2, nint p3);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastBilateralSolverFilter_delete")]private static extern void ximgproc_FastBilateralSolverFilter_delete(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastBilateralSolverFilter_delete")]internal static extern void ximgproc_FastBilateralSolverFilter_delete(nint p0);
 		
 		/// <summary>
 		/// The release runs only when the first check returns true. css is reset to zero
@@ -32,8 +32,8 @@ namespace Ximgproc
 			}
 			finally {
 			    // This runs in finally, so the base-side cleanup still happens when the native
-			    // release throws. The disposing flag is passed on as byte 1 or 0.
-			    SharedInstances.uwn.Invoke(this, (byte) (disposing ? 1 : 0));
+			    // release throws.
+			    base.Dispose(disposing);
 			}
 		}
 		

@@ -8,9 +8,9 @@ namespace Ximgproc
 	/// </summary>
 	public class FastGlobalSmootherFilter : Interop.Algorithm
 	{
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastGlobalSmootherFilter_filter_10")]private static extern void ximgproc_FastGlobalSmootherFilter_filter_10(nint p0, nint p1, nint p2);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastGlobalSmootherFilter_filter_10")]internal static extern void ximgproc_FastGlobalSmootherFilter_filter_10(nint p0, nint p1, nint p2);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastGlobalSmootherFilter_delete")]private static extern void ximgproc_FastGlobalSmootherFilter_delete(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastGlobalSmootherFilter_delete")]internal static extern void ximgproc_FastGlobalSmootherFilter_delete(nint p0);
 		
 		/// <summary>
 		/// css is zeroed only inside the guarded branch, so a handle that is already zero skips the
@@ -32,7 +32,7 @@ namespace Ximgproc
 			finally {
 			    // The finally block makes sure the base cleanup runs even if deleting the native
 			    // object fails.
-			    SharedInstances.uwn.Invoke(this, (byte) (disposing ? 1 : 0));
+			    base.Dispose(disposing);
 			}
 		}
 		

@@ -8,17 +8,17 @@ namespace Ximgproc
 	/// </summary>
 	public class FastLineDetector : Interop.Algorithm
 	{
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_detect_10")]private static extern void ximgproc_FastLineDetector_detect_10(nint p0, nint p1, nint p2);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_detect_10")]internal static extern void ximgproc_FastLineDetector_detect_10(nint p0, nint p1, nint p2);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_10")]private static extern void ximgproc_FastLineDetector_drawSegments_10(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3, double p4, double p5, double p6, double p7, int p8);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_10")]internal static extern void ximgproc_FastLineDetector_drawSegments_10(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3, double p4, double p5, double p6, double p7, int p8);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_11")]private static extern void ximgproc_FastLineDetector_drawSegments_11(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3, double p4, double p5, double p6, double p7);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_11")]internal static extern void ximgproc_FastLineDetector_drawSegments_11(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3, double p4, double p5, double p6, double p7);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_12")]private static extern void ximgproc_FastLineDetector_drawSegments_12(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_12")]internal static extern void ximgproc_FastLineDetector_drawSegments_12(nint p0, nint p1, nint p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool p3);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_13")]private static extern void ximgproc_FastLineDetector_drawSegments_13(nint p0, nint p1, nint p2);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_drawSegments_13")]internal static extern void ximgproc_FastLineDetector_drawSegments_13(nint p0, nint p1, nint p2);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_delete")]private static extern void ximgproc_FastLineDetector_delete(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_FastLineDetector_delete")]internal static extern void ximgproc_FastLineDetector_delete(nint p0);
 		
 		/// <summary>
 		/// The handle is copied into a local before release. css is set to zero even if it already
@@ -40,7 +40,7 @@ namespace Ximgproc
 			finally {
 			    // This runs in finally, so base disposal happens whether or not the native delete
 			    // succeeds.
-			    SharedInstances.uwn.Invoke(this, (byte) (disposing ? 1 : 0));
+			    base.Dispose(disposing);
 			}
 		}
 		

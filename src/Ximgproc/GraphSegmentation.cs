@@ -8,21 +8,21 @@ namespace Ximgproc
 	/// </summary>
 	public class GraphSegmentation : Interop.Algorithm
 	{
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_processImage_10")]private static extern void ximgproc_GraphSegmentation_processImage_10(nint p0, nint p1, nint p2);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_processImage_10")]internal static extern void ximgproc_GraphSegmentation_processImage_10(nint p0, nint p1, nint p2);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setSigma_10")]private static extern void ximgproc_GraphSegmentation_setSigma_10(nint p0, double p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setSigma_10")]internal static extern void ximgproc_GraphSegmentation_setSigma_10(nint p0, double p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getSigma_10")]private static extern double ximgproc_GraphSegmentation_getSigma_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getSigma_10")]internal static extern double ximgproc_GraphSegmentation_getSigma_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setK_10")]private static extern void ximgproc_GraphSegmentation_setK_10(nint p0, float p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setK_10")]internal static extern void ximgproc_GraphSegmentation_setK_10(nint p0, float p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getK_10")]private static extern float ximgproc_GraphSegmentation_getK_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getK_10")]internal static extern float ximgproc_GraphSegmentation_getK_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setMinSize_10")]private static extern void ximgproc_GraphSegmentation_setMinSize_10(nint p0, int p1);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_setMinSize_10")]internal static extern void ximgproc_GraphSegmentation_setMinSize_10(nint p0, int p1);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getMinSize_10")]private static extern int ximgproc_GraphSegmentation_getMinSize_10(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_getMinSize_10")]internal static extern int ximgproc_GraphSegmentation_getMinSize_10(nint p0);
 		
-		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_delete")]private static extern void ximgproc_GraphSegmentation_delete(nint p0);
+		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint="ximgproc_GraphSegmentation_delete")]internal static extern void ximgproc_GraphSegmentation_delete(nint p0);
 		
 		/// <summary>
 		/// The zero check reads css directly before copying it. The effect is the same as in the
@@ -43,7 +43,7 @@ namespace Ximgproc
 			}
 			finally {
 			    // This runs in finally, so the base cleanup always follows the release attempt.
-			    SharedInstances.uwn.Invoke(this, (byte) (disposing ? 1 : 0));
+			    base.Dispose(disposing);
 			}
 		}
 		

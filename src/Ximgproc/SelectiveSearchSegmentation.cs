@@ -378,7 +378,7 @@ public class SelectiveSearchSegmentation : Interop.Algorithm
         if (g != null) g.ThrowIfDisposed();
         // Passes the graph segmentation's native address, so the native list refers to that
         // object.
-        ximgproc_SelectiveSearchSegmentation_addGraphSegmentation_10(nativeObj, g.GetNativeObjAddr());
+        ximgproc_SelectiveSearchSegmentation_addGraphSegmentation_10(nativeObj, g.GetHandle());
     }
     
     
@@ -418,7 +418,7 @@ public class SelectiveSearchSegmentation : Interop.Algorithm
         if (s != null) s.ThrowIfDisposed();
         // Appends the strategy's native address to the native strategy list. The same strategy
         // should be added only once.
-        ximgproc_SelectiveSearchSegmentation_addStrategy_10(nativeObj, s.GetNativeObjAddr());
+        ximgproc_SelectiveSearchSegmentation_addStrategy_10(nativeObj, s.GetHandle());
     }
     
     

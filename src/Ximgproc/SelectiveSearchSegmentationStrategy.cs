@@ -307,7 +307,7 @@ public class SelectiveSearchSegmentationStrategyMultiple : SelectiveSearchSegmen
         ThrowIfDisposed();
         if (s != null) s.ThrowIfDisposed();
         // The weight scales the sub-strategy's share of the combined score.
-        ximgproc_SelectiveSearchSegmentationStrategyMultiple_addStrategy_10(nativeObj, s.GetNativeObjAddr(), weight);
+        ximgproc_SelectiveSearchSegmentationStrategyMultiple_addStrategy_10(nativeObj, s.GetHandle(), weight);
     }
     
     

@@ -11,320 +11,320 @@ public class XimgprocInterop
     /// load time.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_niBlackThreshold_10")]
-    private static extern void ximgproc_Ximgproc_niBlackThreshold_10(nint src, nint dst, double maxValue, int type, int blockSize, double k, int binarizationMethod, double r);
+    internal static extern void ximgproc_Ximgproc_niBlackThreshold_10(nint src, nint dst, double maxValue, int type, int blockSize, double k, int binarizationMethod, double r);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_niBlackThreshold_11")]
-    private static extern void ximgproc_Ximgproc_niBlackThreshold_11(nint src, nint dst, double maxValue, int type, int blockSize, double k, int binarizationMethod);
+    internal static extern void ximgproc_Ximgproc_niBlackThreshold_11(nint src, nint dst, double maxValue, int type, int blockSize, double k, int binarizationMethod);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_niBlackThreshold_12")]
-    private static extern void ximgproc_Ximgproc_niBlackThreshold_12(nint src, nint dst, double maxValue, int type, int blockSize, double k);
+    internal static extern void ximgproc_Ximgproc_niBlackThreshold_12(nint src, nint dst, double maxValue, int type, int blockSize, double k);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_thinning_10")]
-    private static extern void ximgproc_Ximgproc_thinning_10(nint src, nint dst, int thinningType);
+    internal static extern void ximgproc_Ximgproc_thinning_10(nint src, nint dst, int thinningType);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_thinning_11")]
-    private static extern void ximgproc_Ximgproc_thinning_11(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_thinning_11(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_anisotropicDiffusion_10")]
-    private static extern void ximgproc_Ximgproc_anisotropicDiffusion_10(nint src, nint dst, float alpha, float k, int iterations);
+    internal static extern void ximgproc_Ximgproc_anisotropicDiffusion_10(nint src, nint dst, float alpha, float k, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createQuaternionImage_10")]
-    private static extern void ximgproc_Ximgproc_createQuaternionImage_10(nint image, nint quaternionImage);
+    internal static extern void ximgproc_Ximgproc_createQuaternionImage_10(nint image, nint quaternionImage);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_qconj_10")]
-    private static extern void ximgproc_Ximgproc_qconj_10(nint quaternionImage, nint conjugateImage);
+    internal static extern void ximgproc_Ximgproc_qconj_10(nint quaternionImage, nint conjugateImage);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_qunitary_10")]
-    private static extern void ximgproc_Ximgproc_qunitary_10(nint quaternionImage, nint unitaryImage);
+    internal static extern void ximgproc_Ximgproc_qunitary_10(nint quaternionImage, nint unitaryImage);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_qmultiply_10")]
-    private static extern void ximgproc_Ximgproc_qmultiply_10(nint src1, nint src2, nint dst);
+    internal static extern void ximgproc_Ximgproc_qmultiply_10(nint src1, nint src2, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_qdft_10")]
-    private static extern void ximgproc_Ximgproc_qdft_10(nint image, nint quaternionImage, int flags, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool sideLeft);
+    internal static extern void ximgproc_Ximgproc_qdft_10(nint image, nint quaternionImage, int flags, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool sideLeft);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_colorMatchTemplate_10")]
-    private static extern void ximgproc_Ximgproc_colorMatchTemplate_10(nint image, nint template, nint result);
+    internal static extern void ximgproc_Ximgproc_colorMatchTemplate_10(nint image, nint template, nint result);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_GradientDericheY_10")]
-    private static extern void ximgproc_Ximgproc_GradientDericheY_10(nint op, nint dst, double alpha, double omega);
+    internal static extern void ximgproc_Ximgproc_GradientDericheY_10(nint op, nint dst, double alpha, double omega);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_GradientDericheX_10")]
-    private static extern void ximgproc_Ximgproc_GradientDericheX_10(nint op, nint dst, double alpha, double omega);
+    internal static extern void ximgproc_Ximgproc_GradientDericheX_10(nint op, nint dst, double alpha, double omega);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createDisparityWLSFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createDisparityWLSFilter_10(nint matcherLeft);
+    internal static extern nint ximgproc_Ximgproc_createDisparityWLSFilter_10(nint matcherLeft);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createRightMatcher_10")]
-    private static extern nint ximgproc_Ximgproc_createRightMatcher_10(nint matcherLeft);
+    internal static extern nint ximgproc_Ximgproc_createRightMatcher_10(nint matcherLeft);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createDisparityWLSFilterGeneric_10")]
-    private static extern nint ximgproc_Ximgproc_createDisparityWLSFilterGeneric_10([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool useConfidence);
+    internal static extern nint ximgproc_Ximgproc_createDisparityWLSFilterGeneric_10([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool useConfidence);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_readGT_10")]
-    private static extern int ximgproc_Ximgproc_readGT_10(string srcPath, nint dst);
+    internal static extern int ximgproc_Ximgproc_readGT_10(string srcPath, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_computeMSE_10")]
-    private static extern double ximgproc_Ximgproc_computeMSE_10(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight);
+    internal static extern double ximgproc_Ximgproc_computeMSE_10(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_computeBadPixelPercent_10")]
-    private static extern double ximgproc_Ximgproc_computeBadPixelPercent_10(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight, int threshold);
+    internal static extern double ximgproc_Ximgproc_computeBadPixelPercent_10(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight, int threshold);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_computeBadPixelPercent_11")]
-    private static extern double ximgproc_Ximgproc_computeBadPixelPercent_11(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight);
+    internal static extern double ximgproc_Ximgproc_computeBadPixelPercent_11(nint groundTruth, nint src, int roiX, int roiY, int roiWidth, int roiHeight);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_getDisparityVis_10")]
-    private static extern void ximgproc_Ximgproc_getDisparityVis_10(nint src, nint dst, double scale);
+    internal static extern void ximgproc_Ximgproc_getDisparityVis_10(nint src, nint dst, double scale);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_getDisparityVis_11")]
-    private static extern void ximgproc_Ximgproc_getDisparityVis_11(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_getDisparityVis_11(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_10")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_10(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea, float gamma, float kappa);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_10(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea, float gamma, float kappa);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_11")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_11(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea, float gamma);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_11(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea, float gamma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_12")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_12(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_12(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio, float minBoxArea);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_13")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_13(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_13(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag, float maxAspectRatio);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_14")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_14(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_14(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold, float clusterMinMag);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_15")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_15(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_15(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag, float edgeMergeThreshold);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_16")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_16(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_16(float alpha, float beta, float eta, float minScore, int maxBoxes, float edgeMinMag);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_17")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_17(float alpha, float beta, float eta, float minScore, int maxBoxes);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_17(float alpha, float beta, float eta, float minScore, int maxBoxes);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_18")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_18(float alpha, float beta, float eta, float minScore);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_18(float alpha, float beta, float eta, float minScore);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_19")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_19(float alpha, float beta, float eta);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_19(float alpha, float beta, float eta);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_110")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_110(float alpha, float beta);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_110(float alpha, float beta);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_111")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_111(float alpha);
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_111(float alpha);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeBoxes_112")]
-    private static extern nint ximgproc_Ximgproc_createEdgeBoxes_112();
+    internal static extern nint ximgproc_Ximgproc_createEdgeBoxes_112();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_edgePreservingFilter_10")]
-    private static extern void ximgproc_Ximgproc_edgePreservingFilter_10(nint src, nint dst, int diameter, double threshold);
+    internal static extern void ximgproc_Ximgproc_edgePreservingFilter_10(nint src, nint dst, int diameter, double threshold);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeDrawing_10")]
-    private static extern nint ximgproc_Ximgproc_createEdgeDrawing_10();
+    internal static extern nint ximgproc_Ximgproc_createEdgeDrawing_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createDTFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createDTFilter_10(nint guide, double sigmaSpatial, double sigmaColor, int mode, int iterations);
+    internal static extern nint ximgproc_Ximgproc_createDTFilter_10(nint guide, double sigmaSpatial, double sigmaColor, int mode, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createDTFilter_11")]
-    private static extern nint ximgproc_Ximgproc_createDTFilter_11(nint guide, double sigmaSpatial, double sigmaColor, int mode);
+    internal static extern nint ximgproc_Ximgproc_createDTFilter_11(nint guide, double sigmaSpatial, double sigmaColor, int mode);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createDTFilter_12")]
-    private static extern nint ximgproc_Ximgproc_createDTFilter_12(nint guide, double sigmaSpatial, double sigmaColor);
+    internal static extern nint ximgproc_Ximgproc_createDTFilter_12(nint guide, double sigmaSpatial, double sigmaColor);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_dtFilter_10")]
-    private static extern void ximgproc_Ximgproc_dtFilter_10(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor, int mode, int iterations);
+    internal static extern void ximgproc_Ximgproc_dtFilter_10(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor, int mode, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_dtFilter_11")]
-    private static extern void ximgproc_Ximgproc_dtFilter_11(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor, int mode);
+    internal static extern void ximgproc_Ximgproc_dtFilter_11(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor, int mode);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_dtFilter_12")]
-    private static extern void ximgproc_Ximgproc_dtFilter_12(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor);
+    internal static extern void ximgproc_Ximgproc_dtFilter_12(nint guide, nint src, nint dst, double sigmaSpatial, double sigmaColor);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createGuidedFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createGuidedFilter_10(nint guide, int radius, double eps);
+    internal static extern nint ximgproc_Ximgproc_createGuidedFilter_10(nint guide, int radius, double eps);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_guidedFilter_10")]
-    private static extern void ximgproc_Ximgproc_guidedFilter_10(nint guide, nint src, nint dst, int radius, double eps, int depth);
+    internal static extern void ximgproc_Ximgproc_guidedFilter_10(nint guide, nint src, nint dst, int radius, double eps, int depth);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_guidedFilter_11")]
-    private static extern void ximgproc_Ximgproc_guidedFilter_11(nint guide, nint src, nint dst, int radius, double eps);
+    internal static extern void ximgproc_Ximgproc_guidedFilter_11(nint guide, nint src, nint dst, int radius, double eps);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createAMFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createAMFilter_10(double sigmaS, double sigmaR, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool adjustOutliers);
+    internal static extern nint ximgproc_Ximgproc_createAMFilter_10(double sigmaS, double sigmaR, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool adjustOutliers);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createAMFilter_11")]
-    private static extern nint ximgproc_Ximgproc_createAMFilter_11(double sigmaS, double sigmaR);
+    internal static extern nint ximgproc_Ximgproc_createAMFilter_11(double sigmaS, double sigmaR);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_amFilter_10")]
-    private static extern void ximgproc_Ximgproc_amFilter_10(nint joint, nint src, nint dst, double sigmaS, double sigmaR, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool adjustOutliers);
+    internal static extern void ximgproc_Ximgproc_amFilter_10(nint joint, nint src, nint dst, double sigmaS, double sigmaR, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool adjustOutliers);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_amFilter_11")]
-    private static extern void ximgproc_Ximgproc_amFilter_11(nint joint, nint src, nint dst, double sigmaS, double sigmaR);
+    internal static extern void ximgproc_Ximgproc_amFilter_11(nint joint, nint src, nint dst, double sigmaS, double sigmaR);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_jointBilateralFilter_10")]
-    private static extern void ximgproc_Ximgproc_jointBilateralFilter_10(nint joint, nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int borderType);
+    internal static extern void ximgproc_Ximgproc_jointBilateralFilter_10(nint joint, nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int borderType);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_jointBilateralFilter_11")]
-    private static extern void ximgproc_Ximgproc_jointBilateralFilter_11(nint joint, nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace);
+    internal static extern void ximgproc_Ximgproc_jointBilateralFilter_11(nint joint, nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_bilateralTextureFilter_10")]
-    private static extern void ximgproc_Ximgproc_bilateralTextureFilter_10(nint src, nint dst, int radius, int iterations, double sigmaAlpha, double sigmaAverage);
+    internal static extern void ximgproc_Ximgproc_bilateralTextureFilter_10(nint src, nint dst, int radius, int iterations, double sigmaAlpha, double sigmaAverage);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_bilateralTextureFilter_11")]
-    private static extern void ximgproc_Ximgproc_bilateralTextureFilter_11(nint src, nint dst, int radius, int iterations, double sigmaAlpha);
+    internal static extern void ximgproc_Ximgproc_bilateralTextureFilter_11(nint src, nint dst, int radius, int iterations, double sigmaAlpha);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_bilateralTextureFilter_12")]
-    private static extern void ximgproc_Ximgproc_bilateralTextureFilter_12(nint src, nint dst, int radius, int iterations);
+    internal static extern void ximgproc_Ximgproc_bilateralTextureFilter_12(nint src, nint dst, int radius, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_bilateralTextureFilter_13")]
-    private static extern void ximgproc_Ximgproc_bilateralTextureFilter_13(nint src, nint dst, int radius);
+    internal static extern void ximgproc_Ximgproc_bilateralTextureFilter_13(nint src, nint dst, int radius);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_bilateralTextureFilter_14")]
-    private static extern void ximgproc_Ximgproc_bilateralTextureFilter_14(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_bilateralTextureFilter_14(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_10")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_10(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int iterations, int borderType);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_10(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int iterations, int borderType);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_11")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_11(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int iterations);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_11(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_12")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_12(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_12(nint src, nint dst, int diameter, double sigmaColor, double sigmaSpace);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_13")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_13(nint src, nint dst, int diameter, double sigmaColor);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_13(nint src, nint dst, int diameter, double sigmaColor);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_14")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_14(nint src, nint dst, int diameter);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_14(nint src, nint dst, int diameter);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_rollingGuidanceFilter_15")]
-    private static extern void ximgproc_Ximgproc_rollingGuidanceFilter_15(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_rollingGuidanceFilter_15(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastBilateralSolverFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_10(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance);
+    internal static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_10(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastBilateralSolverFilter_11")]
-    private static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_11(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations);
+    internal static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_11(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastBilateralSolverFilter_12")]
-    private static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_12(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda);
+    internal static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_12(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastBilateralSolverFilter_13")]
-    private static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_13(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma);
+    internal static extern nint ximgproc_Ximgproc_createFastBilateralSolverFilter_13(nint guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_10")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_10(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_10(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_11")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_11(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_11(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_12")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_12(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_12(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_13")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_13(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_13(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_14")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_14(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_14(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial, double sigmaLuma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_15")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_15(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_15(nint guide, nint src, nint confidence, nint dst, double sigmaSpatial);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastBilateralSolverFilter_16")]
-    private static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_16(nint guide, nint src, nint confidence, nint dst);
+    internal static extern void ximgproc_Ximgproc_fastBilateralSolverFilter_16(nint guide, nint src, nint confidence, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastGlobalSmootherFilter_10")]
-    private static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_10(nint guide, double lambda, double sigmaColor, double lambdaAttenuation, int iterations);
+    internal static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_10(nint guide, double lambda, double sigmaColor, double lambdaAttenuation, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastGlobalSmootherFilter_11")]
-    private static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_11(nint guide, double lambda, double sigmaColor, double lambdaAttenuation);
+    internal static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_11(nint guide, double lambda, double sigmaColor, double lambdaAttenuation);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastGlobalSmootherFilter_12")]
-    private static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_12(nint guide, double lambda, double sigmaColor);
+    internal static extern nint ximgproc_Ximgproc_createFastGlobalSmootherFilter_12(nint guide, double lambda, double sigmaColor);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastGlobalSmootherFilter_10")]
-    private static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_10(nint guide, nint src, nint dst, double lambda, double sigmaColor, double lambdaAttenuation, int iterations);
+    internal static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_10(nint guide, nint src, nint dst, double lambda, double sigmaColor, double lambdaAttenuation, int iterations);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastGlobalSmootherFilter_11")]
-    private static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_11(nint guide, nint src, nint dst, double lambda, double sigmaColor, double lambdaAttenuation);
+    internal static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_11(nint guide, nint src, nint dst, double lambda, double sigmaColor, double lambdaAttenuation);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fastGlobalSmootherFilter_12")]
-    private static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_12(nint guide, nint src, nint dst, double lambda, double sigmaColor);
+    internal static extern void ximgproc_Ximgproc_fastGlobalSmootherFilter_12(nint guide, nint src, nint dst, double lambda, double sigmaColor);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_l0Smooth_10")]
-    private static extern void ximgproc_Ximgproc_l0Smooth_10(nint src, nint dst, double lambda, double kappa);
+    internal static extern void ximgproc_Ximgproc_l0Smooth_10(nint src, nint dst, double lambda, double kappa);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_l0Smooth_11")]
-    private static extern void ximgproc_Ximgproc_l0Smooth_11(nint src, nint dst, double lambda);
+    internal static extern void ximgproc_Ximgproc_l0Smooth_11(nint src, nint dst, double lambda);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_l0Smooth_12")]
-    private static extern void ximgproc_Ximgproc_l0Smooth_12(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_l0Smooth_12(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_covarianceEstimation_10")]
-    private static extern void ximgproc_Ximgproc_covarianceEstimation_10(nint src, nint dst, int windowRows, int windowCols);
+    internal static extern void ximgproc_Ximgproc_covarianceEstimation_10(nint src, nint dst, int windowRows, int windowCols);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_FastHoughTransform_10")]
-    private static extern void ximgproc_Ximgproc_FastHoughTransform_10(nint src, nint dst, int dstDepth, int angleRange, int operation, int makeSkew);
+    internal static extern void ximgproc_Ximgproc_FastHoughTransform_10(nint src, nint dst, int dstDepth, int angleRange, int operation, int makeSkew);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_FastHoughTransform_11")]
-    private static extern void ximgproc_Ximgproc_FastHoughTransform_11(nint src, nint dst, int dstDepth, int angleRange, int operation);
+    internal static extern void ximgproc_Ximgproc_FastHoughTransform_11(nint src, nint dst, int dstDepth, int angleRange, int operation);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_FastHoughTransform_12")]
-    private static extern void ximgproc_Ximgproc_FastHoughTransform_12(nint src, nint dst, int dstDepth, int angleRange);
+    internal static extern void ximgproc_Ximgproc_FastHoughTransform_12(nint src, nint dst, int dstDepth, int angleRange);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_FastHoughTransform_13")]
-    private static extern void ximgproc_Ximgproc_FastHoughTransform_13(nint src, nint dst, int dstDepth);
+    internal static extern void ximgproc_Ximgproc_FastHoughTransform_13(nint src, nint dst, int dstDepth);
     /// <summary>
     /// doMerge is the only bool here and carries the same one-byte marshaling as the other flags.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_10")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_10(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2, int cannyApertureSize, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool doMerge);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_10(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2, int cannyApertureSize, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool doMerge);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_11")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_11(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2, int cannyApertureSize);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_11(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2, int cannyApertureSize);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_12")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_12(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_12(int lengthThreshold, float distanceThreshold, double cannyThreshold1, double cannyThreshold2);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_13")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_13(int lengthThreshold, float distanceThreshold, double cannyThreshold1);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_13(int lengthThreshold, float distanceThreshold, double cannyThreshold1);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_14")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_14(int lengthThreshold, float distanceThreshold);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_14(int lengthThreshold, float distanceThreshold);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_15")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_15(int lengthThreshold);
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_15(int lengthThreshold);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createFastLineDetector_16")]
-    private static extern nint ximgproc_Ximgproc_createFastLineDetector_16();
+    internal static extern nint ximgproc_Ximgproc_createFastLineDetector_16();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fourierDescriptor_10")]
-    private static extern void ximgproc_Ximgproc_fourierDescriptor_10(nint src, nint dst, int elementCount, int descriptorCount);
+    internal static extern void ximgproc_Ximgproc_fourierDescriptor_10(nint src, nint dst, int elementCount, int descriptorCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fourierDescriptor_11")]
-    private static extern void ximgproc_Ximgproc_fourierDescriptor_11(nint src, nint dst, int elementCount);
+    internal static extern void ximgproc_Ximgproc_fourierDescriptor_11(nint src, nint dst, int elementCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_fourierDescriptor_12")]
-    private static extern void ximgproc_Ximgproc_fourierDescriptor_12(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_fourierDescriptor_12(nint src, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_transformFD_10")]
-    private static extern void ximgproc_Ximgproc_transformFD_10(nint src, nint transform, nint dst, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool fdContour);
+    internal static extern void ximgproc_Ximgproc_transformFD_10(nint src, nint transform, nint dst, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool fdContour);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_transformFD_11")]
-    private static extern void ximgproc_Ximgproc_transformFD_11(nint src, nint transform, nint dst);
+    internal static extern void ximgproc_Ximgproc_transformFD_11(nint src, nint transform, nint dst);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_contourSampling_10")]
-    private static extern void ximgproc_Ximgproc_contourSampling_10(nint src, nint output, int elementCount);
+    internal static extern void ximgproc_Ximgproc_contourSampling_10(nint src, nint output, int elementCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createContourFitting_10")]
-    private static extern nint ximgproc_Ximgproc_createContourFitting_10(int contourPoints, int descriptorCount);
+    internal static extern nint ximgproc_Ximgproc_createContourFitting_10(int contourPoints, int descriptorCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createContourFitting_11")]
-    private static extern nint ximgproc_Ximgproc_createContourFitting_11(int contourPoints);
+    internal static extern nint ximgproc_Ximgproc_createContourFitting_11(int contourPoints);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createContourFitting_12")]
-    private static extern nint ximgproc_Ximgproc_createContourFitting_12();
+    internal static extern nint ximgproc_Ximgproc_createContourFitting_12();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelLSC_10")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelLSC_10(nint image, int regionSize, float ratio);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelLSC_10(nint image, int regionSize, float ratio);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelLSC_11")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelLSC_11(nint image, int regionSize);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelLSC_11(nint image, int regionSize);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelLSC_12")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelLSC_12(nint image);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelLSC_12(nint image);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_PeiLinNormalization_10")]
-    private static extern void ximgproc_Ximgproc_PeiLinNormalization_10(nint image, nint transform);
+    internal static extern void ximgproc_Ximgproc_PeiLinNormalization_10(nint image, nint transform);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_10")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_10(nint src, nint dst, double theta, double startAngle, double endAngle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool crop, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool normalize);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_10(nint src, nint dst, double theta, double startAngle, double endAngle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool crop, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool normalize);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_11")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_11(nint src, nint dst, double theta, double startAngle, double endAngle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool crop);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_11(nint src, nint dst, double theta, double startAngle, double endAngle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool crop);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_12")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_12(nint src, nint dst, double theta, double startAngle, double endAngle);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_12(nint src, nint dst, double theta, double startAngle, double endAngle);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_13")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_13(nint src, nint dst, double theta, double startAngle);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_13(nint src, nint dst, double theta, double startAngle);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_14")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_14(nint src, nint dst, double theta);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_14(nint src, nint dst, double theta);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_RadonTransform_15")]
-    private static extern void ximgproc_Ximgproc_RadonTransform_15(nint src, nint dst);
+    internal static extern void ximgproc_Ximgproc_RadonTransform_15(nint src, nint dst);
     /// <summary>
     /// ScanSegment and SEEDS take the image size as plain ints instead of an image. The created
     /// object is therefore fixed to those dimensions.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createScanSegment_10")]
-    private static extern nint ximgproc_Ximgproc_createScanSegment_10(int imageWidth, int imageHeight, int superpixelCount, int slices, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool merge);
+    internal static extern nint ximgproc_Ximgproc_createScanSegment_10(int imageWidth, int imageHeight, int superpixelCount, int slices, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool merge);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createScanSegment_11")]
-    private static extern nint ximgproc_Ximgproc_createScanSegment_11(int imageWidth, int imageHeight, int superpixelCount, int slices);
+    internal static extern nint ximgproc_Ximgproc_createScanSegment_11(int imageWidth, int imageHeight, int superpixelCount, int slices);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createScanSegment_12")]
-    private static extern nint ximgproc_Ximgproc_createScanSegment_12(int imageWidth, int imageHeight, int superpixelCount);
+    internal static extern nint ximgproc_Ximgproc_createScanSegment_12(int imageWidth, int imageHeight, int superpixelCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSEEDS_10")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_10(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior, int histogramBins, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool doubleStep);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_10(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior, int histogramBins, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool doubleStep);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSEEDS_11")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_11(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior, int histogramBins);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_11(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior, int histogramBins);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSEEDS_12")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_12(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_12(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount, int prior);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSEEDS_13")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_13(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSEEDS_13(int imageWidth, int imageHeight, int imageChannels, int superpixelCount, int levelCount);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createGraphSegmentation_10")]
-    private static extern nint ximgproc_Ximgproc_createGraphSegmentation_10(double sigma, float k, int minSize);
+    internal static extern nint ximgproc_Ximgproc_createGraphSegmentation_10(double sigma, float k, int minSize);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createGraphSegmentation_11")]
-    private static extern nint ximgproc_Ximgproc_createGraphSegmentation_11(double sigma, float k);
+    internal static extern nint ximgproc_Ximgproc_createGraphSegmentation_11(double sigma, float k);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createGraphSegmentation_12")]
-    private static extern nint ximgproc_Ximgproc_createGraphSegmentation_12(double sigma);
+    internal static extern nint ximgproc_Ximgproc_createGraphSegmentation_12(double sigma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createGraphSegmentation_13")]
-    private static extern nint ximgproc_Ximgproc_createGraphSegmentation_13();
+    internal static extern nint ximgproc_Ximgproc_createGraphSegmentation_13();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyColor_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyColor_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyColor_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategySize_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategySize_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategySize_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyTexture_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyTexture_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyTexture_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyFill_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyFill_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyFill_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_10();
     /// <summary>
     /// The Multiple strategy variants take from zero to four strategy pointers, in positional
     /// order.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_11")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_11(nint strategy1);
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_11(nint strategy1);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_12")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_12(nint strategy1, nint strategy2);
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_12(nint strategy1, nint strategy2);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_13")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_13(nint strategy1, nint strategy2, nint strategy3);
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_13(nint strategy1, nint strategy2, nint strategy3);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_14")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_14(nint strategy1, nint strategy2, nint strategy3, nint strategy4);
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentationStrategyMultiple_14(nint strategy1, nint strategy2, nint strategy3, nint strategy4);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSelectiveSearchSegmentation_10")]
-    private static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentation_10();
+    internal static extern nint ximgproc_Ximgproc_createSelectiveSearchSegmentation_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSLIC_10")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_10(nint image, int algorithm, int regionSize, float ruler);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_10(nint image, int algorithm, int regionSize, float ruler);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSLIC_11")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_11(nint image, int algorithm, int regionSize);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_11(nint image, int algorithm, int regionSize);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSLIC_12")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_12(nint image, int algorithm);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_12(nint image, int algorithm);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createSuperpixelSLIC_13")]
-    private static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_13(nint image);
+    internal static extern nint ximgproc_Ximgproc_createSuperpixelSLIC_13(nint image);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createEdgeAwareInterpolator_10")]
-    private static extern nint ximgproc_Ximgproc_createEdgeAwareInterpolator_10();
+    internal static extern nint ximgproc_Ximgproc_createEdgeAwareInterpolator_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createRICInterpolator_10")]
-    private static extern nint ximgproc_Ximgproc_createRICInterpolator_10();
+    internal static extern nint ximgproc_Ximgproc_createRICInterpolator_10();
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createRFFeatureGetter_10")]
-    private static extern nint ximgproc_Ximgproc_createRFFeatureGetter_10();
+    internal static extern nint ximgproc_Ximgproc_createRFFeatureGetter_10();
     /// <summary>
     /// The model is passed as a string, so the native side resolves it itself.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createStructuredEdgeDetection_10")]
-    private static extern nint ximgproc_Ximgproc_createStructuredEdgeDetection_10(string model, nint featureGetter);
+    internal static extern nint ximgproc_Ximgproc_createStructuredEdgeDetection_10(string model, nint featureGetter);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_createStructuredEdgeDetection_11")]
-    private static extern nint ximgproc_Ximgproc_createStructuredEdgeDetection_11(string model);
+    internal static extern nint ximgproc_Ximgproc_createStructuredEdgeDetection_11(string model);
     /// <summary>
     /// Only the fullest weightedMedianFilter variant accepts a mask pointer.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_weightedMedianFilter_10")]
-    private static extern void ximgproc_Ximgproc_weightedMedianFilter_10(nint joint, nint src, nint dst, int radius, double sigma, int weightType, nint mask);
+    internal static extern void ximgproc_Ximgproc_weightedMedianFilter_10(nint joint, nint src, nint dst, int radius, double sigma, int weightType, nint mask);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_weightedMedianFilter_11")]
-    private static extern void ximgproc_Ximgproc_weightedMedianFilter_11(nint joint, nint src, nint dst, int radius, double sigma, int weightType);
+    internal static extern void ximgproc_Ximgproc_weightedMedianFilter_11(nint joint, nint src, nint dst, int radius, double sigma, int weightType);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_weightedMedianFilter_12")]
-    private static extern void ximgproc_Ximgproc_weightedMedianFilter_12(nint joint, nint src, nint dst, int radius, double sigma);
+    internal static extern void ximgproc_Ximgproc_weightedMedianFilter_12(nint joint, nint src, nint dst, int radius, double sigma);
     [global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "ximgproc_Ximgproc_weightedMedianFilter_13")]
-    private static extern void ximgproc_Ximgproc_weightedMedianFilter_13(nint joint, nint src, nint dst, int radius);
+    internal static extern void ximgproc_Ximgproc_weightedMedianFilter_13(nint joint, nint src, nint dst, int radius);
 
     /// <summary>
     /// Full NiBlackThreshold overload; every parameter is forwarded in declaration order. Both

@@ -50,7 +50,7 @@ namespace App.Drawing
         {
             try
             {
-                if (!swigCMemOwn)
+                if (!IsEnabledDispose)
                 {
                     return;
                 }

@@ -21,7 +21,7 @@ namespace App.Drawing
         {
             try
             {
-                if (!swigCMemOwn)
+                if (!IsEnabledDispose)
                 {
                     return;
                 }

@@ -26,7 +26,7 @@ namespace App.Drawing
         {
             try
             {
-                if (!swigCMemOwn)
+                if (!IsEnabledDispose)
                 {
                     return;
                 }

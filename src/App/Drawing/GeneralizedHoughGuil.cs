@@ -9,82 +9,82 @@ namespace App.Drawing
 	public class GeneralizedHoughGuil : GeneralizedHough
 	{
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setXi_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setXi_10(IntPtr ptr0, double xi);
+		internal static extern void imgproc_GeneralizedHoughGuil_setXi_10(IntPtr ptr0, double xi);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getXi_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getXi_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getXi_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setLevels_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setLevels_10(IntPtr ptr0, int levels);
+		internal static extern void imgproc_GeneralizedHoughGuil_setLevels_10(IntPtr ptr0, int levels);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getLevels_10")]
-		private static extern int imgproc_GeneralizedHoughGuil_getLevels_10(IntPtr ptr0);
+		internal static extern int imgproc_GeneralizedHoughGuil_getLevels_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setAngleEpsilon_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setAngleEpsilon_10(IntPtr ptr0, double angleEpsilon);
+		internal static extern void imgproc_GeneralizedHoughGuil_setAngleEpsilon_10(IntPtr ptr0, double angleEpsilon);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getAngleEpsilon_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getAngleEpsilon_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getAngleEpsilon_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setMinAngle_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setMinAngle_10(IntPtr ptr0, double minAngle);
+		internal static extern void imgproc_GeneralizedHoughGuil_setMinAngle_10(IntPtr ptr0, double minAngle);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getMinAngle_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getMinAngle_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getMinAngle_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setMaxAngle_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setMaxAngle_10(IntPtr ptr0, double maxAngle);
+		internal static extern void imgproc_GeneralizedHoughGuil_setMaxAngle_10(IntPtr ptr0, double maxAngle);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getMaxAngle_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getMaxAngle_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getMaxAngle_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setAngleStep_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setAngleStep_10(IntPtr ptr0, double angleStep);
+		internal static extern void imgproc_GeneralizedHoughGuil_setAngleStep_10(IntPtr ptr0, double angleStep);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getAngleStep_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getAngleStep_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getAngleStep_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setAngleThresh_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setAngleThresh_10(IntPtr ptr0, int angleThresh);
+		internal static extern void imgproc_GeneralizedHoughGuil_setAngleThresh_10(IntPtr ptr0, int angleThresh);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getAngleThresh_10")]
-		private static extern int imgproc_GeneralizedHoughGuil_getAngleThresh_10(IntPtr ptr0);
+		internal static extern int imgproc_GeneralizedHoughGuil_getAngleThresh_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setMinScale_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setMinScale_10(IntPtr ptr0, double minScale);
+		internal static extern void imgproc_GeneralizedHoughGuil_setMinScale_10(IntPtr ptr0, double minScale);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getMinScale_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getMinScale_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getMinScale_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setMaxScale_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setMaxScale_10(IntPtr ptr0, double maxScale);
+		internal static extern void imgproc_GeneralizedHoughGuil_setMaxScale_10(IntPtr ptr0, double maxScale);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getMaxScale_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getMaxScale_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getMaxScale_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setScaleStep_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setScaleStep_10(IntPtr ptr0, double scaleStep);
+		internal static extern void imgproc_GeneralizedHoughGuil_setScaleStep_10(IntPtr ptr0, double scaleStep);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getScaleStep_10")]
-		private static extern double imgproc_GeneralizedHoughGuil_getScaleStep_10(IntPtr ptr0);
+		internal static extern double imgproc_GeneralizedHoughGuil_getScaleStep_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setScaleThresh_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setScaleThresh_10(IntPtr ptr0, int scaleThresh);
+		internal static extern void imgproc_GeneralizedHoughGuil_setScaleThresh_10(IntPtr ptr0, int scaleThresh);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getScaleThresh_10")]
-		private static extern int imgproc_GeneralizedHoughGuil_getScaleThresh_10(IntPtr ptr0);
+		internal static extern int imgproc_GeneralizedHoughGuil_getScaleThresh_10(IntPtr ptr0);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_setPosThresh_10")]
-		private static extern void imgproc_GeneralizedHoughGuil_setPosThresh_10(IntPtr ptr0, int posThresh);
+		internal static extern void imgproc_GeneralizedHoughGuil_setPosThresh_10(IntPtr ptr0, int posThresh);
 
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_getPosThresh_10")]
-		private static extern int imgproc_GeneralizedHoughGuil_getPosThresh_10(IntPtr ptr0);
+		internal static extern int imgproc_GeneralizedHoughGuil_getPosThresh_10(IntPtr ptr0);
 
 		/// <summary>
 		/// Releases the native object; it must be called at most once for each address.
 		/// </summary>
 		[DllImport("__Internal", EntryPoint = "imgproc_GeneralizedHoughGuil_delete")]
-		private static extern void imgproc_GeneralizedHoughGuil_delete(IntPtr ptr0);
+		internal static extern void imgproc_GeneralizedHoughGuil_delete(IntPtr ptr0);
 
 		/// <summary>
 		/// Frees the native routine object that this wrapper owns, then lets the base class finish
@@ -110,8 +110,8 @@ namespace App.Drawing
 			finally
 			{
 				// The base cleanup runs in finally, so it still happens if freeing the native
-				// object throws; the flag passes disposing as 1 or 0.
-				NativeBindings.DisposeBase(this, (byte)(disposing ? 1 : 0));
+				// object throws.
+				base.Dispose(disposing);
 			}
 		}
 

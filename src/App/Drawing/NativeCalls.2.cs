@@ -7,7 +7,7 @@ namespace App.Drawing;
 /// routine apiece. Every buffer parameter is checked against null in declaration order before the
 /// native call, so the rejection handler sees missing buffers in the same order as the signature.
 /// </summary>
-public class NativeCalls
+public partial class NativeCalls
 {
     /// <summary>
     /// The point is passed as two separate coordinates, x then y, because the native routine takes

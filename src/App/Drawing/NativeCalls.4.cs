@@ -7,7 +7,7 @@ namespace App.Drawing
 	/// Static forwarders to NativeBindings: each splits points, sizes and scalars into plain
 	/// numbers and passes them in the order the binding declares.
 	/// </summary>
-	public class NativeCalls
+	public partial class NativeCalls
 	{
 		/// <summary>
 		/// Forwards three matrices, an int, a point and two ints; c sits between b and d in both

@@ -4,7 +4,7 @@ namespace App.Drawing {
     /// point. Argument order and count at each call must match that entry point exactly, because
     /// nothing on the managed side checks the native signature.
     /// </summary>
-    public class NativeCalls {
+    public partial class NativeCalls {
         public static void ApplyTripleMatInt(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value) {
             if (first != null) SharedInstances.ArgumentRejected(first);
             if (second != null) SharedInstances.ArgumentRejected(second);

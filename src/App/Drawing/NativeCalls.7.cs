@@ -1,6 +1,6 @@
 namespace App.Drawing
 {
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Forwards image, mask, seed point and fill value, plus both tolerances and flags, to the

@@ -6,7 +6,7 @@ namespace App.Drawing
     /// NativeHandle values to a matching SharedInstances delegate. Results are returned unchanged
     /// or repacked into rectangles, rotated rectangles, points or lists.
     /// </summary>
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Each null check passes the missing argument to ArgumentRejected. The native call reads

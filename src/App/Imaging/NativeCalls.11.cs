@@ -8,7 +8,7 @@ namespace App.Imaging
 	/// what qml returns in a new Mat. A new overload should keep that order so the handles are read
 	/// only after the checks.
 	/// </summary>
-	public class NativeCalls
+	public partial class NativeCalls
 	{
 		public static Mat ProcessPairScaled(PointMatrix first, PointMatrix second, int index, double scale)
 		{

@@ -3,7 +3,7 @@ using Interop;
 
 namespace App.Imaging
 {
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Only non-null values are handed to ArgumentRejected. A null argument skips that call and

@@ -8,7 +8,7 @@ namespace App.Imaging
 	/// values, such as widths, heights, flags, doubles and criteria fields, to a SharedInstances
 	/// entry point. Methods returning Mat wrap a pointer that has already been checked.
 	/// </summary>
-	public class NativeCalls
+	public partial class NativeCalls
 	{
 		/// <summary>
 		/// The flags integer is passed to native code unchanged.

@@ -6,7 +6,7 @@ namespace App.Imaging
 	/// Each method checks the matrices it was given, reads their css handles, flattens any Size
 	/// into width and height, and forwards everything positionally to one SharedInstances routine.
 	/// </summary>
-	public class NativeCalls
+	public partial class NativeCalls
 	{
 		/// <summary>
 		/// Each non-null matrix is passed to ArgumentRejected before any handle is read. A null

@@ -5,7 +5,7 @@ namespace App.Imaging {
     /// Static entry points that pass Mat handles and size values straight to native routines. Each
     /// Mat goes through ArgumentRejected first, and only its NativePointer crosses the boundary.
     /// </summary>
-    public class NativeCalls {
+    public partial class NativeCalls {
         /// <summary>
         /// Thirteen Mats, two sizes and flags, forwarded in the same order as the parameter list.
         /// Each Size is split into width and height, and the two sizes travel as separate pairs, so

@@ -7,7 +7,7 @@ namespace App.Imaging
     /// pass each argument's css handle to one native routine. All argument checks finish before any
     /// native code runs.
     /// </summary>
-    public class NativeCalls
+    public partial class NativeCalls
     {
         public static void ForwardThreeHandles(Mat first, Mat second, Mat third)
         {

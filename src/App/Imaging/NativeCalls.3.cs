@@ -6,7 +6,7 @@ namespace App.Imaging;
 /// Static wrappers that hand image matrices to native routines reached through SharedInstances;
 /// each wrapper runs Validate on every argument in parameter order before any native call is made.
 /// </summary>
-public class NativeCalls
+public partial class NativeCalls
 {
 	/// <summary>
 	/// The native routine gets the handles in parameter order, so swapping two arguments changes

@@ -7,7 +7,7 @@ namespace App.Imaging
     /// The methods form families. Each member of a family takes the same leading parameters as the
     /// next larger one and drops the last, so the native side picks up the dropped value itself.
     /// </summary>
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Projection with a jacobian output. The native routine receives object points, rotation

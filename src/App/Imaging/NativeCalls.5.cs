@@ -8,7 +8,7 @@ namespace App.Imaging
     /// Each method hands the .css value of every matrix argument to one native entry point on os,
     /// in the same order as its own parameter list.
     /// </summary>
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Returns the native call's bool result unchanged. The seven arguments mix point, matrix

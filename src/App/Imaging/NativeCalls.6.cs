@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace App.Imaging
 {
-	public class NativeCalls
+	public partial class NativeCalls
 	{
 		public static Interop.Mat ComputeWarpMatrix(
 			System.Collections.Generic.List<Interop.Point3Matrix> objectPoints, 

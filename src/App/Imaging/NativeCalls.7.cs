@@ -10,7 +10,7 @@ namespace App.Imaging
     /// point lists, runs one native routine, and copies the rotation and translation results back
     /// into the caller's lists.
     /// </summary>
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Variant that also takes intrinsic and extrinsic deviation matrices and a per-view error

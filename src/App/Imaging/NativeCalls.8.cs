@@ -3,7 +3,7 @@ using PrivaNor.OpenCVForUnity.CoreModule;
 using Mat = Interop.Mat;
 namespace App.Imaging
 {
-    public class NativeCalls
+    public partial class NativeCalls
     {
         /// <summary>
         /// Works out camera values for a matrix, image size and aperture size, and copies the first

@@ -12,77 +12,77 @@ public class StereoSgbm : StereoMatcher
 	/// loaded library. Each EntryPoint string must match the native export exactly.
 	/// </summary>
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_getPreFilterCap_10")]
-	private static extern int calib3d_StereoSGBM_getPreFilterCap_10(nint obj);
+	internal static extern int calib3d_StereoSGBM_getPreFilterCap_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_setPreFilterCap_10")]
-	private static extern void calib3d_StereoSGBM_setPreFilterCap_10(nint obj, int value);
+	internal static extern void calib3d_StereoSGBM_setPreFilterCap_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_getUniquenessRatio_10")]
-	private static extern int calib3d_StereoSGBM_getUniquenessRatio_10(nint obj);
+	internal static extern int calib3d_StereoSGBM_getUniquenessRatio_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_setUniquenessRatio_10")]
-	private static extern void calib3d_StereoSGBM_setUniquenessRatio_10(nint obj, int value);
+	internal static extern void calib3d_StereoSGBM_setUniquenessRatio_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_getP1_10")]
-	private static extern int calib3d_StereoSGBM_getP1_10(nint obj);
+	internal static extern int calib3d_StereoSGBM_getP1_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_setP1_10")]
-	private static extern void calib3d_StereoSGBM_setP1_10(nint obj, int value);
+	internal static extern void calib3d_StereoSGBM_setP1_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_getP2_10")]
-	private static extern int calib3d_StereoSGBM_getP2_10(nint obj);
+	internal static extern int calib3d_StereoSGBM_getP2_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_setP2_10")]
-	private static extern void calib3d_StereoSGBM_setP2_10(nint obj, int value);
+	internal static extern void calib3d_StereoSGBM_setP2_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_getMode_10")]
 	private static extern int calib3d_StereoSGBM_getMode_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_setMode_10")]
-	private static extern void calib3d_StereoSGBM_setMode_10(nint obj, int value);
+	internal static extern void calib3d_StereoSGBM_setMode_10(nint obj, int value);
 
 	/// <summary>
 	/// The create entries form a ladder. The _1N suffix drops trailing parameters one at a time,
 	/// from eleven arguments on create_10 down to none on create_111.
 	/// </summary>
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_10")]
-	private static extern nint calib3d_StereoSGBM_create_10(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize, int speckleRange, int mode);
+	internal static extern nint calib3d_StereoSGBM_create_10(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize, int speckleRange, int mode);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_11")]
-	private static extern nint calib3d_StereoSGBM_create_11(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize, int speckleRange);
+	internal static extern nint calib3d_StereoSGBM_create_11(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize, int speckleRange);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_12")]
-	private static extern nint calib3d_StereoSGBM_create_12(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize);
+	internal static extern nint calib3d_StereoSGBM_create_12(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio, int speckleWindowSize);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_13")]
-	private static extern nint calib3d_StereoSGBM_create_13(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio);
+	internal static extern nint calib3d_StereoSGBM_create_13(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap, int uniquenessRatio);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_14")]
-	private static extern nint calib3d_StereoSGBM_create_14(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap);
+	internal static extern nint calib3d_StereoSGBM_create_14(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff, int preFilterCap);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_15")]
-	private static extern nint calib3d_StereoSGBM_create_15(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff);
+	internal static extern nint calib3d_StereoSGBM_create_15(int minDisparity, int numDisparities, int blockSize, int P1, int P2, int disp12MaxDiff);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_16")]
-	private static extern nint calib3d_StereoSGBM_create_16(int minDisparity, int numDisparities, int blockSize, int P1, int P2);
+	internal static extern nint calib3d_StereoSGBM_create_16(int minDisparity, int numDisparities, int blockSize, int P1, int P2);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_17")]
-	private static extern nint calib3d_StereoSGBM_create_17(int minDisparity, int numDisparities, int blockSize, int P1);
+	internal static extern nint calib3d_StereoSGBM_create_17(int minDisparity, int numDisparities, int blockSize, int P1);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_18")]
-	private static extern nint calib3d_StereoSGBM_create_18(int minDisparity, int numDisparities, int blockSize);
+	internal static extern nint calib3d_StereoSGBM_create_18(int minDisparity, int numDisparities, int blockSize);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_19")]
-	private static extern nint calib3d_StereoSGBM_create_19(int minDisparity, int numDisparities);
+	internal static extern nint calib3d_StereoSGBM_create_19(int minDisparity, int numDisparities);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_110")]
-	private static extern nint calib3d_StereoSGBM_create_110(int minDisparity);
+	internal static extern nint calib3d_StereoSGBM_create_110(int minDisparity);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_create_111")]
-	private static extern nint calib3d_StereoSGBM_create_111();
+	internal static extern nint calib3d_StereoSGBM_create_111();
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoSGBM_delete")]
-	private static extern void calib3d_StereoSGBM_delete(nint obj);
+	internal static extern void calib3d_StereoSGBM_delete(nint obj);
 
 	protected override void Dispose(bool disposing)
 	{
@@ -110,9 +110,7 @@ public class StereoSgbm : StereoMatcher
 			// This runs in finally so the base cleanup is reached even when the release step above
 			// throws.
 			object self = this;
-			// The disposing flag is passed as a byte, 1 for true and 0 for false, the same
-			// encoding SetIsParallel uses.
-			SharedInstances.qtc(self, (byte)(disposing ? 1 : 0));
+			base.Dispose(disposing);
 		}
 	}
 
@@ -344,13 +342,13 @@ public class StereoSgbm : StereoMatcher
 public class UsacParams : Runtime2.NativeObject
 {
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_UsacParams_10")]
-	private static extern nint calib3d_UsacParams_UsacParams_10();
+	internal static extern nint calib3d_UsacParams_UsacParams_10();
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1confidence_10")]
-	private static extern double calib3d_UsacParams_get_1confidence_10(nint obj);
+	internal static extern double calib3d_UsacParams_get_1confidence_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1confidence_10")]
-	private static extern void calib3d_UsacParams_set_1confidence_10(nint obj, double value);
+	internal static extern void calib3d_UsacParams_set_1confidence_10(nint obj, double value);
 
 	/// <summary>
 	/// The bool crosses the native boundary as a single byte (U1), both for the return here and for
@@ -358,67 +356,67 @@ public class UsacParams : Runtime2.NativeObject
 	/// </summary>
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1isParallel_10")]
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-	private static extern bool calib3d_UsacParams_get_1isParallel_10(nint obj);
+	internal static extern bool calib3d_UsacParams_get_1isParallel_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1isParallel_10")]
-	private static extern void calib3d_UsacParams_set_1isParallel_10(nint obj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool value);
+	internal static extern void calib3d_UsacParams_set_1isParallel_10(nint obj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1loIterations_10")]
-	private static extern int calib3d_UsacParams_get_1loIterations_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1loIterations_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1loIterations_10")]
-	private static extern void calib3d_UsacParams_set_1loIterations_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1loIterations_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1loMethod_10")]
-	private static extern int calib3d_UsacParams_get_1loMethod_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1loMethod_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1loMethod_10")]
-	private static extern void calib3d_UsacParams_set_1loMethod_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1loMethod_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1loSampleSize_10")]
-	private static extern int calib3d_UsacParams_get_1loSampleSize_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1loSampleSize_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1loSampleSize_10")]
-	private static extern void calib3d_UsacParams_set_1loSampleSize_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1loSampleSize_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1maxIterations_10")]
-	private static extern int calib3d_UsacParams_get_1maxIterations_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1maxIterations_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1maxIterations_10")]
-	private static extern void calib3d_UsacParams_set_1maxIterations_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1maxIterations_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1neighborsSearch_10")]
-	private static extern int calib3d_UsacParams_get_1neighborsSearch_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1neighborsSearch_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1neighborsSearch_10")]
-	private static extern void calib3d_UsacParams_set_1neighborsSearch_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1neighborsSearch_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1randomGeneratorState_10")]
-	private static extern int calib3d_UsacParams_get_1randomGeneratorState_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1randomGeneratorState_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1randomGeneratorState_10")]
-	private static extern void calib3d_UsacParams_set_1randomGeneratorState_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1randomGeneratorState_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1sampler_10")]
-	private static extern int calib3d_UsacParams_get_1sampler_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1sampler_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1sampler_10")]
-	private static extern void calib3d_UsacParams_set_1sampler_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1sampler_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1score_10")]
-	private static extern int calib3d_UsacParams_get_1score_10(nint obj);
+	internal static extern int calib3d_UsacParams_get_1score_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1score_10")]
-	private static extern void calib3d_UsacParams_set_1score_10(nint obj, int value);
+	internal static extern void calib3d_UsacParams_set_1score_10(nint obj, int value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_get_1threshold_10")]
-	private static extern double calib3d_UsacParams_get_1threshold_10(nint obj);
+	internal static extern double calib3d_UsacParams_get_1threshold_10(nint obj);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_set_1threshold_10")]
-	private static extern void calib3d_UsacParams_set_1threshold_10(nint obj, double value);
+	internal static extern void calib3d_UsacParams_set_1threshold_10(nint obj, double value);
 
 	[global::System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_UsacParams_delete")]
-	private static extern void calib3d_UsacParams_delete(nint obj);
+	internal static extern void calib3d_UsacParams_delete(nint obj);
 
 	/// <summary>
 	/// Same shape as the matcher's Dispose: release only on the checked branch, zero the field,
@@ -445,8 +443,7 @@ public class UsacParams : Runtime2.NativeObject
 		finally
 		{
 			object self = this;
-			// disposing is encoded as 1 or 0 in a byte.
-			SharedInstances.rdb(self, (byte)(disposing ? 1 : 0));
+			base.Dispose(disposing);
 		}
 	}
 

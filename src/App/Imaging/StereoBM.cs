@@ -8,64 +8,64 @@ namespace App.Imaging {
     /// </summary>
     public class StereoBM : StereoMatcher {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getPreFilterType_10")]
-        private static extern int NativeGetPreFilterType(nint handle);
+        internal static extern int NativeGetPreFilterType(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setPreFilterType_10")]
-        private static extern void NativeSetPreFilterType(nint handle, int value);
+        internal static extern void NativeSetPreFilterType(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getPreFilterSize_10")]
-        private static extern int NativeGetPreFilterSize(nint handle);
+        internal static extern int NativeGetPreFilterSize(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setPreFilterSize_10")]
-        private static extern void NativeSetPreFilterSize(nint handle, int value);
+        internal static extern void NativeSetPreFilterSize(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getPreFilterCap_10")]
-        private static extern int NativeGetPreFilterCap(nint handle);
+        internal static extern int NativeGetPreFilterCap(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setPreFilterCap_10")]
-        private static extern void NativeSetPreFilterCap(nint handle, int value);
+        internal static extern void NativeSetPreFilterCap(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getTextureThreshold_10")]
-        private static extern int NativeGetTextureThreshold(nint handle);
+        internal static extern int NativeGetTextureThreshold(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setTextureThreshold_10")]
-        private static extern void NativeSetTextureThreshold(nint handle, int value);
+        internal static extern void NativeSetTextureThreshold(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getUniquenessRatio_10")]
-        private static extern int NativeGetUniquenessRatio(nint handle);
+        internal static extern int NativeGetUniquenessRatio(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setUniquenessRatio_10")]
-        private static extern void NativeSetUniquenessRatio(nint handle, int value);
+        internal static extern void NativeSetUniquenessRatio(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getSmallerBlockSize_10")]
-        private static extern int NativeGetSmallerBlockSize(nint handle);
+        internal static extern int NativeGetSmallerBlockSize(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setSmallerBlockSize_10")]
-        private static extern void NativeSetSmallerBlockSize(nint handle, int value);
+        internal static extern void NativeSetSmallerBlockSize(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getROI1_10")]
-        private static extern void NativeGetROI1(nint handle, double[] values);
+        internal static extern void NativeGetROI1(nint handle, double[] values);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setROI1_10")]
-        private static extern void NativeSetROI1(nint handle, int x, int y, int width, int height);
+        internal static extern void NativeSetROI1(nint handle, int x, int y, int width, int height);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_getROI2_10")]
-        private static extern void NativeGetROI2(nint handle, double[] values);
+        internal static extern void NativeGetROI2(nint handle, double[] values);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_setROI2_10")]
-        private static extern void NativeSetROI2(nint handle, int x, int y, int width, int height);
+        internal static extern void NativeSetROI2(nint handle, int x, int y, int width, int height);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_create_10")]
-        private static extern nint NativeCreate(int numDisparities, int blockSize);
+        internal static extern nint NativeCreate(int numDisparities, int blockSize);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_create_11")]
-        private static extern nint NativeCreate(int numDisparities);
+        internal static extern nint NativeCreate(int numDisparities);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_create_12")]
-        private static extern nint NativeCreate();
+        internal static extern nint NativeCreate();
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoBM_delete")]
-        private static extern void NativeDelete(nint handle);
+        internal static extern void NativeDelete(nint handle);
         
         /// <summary>
         /// Releases the native block-matcher object, then always runs the base disposal in the
@@ -84,9 +84,7 @@ namespace App.Imaging {
                     NativePointer = System.IntPtr.Zero;
                 }
             } finally {
-                // The disposing flag is narrowed to a byte, 1 for true and 0 for false, before
-                // being passed on.
-                SharedInstances.DisposeAsStereoMatcher(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
         

@@ -8,46 +8,46 @@ namespace App.Imaging {
     /// </summary>
     public class StereoMatcher : Interop.Algorithm {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_compute_10")]
-        private static extern void NativeCompute(nint handle, nint left, nint right, nint disparity);
+        internal static extern void NativeCompute(nint handle, nint left, nint right, nint disparity);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getMinDisparity_10")]
-        private static extern int NativeGetMinDisparity(nint handle);
+        internal static extern int NativeGetMinDisparity(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setMinDisparity_10")]
-        private static extern void NativeSetMinDisparity(nint handle, int value);
+        internal static extern void NativeSetMinDisparity(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getNumDisparities_10")]
-        private static extern int NativeGetNumDisparities(nint handle);
+        internal static extern int NativeGetNumDisparities(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setNumDisparities_10")]
-        private static extern void NativeSetNumDisparities(nint handle, int value);
+        internal static extern void NativeSetNumDisparities(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getBlockSize_10")]
-        private static extern int NativeGetBlockSize(nint handle);
+        internal static extern int NativeGetBlockSize(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setBlockSize_10")]
-        private static extern void NativeSetBlockSize(nint handle, int value);
+        internal static extern void NativeSetBlockSize(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getSpeckleWindowSize_10")]
-        private static extern int NativeGetSpeckleWindowSize(nint handle);
+        internal static extern int NativeGetSpeckleWindowSize(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setSpeckleWindowSize_10")]
-        private static extern void NativeSetSpeckleWindowSize(nint handle, int value);
+        internal static extern void NativeSetSpeckleWindowSize(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getSpeckleRange_10")]
-        private static extern int NativeGetSpeckleRange(nint handle);
+        internal static extern int NativeGetSpeckleRange(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setSpeckleRange_10")]
-        private static extern void NativeSetSpeckleRange(nint handle, int value);
+        internal static extern void NativeSetSpeckleRange(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_getDisp12MaxDiff_10")]
-        private static extern int NativeGetDisp12MaxDiff(nint handle);
+        internal static extern int NativeGetDisp12MaxDiff(nint handle);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_setDisp12MaxDiff_10")]
-        private static extern void NativeSetDisp12MaxDiff(nint handle, int value);
+        internal static extern void NativeSetDisp12MaxDiff(nint handle, int value);
         
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "calib3d_StereoMatcher_delete")]
-        private static extern void NativeDelete(nint handle);
+        internal static extern void NativeDelete(nint handle);
         
         /// <summary>
         /// Deletes through the matcher-level native call, then always defers to the Algorithm base
@@ -67,8 +67,7 @@ namespace App.Imaging {
                     NativePointer = System.IntPtr.Zero;
                 }
             } finally {
-                // Passes 1 or 0 for the disposing flag.
-                SharedInstances.DisposeAsAlgorithm(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
         

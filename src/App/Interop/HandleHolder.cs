@@ -1,8 +1,8 @@
-namespace App.Interop
+namespace Interop
 {
     using System;
 
-    public class HandleHolder : DisposableBase
+    public class HandleHolder : Disposables.NativeObject
     {
         protected override void Dispose(bool disposing)
         {
@@ -23,7 +23,7 @@ namespace App.Interop
             finally
             {
                 // Runs even after the early return or a failed release.
-                NativeHandleApi.DisposeBase.Invoke(this, (byte)(disposing ? 1 : 0));
+                base.Dispose(disposing);
             }
         }
     }

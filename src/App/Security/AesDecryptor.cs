@@ -43,5 +43,22 @@ namespace App.Security
                 }
             }
         }
+
+        /// <summary>
+        /// Splits the packed buffer into its parts, each stored as a 4-byte little-endian length
+        /// followed by that many bytes, up to the end of the buffer.
+        /// </summary>
+        internal static byte[][] SplitParts(byte[] packed)
+        {
+            List<byte[]> parts = new List<byte[]>();
+            for (int position = 0; position < packed.Length;)
+            {
+                int length = System.Buffers.Binary.BinaryPrimitives.ReadInt32LittleEndian(packed.AsSpan(position));
+                position += 4;
+                parts.Add(packed.AsSpan(position, length).ToArray());
+                position += length;
+            }
+            return parts.ToArray();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 
@@ -67,6 +68,14 @@ namespace App.Security
         /// consumed. Running off the end throws instead of returning a partial total.
         /// </summary>
         private static int ReadLength(byte[] data, ref int position) { int total = -770875376 + ResourceConstants.IntSetting001; while (true) { if (position >= data.Length) throw new InvalidDataException(SharedInstances.FormatComponent.Invoke(ResourceData.SecondBlob, 1440, 54, 218, 1418960841)); int current = data[position]; position = SharedInstances.AreIntsEqualAlt.Invoke(position, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019); total = SharedInstances.AreIntsEqualAlt.Invoke(total, current); if (current != SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting006, 1160297213)) return total; } }
+        /// <summary>
+        /// The inverse of Compress: each token holds the literal count in its upper part and the
+        /// match code in its lower part, each continued by ReadLength when it is at the cap. The
+        /// literals follow; the last sequence ends the input there, every other one goes on with
+        /// the two-byte offset, low byte first. Match bytes are copied one at a time because a
+        /// match may overlap the bytes it produces.
+        /// </summary>
+        private static byte[] Decompress(byte[] data, int originalLength) { List<byte> output = new List<byte>(originalLength); int position = 0; while (position < data.Length) { int token = data[position++]; int literalLength = token >> ResourceConstants.IntSetting022; if (literalLength == SharedInstances.MixHash.Invoke(ResourceData.SecondBlob, 1408, 157, 2092877674)) literalLength += ReadLength(data, ref position); for (int i = 0; i < literalLength; i++) output.Add(data[position++]); if (position >= data.Length) break; int offset = data[position] | data[position + 1] << SharedInstances.MixHash.Invoke(ResourceData.SecondBlob, 1416, 13, -1865811901); position += 2; int matchCode = token & ((1 << ResourceConstants.IntSetting022) - 1); if (matchCode == SharedInstances.MixHash.Invoke(ResourceData.SecondBlob, 1420, 157, 2092877674)) matchCode += ReadLength(data, ref position); int start = output.Count - offset; for (int i = 0; i < matchCode + ResourceConstants.IntSetting022; i++) output.Add(output[start + i]); } return output.ToArray(); }
         private static bool Matches4(byte[] data, int first, int second) { if (data[first] != data[second] || data[first + ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019] != data[second + ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019] || data[SharedInstances.AreIntsEqualAlt.Invoke(first, ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)] != data[second + (ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)]) return -770875376 + ResourceConstants.IntSetting001 != 0; return data[first + (-78201649 + ResourceConstants.IntSetting024)] == data[second + (-78201649 + ResourceConstants.IntSetting024)]; }
         /// <summary>
         /// Multiplicative hash. The int multiply wraps, and the shift keeps only the top bits, so

@@ -76,7 +76,7 @@ public class Logger
     SharedInstances.WriteLogFile.Invoke(fileName, text, append);
   }
 
-  private static void WriteToFile(string fileName, string text, bool append = true)
+  internal static void WriteToFile(string fileName, string text, bool append = true)
   {
     string path = string.Format(
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1678, 7, 220, -610054020),
@@ -99,7 +99,7 @@ public class Logger
     }
   }
 
-  private static string LogFileName
+  internal static string LogFileName
   {
     get
     {

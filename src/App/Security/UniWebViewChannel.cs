@@ -87,7 +87,7 @@ namespace App.Security
         /// Rebuilds the queue: expired entries are disposed, null entries are dropped, and live
         /// ones are queued again in their original order.
         /// </summary>
-        private static void CleanupExpired()
+        internal static void CleanupExpired()
         {
             var now = DateTime.UtcNow;
             var kept = new List<(UnityWebRequest request, DateTime lastUsed)>();
@@ -210,7 +210,7 @@ namespace App.Security
                 SharedInstances.FormatComponent(ResourceData.ThirdBlob, 945, 10, 247, -30914919) + methodName);
         }
 
-        private bool HasChannel(string channelName)
+        internal bool HasChannel(string channelName)
         {
             return SharedInstances.KeysContain(handlers.Keys, channelName);
         }

@@ -597,7 +597,7 @@ namespace App.VideoAnalysis
 
         /// <summary>
         /// Takes an existing native address. Whether the wrapper owns it is decided by the base
-        /// class, through OwnsHandle.
+        /// class, through IsEnabledDispose.
         /// </summary>
         protected internal FarnebackOpticalFlow(IntPtr addr) : base(addr)
         {
@@ -622,7 +622,7 @@ namespace App.VideoAnalysis
             {
                 // Handles this wrapper does not own are only passed to the base class, never
                 // deleted, so shared native objects are not freed twice.
-                if (OwnsHandle)
+                if (IsEnabledDispose)
                 {
                     // A zero pointer is skipped, so a second Dispose does not call delete on zero.
                     if (nativePtr != IntPtr.Zero)

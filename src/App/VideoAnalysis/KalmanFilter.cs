@@ -118,7 +118,7 @@ namespace App.VideoAnalysis
 
 
         /// <summary>
-        /// Wraps an existing address. Ownership follows the base class's OwnsHandle.
+        /// Wraps an existing address. Ownership follows the base class's IsEnabledDispose.
         /// </summary>
         protected internal KalmanFilter(IntPtr addr) : base(addr)
         {
@@ -731,7 +731,7 @@ namespace App.VideoAnalysis
 
 
         /// <summary>
-        /// Frees the native filter. This is called only from ReleaseHandle for owned handles.
+        /// Frees the native filter. This is called only from Dispose for owned handles.
         /// </summary>
         [DllImport("__Internal")]
         static extern void video_KalmanFilter_delete(IntPtr __this__);
@@ -740,14 +740,14 @@ namespace App.VideoAnalysis
         /// Deletes the native filter when this wrapper owns it, then lets the base class finish the
         /// release.
         /// </summary>
-        protected override void ReleaseHandle(bool manual)
+        protected override void Dispose(bool manual)
         {
-            // The finally block makes sure base.ReleaseHandle runs even if the native delete
+            // The finally block makes sure base.Dispose runs even if the native delete
             // throws.
             try
             {
                 // Borrowed handles are never deleted here.
-                if (OwnsHandle)
+                if (IsEnabledDispose)
                 {
                     // A zero pointer is skipped, so repeated release does not call delete again.
                     if (nativePtr != IntPtr.Zero)
@@ -762,7 +762,7 @@ namespace App.VideoAnalysis
             finally
             {
                 // The base release always runs last.
-                base.ReleaseHandle(manual);
+                base.Dispose(manual);
             }
         }
     }

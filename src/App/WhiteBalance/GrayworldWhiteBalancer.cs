@@ -1,16 +1,16 @@
 namespace App.WhiteBalance {
     public class GrayworldWhiteBalancer : WhiteBalancer {
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_GrayworldWB_getSaturationThreshold_10")]
-        private static extern float GetSaturationThresholdNative(
+        internal static extern float GetSaturationThresholdNative(
             System.IntPtr p0
         );
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_GrayworldWB_setSaturationThreshold_10")]
-        private static extern void SetSaturationThresholdNative(
+        internal static extern void SetSaturationThresholdNative(
             System.IntPtr p0,
             float p1
         );
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_GrayworldWB_delete")]
-        private static extern void DeleteNative(
+        internal static extern void DeleteNative(
             System.IntPtr p0
         );
         /// <summary>
@@ -35,7 +35,7 @@ namespace App.WhiteBalance {
                 // The disposing flag is passed on as a byte, 1 for true and 0 for false.
                 byte flag = (byte)(disposing ? 1 : 0);
                 object target = self;
-                SharedInstances.wiz(target, flag);
+                base.Dispose(disposing);
             }
         }
         protected internal GrayworldWhiteBalancer(System.IntPtr addr) : base(addr) { }

@@ -6,21 +6,21 @@ namespace App.WhiteBalance {
 	/// </summary>
 	public class LearningBasedWhiteBalancer : WhiteBalancer {
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_extractSimpleFeatures_10")]
-		private static extern void ExtractSimpleFeatures(nint p0, nint p1, nint p2);
+		internal static extern void ExtractSimpleFeatures(nint p0, nint p1, nint p2);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_getRangeMaxVal_10")]
-		private static extern int GetRangeMaxVal(nint p0);
+		internal static extern int GetRangeMaxVal(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_setRangeMaxVal_10")]
-		private static extern void SetRangeMaxVal(nint p0, int p1);
+		internal static extern void SetRangeMaxVal(nint p0, int p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_getSaturationThreshold_10")]
-		private static extern float GetSaturationThreshold(nint p0);
+		internal static extern float GetSaturationThreshold(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_setSaturationThreshold_10")]
-		private static extern void SetSaturationThreshold(nint p0, float p1);
+		internal static extern void SetSaturationThreshold(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_getHistBinNum_10")]
-		private static extern int GetHistBinNum(nint p0);
+		internal static extern int GetHistBinNum(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_setHistBinNum_10")]
-		private static extern void SetHistBinNum(nint p0, int p1);
+		internal static extern void SetHistBinNum(nint p0, int p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_LearningBasedWB_delete")]
-		private static extern void Delete(nint p0);
+		internal static extern void Delete(nint p0);
 		protected override void Dispose(bool disposing) {
 			object self;
 			nint handle;
@@ -47,7 +47,7 @@ namespace App.WhiteBalance {
 				// for true and 0 for false.
 				flag = (byte)(disposing ? 1 : 0);
 				self = this;
-				SharedInstances.LearningBasedWBBaseDispose.Invoke(self, flag);
+				base.Dispose(disposing);
 			}
 		}
 		/// <summary>
@@ -158,25 +158,25 @@ namespace App.WhiteBalance {
 	/// </summary>
 	public class SimpleWhiteBalancer : WhiteBalancer {
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_getInputMin_10")]
-		private static extern float GetInputMin(nint p0);
+		internal static extern float GetInputMin(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_setInputMin_10")]
-		private static extern void SetInputMin(nint p0, float p1);
+		internal static extern void SetInputMin(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_getInputMax_10")]
-		private static extern float GetInputMax(nint p0);
+		internal static extern float GetInputMax(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_setInputMax_10")]
-		private static extern void SetInputMax(nint p0, float p1);
+		internal static extern void SetInputMax(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_getOutputMin_10")]
-		private static extern float GetOutputMin(nint p0);
+		internal static extern float GetOutputMin(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_setOutputMin_10")]
-		private static extern void SetOutputMin(nint p0, float p1);
+		internal static extern void SetOutputMin(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_getOutputMax_10")]
-		private static extern float GetOutputMax(nint p0);
+		internal static extern float GetOutputMax(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_setOutputMax_10")]
-		private static extern void SetOutputMax(nint p0, float p1);
+		internal static extern void SetOutputMax(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_getP_10")]
-		private static extern float GetPercentile(nint p0);
+		internal static extern float GetPercentile(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_setP_10")]
-		private static extern void SetPercentile(nint p0, float p1);
+		internal static extern void SetPercentile(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_SimpleWB_delete")]
 		private static extern void Delete(nint p0);
 		/// <summary>
@@ -296,23 +296,23 @@ namespace App.WhiteBalance {
 	/// </summary>
 	public class TonemapDurand : Photo.Tonemap {
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_getSaturation_10")]
-		private static extern float GetSaturation(nint p0);
+		internal static extern float GetSaturation(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_setSaturation_10")]
-		private static extern void SetSaturation(nint p0, float p1);
+		internal static extern void SetSaturation(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_getContrast_10")]
-		private static extern float GetContrast(nint p0);
+		internal static extern float GetContrast(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_setContrast_10")]
-		private static extern void SetContrast(nint p0, float p1);
+		internal static extern void SetContrast(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_getSigmaSpace_10")]
-		private static extern float GetSigmaSpace(nint p0);
+		internal static extern float GetSigmaSpace(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_setSigmaSpace_10")]
-		private static extern void SetSigmaSpace(nint p0, float p1);
+		internal static extern void SetSigmaSpace(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_getSigmaColor_10")]
-		private static extern float GetSigmaColor(nint p0);
+		internal static extern float GetSigmaColor(nint p0);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_setSigmaColor_10")]
-		private static extern void SetSigmaColor(nint p0, float p1);
+		internal static extern void SetSigmaColor(nint p0, float p1);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_TonemapDurand_delete")]
-		private static extern void Delete(nint p0);
+		internal static extern void Delete(nint p0);
 		/// <summary>
 		/// This follows the same release order as the other wrappers: delete the native object only
 		/// when releasable and non-zero, zero the handle, then always call the base Dispose.
@@ -333,7 +333,7 @@ namespace App.WhiteBalance {
 			} finally {
 				flag = (byte)(disposing ? 1 : 0);
 				self = this;
-				SharedInstances.TonemapDurandBaseDispose.Invoke(self, flag);
+				base.Dispose(disposing);
 			}
 		}
 		protected internal TonemapDurand(nint addr) : base(addr) {
@@ -427,9 +427,9 @@ namespace App.WhiteBalance {
 	/// </summary>
 	public class WhiteBalancer : Interop.Algorithm {
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_WhiteBalancer_balanceWhite_10")]
-		private static extern void BalanceWhite(nint p0, nint p1, nint p2);
+		internal static extern void BalanceWhite(nint p0, nint p1, nint p2);
 		[System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "xphoto_WhiteBalancer_delete")]
-		private static extern void Delete(nint p0);
+		internal static extern void Delete(nint p0);
 		/// <summary>
 		/// The base Dispose runs in a finally block, so base cleanup still happens if the native
 		/// delete throws.
@@ -450,7 +450,7 @@ namespace App.WhiteBalance {
 			} finally {
 				flag = (byte)(disposing ? 1 : 0);
 				self = this;
-				SharedInstances.WhiteBalancerBaseDispose.Invoke(self, flag);
+				base.Dispose(disposing);
 			}
 		}
 		protected internal WhiteBalancer(nint addr) : base(addr) {

@@ -15,6 +15,11 @@ public partial class Point : IEquatable<Point>
 		this.y = y;
 	}
 
+	public Point()
+		: this(0, 0)
+	{
+	}
+
 	/// <summary>
 	/// The parameterless chain leaves x and y at zero until the array is applied.
 	/// </summary>
