@@ -54,6 +54,7 @@ public class DetectionModel : Model
     /// This wraps an existing native address as it is and creates nothing new natively.
     /// </summary>
     protected internal DetectionModel(nint addr) : base(addr){}
+    public DetectionModel(string model) : base(DetectionModel_11(model)){}
     public static DetectionModel Wrap(nint addr) => new DetectionModel(addr);
     /// <summary>
     /// The flag goes to the native setter, and the handle it returns, after passing through qml,

@@ -52,6 +52,7 @@ namespace Dnn
         /// through Dispose.
         /// </summary>
         protected internal SegmentationModel(System.IntPtr addr) : base(addr) { }
+        public SegmentationModel(string model) : base(CreateFromModel(model)) { }
         public static SegmentationModel FromHandle4(System.IntPtr addr)
         {
             return new SegmentationModel(addr);

@@ -65,6 +65,7 @@ namespace Dnn
 
         }
         protected internal TextDetectionModelDb(System.IntPtr addr) : base(addr) { }
+        public TextDetectionModelDb(string model) : base(CreateFromModel(model)) { }
         public static TextDetectionModelDb FromHandle6(System.IntPtr addr)
         {
             return new TextDetectionModelDb(addr);

@@ -51,6 +51,7 @@ namespace Dnn
 
         }
         protected internal TextDetectionModelEast(System.IntPtr addr) : base(addr) { }
+        public TextDetectionModelEast(string model) : base(CreateFromModel(model)) { }
         public static TextDetectionModelEast FromHandle7(System.IntPtr addr)
         {
             return new TextDetectionModelEast(addr);

@@ -61,6 +61,7 @@ namespace Dnn
 
         }
         protected internal TextRecognitionModel(System.IntPtr addr) : base(addr) { }
+        public TextRecognitionModel(string model) : base(CreateFromModel(model)) { }
         public static TextRecognitionModel FromHandle8(System.IntPtr addr)
         {
             return new TextRecognitionModel(addr);

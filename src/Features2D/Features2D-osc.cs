@@ -664,6 +664,9 @@ public class ClassificationModel : Model
   protected internal ClassificationModel(System.IntPtr addr) : base(addr)
   {
   }
+  public ClassificationModel(string model) : base(dnn_ClassificationModel_ClassificationModel_11(model))
+  {
+  }
   public static ClassificationModel FromAddress(System.IntPtr addr)
   {
     return new ClassificationModel(addr);

@@ -650,6 +650,7 @@ namespace Features2D
 		/// The base constructor stores addr, so this class and BOWTrainer share the same css field.
 		/// </summary>
 		protected internal BOWKMeansTrainer(IntPtr addr) : base(addr) { }
+		public BOWKMeansTrainer(int clusterCount) : base(features2d_BOWKMeansTrainer_BOWKMeansTrainer_13(clusterCount)) { }
 
 		public static BOWKMeansTrainer FromPointer16(IntPtr addr)
 		{

@@ -58,6 +58,11 @@ namespace Tracking
 		{
 		}
 
+		public MultiObjectTracker()
+			: this(ThrowIfNullIntPtr(NativeCreate()))
+		{
+		}
+
 		public static MultiObjectTracker FromPointer(IntPtr addr)
 		{
 			return new MultiObjectTracker(addr);

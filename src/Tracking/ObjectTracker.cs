@@ -70,5 +70,27 @@ namespace Tracking
 			}
 			return NativeInit(NativePointer, first.NativePointer, second.x, second.y, second.width, second.height);
 		}
+
+		/// <summary>
+		/// Tracks the object into the next frame; the new box is written into second.
+		/// </summary>
+		public bool Update(Mat first, Rect2d second)
+		{
+			SharedInstances.DisposedCheck.Invoke(this);
+			if (first != null)
+			{
+				SharedInstances.ArgumentRejected.Invoke(first);
+			}
+			double[] box = new double[4];
+			bool found = NativeUpdate(NativePointer, first.NativePointer, box);
+			if (second != null)
+			{
+				second.x = box[0];
+				second.y = box[1];
+				second.width = box[2];
+				second.height = box[3];
+			}
+			return found;
+		}
 	}
 }

@@ -53,6 +53,8 @@ static JNINativeInterface_ table = [] {
     t.NewDoubleArray = [](JNIEnv*, jsize n) { return (jdoubleArray) new Arr{calloc(n, sizeof(jdouble)), n}; };
     t.SetDoubleArrayRegion = set_region<jdoubleArray, jdouble>;
     t.SetIntArrayRegion = set_region<jintArray, jint>;
+    t.GetIntArrayElements = [](JNIEnv*, jintArray a, jboolean*) { return (jint*)((Arr*)a)->p; };
+    t.ReleaseIntArrayElements = [](JNIEnv*, jintArray, jint*, jint) {};
     t.GetPrimitiveArrayCritical = [](JNIEnv*, jarray a, jboolean*) { return ((Arr*)a)->p; };
     t.ReleasePrimitiveArrayCritical = [](JNIEnv*, jarray, void*, jint) {};
     return t;

@@ -33,9 +33,9 @@ param1, param2, flags);
 }
 
 public static PrivaNor.OpenCVForUnity.CoreModule.Size BuildSize(string name, int mode, double rate, int flags, int[] sizes) {
-// A null sizes array is let through. A non-null one must hold exactly two entries, so an array of
-// length 3 throws before any native work starts.
-if (sizes != null && sizes.Length != 2) throw new Interop.MatException(SharedInstances.uzw(ResourceData.FifthBlob, 1640, 38, 163, -1716682201));
+// A null sizes array is let through. A non-null one must hold exactly one entry (the baseline), so
+// an array of length 2 throws before any native work starts.
+if (sizes != null && sizes.Length != 1) throw new Interop.MatException(SharedInstances.uzw(ResourceData.FifthBlob, 1640, 38, 163, -1716682201));
 
 // The native side writes the two result values into this buffer, which then becomes the returned
 // Size. For example, a result of {640, 480} gives a Size 640 wide and 480 high.

@@ -2,32 +2,31 @@ using System;
 namespace App.Drawing
 {
     /// <summary>
-    /// Each public method checks the managed wrappers it needs against null, then passes only their
+    /// Each public method checks the managed wrappers it is given, then passes only their
     /// NativeHandle values to a matching SharedInstances delegate. Results are returned unchanged
     /// or repacked into rectangles, rotated rectangles, points or lists.
     /// </summary>
     public partial class NativeCalls
     {
         /// <summary>
-        /// Each null check passes the missing argument to ArgumentRejected. The native call reads
-        /// NativeHandle from every wrapper afterwards, so execution only gets safely past a failed
-        /// check if that delegate leaves the method.
+        /// Each wrapper given goes to ArgumentRejected, which throws when it has been disposed. The
+        /// native call reads NativeHandle from every wrapper afterwards.
         /// </summary>
         public static int CombineFourMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue, int thirdValue)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
-            if (null == fourth)
+            if (null != fourth)
             {
                 SharedInstances.ArgumentRejected.Invoke(fourth);
             }
@@ -37,19 +36,19 @@ namespace App.Drawing
         }
         public static int ApplyFourMatsSix(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
-            if (null == fourth)
+            if (null != fourth)
             {
                 SharedInstances.ArgumentRejected.Invoke(fourth);
             }
@@ -57,19 +56,19 @@ namespace App.Drawing
         }
         public static int ApplyFourMatsFive(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int flags)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
-            if (null == fourth)
+            if (null != fourth)
             {
                 SharedInstances.ArgumentRejected.Invoke(fourth);
             }
@@ -77,19 +76,19 @@ namespace App.Drawing
         }
         public static int ApplyFourMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
-            if (null == fourth)
+            if (null != fourth)
             {
                 SharedInstances.ArgumentRejected.Invoke(fourth);
             }
@@ -101,11 +100,11 @@ namespace App.Drawing
         /// </summary>
         public static void UploadPointsToBuffer(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue, PrivaNor.OpenCVForUnity.CoreModule.Point offset)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
-            if (null == mask)
+            if (null != mask)
             {
                 SharedInstances.ArgumentRejected.Invoke(mask);
             }
@@ -128,11 +127,11 @@ namespace App.Drawing
         /// </summary>
         public static void CopyPointsToList(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
-            if (null == mask)
+            if (null != mask)
             {
                 SharedInstances.ArgumentRejected.Invoke(mask);
             }
@@ -143,7 +142,7 @@ namespace App.Drawing
         }
         public static double ComputeNativeThreshold(Interop.PointMatrix points, Boolean flag)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -154,7 +153,7 @@ namespace App.Drawing
         }
         public static PrivaNor.OpenCVForUnity.CoreModule.Rect ReadRectFromMat(Interop.Mat source)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
@@ -167,7 +166,7 @@ namespace App.Drawing
         }
         public static Double GetNativeBoolResult(Interop.Mat source, Boolean flag)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
@@ -176,7 +175,7 @@ namespace App.Drawing
         }
         public static Double GetNativeArea(Interop.Mat source)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
@@ -184,7 +183,7 @@ namespace App.Drawing
         }
         public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRect(Interop.PointMatrix points)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -196,7 +195,7 @@ namespace App.Drawing
         }
         public static void WriteRotatedRect(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect rect, Interop.Mat output)
         {
-            if (null == output)
+            if (null != output)
             {
                 SharedInstances.ArgumentRejected.Invoke(output);
             }
@@ -206,7 +205,7 @@ namespace App.Drawing
         }
         public static void ComputeCornerPoints(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point center, float[] radius)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -233,11 +232,11 @@ namespace App.Drawing
         }
         public static Double ComputeNativeDistance(Interop.Mat first, Interop.Mat second)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
@@ -245,11 +244,11 @@ namespace App.Drawing
         }
         public static Double ComputeNativeSum(Interop.Mat first, Interop.Mat second, Int32 method, Double bias)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
@@ -257,11 +256,11 @@ namespace App.Drawing
         }
         public static void DrawNativeShape(Interop.PointBuffer points, Interop.IntVector indices, Boolean flag)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
-            if (null == indices)
+            if (null != indices)
             {
                 SharedInstances.ArgumentRejected.Invoke(indices);
             }
@@ -273,11 +272,11 @@ namespace App.Drawing
         }
         public static void ApplyNativeOperation(Interop.PointBuffer points, Interop.IntVector indices)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
-            if (null == indices)
+            if (null != indices)
             {
                 SharedInstances.ArgumentRejected.Invoke(indices);
             }
@@ -286,15 +285,15 @@ namespace App.Drawing
         }
         public static void ApplyNativeTriple(Interop.PointBuffer points, Interop.IntVector indices, Interop.IntBuffer output)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
-            if (null == indices)
+            if (null != indices)
             {
                 SharedInstances.ArgumentRejected.Invoke(indices);
             }
-            if (null == output)
+            if (null != output)
             {
                 SharedInstances.ArgumentRejected.Invoke(output);
             }
@@ -306,7 +305,7 @@ namespace App.Drawing
         }
         public static Boolean IsNativeEmpty(Interop.PointBuffer points)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -314,15 +313,15 @@ namespace App.Drawing
         }
         public static float ComputeNativeFloatResult(Interop.Mat first, Interop.Mat second, Interop.Mat third, Boolean flag)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
@@ -331,15 +330,15 @@ namespace App.Drawing
         }
         public static float ComputeNativeMinMax(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == third)
+            if (null != third)
             {
                 SharedInstances.ArgumentRejected.Invoke(third);
             }
@@ -347,7 +346,7 @@ namespace App.Drawing
         }
         public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectAlt(Interop.PointMatrix points)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -359,7 +358,7 @@ namespace App.Drawing
         }
         public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectVpm(Interop.Mat source)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
@@ -371,7 +370,7 @@ namespace App.Drawing
         }
         public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectVyx(Interop.Mat source)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
@@ -381,11 +380,11 @@ namespace App.Drawing
         }
         public static void ApplyNativeDoubles(Interop.Mat source, Interop.Mat output, Int32 mode, Double alpha, Double beta, Double gamma)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
-            if (null == output)
+            if (null != output)
             {
                 SharedInstances.ArgumentRejected.Invoke(output);
             }
@@ -393,7 +392,7 @@ namespace App.Drawing
         }
         public static Double ComputeNativePointValue(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point point, Boolean measureDistance)
         {
-            if (null == points)
+            if (null != points)
             {
                 SharedInstances.ArgumentRejected.Invoke(points);
             }
@@ -408,7 +407,7 @@ namespace App.Drawing
         /// </summary>
         public static Int32 CompareRotatedRects(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect first, PrivaNor.OpenCVForUnity.CoreModule.RotatedRect second, Interop.Mat region)
         {
-            if (null == region)
+            if (null != region)
             {
                 SharedInstances.ArgumentRejected.Invoke(region);
             }
@@ -441,11 +440,11 @@ namespace App.Drawing
         /// </summary>
         public static void ApplyNativeCopy(Interop.Mat source, Interop.Mat output, Int32 radius)
         {
-            if (null == source)
+            if (null != source)
             {
                 SharedInstances.ArgumentRejected.Invoke(source);
             }
-            if (null == output)
+            if (null != output)
             {
                 SharedInstances.ArgumentRejected.Invoke(output);
             }
@@ -457,15 +456,15 @@ namespace App.Drawing
         /// </summary>
         public static void ApplyNativeMerge(Interop.Mat first, Interop.Mat second, Interop.Mat output)
         {
-            if (null == first)
+            if (null != first)
             {
                 SharedInstances.ArgumentRejected.Invoke(first);
             }
-            if (null == second)
+            if (null != second)
             {
                 SharedInstances.ArgumentRejected.Invoke(second);
             }
-            if (null == output)
+            if (null != output)
             {
                 SharedInstances.ArgumentRejected.Invoke(output);
             }

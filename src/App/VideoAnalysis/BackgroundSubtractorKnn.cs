@@ -102,6 +102,17 @@ namespace App.VideoAnalysis
             return new BackgroundSubtractorKnn(a);
         }
 
+        [DllImport("__Internal", EntryPoint = "video_Video_createBackgroundSubtractorKNN_13")]
+        private static extern System.IntPtr video_Video_createBackgroundSubtractorKNN_13();
+
+        /// <summary>
+        /// A subtractor with OpenCV's default history, threshold and shadow detection.
+        /// </summary>
+        public static BackgroundSubtractorKnn Create()
+        {
+            return new BackgroundSubtractorKnn(ThrowIfNullIntPtr(video_Video_createBackgroundSubtractorKNN_13()));
+        }
+
         // C++:  int cv::BackgroundSubtractorKNN::getHistory()
         /** <summary>
         // Returns the number of last frames that affect the background model

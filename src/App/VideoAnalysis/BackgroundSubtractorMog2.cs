@@ -156,6 +156,17 @@ namespace App.VideoAnalysis
             return new BackgroundSubtractorMog2(addr);
         }
 
+        [DllImport("__Internal", EntryPoint = "video_Video_createBackgroundSubtractorMOG2_13")]
+        private static extern nint video_Video_createBackgroundSubtractorMOG2_13();
+
+        /// <summary>
+        /// A subtractor with OpenCV's default history, threshold and shadow detection.
+        /// </summary>
+        public static BackgroundSubtractorMog2 Create()
+        {
+            return new BackgroundSubtractorMog2(ThrowIfNullIntPtr(video_Video_createBackgroundSubtractorMOG2_13()));
+        }
+
         /// <summary>
         /// Every accessor below checks disposal before reading NativePointer, so a disposed
         /// instance throws instead of handing a zeroed pointer to native code.

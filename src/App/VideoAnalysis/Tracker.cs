@@ -61,5 +61,24 @@ namespace App.VideoAnalysis {
 			}
 			video_Tracker_init_10(this.css, image.css, boundingBox.x, boundingBox.y, boundingBox.width, boundingBox.height);
 		}
+
+		/// <summary>
+		/// Tracks the object into the next frame; the new box is written into boundingBox.
+		/// </summary>
+		public bool Update(Interop.Mat image, Rect boundingBox) {
+			SharedInstances.rva.Invoke(this);
+			if (image != null) {
+				SharedInstances.ArgumentRejected.Invoke(image);
+			}
+			double[] box = new double[4];
+			bool found = video_Tracker_update_10(this.css, image.css, box);
+			if (boundingBox != null) {
+				boundingBox.x = (int)box[0];
+				boundingBox.y = (int)box[1];
+				boundingBox.width = (int)box[2];
+				boundingBox.height = (int)box[3];
+			}
+			return found;
+		}
 	}
 }

@@ -63,8 +63,8 @@ namespace PrivaNor.OpenCVForUnity.UnityUtils.Helper
             frameCounter++;
 
             // With a ratio of 3 the counter values 3, 6, 9 return false, so two of every three
-            // frames are processed; a ratio of 1 skips every frame.
-            if (frameCounter % this.FrameSkippingRatio == 0)
+            // frames are processed; a ratio of 1 skips every frame, and 0 (off) none.
+            if (this.FrameSkippingRatio != 0 && frameCounter % this.FrameSkippingRatio == 0)
             {
                 return false;
             }
@@ -85,7 +85,7 @@ namespace PrivaNor.OpenCVForUnity.UnityUtils.Helper
             if (cachedFrame == null)
                 cachedFrame = new Mat();
 
-            Imgproc.resize(rgbaMat, cachedFrame, new Size(), 1.0 / _downscaleRatio, 1.0 / _downscaleRatio, Imgproc.INTER_LINEAR);
+            Imgproc.resize(rgbaMat, cachedFrame, new Size(), _downscaleRatio, _downscaleRatio, Imgproc.INTER_LINEAR);
 
 
             return cachedFrame;

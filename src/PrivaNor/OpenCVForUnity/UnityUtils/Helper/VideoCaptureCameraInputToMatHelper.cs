@@ -11,12 +11,9 @@ namespace PrivaNor.OpenCVForUnity.UnityUtils.Helper
     /// </summary>
     public class VideoCaptureCameraInputToMatHelper : WebCamTextureToMatHelper
     {
-        /// <summary>
-        /// Always returns null here, so callers must handle a missing capture.
-        /// </summary>
         public virtual VideoCapture GetProcessedResult()
         {
-            return null;
+            return new VideoCapture(0);
         }
     }
 }
