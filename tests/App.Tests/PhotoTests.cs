@@ -13,18 +13,7 @@ public class PhotoTests
     const int W = 64, H = 48;
 
     // A W x H image of the given depth with f(x, y, channel) in each pixel.
-    static Mat Image(int depth, int channels, Func<int, int, int, float> f)
-    {
-        var data = new float[W * H * channels];
-        for (int y = 0; y < H; y++)
-            for (int x = 0; x < W; x++)
-                for (int c = 0; c < channels; c++) data[(y * W + x) * channels + c] = f(x, y, c);
-        var m = new Mat(H, W, MatType.CV_32FC(channels));
-        m.put(0, 0, data);
-        var u = new Mat();
-        m.ConvertTo(u, MatType.makeType(depth, channels), 1, 0);
-        return u;
-    }
+    static Mat Image(int depth, int channels, Func<int, int, int, float> f) => TestMats.Image(H, W, depth, channels, f);
 
     static float Square(int x, int y) => x >= 20 && x < 44 && y >= 12 && y < 36 ? 200 : 80;
 

@@ -14,18 +14,7 @@ public class VideoTests
     const int W = 160, H = 120;
 
     // A W x H 8-bit image with f(x, y, channel) in each pixel.
-    static Mat Image(int channels, Func<int, int, int, float> f)
-    {
-        var data = new float[W * H * channels];
-        for (int y = 0; y < H; y++)
-            for (int x = 0; x < W; x++)
-                for (int c = 0; c < channels; c++) data[(y * W + x) * channels + c] = f(x, y, c);
-        var m = new Mat(H, W, MatType.CV_32FC(channels));
-        m.put(0, 0, data);
-        var u = new Mat();
-        m.ConvertTo(u, MatType.makeType(MatType.CV_8U, channels), 1, 0);
-        return u;
-    }
+    static Mat Image(int channels, Func<int, int, int, float> f) => TestMats.Image(H, W, MatType.CV_8U, channels, f);
 
     static uint Hash(uint a)
     {
