@@ -14,6 +14,22 @@ namespace MatConversion
         private readonly long dataAddr;
 
         /// <summary>
+        /// Keeps the Mat and reads its data address and its byte step per dimension once: for a
+        /// 10x10 CV_8UC3 Mat, step is {30, 3}.
+        /// </summary>
+        public MatDataAccessor(Mat mat)
+        {
+            this.mat = mat;
+            this.dataAddr = mat.dataAddr();
+            this.step = new long[mat.Dims()];
+            for (int i = 0; i < this.step.Length; i++)
+            {
+                // step1(i) counts single-channel values; elemSize1 gives their bytes.
+                this.step[i] = mat.Offset(i) * mat.Step();
+            }
+        }
+
+        /// <summary>
         /// The element lies at dataAddr + row*step[0] + col*step[1]. With step {30, 3}, row 2 and
         /// col 4 give offset 60 + 12 = 72.
         /// </summary>

@@ -94,6 +94,16 @@ public class CoreTests
         Assert.Equal(data, Floats(over));
         pin.Free();
 
+        // MatDataAccessor reads and writes one pixel through the data address.
+        Mat pixels = new Mat(10, 10, MatType.CV_8UC3, S(1, 2, 3));
+        MatDataAccessor accessor = new MatDataAccessor(pixels);
+        byte[] pixel = new byte[3];
+        accessor.GetByteAt(2, 4, pixel);
+        Assert.Equal(new byte[] { 1, 2, 3 }, pixel);
+        accessor.SetByteAt(9, 9, new byte[] { 9, 8, 7 });
+        Assert.Equal(new double[] { 9, 8, 7 }, pixels.CreateBuffer(9, 9));
+        Assert.Equal(new double[] { 1, 2, 3 }, pixels.CreateBuffer(9, 8));
+
         StopsAtHiddenValue(() => new Mat(1, 2, MatType.CV_8UC1).put(0, 0, new byte[] { 1, 2 }));
         StopsAtHiddenValue(() => new Mat(1, 1, MatType.CV_64FC1).get(0, 0, new double[1]));
     }
