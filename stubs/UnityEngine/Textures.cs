@@ -19,9 +19,13 @@ namespace UnityEngine
 
     public class Texture
     {
-        // Level 0 only, rows in the order the engine keeps them; GetPixels32 and raw data share it.
+        // Level 0 only, rows in the order the engine keeps them, in the texture's format.
         internal readonly byte[] data;
         internal readonly TextureFormat dataFormat;
+        // The "native texture" once GetNativeTexturePtr hands it out: 4 bytes a pixel (RGBA), as a
+        // GPU texture holds them whatever the format. Reads take in what the plugin wrote there;
+        // writes go to both.
+        private byte[] native;
         private GCHandle pin;
 
         internal Texture(int width, int height, TextureFormat format)
@@ -42,17 +46,44 @@ namespace UnityEngine
 
         public int height { get; }
 
-        // No GPU here: the "native texture" is the address of the pinned pixel buffer.
+        // No GPU here: the "native texture" is the address of a pinned RGBA buffer.
         public IntPtr GetNativeTexturePtr()
         {
             if (data.Length == 0)
                 return IntPtr.Zero;
-            if (!pin.IsAllocated)
-                pin = GCHandle.Alloc(data, GCHandleType.Pinned);
+            if (native == null)
+            {
+                native = new byte[width * height * 4];
+                StoreAll(false);
+                pin = GCHandle.Alloc(native, GCHandleType.Pinned);
+            }
             return pin.AddrOfPinnedObject();
         }
 
         internal Color32 GetPixel(int index)
+        {
+            if (native != null)
+                Store(index, new Color32(native[index * 4], native[index * 4 + 1], native[index * 4 + 2], native[index * 4 + 3]));
+            return Stored(index);
+        }
+
+        internal void SetPixel(int index, Color32 c)
+        {
+            Store(index, c);
+            if (native == null)
+                return;
+            c = Stored(index);
+            native[index * 4] = c.r; native[index * 4 + 1] = c.g; native[index * 4 + 2] = c.b; native[index * 4 + 3] = c.a;
+        }
+
+        // Brings every pixel in from the native memory, or writes the texture's own out to it.
+        internal void StoreAll(bool fromNative)
+        {
+            for (int i = 0; i < width * height; i++)
+                SetPixel(i, fromNative ? GetPixel(i) : Stored(i));
+        }
+
+        private Color32 Stored(int index)
         {
             switch (dataFormat)
             {
@@ -62,7 +93,7 @@ namespace UnityEngine
             }
         }
 
-        internal void SetPixel(int index, Color32 c)
+        private void Store(int index, Color32 c)
         {
             switch (dataFormat)
             {
@@ -102,9 +133,14 @@ namespace UnityEngine
             if (size < this.data.Length)
                 throw new ArgumentException("LoadRawTextureData: not enough data provided.");
             Marshal.Copy(data, this.data, 0, this.data.Length);
+            StoreAll(false);
         }
 
-        public byte[] GetRawTextureData() => (byte[])data.Clone();
+        public byte[] GetRawTextureData()
+        {
+            StoreAll(true);
+            return (byte[])data.Clone();
+        }
 
         public Color32[] GetPixels32() => ReadPixels32(null);
 

@@ -39,6 +39,10 @@ public class EngineTests
         MatTextureBridge.UploadMatToTexture(Over(rgb, h, MatType.CV_8UC3), texture);
         Color32 p = texture.GetPixels32()[5];
         Assert.Equal((rgb[15], rgb[16], rgb[17], (byte)255), (p.r, p.g, p.b, p.a));
+        // The native texture holds 4 bytes a pixel whatever the format; an RGB24 texture reads back RGB.
+        var rgbTexture = new Texture2D(3, 4, TextureFormat.RGB24, false);
+        MatTextureBridge.UploadMatToTexture(Over(rgb, h, MatType.CV_8UC3), rgbTexture);
+        Assert.Equal(rgb, rgbTexture.GetRawTextureData());
         h.Free();
     }
 
