@@ -117,7 +117,7 @@ namespace App.Drawing
             NativeSetTemplateWithCenter(cPtr, ja0, ja1, ja2, jb0, jb1);
         }
 
-        public void DetectWithVotes(Mat a0, Mat a1, Mat a2)
+        public void SetTemplateEdges(Mat a0, Mat a1, Mat a2)
         {
             this.ThrowIfDisposed();
             if (a0 != null)
