@@ -524,7 +524,7 @@ namespace Geometry
             }
             else
             {
-                Debug.LogFormat(str);
+                Debug.Log(str);
             }
         }
 
