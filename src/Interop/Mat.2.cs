@@ -145,6 +145,9 @@ namespace Interop {
         }
 
         public void Cross(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
         }
@@ -304,6 +307,10 @@ namespace Interop {
         }
 
         public Mat Max(Mat other) {
+            if (other != null) {
+                SharedInstances.ArgumentRejected(other);
+            }
+            SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeMax(nativeAddress, other.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }

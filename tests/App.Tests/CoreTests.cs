@@ -153,6 +153,9 @@ public class CoreTests
         Assert.Equal(new float[] { 9, 8, 7, 6 }, Floats(Mat.MultiplyScalarBy(S(10), a))); // 10 - a
         Assert.Equal(new float[] { 12, 6, 4, 3 }, Floats(Mat.DivideByConstant(12, a))); // 12 / a
         Assert.Equal(new float[] { 8, 5, 20, 13 }, Floats(a.Max(b))); // matMul
+        Mat released = F(2, 2, 1, 2, 3, 4);
+        released.Dispose();
+        Assert.Throws<ObjectDisposedException>(() => a.Max(released)); // not handed to native code
         Assert.Equal(new float[] { -2, 1, 1.5f, -0.5f }, Floats(a.Transpose())); // inv
         Assert.Equal(20, a.DotProduct(b));
         StopsAtHiddenValue(() => Mat.BlendMatrices(a, b)); // a * b: gemm weights are hidden
