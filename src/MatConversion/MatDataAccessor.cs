@@ -61,12 +61,12 @@ namespace MatConversion
         }
 
         /// <summary>
-        /// This is the same addressing as GetByteAt. The count is step[1] shorts, not bytes.
+        /// This is the same addressing as GetByteAt. The count is step[1] bytes, read as shorts.
         /// </summary>
         public void GetShortAt(int row,int col, short[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(this.step[1] * col);
-            Marshal.Copy((IntPtr)addr, val, 0, (int)this.step[1]);
+            Marshal.Copy((IntPtr)addr, val, 0, (int)(this.step[1] / sizeof(short)));
         }
 
         public void ReadShortsAtIndices(int[] idx, short[] @val)
@@ -77,16 +77,16 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)this.step[idx.Length - 1]);
+            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)(this.step[idx.Length - 1] / sizeof(short)));
         }
 
         /// <summary>
-        /// This is the same addressing as GetByteAt. The count is step[1] ints.
+        /// This is the same addressing as GetByteAt. The count is step[1] bytes, read as ints.
         /// </summary>
         public void GetIntAt(int row,int col, int[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(this.step[1] * col);
-            Marshal.Copy((IntPtr)addr, val, 0, (int)this.step[1]);
+            Marshal.Copy((IntPtr)addr, val, 0, (int)(this.step[1] / sizeof(int)));
         }
 
         public void ReadIntsAtIndices(int[] idx, int[] @val)
@@ -97,16 +97,16 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)this.step[idx.Length - 1]);
+            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)(this.step[idx.Length - 1] / sizeof(int)));
         }
 
         /// <summary>
-        /// This is the same addressing as GetByteAt. The count is step[1] floats.
+        /// This is the same addressing as GetByteAt. The count is step[1] bytes, read as floats.
         /// </summary>
         public void GetFloatAt(int row,int col, float[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(this.step[1] * col);
-            Marshal.Copy((IntPtr)addr, val, 0, (int)this.step[1]);
+            Marshal.Copy((IntPtr)addr, val, 0, (int)(this.step[1] / sizeof(float)));
         }
 
         public void ReadFloatsAtIndices(int[] idx, float[] @val)
@@ -117,16 +117,16 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)this.step[idx.Length - 1]);
+            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)(this.step[idx.Length - 1] / sizeof(float)));
         }
 
         /// <summary>
-        /// This is the same addressing as GetByteAt. The count is step[1] doubles.
+        /// This is the same addressing as GetByteAt. The count is step[1] bytes, read as doubles.
         /// </summary>
         public void GetDoubleAt(int row,int col, double[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(col * this.step[1]);
-            Marshal.Copy((IntPtr)addr, val, 0, (int)this.step[1]);
+            Marshal.Copy((IntPtr)addr, val, 0, (int)(this.step[1] / sizeof(double)));
         }
 
         public void ReadDoublesAtIndices(int[] idx, double[] @val)
@@ -137,7 +137,7 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)this.step[idx.Length - 1]);
+            Marshal.Copy((IntPtr)(this.dataAddr + addr), val, 0, (int)(this.step[idx.Length - 1] / sizeof(double)));
         }
 
         /// <summary>
@@ -166,12 +166,12 @@ namespace MatConversion
         }
 
         /// <summary>
-        /// This writes step[1] shorts from val at the row and col address.
+        /// This writes step[1] bytes of shorts from val at the row and col address.
         /// </summary>
         public void SetShortAt(int row,int col, short[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(this.step[1] * col);
-            Marshal.Copy(val, 0, (IntPtr)addr, (int)this.step[1]);
+            Marshal.Copy(val, 0, (IntPtr)addr, (int)(this.step[1] / sizeof(short)));
         }
 
         public void WriteShortsAtIndices(int[] idx, short[] @val)
@@ -182,13 +182,13 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)this.step[idx.Length - 1]);
+            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)(this.step[idx.Length - 1] / sizeof(short)));
         }
 
         public void SetIntAt(int row,int col, int[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(this.step[1] * col);
-            Marshal.Copy(val, 0, (IntPtr)addr, (int)this.step[1]);
+            Marshal.Copy(val, 0, (IntPtr)addr, (int)(this.step[1] / sizeof(int)));
         }
 
         public void WriteIntsAtIndices(int[] idx, int[] @val)
@@ -199,13 +199,13 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)this.step[idx.Length - 1]);
+            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)(this.step[idx.Length - 1] / sizeof(int)));
         }
 
         public void SetFloatAt(int row,int col, float[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(col * this.step[1]);
-            Marshal.Copy(val, 0, (IntPtr)addr, (int)this.step[1]);
+            Marshal.Copy(val, 0, (IntPtr)addr, (int)(this.step[1] / sizeof(float)));
         }
 
         public void WriteFloatsAtIndices(int[] idx, float[] @val)
@@ -216,17 +216,17 @@ namespace MatConversion
             {
                 addr += (long)((idx[j])*this.step[j]);
             }
-            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)this.step[idx.Length - 1]);
+            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)(this.step[idx.Length - 1] / sizeof(float)));
         }
 
         public void SetDoubleAt(int row,int col, double[] @val)
         {
             long addr = this.dataAddr + (long)(this.step[0] * row) + (long)(col * this.step[1]);
-            Marshal.Copy(@val, 0, (IntPtr)addr, (int)this.step[1]);
+            Marshal.Copy(@val, 0, (IntPtr)addr, (int)(this.step[1] / sizeof(double)));
         }
 
         /// <summary>
-        /// This writes the step of the last dimension idx reaches, counted in doubles, from val
+        /// This writes the step of the last dimension idx reaches, in bytes, as doubles from val
         /// into native memory.
         /// </summary>
         public void WriteDoublesAtIndices(int[] idx, double[] @val)
@@ -237,7 +237,7 @@ namespace MatConversion
             {
                 addr += (long)(this.step[j] * idx[j]);
             }
-            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)this.step[idx.Length - 1]);
+            Marshal.Copy(@val, 0, (IntPtr)(this.dataAddr + addr), (int)(this.step[idx.Length - 1] / sizeof(double)));
         }
     }
 }

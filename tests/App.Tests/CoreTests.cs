@@ -103,6 +103,14 @@ public class CoreTests
         accessor.SetByteAt(9, 9, new byte[] { 9, 8, 7 });
         Assert.Equal(new double[] { 9, 8, 7 }, pixels.CreateBuffer(9, 9));
         Assert.Equal(new double[] { 1, 2, 3 }, pixels.CreateBuffer(9, 8));
+        // Wider elements: the count is one element, so a one-float array fits and the neighbour stays.
+        Mat f32 = F(2, 2, 1, 2, 3, 4);
+        MatDataAccessor floats = new MatDataAccessor(f32);
+        floats.SetFloatAt(0, 0, new float[] { 9 });
+        float[] one = new float[1];
+        floats.GetFloatAt(1, 1, one);
+        Assert.Equal(new float[] { 9, 2, 3, 4 }, Floats(f32));
+        Assert.Equal(4, one[0]);
 
         StopsAtHiddenValue(() => new Mat(1, 2, MatType.CV_8UC1).put(0, 0, new byte[] { 1, 2 }));
         StopsAtHiddenValue(() => new Mat(1, 1, MatType.CV_64FC1).get(0, 0, new double[1]));
