@@ -301,7 +301,7 @@ namespace Videoio
         }
 
 
-        public bool Read( Interop.Mat image)
+        public bool Retrieve( Interop.Mat image)
         {
             throwIfDisposed();
             if (image != null) SharedInstances.ArgumentRejected.Invoke(image);
