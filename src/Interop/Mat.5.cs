@@ -17,6 +17,7 @@ namespace Interop
 
         public Mat(Mat m, Range rowRange)
         {
+            m.ThrowIfDisposed();
             nativeAddress = ThrowIfNullIntPtr(core_Mat_n_1Mat__JII(m.nativeAddress, rowRange.start, rowRange.end));
         }
 

@@ -488,6 +488,7 @@ namespace Interop
             if (m == null)
                 throw new ArgumentNullException("m");
             ThrowIfDisposed();
+            m.ThrowIfDisposed();
             // The destination's native matrix is reallocated or overwritten by native code, and
             // any previous contents of m are lost.
             core_Mat_n_1assignTo__JJI(nativeAddress, m.nativeAddress, type);
