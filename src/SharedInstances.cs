@@ -23,10 +23,8 @@ internal static partial class SharedInstances
     internal static readonly Func<byte[], int, int, int, double> tff = ConstReader.ReadDouble;
 
     // ThrowIfDisposed on the object given.
-    internal static readonly Action<object> ArgumentRejected = ThrowIfDisposedOf;
     internal static readonly Action<object> EnsureNotDisposed = ThrowIfDisposedOf;
     internal static readonly Action<object> ThrowIfDisposed = ThrowIfDisposedOf;
-    internal static readonly Action<object> InstanceRejected = ThrowIfDisposedOf;
     internal static readonly Action<object> DisposedCheck = ThrowIfDisposedOf;
     internal static readonly Action<object> rva = ThrowIfDisposedOf;
 

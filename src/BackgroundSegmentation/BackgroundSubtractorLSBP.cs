@@ -57,12 +57,12 @@ namespace BackgroundSegmentation
         {
             // Every call checks the instance first so a disposed or rejected wrapper is never
             // passed to native code.
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             if (image != null) {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
             if (foregroundMask != null) {
-                SharedInstances.ArgumentRejected(foregroundMask);
+                SharedInstances.ThrowIfDisposed(foregroundMask);
             }
             // A null image or mask passes the checks above and then throws NullReferenceException
             // here, before any native call.
@@ -71,12 +71,12 @@ namespace BackgroundSegmentation
 
         public override void Apply(Interop.Mat image, Interop.Mat foregroundMask)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             if (image != null) {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
             if (foregroundMask != null) {
-                SharedInstances.ArgumentRejected(foregroundMask);
+                SharedInstances.ThrowIfDisposed(foregroundMask);
             }
             // Overload without a learning rate; the native side picks the rate.
             bgsegm_BackgroundSubtractorLSBP_apply_11(NativeHandle, image.NativeHandle, foregroundMask.NativeHandle);
@@ -84,9 +84,9 @@ namespace BackgroundSegmentation
 
         public override void GetBackgroundImage(Interop.Mat backgroundImage)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             if (backgroundImage != null) {
-                SharedInstances.ArgumentRejected(backgroundImage);
+                SharedInstances.ThrowIfDisposed(backgroundImage);
             }
             // The background image is written into the caller's Mat, which must stay alive for the
             // call.

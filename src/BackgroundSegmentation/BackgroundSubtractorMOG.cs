@@ -72,13 +72,13 @@ namespace BackgroundSegmentation
         {
             // Each accessor checks the instance first so a disposed or rejected wrapper never
             // reaches native code.
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             return bgsegm_BackgroundSubtractorMOG_getHistory_10(NativeHandle);
         }
 
         public void SetHistory(int history)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             // The value is forwarded without range checks; any validation happens on the native
             // side.
             bgsegm_BackgroundSubtractorMOG_setHistory_10(NativeHandle, history);
@@ -86,13 +86,13 @@ namespace BackgroundSegmentation
 
         public int GetNMixtures()
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             return bgsegm_BackgroundSubtractorMOG_getNMixtures_10(NativeHandle);
         }
 
         public void SetNMixtures(int mixtures)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             // The mixture count is forwarded unchanged, so zero or negative values reach native
             // code as given.
             bgsegm_BackgroundSubtractorMOG_setNMixtures_10(NativeHandle, mixtures);
@@ -100,26 +100,26 @@ namespace BackgroundSegmentation
 
         public double GetBackgroundRatio()
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             return bgsegm_BackgroundSubtractorMOG_getBackgroundRatio_10(NativeHandle);
         }
 
         public void SetBackgroundRatio(double ratio)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             // The ratio is passed through as a double with no clamping in managed code.
             bgsegm_BackgroundSubtractorMOG_setBackgroundRatio_10(NativeHandle, ratio);
         }
 
         public double GetNoiseSigma()
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             return bgsegm_BackgroundSubtractorMOG_getNoiseSigma_10(NativeHandle);
         }
 
         public void SetNoiseSigma(double noiseSigma)
         {
-            SharedInstances.InstanceRejected(this);
+            SharedInstances.ThrowIfDisposed(this);
             // The noise sigma is forwarded unchanged; values are not checked in managed code.
             bgsegm_BackgroundSubtractorMOG_setNoiseSigma_10(NativeHandle, noiseSigma);
         }

@@ -764,11 +764,11 @@ namespace BackgroundSegmentation
 		{
 			if (backgroundImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(backgroundImage);
+				SharedInstances.ThrowIfDisposed.Invoke(backgroundImage);
 			}
 			if (objectImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(objectImage);
+				SharedInstances.ThrowIfDisposed.Invoke(objectImage);
 			}
 			// NativePointer is read directly from each Mat, so both Mats must be non-null when
 			// execution reaches these lines.
@@ -794,11 +794,11 @@ namespace BackgroundSegmentation
 		{
 			if (backgroundImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(backgroundImage);
+				SharedInstances.ThrowIfDisposed.Invoke(backgroundImage);
 			}
 			if (objectImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(objectImage);
+				SharedInstances.ThrowIfDisposed.Invoke(objectImage);
 			}
 			nint backgroundImage_ptr = backgroundImage.NativePointer;
 			nint objectImage_ptr = objectImage.NativePointer;
@@ -817,11 +817,11 @@ namespace BackgroundSegmentation
 		{
 			if (backgroundImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(backgroundImage);
+				SharedInstances.ThrowIfDisposed.Invoke(backgroundImage);
 			}
 			if (objectImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(objectImage);
+				SharedInstances.ThrowIfDisposed.Invoke(objectImage);
 			}
 			nint backgroundImage_ptr = backgroundImage.NativePointer;
 			nint objectImage_ptr = objectImage.NativePointer;
@@ -839,11 +839,11 @@ namespace BackgroundSegmentation
 		{
 			if (backgroundImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(backgroundImage);
+				SharedInstances.ThrowIfDisposed.Invoke(backgroundImage);
 			}
 			if (objectImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(objectImage);
+				SharedInstances.ThrowIfDisposed.Invoke(objectImage);
 			}
 			nint backgroundImage_ptr = backgroundImage.NativePointer;
 			nint objectImage_ptr = objectImage.NativePointer;
@@ -860,11 +860,11 @@ namespace BackgroundSegmentation
 		{
 			if (backgroundImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(backgroundImage);
+				SharedInstances.ThrowIfDisposed.Invoke(backgroundImage);
 			}
 			if (objectImage != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(objectImage);
+				SharedInstances.ThrowIfDisposed.Invoke(objectImage);
 			}
 			nint backgroundImage_ptr = backgroundImage.NativePointer;
 			nint objectImage_ptr = objectImage.NativePointer;

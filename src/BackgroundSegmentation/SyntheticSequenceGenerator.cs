@@ -61,11 +61,11 @@ namespace BackgroundSegmentation
             SharedInstances.rva.Invoke(this);
             if (frame != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(frame);
+                SharedInstances.ThrowIfDisposed.Invoke(frame);
             }
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
             // Both Mats are passed as outputs, so their native handles must still be live here.
             NativeGetNextFrame(css, frame.css, mask.css);

@@ -111,11 +111,11 @@ namespace Barcodes
             SharedInstances.rva.Invoke(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             }
             if (points != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             return NativeDetect(css, image.css, points.css);
         }
@@ -125,11 +125,11 @@ namespace Barcodes
             SharedInstances.rva.Invoke(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             }
             if (points != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // Scratch Mats receive the native outputs and are created fresh on every call, so
             // nothing is shared between calls.
@@ -156,11 +156,11 @@ namespace Barcodes
             SharedInstances.rva.Invoke(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             }
             if (points != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             Mat decodedInfoMat = new Mat();
             Mat decodedTypeMat = new Mat();
@@ -183,7 +183,7 @@ namespace Barcodes
             SharedInstances.rva.Invoke(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             }
             Mat decodedInfoMat = new Mat();
             Mat decodedTypeMat = new Mat();

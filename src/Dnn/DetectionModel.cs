@@ -83,13 +83,13 @@ public class DetectionModel : Model
     public void DetectWithThresholds(Interop.Mat frame, Interop.IntVector classIds, Interop.FloatBuffer confidences, Interop.RectMatrix boxes, float confThreshold, float nmsThreshold)
     {
          SharedInstances.rva.Invoke(this);
-        if (frame != null) {SharedInstances.ArgumentRejected.Invoke(frame);}
+        if (frame != null) {SharedInstances.ThrowIfDisposed.Invoke(frame);}
         
-        if (classIds != null) {SharedInstances.ArgumentRejected.Invoke(classIds);}
+        if (classIds != null) {SharedInstances.ThrowIfDisposed.Invoke(classIds);}
         
-        if (confidences != null) {SharedInstances.ArgumentRejected.Invoke(confidences);}
+        if (confidences != null) {SharedInstances.ThrowIfDisposed.Invoke(confidences);}
         
-        if (boxes != null) {SharedInstances.ArgumentRejected.Invoke(boxes);}
+        if (boxes != null) {SharedInstances.ThrowIfDisposed.Invoke(boxes);}
          detect_10(css, frame.css, classIds.css, confidences.css, boxes.css, confThreshold, nmsThreshold);
     }
     /// <summary>
@@ -99,13 +99,13 @@ public class DetectionModel : Model
     public void DetectWithConfidence(Interop.Mat frame, Interop.IntVector classIds, Interop.FloatBuffer confidences, Interop.RectMatrix boxes, float confThreshold)
     {
          SharedInstances.rva.Invoke(this);
-        if (frame != null) {SharedInstances.ArgumentRejected.Invoke(frame);}
+        if (frame != null) {SharedInstances.ThrowIfDisposed.Invoke(frame);}
         
-        if (classIds != null) {SharedInstances.ArgumentRejected.Invoke(classIds);}
+        if (classIds != null) {SharedInstances.ThrowIfDisposed.Invoke(classIds);}
         
-        if (confidences != null) {SharedInstances.ArgumentRejected.Invoke(confidences);}
+        if (confidences != null) {SharedInstances.ThrowIfDisposed.Invoke(confidences);}
         
-        if (boxes != null) {SharedInstances.ArgumentRejected.Invoke(boxes);}
+        if (boxes != null) {SharedInstances.ThrowIfDisposed.Invoke(boxes);}
          detect_11(css, frame.css, classIds.css, confidences.css, boxes.css, confThreshold);
     }
     /// <summary>
@@ -114,13 +114,13 @@ public class DetectionModel : Model
     public void Detect(Interop.Mat frame, Interop.IntVector classIds, Interop.FloatBuffer confidences, Interop.RectMatrix boxes)
     {
          SharedInstances.rva.Invoke(this);
-        if (frame != null) {SharedInstances.ArgumentRejected.Invoke(frame);}
+        if (frame != null) {SharedInstances.ThrowIfDisposed.Invoke(frame);}
         
-        if (classIds != null) {SharedInstances.ArgumentRejected.Invoke(classIds);}
+        if (classIds != null) {SharedInstances.ThrowIfDisposed.Invoke(classIds);}
         
-        if (confidences != null) {SharedInstances.ArgumentRejected.Invoke(confidences);}
+        if (confidences != null) {SharedInstances.ThrowIfDisposed.Invoke(confidences);}
         
-        if (boxes != null) {SharedInstances.ArgumentRejected.Invoke(boxes);}
+        if (boxes != null) {SharedInstances.ThrowIfDisposed.Invoke(boxes);}
          detect_12(css, frame.css, classIds.css, confidences.css, boxes.css);
     }
 }

@@ -197,14 +197,14 @@ namespace Dnn {
     /// after the checks above.
     /// </summary>
     public static Net ReadNetFromDarknet(ByteBuffer2 bufferCfg, ByteBuffer2 bufferModel) {
-      if (bufferCfg != null) SharedInstances.ArgumentRejected(bufferCfg);
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
+      if (bufferCfg != null) SharedInstances.ThrowIfDisposed(bufferCfg);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
       return new Net(SharedInstances.CheckedPointer(
         dnn_Dnn_readNetFromDarknet_12(bufferCfg.NativeHandle, bufferModel.NativeHandle)));
     }
 
     public static Net ReadNetFromDarknet(ByteBuffer2 bufferCfg) {
-      if (bufferCfg != null) SharedInstances.ArgumentRejected(bufferCfg);
+      if (bufferCfg != null) SharedInstances.ThrowIfDisposed(bufferCfg);
       return new Net(SharedInstances.CheckedPointer(dnn_Dnn_readNetFromDarknet_13(bufferCfg.NativeHandle)));
     }
 
@@ -217,14 +217,14 @@ namespace Dnn {
     }
 
     public static Net ReadNetFromCaffe(ByteBuffer2 bufferProto, ByteBuffer2 bufferModel) {
-      if (bufferProto != null) SharedInstances.ArgumentRejected(bufferProto);
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
+      if (bufferProto != null) SharedInstances.ThrowIfDisposed(bufferProto);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
       return new Net(SharedInstances.CheckedPointer(
         dnn_Dnn_readNetFromCaffe_12(bufferProto.NativeHandle, bufferModel.NativeHandle)));
     }
 
     public static Net ReadNetFromCaffe(ByteBuffer2 bufferProto) {
-      if (bufferProto != null) SharedInstances.ArgumentRejected(bufferProto);
+      if (bufferProto != null) SharedInstances.ThrowIfDisposed(bufferProto);
       return new Net(SharedInstances.CheckedPointer(dnn_Dnn_readNetFromCaffe_13(bufferProto.NativeHandle)));
     }
 
@@ -237,14 +237,14 @@ namespace Dnn {
     }
 
     public static Net ReadNetFromTensorflow(ByteBuffer2 bufferModel, ByteBuffer2 bufferConfig) {
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
-      if (bufferConfig != null) SharedInstances.ArgumentRejected(bufferConfig);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
+      if (bufferConfig != null) SharedInstances.ThrowIfDisposed(bufferConfig);
       return new Net(SharedInstances.CheckedPointer(
         dnn_Dnn_readNetFromTensorflow_12(bufferModel.NativeHandle, bufferConfig.NativeHandle)));
     }
 
     public static Net ReadNetFromTensorflow(ByteBuffer2 bufferModel) {
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
       return new Net(SharedInstances.CheckedPointer(dnn_Dnn_readNetFromTensorflow_13(bufferModel.NativeHandle)));
     }
 
@@ -285,14 +285,14 @@ namespace Dnn {
     /// no file extension to infer the format from.
     /// </summary>
     public static Net ReadNet(string framework, ByteBuffer2 bufferModel, ByteBuffer2 bufferConfig) {
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
-      if (bufferConfig != null) SharedInstances.ArgumentRejected(bufferConfig);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
+      if (bufferConfig != null) SharedInstances.ThrowIfDisposed(bufferConfig);
       return new Net(SharedInstances.CheckedPointer(
         dnn_Dnn_readNet_13(framework, bufferModel.NativeHandle, bufferConfig.NativeHandle)));
     }
 
     public static Net ReadNet(string framework, ByteBuffer2 bufferModel) {
-      if (bufferModel != null) SharedInstances.ArgumentRejected(bufferModel);
+      if (bufferModel != null) SharedInstances.ThrowIfDisposed(bufferModel);
       return new Net(SharedInstances.CheckedPointer(dnn_Dnn_readNet_14(framework, bufferModel.NativeHandle)));
     }
 
@@ -313,8 +313,8 @@ namespace Dnn {
     }
 
     public static Net ReadNetFromModelOptimizer(ByteBuffer2 bufferModelConfig, ByteBuffer2 bufferWeights) {
-      if (bufferModelConfig != null) SharedInstances.ArgumentRejected(bufferModelConfig);
-      if (bufferWeights != null) SharedInstances.ArgumentRejected(bufferWeights);
+      if (bufferModelConfig != null) SharedInstances.ThrowIfDisposed(bufferModelConfig);
+      if (bufferWeights != null) SharedInstances.ThrowIfDisposed(bufferWeights);
       return new Net(SharedInstances.CheckedPointer(
         dnn_Dnn_readNetFromModelOptimizer_11(bufferModelConfig.NativeHandle, bufferWeights.NativeHandle)));
     }
@@ -324,7 +324,7 @@ namespace Dnn {
     }
 
     public static Net ReadNetFromONNX(ByteBuffer2 buffer) {
-      if (buffer != null) SharedInstances.ArgumentRejected(buffer);
+      if (buffer != null) SharedInstances.ThrowIfDisposed(buffer);
       return new Net(SharedInstances.CheckedPointer(dnn_Dnn_readNetFromONNX_11(buffer.NativeHandle)));
     }
 
@@ -341,7 +341,7 @@ namespace Dnn {
       PrivaNor.OpenCVForUnity.CoreModule.Size size,
       PrivaNor.OpenCVForUnity.CoreModule.Scalar mean,
       bool swapRB, bool crop, int ddepth) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       // size.width and size.height cross the boundary as doubles, matching the native signature,
       // not as ints.
       IntPtr retVal = dnn_Dnn_blobFromImage_10(
@@ -368,7 +368,7 @@ namespace Dnn {
       PrivaNor.OpenCVForUnity.CoreModule.Size size,
       PrivaNor.OpenCVForUnity.CoreModule.Scalar mean,
       bool swapRB, bool crop) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_11(
         image.NativeHandle,
         scalefactor,
@@ -387,7 +387,7 @@ namespace Dnn {
       PrivaNor.OpenCVForUnity.CoreModule.Size size,
       PrivaNor.OpenCVForUnity.CoreModule.Scalar mean,
       bool swapRB) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_12(
         image.NativeHandle,
         scalefactor,
@@ -404,7 +404,7 @@ namespace Dnn {
     public static Mat BlobFromImage(Mat image, double scalefactor,
       PrivaNor.OpenCVForUnity.CoreModule.Size size,
       PrivaNor.OpenCVForUnity.CoreModule.Scalar mean) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_13(
         image.NativeHandle,
         scalefactor,
@@ -423,19 +423,19 @@ namespace Dnn {
     /// </summary>
     public static Mat BlobFromImage(Mat image, double scalefactor,
       PrivaNor.OpenCVForUnity.CoreModule.Size size) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_14(image.NativeHandle, scalefactor, size.width, size.height);
       return new Mat(SharedInstances.CheckedPointer(retVal));
     }
 
     public static Mat BlobFromImage(Mat image, double scalefactor) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_15(image.NativeHandle, scalefactor);
       return new Mat(SharedInstances.CheckedPointer(retVal));
     }
 
     public static Mat BlobFromImage(Mat image) {
-      if (image != null) SharedInstances.ArgumentRejected(image);
+      if (image != null) SharedInstances.ThrowIfDisposed(image);
       IntPtr retVal = dnn_Dnn_blobFromImage_16(image.NativeHandle);
       return new Mat(SharedInstances.CheckedPointer(retVal));
     }
@@ -544,7 +544,7 @@ namespace Dnn {
     /// leave the list built from freed data.
     /// </summary>
     public static void ImagesFromBlob(Mat blob, List<Mat> images) {
-      if (blob != null) SharedInstances.ArgumentRejected(blob);
+      if (blob != null) SharedInstances.ThrowIfDisposed(blob);
       Mat imagesMat = new Mat();
       dnn_Dnn_imagesFromBlob_10(blob.NativeHandle, imagesMat.NativeHandle);
       // The images already in the list are handled by MatToMatList, and this method does not clear
@@ -581,27 +581,27 @@ namespace Dnn {
     /// </summary>
     public static void NMSBoxes(Rect2dVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices, float eta, int top_k) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxes_10(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle, eta, top_k);
     }
 
     public static void NMSBoxes(Rect2dVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices, float eta) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxes_11(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle, eta);
     }
 
     public static void NMSBoxes(Rect2dVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxes_12(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle);
     }
@@ -612,27 +612,27 @@ namespace Dnn {
     /// </summary>
     public static void NMSBoxesRotated(RotatedRectVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices, float eta, int top_k) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxesRotated_10(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle, eta, top_k);
     }
 
     public static void NMSBoxesRotated(RotatedRectVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices, float eta) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxesRotated_11(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle, eta);
     }
 
     public static void NMSBoxesRotated(RotatedRectVector bboxes, FloatBuffer scores, float score_threshold,
       float nms_threshold, IntVector indices) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_NMSBoxesRotated_12(bboxes.NativeHandle, scores.NativeHandle, score_threshold,
         nms_threshold, indices.NativeHandle);
     }
@@ -643,30 +643,30 @@ namespace Dnn {
     /// </summary>
     public static void SoftNMSBoxes(RectMatrix bboxes, FloatBuffer scores, FloatBuffer updated_scores,
       float score_threshold, float nms_threshold, IntVector indices, long top_k, float sigma) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (updated_scores != null) SharedInstances.ArgumentRejected(updated_scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (updated_scores != null) SharedInstances.ThrowIfDisposed(updated_scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_softNMSBoxes_10(bboxes.NativeHandle, scores.NativeHandle, updated_scores.NativeHandle,
         score_threshold, nms_threshold, indices.NativeHandle, top_k, sigma);
     }
 
     public static void SoftNMSBoxes(RectMatrix bboxes, FloatBuffer scores, FloatBuffer updated_scores,
       float score_threshold, float nms_threshold, IntVector indices, long top_k) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (updated_scores != null) SharedInstances.ArgumentRejected(updated_scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (updated_scores != null) SharedInstances.ThrowIfDisposed(updated_scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_softNMSBoxes_12(bboxes.NativeHandle, scores.NativeHandle, updated_scores.NativeHandle,
         score_threshold, nms_threshold, indices.NativeHandle, top_k);
     }
 
     public static void SoftNMSBoxes(RectMatrix bboxes, FloatBuffer scores, FloatBuffer updated_scores,
       float score_threshold, float nms_threshold, IntVector indices) {
-      if (bboxes != null) SharedInstances.ArgumentRejected(bboxes);
-      if (scores != null) SharedInstances.ArgumentRejected(scores);
-      if (updated_scores != null) SharedInstances.ArgumentRejected(updated_scores);
-      if (indices != null) SharedInstances.ArgumentRejected(indices);
+      if (bboxes != null) SharedInstances.ThrowIfDisposed(bboxes);
+      if (scores != null) SharedInstances.ThrowIfDisposed(scores);
+      if (updated_scores != null) SharedInstances.ThrowIfDisposed(updated_scores);
+      if (indices != null) SharedInstances.ThrowIfDisposed(indices);
       dnn_Dnn_softNMSBoxes_13(bboxes.NativeHandle, scores.NativeHandle, updated_scores.NativeHandle,
         score_threshold, nms_threshold, indices.NativeHandle);
     }

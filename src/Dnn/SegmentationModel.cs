@@ -72,8 +72,8 @@ namespace Dnn
             
             // Checked first so a disposed model never hands a zeroed handle to native code.
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
-            if (mask != null) SharedInstances.ArgumentRejected(mask);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
+            if (mask != null) SharedInstances.ThrowIfDisposed(mask);
             // The handles are read only after the checks above, so they reflect the model's
             // current state.
             arg0_ptr = nativePtr;

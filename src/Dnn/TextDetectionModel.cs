@@ -73,8 +73,8 @@ namespace Dnn
             IntPtr arg3_ptr;
             
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
-            if (confidences != null) SharedInstances.ArgumentRejected(confidences);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
+            if (confidences != null) SharedInstances.ThrowIfDisposed(confidences);
             // Created fresh on every call and disposed at the end, so repeated detections do not
             // share output storage.
             detectionsMat = new Mat();
@@ -104,7 +104,7 @@ namespace Dnn
             IntPtr arg2_ptr;
             
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
             detectionsMat = new Mat();
             arg0_ptr = nativePtr;
             arg1_ptr = frame.nativePtr;
@@ -127,9 +127,9 @@ namespace Dnn
             IntPtr arg3_ptr;
             
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
-            if (detections != null) SharedInstances.ArgumentRejected(detections);
-            if (confidences != null) SharedInstances.ArgumentRejected(confidences);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
+            if (detections != null) SharedInstances.ThrowIfDisposed(detections);
+            if (confidences != null) SharedInstances.ThrowIfDisposed(confidences);
             arg0_ptr = nativePtr;
             arg1_ptr = frame.nativePtr;
             arg2_ptr = detections.nativePtr;
@@ -150,8 +150,8 @@ namespace Dnn
             IntPtr arg2_ptr;
             
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
-            if (detections != null) SharedInstances.ArgumentRejected(detections);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
+            if (detections != null) SharedInstances.ThrowIfDisposed(detections);
             arg0_ptr = nativePtr;
             arg1_ptr = frame.nativePtr;
             arg2_ptr = detections.nativePtr;

@@ -191,7 +191,7 @@ namespace Dnn
             IntPtr __ret;
             string __result0;
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
             arg0_ptr = nativePtr;
             arg1_ptr = frame.nativePtr;
             __ret = NativeRecognize(arg0_ptr, arg1_ptr);
@@ -213,7 +213,7 @@ namespace Dnn
             IntPtr arg3_ptr;
             
             ThrowIfDisposed();
-            if (frame != null) SharedInstances.ArgumentRejected(frame);
+            if (frame != null) SharedInstances.ThrowIfDisposed(frame);
             roiRectsMat = roiRects.ToMat();
             resultsMat = new Mat();
             arg0_ptr = nativePtr;

@@ -85,7 +85,7 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (labels != null)
-                SharedInstances.ArgumentRejected.Invoke(labels);
+                SharedInstances.ThrowIfDisposed.Invoke(labels);
             // The native side takes one Mat handle rather than a managed list, so the images are
             // converted first.
             Mat srcMat = SharedInstances.ListToMat.Invoke(src);
@@ -100,7 +100,7 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (labels != null)
-                SharedInstances.ArgumentRejected.Invoke(labels);
+                SharedInstances.ThrowIfDisposed.Invoke(labels);
             Mat srcMat = SharedInstances.ListToMat.Invoke(src);
             NativeUpdate(NativeHandle, srcMat.NativeHandle, labels.NativeHandle);
         }
@@ -112,7 +112,7 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (src != null)
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             return NativePredictLabel(NativeHandle, src.NativeHandle);
         }
 
@@ -124,7 +124,7 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (src != null)
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             // The native call writes into one-element double buffers. The label is then narrowed
             // to int, so for example 3.0 becomes 3.
             double[] labelOut = new double[1 * 1];
@@ -144,9 +144,9 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (src != null)
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             if (collector != null)
-                SharedInstances.ArgumentRejected.Invoke(collector);
+                SharedInstances.ThrowIfDisposed.Invoke(collector);
             NativePredictCollect(NativeHandle, src.NativeHandle, collector.GetHandle());
         }
         

@@ -87,7 +87,7 @@ namespace Face
         {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (query != null)
-                SharedInstances.ArgumentRejected.Invoke(query);
+                SharedInstances.ThrowIfDisposed.Invoke(query);
             return NativeSame(NativeHandle, query.NativeHandle);
         }
 

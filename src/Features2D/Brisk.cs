@@ -126,11 +126,11 @@ namespace Features2D
         public static Brisk CreateWithPatterns(FloatBuffer radiusList, IntVector numberList, System.Single dMax, System.Single dMin, IntVector indexChange)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             if (indexChange != null)
-                SharedInstances.ArgumentRejected(indexChange);
+                SharedInstances.ThrowIfDisposed(indexChange);
             FloatBuffer __p0 = (radiusList);
             // The IntVector is held as a Mat, so its handle is read through the Mat's css field
             // like the other inputs.
@@ -149,9 +149,9 @@ namespace Features2D
         public static Brisk CreateWithRadii(FloatBuffer radiusList, IntVector numberList, System.Single dMax, System.Single dMin)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             FloatBuffer __p0 = (radiusList);
             Mat __p1 = (numberList);
             System.IntPtr __n0 = __p0.css;
@@ -164,9 +164,9 @@ namespace Features2D
         public static Brisk CreateWithRadius(FloatBuffer radiusList, IntVector numberList, System.Single dMax)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             FloatBuffer __p0 = (radiusList);
             Mat __p1 = (numberList);
             System.IntPtr __n0 = __p0.css;
@@ -178,9 +178,9 @@ namespace Features2D
         public static Brisk CreateWithPair(FloatBuffer radiusList, IntVector numberList)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             FloatBuffer __p0 = (radiusList);
             Mat __p1 = (numberList);
             System.IntPtr __n0 = __p0.css;
@@ -191,11 +191,11 @@ namespace Features2D
         public static Brisk CreateWithFullParams(System.Int32 thresh, System.Int32 octaves, FloatBuffer radiusList, IntVector numberList, System.Single dMax, System.Single dMin, IntVector indexChange)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             if (indexChange != null)
-                SharedInstances.ArgumentRejected(indexChange);
+                SharedInstances.ThrowIfDisposed(indexChange);
             System.Int32 __p0 = thresh;
             System.Int32 __p1 = octaves;
             FloatBuffer __p2 = (radiusList);
@@ -214,9 +214,9 @@ namespace Features2D
         public static Brisk CreateWithSpread(System.Int32 thresh, System.Int32 octaves, FloatBuffer radiusList, IntVector numberList, System.Single dMax, System.Single dMin)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             System.Int32 __p0 = thresh;
             System.Int32 __p1 = octaves;
             FloatBuffer __p2 = (radiusList);
@@ -231,9 +231,9 @@ namespace Features2D
         public static Brisk CreateWithScaleAndSize(System.Int32 thresh, System.Int32 octaves, FloatBuffer radiusList, IntVector numberList, System.Single dMax)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             System.Int32 __p0 = thresh;
             System.Int32 __p1 = octaves;
             FloatBuffer __p2 = (radiusList);
@@ -247,9 +247,9 @@ namespace Features2D
         public static Brisk CreateWithSizes(System.Int32 thresh, System.Int32 octaves, FloatBuffer radiusList, IntVector numberList)
         {
             if (radiusList != null)
-                SharedInstances.ArgumentRejected(radiusList);
+                SharedInstances.ThrowIfDisposed(radiusList);
             if (numberList != null)
-                SharedInstances.ArgumentRejected(numberList);
+                SharedInstances.ThrowIfDisposed(numberList);
             System.Int32 __p0 = thresh;
             System.Int32 __p1 = octaves;
             FloatBuffer __p2 = (radiusList);

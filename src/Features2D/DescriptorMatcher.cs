@@ -160,10 +160,10 @@ namespace Features2D
         public void MatchWithMask(Mat a, Mat b, VertexBuffer c, Mat d)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (c != null) ArgumentRejected(c);
-            if (d != null) ArgumentRejected(d);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (c != null) SharedInstances.ThrowIfDisposed(c);
+            if (d != null) SharedInstances.ThrowIfDisposed(d);
             IntPtr ptr = c.css;
             IntPtr ptr2 = d.css;
             uzh(css, a.css, b.css, ptr, ptr2);
@@ -172,9 +172,9 @@ namespace Features2D
         public void Match(Mat a, Mat b, VertexBuffer c)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (c != null) ArgumentRejected(c);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (c != null) SharedInstances.ThrowIfDisposed(c);
             // VertexBuffer converts to Mat here, so the native call writes results straight into
             // the caller's buffer instead of into a temporary.
             Mat matches = c;
@@ -184,9 +184,9 @@ namespace Features2D
         public void KnnMatchWithMaskFlag(Mat a, Mat b, List<VertexBuffer> c, int d, Mat e, bool g)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (e != null) ArgumentRejected(e);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (e != null) SharedInstances.ThrowIfDisposed(e);
             // Each k-nearest and radius overload gives the native call a fresh temporary Mat. wcs
             // moves its contents into the caller's list, and only after that is the temporary
             // handed to vsj. Calling vsj first would leave wcs nothing to read.
@@ -200,9 +200,9 @@ namespace Features2D
         public void KnnMatchWithK(Mat a, Mat b, List<VertexBuffer> c, int d, Mat e)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (e != null) ArgumentRejected(e);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (e != null) SharedInstances.ThrowIfDisposed(e);
             Mat matchesMat = new Mat();
             uzq(css, a.css, b.css, matchesMat.css, d, e.css);
             wcs(matchesMat, c);
@@ -212,8 +212,8 @@ namespace Features2D
         public void KnnMatchMasked(Mat a, Mat b, List<VertexBuffer> c, int d)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
             Mat matchesMat = new Mat();
             szu(css, a.css, b.css, matchesMat.css, d);
             wcs(matchesMat, c);
@@ -223,9 +223,9 @@ namespace Features2D
         public void RadiusMatchWithMaskFlag(Mat a, Mat b, List<VertexBuffer> c, float d, Mat e, bool g)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (e != null) ArgumentRejected(e);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (e != null) SharedInstances.ThrowIfDisposed(e);
             Mat matchesMat = new Mat();
             vqr(css, a.css, b.css, matchesMat.css, d, e.css, g ? ((byte)1) : ((byte)0));
             wcs(matchesMat, c);
@@ -235,9 +235,9 @@ namespace Features2D
         public void RadiusMatchWithK(Mat a, Mat b, List<VertexBuffer> c, float d, Mat e)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
-            if (e != null) ArgumentRejected(e);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
+            if (e != null) SharedInstances.ThrowIfDisposed(e);
             Mat matchesMat = new Mat();
             swm(css, a.css, b.css, matchesMat.css, d, e.css);
             wcs(matchesMat, c);
@@ -247,8 +247,8 @@ namespace Features2D
         public void RadiusMatchMasked(Mat a, Mat b, List<VertexBuffer> c, float d)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
             Mat matchesMat = new Mat();
             uzi(css, a.css, b.css, matchesMat.css, d);
             wcs(matchesMat, c);
@@ -258,8 +258,8 @@ namespace Features2D
         public void MatchAgainst(Mat a, VertexBuffer b, List<Mat> c)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
             // Results go directly into b through its conversion to Mat. Unlike the list-returning
             // overloads, there is no temporary here.
             Mat matchesMat = b;
@@ -272,8 +272,8 @@ namespace Features2D
         public void MatchWithMaskOnly(Mat a, VertexBuffer b)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
-            if (b != null) ArgumentRejected(b);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
+            if (b != null) SharedInstances.ThrowIfDisposed(b);
             Mat matchesMat = b;
             rfx(css, a.css, matchesMat.css);
         }
@@ -281,7 +281,7 @@ namespace Features2D
         public void KnnMatchAgainstList(Mat a, List<VertexBuffer> b, int c, List<Mat> d, bool e)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             Mat masksMat = qti(d);
             teo(css, a.css, matchesMat.css, c, masksMat.css, e ? ((byte)1) : ((byte)0));
@@ -292,7 +292,7 @@ namespace Features2D
         public void KnnMatchIntoList(Mat a, List<VertexBuffer> b, int c, List<Mat> d)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             Mat masksMat = qti(d);
             wgs(css, a.css, matchesMat.css, c, masksMat.css);
@@ -303,7 +303,7 @@ namespace Features2D
         public void KnnMatchIntoMasks(Mat a, List<VertexBuffer> b, int c)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             udt(css, a.css, matchesMat.css, c);
             wcs(matchesMat, b);
@@ -313,7 +313,7 @@ namespace Features2D
         public void RadiusMatchWithListFlag(Mat a, List<VertexBuffer> b, float c, List<Mat> d, bool e)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             Mat masksMat = qti(d);
             qie(css, a.css, matchesMat.css, c, masksMat.css, e ? ((byte)1) : ((byte)0));
@@ -324,7 +324,7 @@ namespace Features2D
         public void RadiusMatchAgainstList(Mat a, List<VertexBuffer> b, float c, List<Mat> d)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             Mat masksMat = qti(d);
             scr(css, a.css, matchesMat.css, c, masksMat.css);
@@ -335,7 +335,7 @@ namespace Features2D
         public void RadiusMatchWithMask(Mat a, List<VertexBuffer> b, float c)
         {
             rva(this);
-            if (a != null) ArgumentRejected(a);
+            if (a != null) SharedInstances.ThrowIfDisposed(a);
             Mat matchesMat = new Mat();
             rcp(css, a.css, matchesMat.css, c);
             wcs(matchesMat, b);

@@ -78,10 +78,10 @@ namespace Features2D {
         /// </summary>
         public static AffineFeature CreateFromParams(Feature2D backend, int maxTilt, int minTilt, float tiltStep, float rotateStepBase) {
             if (backend != null) {
-                SharedInstances.ArgumentRejected.Invoke(backend);
+                SharedInstances.ThrowIfDisposed.Invoke(backend);
             }
             // backend is read here whether or not it is null; only a non-null backend went through
-            // ArgumentRejected above.
+            // ThrowIfDisposed above.
             IntPtr backendPtr = SharedInstances.slt.Invoke(backend);
             IntPtr result = SharedInstances.ssl.Invoke(backendPtr, maxTilt, minTilt, tiltStep, rotateStepBase);
             // qml is applied to the raw pointer first, and wfi then wraps the result as the
@@ -91,7 +91,7 @@ namespace Features2D {
         
         public static AffineFeature CreateWithTilt(Feature2D backend, int maxTilt, int minTilt, float tiltStep) {
             if (backend != null) {
-                SharedInstances.ArgumentRejected.Invoke(backend);
+                SharedInstances.ThrowIfDisposed.Invoke(backend);
             }
             IntPtr backendPtr = SharedInstances.slt.Invoke(backend);
             IntPtr result = SharedInstances.ttb.Invoke(backendPtr, maxTilt, minTilt, tiltStep);
@@ -100,7 +100,7 @@ namespace Features2D {
         
         public static AffineFeature CreateWithScale(Feature2D backend, int maxTilt, int minTilt) {
             if (backend != null) {
-                SharedInstances.ArgumentRejected.Invoke(backend);
+                SharedInstances.ThrowIfDisposed.Invoke(backend);
             }
             IntPtr backendPtr = SharedInstances.slt.Invoke(backend);
             IntPtr result = SharedInstances.wdv.Invoke(backendPtr, maxTilt, minTilt);
@@ -109,7 +109,7 @@ namespace Features2D {
         
         public static AffineFeature CreateWithLevel(Feature2D backend, int maxTilt) {
             if (backend != null) {
-                SharedInstances.ArgumentRejected.Invoke(backend);
+                SharedInstances.ThrowIfDisposed.Invoke(backend);
             }
             IntPtr backendPtr = SharedInstances.slt.Invoke(backend);
             IntPtr result = SharedInstances.uuf.Invoke(backendPtr, maxTilt);
@@ -118,7 +118,7 @@ namespace Features2D {
         
         public static AffineFeature CreateDefault(Feature2D backend) {
             if (backend != null) {
-                SharedInstances.ArgumentRejected.Invoke(backend);
+                SharedInstances.ThrowIfDisposed.Invoke(backend);
             }
             IntPtr backendPtr = SharedInstances.slt.Invoke(backend);
             IntPtr result = SharedInstances.shq.Invoke(backendPtr);
@@ -132,10 +132,10 @@ namespace Features2D {
         public void DetectAndCompute(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
             SharedInstances.rva.Invoke(this);
             if (tilts != null) {
-                SharedInstances.ArgumentRejected.Invoke(tilts);
+                SharedInstances.ThrowIfDisposed.Invoke(tilts);
             }
             if (rolls != null) {
-                SharedInstances.ArgumentRejected.Invoke(rolls);
+                SharedInstances.ThrowIfDisposed.Invoke(rolls);
             }
             // tilts.css and rolls.css are read without a null check of their own.
             SharedInstances.rpv.Invoke(this.css, tilts.css, rolls.css);
@@ -144,10 +144,10 @@ namespace Features2D {
         public void Detect(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
             SharedInstances.rva.Invoke(this);
             if (tilts != null) {
-                SharedInstances.ArgumentRejected.Invoke(tilts);
+                SharedInstances.ThrowIfDisposed.Invoke(tilts);
             }
             if (rolls != null) {
-                SharedInstances.ArgumentRejected.Invoke(rolls);
+                SharedInstances.ThrowIfDisposed.Invoke(rolls);
             }
             SharedInstances.qfa.Invoke(this.css, tilts.css, rolls.css);
         }

@@ -540,7 +540,7 @@ namespace Features2D
 		public void SetVocabulary(Mat vocabulary)
 		{
 			SharedInstances.rva.Invoke(this);
-			if (vocabulary != null) SharedInstances.ArgumentRejected.Invoke(vocabulary);
+			if (vocabulary != null) SharedInstances.ThrowIfDisposed.Invoke(vocabulary);
 			SharedInstances.vma.Invoke(css, vocabulary.css);
 		}
 
@@ -560,9 +560,9 @@ namespace Features2D
 		public void Compute(Mat image, VertexBuffer2 keypoints, Mat imgDescriptor)
 		{
 			SharedInstances.rva.Invoke(this);
-			if (image != null) SharedInstances.ArgumentRejected.Invoke(image);
-			if (keypoints != null) SharedInstances.ArgumentRejected.Invoke(keypoints);
-			if (imgDescriptor != null) SharedInstances.ArgumentRejected.Invoke(imgDescriptor);
+			if (image != null) SharedInstances.ThrowIfDisposed.Invoke(image);
+			if (keypoints != null) SharedInstances.ThrowIfDisposed.Invoke(keypoints);
+			if (imgDescriptor != null) SharedInstances.ThrowIfDisposed.Invoke(imgDescriptor);
 			// The keypoint buffer is turned into a Mat here so its native handle can be passed
 			// with the others.
 			Mat keypointsMat = keypoints;
@@ -681,7 +681,7 @@ namespace Features2D
 		public override Mat ClusterDescriptors(Mat descriptors)
 		{
 			SharedInstances.rva.Invoke(this);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			IntPtr ptr = SharedInstances.ula.Invoke(css, descriptors.css);
 			return new Mat(SharedInstances.qml.Invoke(ptr));
 		}
@@ -753,7 +753,7 @@ namespace Features2D
 		public void Add(Mat descriptors)
 		{
 			SharedInstances.rva.Invoke(this);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			SharedInstances.sys.Invoke(css, descriptors.css);
 		}
 
@@ -805,7 +805,7 @@ namespace Features2D
 		public virtual Mat ClusterDescriptors(Mat descriptors)
 		{
 			SharedInstances.rva.Invoke(this);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			IntPtr ptr = SharedInstances.qak.Invoke(css, descriptors.css);
 			return new Mat(SharedInstances.qml.Invoke(ptr));
 		}

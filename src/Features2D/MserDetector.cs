@@ -281,9 +281,9 @@ namespace Features2D {
         {
             SharedInstances.EnsureNotDisposed.Invoke(this);
             if (image != null)
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             if (bboxes != null)
-                SharedInstances.ArgumentRejected.Invoke(bboxes);
+                SharedInstances.ThrowIfDisposed.Invoke(bboxes);
             // A temporary Mat receives the raw point data. It is converted into the caller's list
             // and then released within this call.
             Mat msers_mat = new Mat();

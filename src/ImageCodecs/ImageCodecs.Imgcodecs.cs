@@ -141,15 +141,15 @@ namespace ImageCodecs {
         }
         
         /// <summary>
-        /// The guard calls ArgumentRejected only when an argument is non-null. A null img or
+        /// The guard calls ThrowIfDisposed only when an argument is non-null. A null img or
         /// parameters still reaches the .css access below.
         /// </summary>
         public static bool WriteImage(string filename, Interop.Mat img, Interop.IntVector parameters) {
             if (img != null) {
-                SharedInstances.ArgumentRejected.Invoke(img);
+                SharedInstances.ThrowIfDisposed.Invoke(img);
             }
             if (parameters != null) {
-                SharedInstances.ArgumentRejected.Invoke(parameters);
+                SharedInstances.ThrowIfDisposed.Invoke(parameters);
             }
             // Both handles are read here, after the checks above, so img and parameters are
             // expected to be non-null by this point.
@@ -158,18 +158,18 @@ namespace ImageCodecs {
         
         public static bool WriteImage(string filename, Interop.Mat img) {
             if (img != null) {
-                SharedInstances.ArgumentRejected.Invoke(img);
+                SharedInstances.ThrowIfDisposed.Invoke(img);
             }
             return SharedInstances.uwc.Invoke(filename, img.css);
         }
         
         /// <summary>
         /// qti builds one Mat from the whole list before the native write. Only parameters goes
-        /// through ArgumentRejected; the list itself does not.
+        /// through ThrowIfDisposed; the list itself does not.
         /// </summary>
         public static bool WriteImageMulti(string filename, List<Interop.Mat> img, Interop.IntVector parameters) {
             if (parameters != null) {
-                SharedInstances.ArgumentRejected.Invoke(parameters);
+                SharedInstances.ThrowIfDisposed.Invoke(parameters);
             }
             Interop.Mat imgMat = SharedInstances.qti.Invoke(img);
             // imgMat is made here and is not released in this method.
@@ -187,25 +187,25 @@ namespace ImageCodecs {
         /// </summary>
         public static Interop.Mat EncodeImage(Interop.Mat buf, int flags) {
             if (buf != null) {
-                SharedInstances.ArgumentRejected.Invoke(buf);
+                SharedInstances.ThrowIfDisposed.Invoke(buf);
             }
             IntPtr result = SharedInstances.utm.Invoke(buf.css, flags);
             return new Interop.Mat(SharedInstances.qml.Invoke(result));
         }
         
         /// <summary>
-        /// Each of img, buf and parameters is handed to ArgumentRejected on its own before any
+        /// Each of img, buf and parameters is handed to ThrowIfDisposed on its own before any
         /// native handle is read.
         /// </summary>
         public static bool EncodeImageToFile(string ext, Interop.Mat img, Interop.ByteBuffer2 buf, Interop.IntVector parameters) {
             if (img != null) {
-                SharedInstances.ArgumentRejected.Invoke(img);
+                SharedInstances.ThrowIfDisposed.Invoke(img);
             }
             if (buf != null) {
-                SharedInstances.ArgumentRejected.Invoke(buf);
+                SharedInstances.ThrowIfDisposed.Invoke(buf);
             }
             if (parameters != null) {
-                SharedInstances.ArgumentRejected.Invoke(parameters);
+                SharedInstances.ThrowIfDisposed.Invoke(parameters);
             }
             // ext is passed through as it is, and buf receives the native output through its
             // handle.
@@ -214,10 +214,10 @@ namespace ImageCodecs {
         
         public static bool EncodeImageToFile(string ext, Interop.Mat img, Interop.ByteBuffer2 buf) {
             if (img != null) {
-                SharedInstances.ArgumentRejected.Invoke(img);
+                SharedInstances.ThrowIfDisposed.Invoke(img);
             }
             if (buf != null) {
-                SharedInstances.ArgumentRejected.Invoke(buf);
+                SharedInstances.ThrowIfDisposed.Invoke(buf);
             }
             return SharedInstances.qar.Invoke(ext, img.css, buf.css);
         }

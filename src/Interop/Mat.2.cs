@@ -4,7 +4,7 @@ namespace Interop {
     public partial class Mat : Runtime2.NativeObject {
         public void CopyFrom(Mat source) {
             if (source != null) {
-                SharedInstances.ArgumentRejected(source);
+                SharedInstances.ThrowIfDisposed(source);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeCopyFrom(nativeAddress, source.nativeAddress);
@@ -79,7 +79,7 @@ namespace Interop {
 
         public void ConvertTo(Mat target, int type, double alpha, double beta) {
             if (target != null) {
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeConvertTo(nativeAddress, target.nativeAddress, type, alpha, beta);
@@ -87,7 +87,7 @@ namespace Interop {
 
         public void Multiply(Mat target, int type, double factor) {
             if (target != null) {
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeMultiply(nativeAddress, target.nativeAddress, type, factor);
@@ -95,7 +95,7 @@ namespace Interop {
 
         public void Fill(Mat target, int value) {
             if (target != null) {
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeFill(nativeAddress, target.nativeAddress, value);
@@ -103,7 +103,7 @@ namespace Interop {
 
         public void Subtract(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeSubtract(nativeAddress, other.nativeAddress);
@@ -111,10 +111,10 @@ namespace Interop {
 
         public void MaskedCopy(Mat target, Mat mask) {
             if (target != null) {
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             }
             if (mask != null) {
-                SharedInstances.ArgumentRejected(mask);
+                SharedInstances.ThrowIfDisposed(mask);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeMaskedCopy(nativeAddress, target.nativeAddress, mask.nativeAddress);
@@ -146,7 +146,7 @@ namespace Interop {
 
         public void Cross(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
@@ -154,7 +154,7 @@ namespace Interop {
 
         public Mat Divide(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeDivide(nativeAddress, other.nativeAddress);
@@ -192,7 +192,7 @@ namespace Interop {
         /// </summary>
         public static Mat Inverse(Mat source) {
             if (source != null) {
-                SharedInstances.ArgumentRejected(source);
+                SharedInstances.ThrowIfDisposed(source);
             }
             nint handle = SharedInstances.NativeInverse(source.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -200,7 +200,7 @@ namespace Interop {
 
         public double DotProduct(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeDotProduct(nativeAddress, other.nativeAddress);
@@ -290,7 +290,7 @@ namespace Interop {
 
         public Mat Scale(Mat other, double factor) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeScale(nativeAddress, other.nativeAddress, factor);
@@ -299,7 +299,7 @@ namespace Interop {
 
         public Mat Min(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeMin(nativeAddress, other.nativeAddress);
@@ -308,7 +308,7 @@ namespace Interop {
 
         public Mat Max(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeMax(nativeAddress, other.nativeAddress);
@@ -339,7 +339,7 @@ namespace Interop {
 
         public void Invert(Mat target) {
             if (target != null) {
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeInvert(nativeAddress, target.nativeAddress);
@@ -418,7 +418,7 @@ namespace Interop {
         /// </summary>
         public Mat Blend(Scalar scalar, Mat mask) {
             if (mask != null) {
-                SharedInstances.ArgumentRejected(mask);
+                SharedInstances.ThrowIfDisposed(mask);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeBlend(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], mask.nativeAddress);
@@ -427,10 +427,10 @@ namespace Interop {
 
         public Mat Mix(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeMix(nativeAddress, first.nativeAddress, second.nativeAddress);
@@ -439,7 +439,7 @@ namespace Interop {
 
         public Mat Compare(Mat other) {
             if (other != null) {
-                SharedInstances.ArgumentRejected(other);
+                SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeCompare(nativeAddress, other.nativeAddress);

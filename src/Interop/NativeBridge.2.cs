@@ -111,9 +111,9 @@ namespace Interop
         public static void RunScaledTransfer(Mat source, Mat target, int first, int second, int third, int fourth, int mode, Scalar value)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             IntPtr sourceHandle = source.NativeHandle;
             IntPtr targetHandle = target.NativeHandle;
@@ -134,9 +134,9 @@ namespace Interop
         public static void RunPlainTransfer(Mat source, Mat target, int first, int second, int third, int fourth, int mode)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             // Handles are passed in the order of the parameters, so swapping source and target
             // here swaps them natively.
@@ -146,13 +146,13 @@ namespace Interop
         public static void RunQuadTransfer(Mat first, Mat second, Mat third, Mat fourth, int mode)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
 
             // The native routine receives all four handles in parameter order, followed by the
             // mode.
@@ -162,13 +162,13 @@ namespace Interop
         public static void RunQuadCopy(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
 
             SharedInstances.RunQuadCopyNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
@@ -176,11 +176,11 @@ namespace Interop
         public static void RunTripleCopy(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
 
             SharedInstances.RunTripleCopyNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
@@ -188,13 +188,13 @@ namespace Interop
         public static void RunQuadMerge(Mat first, Mat second, Mat third, Mat fourth, int mode)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
 
             SharedInstances.RunQuadMergeNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, mode);
         }
@@ -202,13 +202,13 @@ namespace Interop
         public static void RunQuadCompare(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
 
             SharedInstances.RunQuadCompareNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
@@ -216,11 +216,11 @@ namespace Interop
         public static void RunTripleMerge(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
 
             SharedInstances.RunTripleMergeNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
@@ -232,11 +232,11 @@ namespace Interop
         public static void RunScaledMerge(Mat first, Mat second, Mat target, double scale, int mode)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScaledMergeNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale, mode);
         }
@@ -244,11 +244,11 @@ namespace Interop
         public static void RunScaledCopy(Mat first, Mat second, Mat target, double scale)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScaledCopyNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale);
         }
@@ -256,11 +256,11 @@ namespace Interop
         public static void RunTripleAdd(Mat first, Mat second, Mat target)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunTripleAddNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle);
         }
@@ -268,11 +268,11 @@ namespace Interop
         public static void RunScaledAdd(Mat first, Mat second, Mat target, double scale, int mode)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScaledAddNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale, mode);
         }
@@ -280,11 +280,11 @@ namespace Interop
         public static void RunScaledSubtract(Mat first, Mat second, Mat target, double scale)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScaledSubtractNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale);
         }
@@ -292,11 +292,11 @@ namespace Interop
         public static void RunTripleSubtract(Mat first, Mat second, Mat target)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunTripleSubtractNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle);
         }
@@ -307,9 +307,9 @@ namespace Interop
         public static void RunScalarPair(double scale, Mat source, Mat target, int mode)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarPairNative.Invoke(scale, source.NativeHandle, target.NativeHandle, mode);
         }
@@ -317,9 +317,9 @@ namespace Interop
         public static void RunScalarSingle(double scale, Mat source, Mat target)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarSingleNative.Invoke(scale, source.NativeHandle, target.NativeHandle);
         }
@@ -331,11 +331,11 @@ namespace Interop
         public static void RunScalarQuad(Mat first, double scale, Mat second, Mat target)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarQuadNative.Invoke(first.NativeHandle, scale, second.NativeHandle, target.NativeHandle);
         }
@@ -348,11 +348,11 @@ namespace Interop
         public static void RunScalarSeven(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target, int mode)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarSevenNative.Invoke(first.NativeHandle, firstScale, second.NativeHandle, secondScale, offset, target.NativeHandle, mode);
         }
@@ -363,11 +363,11 @@ namespace Interop
         public static void RunScalarSix(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarSixNative.Invoke(first.NativeHandle, firstScale, second.NativeHandle, secondScale, offset, target.NativeHandle);
         }
@@ -375,9 +375,9 @@ namespace Interop
         public static void RunScalarFour(Mat source, Mat target, double scale, double offset)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarFourNative.Invoke(source.NativeHandle, target.NativeHandle, scale, offset);
         }
@@ -385,9 +385,9 @@ namespace Interop
         public static void RunScalarThree(Mat source, Mat target, double scale)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunScalarThreeNative.Invoke(source.NativeHandle, target.NativeHandle, scale);
         }
@@ -395,9 +395,9 @@ namespace Interop
         public static void RunPairOne(Mat source, Mat target)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunPairOneNative.Invoke(source.NativeHandle, target.NativeHandle);
         }
@@ -405,9 +405,9 @@ namespace Interop
         public static void RunPairTwo(Mat source, Mat target)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunPairTwoNative.Invoke(source.NativeHandle, target.NativeHandle);
         }
@@ -415,11 +415,11 @@ namespace Interop
         public static void RunTripleSum(Mat first, Mat second, Mat target)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunTripleSumNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle);
         }
@@ -430,7 +430,7 @@ namespace Interop
         public static Scalar ToScalar(Mat source)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
 
             // The buffer length is the same constant that GetFirstCode returns. The native side
             // writes into this array, so it must be at least as long as the native routine
@@ -445,7 +445,7 @@ namespace Interop
         public static int GetElementCount(Mat source)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
 
             // The count is returned exactly as the native routine gives it, and no managed check
             // is applied to it.
@@ -455,9 +455,9 @@ namespace Interop
         public static void RunPairCheck(Mat source, Mat target)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             if (target != null)
-                SharedInstances.ArgumentRejected.Invoke(target);
+                SharedInstances.ThrowIfDisposed.Invoke(target);
 
             SharedInstances.RunPairCheckNative.Invoke(source.NativeHandle, target.NativeHandle);
         }

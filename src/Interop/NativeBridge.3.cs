@@ -12,18 +12,18 @@ namespace Interop
   {
     /// <summary>
     /// Fills a buffer through the native call and wraps it as a Scalar. Each non-null matrix is
-    /// passed to ArgumentRejected before the native call. Both matrices must be non-null, because
+    /// passed to ThrowIfDisposed before the native call. Both matrices must be non-null, because
     /// their NativeHandle is read unconditionally.
     /// </summary>
     public static Scalar ScalarFromPair(Mat first, Mat second)
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       // The buffer length comes from ResourceConstants.IntSetting022. The native routine writes
       // into this caller-owned array, so its length must match what the routine fills.
@@ -43,10 +43,10 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       double[] array = new double[ResourceConstants.IntSetting022];
-      // A null source throws here, because ArgumentRejected only runs for non-null values.
+      // A null source throws here, because ThrowIfDisposed only runs for non-null values.
       SharedInstances.ScalarFromSingleNative(source.NativeHandle, array);
       return new Scalar(array);
     }
@@ -61,19 +61,19 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (destination != null)
       {
-        SharedInstances.ArgumentRejected(destination);
+        SharedInstances.ThrowIfDisposed(destination);
       }
       // All four arguments are dereferenced, so none may be null.
       SharedInstances.TransformFourOperandsNative(source.NativeHandle, first.NativeHandle, second.NativeHandle, destination.NativeHandle);
@@ -87,15 +87,15 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.TransformThreeOperandsNative(source.NativeHandle, first.NativeHandle, second.NativeHandle);
     }
@@ -109,11 +109,11 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       if (mask != null)
       {
-        SharedInstances.ArgumentRejected(mask);
+        SharedInstances.ThrowIfDisposed(mask);
       }
       return SharedInstances.ReadValueAtIndexNative(source.NativeHandle, index, mask.NativeHandle);
     }
@@ -126,7 +126,7 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       return SharedInstances.ReadScalarAtIndexNative(source.NativeHandle, index);
     }
@@ -140,7 +140,7 @@ namespace Interop
     {
       if (source != null)
       {
-        SharedInstances.ArgumentRejected(source);
+        SharedInstances.ThrowIfDisposed(source);
       }
       // The delegate is created on every call.
       NativeCallback0912 callback = SharedInstances.ReadFirstValueNative;
@@ -156,15 +156,15 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (mask != null)
       {
-        SharedInstances.ArgumentRejected(mask);
+        SharedInstances.ThrowIfDisposed(mask);
       }
       return SharedInstances.ReduceWithIndexAndMaskNative(first.NativeHandle, second.NativeHandle, index, mask.NativeHandle);
     }
@@ -177,11 +177,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       return SharedInstances.ComputeIndexedPairNative(first.NativeHandle, second.NativeHandle, index);
     }
@@ -191,11 +191,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       return SharedInstances.MeasurePairNative(first.NativeHandle, second.NativeHandle);
     }
@@ -208,11 +208,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       return SharedInstances.ScalePairByNative(first.NativeHandle, second.NativeHandle, factor);
     }
@@ -222,11 +222,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       return SharedInstances.ComparePairNative(first.NativeHandle, second.NativeHandle);
     }
@@ -241,23 +241,23 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       if (fifth != null)
       {
-        SharedInstances.ArgumentRejected(fifth);
+        SharedInstances.ThrowIfDisposed(fifth);
       }
       // The native side takes the flag as a byte, so true becomes 1 and false becomes 0. For
       // example, flag=true sends 1.
@@ -273,23 +273,23 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       if (fifth != null)
       {
-        SharedInstances.ArgumentRejected(fifth);
+        SharedInstances.ThrowIfDisposed(fifth);
       }
       SharedInstances.ApplyNineOperandsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, firstValue, fourth.NativeHandle, secondValue, thirdValue, fifth.NativeHandle, fourthValue);
     }
@@ -302,23 +302,23 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       if (fifth != null)
       {
-        SharedInstances.ArgumentRejected(fifth);
+        SharedInstances.ThrowIfDisposed(fifth);
       }
       SharedInstances.ApplyEightOperandsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, firstValue, fourth.NativeHandle, secondValue, thirdValue, fifth.NativeHandle);
     }
@@ -331,19 +331,19 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       SharedInstances.ApplySevenOperandsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, firstValue, fourth.NativeHandle, secondValue, thirdValue);
     }
@@ -356,19 +356,19 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       SharedInstances.ApplySixOperandsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, firstValue, fourth.NativeHandle, secondValue);
     }
@@ -380,19 +380,19 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       if (fourth != null)
       {
-        SharedInstances.ArgumentRejected(fourth);
+        SharedInstances.ThrowIfDisposed(fourth);
       }
       SharedInstances.ApplyFiveOperandsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, firstValue, fourth.NativeHandle);
     }
@@ -406,15 +406,15 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       if (third != null)
       {
-        SharedInstances.ArgumentRejected(third);
+        SharedInstances.ThrowIfDisposed(third);
       }
       SharedInstances.ApplyDoubleParametersNative(first.NativeHandle, second.NativeHandle, firstFactor, secondFactor, firstValue, secondValue, third.NativeHandle);
     }
@@ -427,11 +427,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyDoubleFourParamsNative(first.NativeHandle, second.NativeHandle, firstFactor, secondFactor, firstValue, secondValue);
     }
@@ -441,11 +441,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyDoubleThreeParamsNative(first.NativeHandle, second.NativeHandle, firstFactor, secondFactor, value);
     }
@@ -458,11 +458,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyDoublePairNative(first.NativeHandle, second.NativeHandle, firstFactor, secondFactor);
     }
@@ -472,11 +472,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplySingleDoubleNative(first.NativeHandle, second.NativeHandle, factor);
     }
@@ -486,11 +486,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyPairOnlyNative(first.NativeHandle, second.NativeHandle);
     }
@@ -503,11 +503,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       byte flagValue = flag ? (byte)1 : (byte)0;
       SharedInstances.ApplyIntAndFlagNative(first.NativeHandle, second.NativeHandle, value, flagValue);
@@ -518,11 +518,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyIndexedPairNative(first.NativeHandle, second.NativeHandle, index);
     }
@@ -535,11 +535,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       byte flagValue = flag ? (byte)1 : (byte)0;
       SharedInstances.ApplyIndexedFlagNative(first.NativeHandle, second.NativeHandle, index, flagValue);
@@ -550,11 +550,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyIndexedTailNative(first.NativeHandle, second.NativeHandle, index);
     }
@@ -567,11 +567,11 @@ namespace Interop
     {
       if (first != null)
       {
-        SharedInstances.ArgumentRejected(first);
+        SharedInstances.ThrowIfDisposed(first);
       }
       if (second != null)
       {
-        SharedInstances.ArgumentRejected(second);
+        SharedInstances.ThrowIfDisposed(second);
       }
       SharedInstances.ApplyTripleIndexNative(first.NativeHandle, second.NativeHandle, firstIndex, secondIndex, thirdIndex);
     }

@@ -5,29 +5,29 @@ using PrivaNor.OpenCVForUnity.CoreModule;
 namespace Interop
 {
     /// <summary>
-    /// Static wrappers that pass each argument to SharedInstances.ArgumentRejected and then forward
+    /// Static wrappers that pass each argument to SharedInstances.ThrowIfDisposed and then forward
     /// the raw native handles, in parameter order, to the matching native routine.
     /// </summary>
     public partial class NativeBridge
     {
         /// <summary>
-        /// Every non-null Mat goes through ArgumentRejected before any handle is read, so the
+        /// Every non-null Mat goes through ThrowIfDisposed before any handle is read, so the
         /// native routine is called only after every check has run. The two ints are passed through
         /// unchanged.
         /// </summary>
         public static void CopyRegion(Interop.Mat first, Interop.Mat second, int i, int i0)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.CopyRegionNative(first.NativeHandle, second.NativeHandle, i, i0);
         }
 
         public static void BindFirstElement(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             // The list is packed into a single Mat so its contents can cross to native code as one
             // handle.
             IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
@@ -37,7 +37,7 @@ namespace Interop
         public static void CreateAndRegister(Interop.Mat source, List<Interop.Mat> list)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected(source);
+                SharedInstances.ThrowIfDisposed(source);
             // The temporary Mat only carries the native result back to managed code; it is not
             // handed to the caller.
             Interop.Mat temp = new Interop.Mat();
@@ -52,10 +52,10 @@ namespace Interop
 
         public static void MixFirstElements(List<Interop.Mat> list0, List<Interop.Mat> list1, Interop.IntVector vector)
         {
-            // Only the vector goes through ArgumentRejected; the two lists are passed straight to
+            // Only the vector goes through ThrowIfDisposed; the two lists are passed straight to
             // ListToMat.
             if (vector != null)
-                SharedInstances.ArgumentRejected(vector);
+                SharedInstances.ThrowIfDisposed(vector);
             // Each list is packed into its own Mat, and the two handles go to native code in the
             // same order as the lists.
             Interop.Mat first = SharedInstances.ListToMat(list0);
@@ -66,36 +66,36 @@ namespace Interop
         public static void ApplyBlendState(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyBlendStateNative(first.NativeHandle, second.NativeHandle, i);
         }
 
         public static void SetFilterMode(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.SetFilterModeNative(first.NativeHandle, second.NativeHandle, i);
         }
 
         public static void SetClipMode(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.SetClipModeNative(first.NativeHandle, second.NativeHandle, i);
         }
 
         public static void ResetMaskState(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ResetMaskStateNative(first.NativeHandle, second.NativeHandle, i);
         }
 
@@ -106,16 +106,16 @@ namespace Interop
         public static void FillRectangle(Interop.Mat first, int i, int i0, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.FillRectangleNative(first.NativeHandle, i, i0, second.NativeHandle);
         }
 
         public static void SetOutputTarget(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
             SharedInstances.SetOutputTargetNative(listHandle, target.NativeHandle);
         }
@@ -123,7 +123,7 @@ namespace Interop
         public static void AttachListener(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             IntPtr listHandle = SharedInstances.ListToMat(list).NativeHandle;
             SharedInstances.AttachListenerNative(listHandle, target.NativeHandle);
         }
@@ -135,114 +135,114 @@ namespace Interop
         public static void ConfigureQuadPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             SharedInstances.ConfigureQuadPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
         public static void TransformTriple(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.TransformTripleNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void ConfigureSurfacePass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             SharedInstances.ConfigureSurfacePassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
         public static void ProcessTripleOrdered(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ProcessTripleOrderedNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void ConfigureBlendPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             SharedInstances.ConfigureBlendPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
         public static void ApplyColorMatrix(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ApplyColorMatrixNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void ResolveSamplerState(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ResolveSamplerStateNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void SetTextureLevel(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.SetTextureLevelNative(first.NativeHandle, second.NativeHandle);
         }
 
         public static void UploadTextureData(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.UploadTextureDataNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void CopyTextureRegion(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.CopyTextureRegionNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
@@ -253,9 +253,9 @@ namespace Interop
         public static void ApplyScalarFill(Interop.Mat source, Scalar lower, Scalar upper, Interop.Mat target)
         {
             if (source != null)
-                SharedInstances.ArgumentRejected(source);
+                SharedInstances.ThrowIfDisposed(source);
             if (target != null)
-                SharedInstances.ArgumentRejected(target);
+                SharedInstances.ThrowIfDisposed(target);
             // Four channels are read from each Scalar, so lower.val and upper.val must each hold
             // at least four entries; a shorter array throws IndexOutOfRangeException before
             // anything reaches native code.
@@ -275,42 +275,42 @@ namespace Interop
         public static void RenderCompositeLayer(Interop.Mat first, Interop.Mat second, Interop.Mat third, int i)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.RenderCompositeLayerNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, i);
         }
 
         public static void SwapRenderTargets(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.SwapRenderTargetsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void BindDepthTarget(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             SharedInstances.BindDepthTargetNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
         public static void InitializeBuffer(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.InitializeBufferNative(first.NativeHandle, second.NativeHandle);
         }
 
@@ -321,27 +321,27 @@ namespace Interop
         public static void ScaleAndStore(Interop.Mat first, double d, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ScaleAndStoreNative(first.NativeHandle, d, second.NativeHandle);
         }
 
         public static void UpdateSwapchain(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.UpdateSwapchainNative(first.NativeHandle, second.NativeHandle);
         }
 
         public static void ReleaseResource(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ReleaseResourceNative(first.NativeHandle, second.NativeHandle);
         }
 
@@ -351,13 +351,13 @@ namespace Interop
         public static void ExecuteDrawCall(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, bool flag)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             // The native call takes the flag as a byte, so true is sent as 1 and false as 0.
             byte flagValue = (byte)(flag ? 1 : 0);
             SharedInstances.ExecuteDrawCallNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, flagValue);
@@ -366,13 +366,13 @@ namespace Interop
         public static void ComposeFinalPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             if (second != null)
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             if (third != null)
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             SharedInstances.ComposeFinalPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
     }

@@ -17,13 +17,13 @@ namespace Interop
 			// Every matrix is checked before any handle is read, so the native call never starts
 			// with some arguments checked and others not.
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -37,13 +37,13 @@ namespace Interop
 		public static void InvokeQuad(Mat matA, Mat matB, Mat matC, Mat matD)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -55,11 +55,11 @@ namespace Interop
 		public static void InvokeTripleFlag(Mat matA, Mat matB, Mat matC, bool flag)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -70,11 +70,11 @@ namespace Interop
 		public static void InvokeTriple(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -84,11 +84,11 @@ namespace Interop
 		public static void InvokeTripleSecond(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -98,7 +98,7 @@ namespace Interop
 		public static bool QueryFlagRange(Mat mat, bool flag, double valueA, double valueB)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
 			double nativeValueA = valueA;
@@ -112,7 +112,7 @@ namespace Interop
 		public static bool QueryFlagValue(Mat mat, bool flag, double value)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
 			double nativeValue = value;
@@ -123,7 +123,7 @@ namespace Interop
 		public static bool QueryFlag(Mat mat, bool flag)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
 			bool result = SharedInstances.uul(nativeMat, nativeFlag);
@@ -133,7 +133,7 @@ namespace Interop
 		public static bool QueryHandle(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			bool result = SharedInstances.wgp(nativeMat);
 			return result;
@@ -142,7 +142,7 @@ namespace Interop
 		public static void SetHandleValue(Mat mat, double value)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			double nativeValue = value;
 			SharedInstances.tzo(nativeMat, nativeValue);
@@ -155,7 +155,7 @@ namespace Interop
 		public static void ReleaseHandle(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			SharedInstances.skr(nativeMat);
 		}
@@ -168,13 +168,13 @@ namespace Interop
 		public static void InvokeSeptuple(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD, int mode)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			double nativeValueA = valueA;
@@ -188,13 +188,13 @@ namespace Interop
 		public static void InvokeSextuple(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			double nativeValueA = valueA;
@@ -211,11 +211,11 @@ namespace Interop
 		public static void InvokeSextupleFlag(Mat matA, Mat matB, bool flag, Mat matC, double value, int mode)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
@@ -228,11 +228,11 @@ namespace Interop
 		public static void InvokeQuintupleFlag(Mat matA, Mat matB, bool flag, Mat matC, double value)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
@@ -244,11 +244,11 @@ namespace Interop
 		public static void InvokeTripleFlagAlt(Mat matA, Mat matB, bool flag, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
@@ -259,9 +259,9 @@ namespace Interop
 		public static void InvokePairFlag(Mat matA, Mat matB, bool flag)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
@@ -271,9 +271,9 @@ namespace Interop
 		public static void InvokePair(Mat matA, Mat matB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			SharedInstances.qvr(nativeA, nativeB);
@@ -286,11 +286,11 @@ namespace Interop
 		public static void InvokeTripleTyped(Mat matA, IntVector vector, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (vector != null)
-				SharedInstances.ArgumentRejected(vector);
+				SharedInstances.ThrowIfDisposed(vector);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			Mat vectorMat;
 			nint nativeA = matA.css;
 			// Assigning the vector to a Mat lets its native handle be read through css, the same
@@ -304,11 +304,11 @@ namespace Interop
 		public static void InvokeTripleOrdered(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -318,11 +318,11 @@ namespace Interop
 		public static void InvokeTripleBatch(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -332,7 +332,7 @@ namespace Interop
 		public static void InvokeHandleFlag(Mat mat, bool flag)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			byte nativeFlag = (bool)flag ? (byte)1 : (byte)0;
 			SharedInstances.pwk(nativeMat, nativeFlag);
@@ -341,7 +341,7 @@ namespace Interop
 		public static void InvokeHandle(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			SharedInstances.rmq(nativeMat);
 		}
@@ -353,7 +353,7 @@ namespace Interop
 		public static void InvokeScalarParts(Mat mat, Scalar scalar)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			// Each index expression must resolve to a valid position in scalar.val, or the read
 			// throws IndexOutOfRangeException before the native call. The four parts keep the
@@ -372,7 +372,7 @@ namespace Interop
 		public static void InvokeHandleOnce(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			SharedInstances.qur(nativeMat);
 		}
@@ -380,7 +380,7 @@ namespace Interop
 	    public static double QueryHandleValue(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			nint nativeMat = mat.css;
 			double result = SharedInstances.slu(nativeMat);
 			return result;
@@ -389,7 +389,7 @@ namespace Interop
 		public static Scalar ReadScalar(Mat mat)
 		{
 			if (mat != null)
-				SharedInstances.ArgumentRejected(mat);
+				SharedInstances.ThrowIfDisposed(mat);
 			// The buffer length comes from IntSetting022. The native routine writes into this
 			// managed array, so the length must cover every value it writes.
 			double[] values = new double[ResourceConstants.IntSetting022];
@@ -411,9 +411,9 @@ namespace Interop
 		public static double QueryPairIndexed(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			int nativeIndex = index;
@@ -425,9 +425,9 @@ namespace Interop
 		public static double QueryPairValue(Mat matA, Mat matB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			double result = SharedInstances.vuc(nativeA, nativeB);
@@ -443,11 +443,11 @@ namespace Interop
 		public static bool QueryTripleIndexed(Mat matA, Mat matB, Mat matC, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -459,11 +459,11 @@ namespace Interop
 		public static bool QueryTriple(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			nint nativeC = matC.css;
@@ -478,9 +478,9 @@ namespace Interop
 		public static void InvokePairIndexed(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			int nativeIndex = index;
@@ -491,9 +491,9 @@ namespace Interop
 		public static void InvokeIndexedPair(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			int nativeIndex = index;
@@ -507,9 +507,9 @@ namespace Interop
 		public static int QueryPairCode(Mat matA, Mat matB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			nint nativeA = matA.css;
 			nint nativeB = matB.css;
 			int result = SharedInstances.ukn(nativeA, nativeB);

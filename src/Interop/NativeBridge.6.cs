@@ -1,7 +1,7 @@
 namespace Interop {
     /// <summary>
     /// Every public method here follows one pattern. Each matrix argument that is not null goes
-    /// through SharedInstances.ArgumentRejected, in parameter order. Only then are the handles read
+    /// through SharedInstances.ThrowIfDisposed, in parameter order. Only then are the handles read
     /// and passed, with any numbers or flags, to the matching SharedInstances native delegate. Keep
     /// new entry points in this shape so that every matrix is checked before native code runs.
     /// </summary>
@@ -14,10 +14,10 @@ namespace Interop {
             if (first != null) {
                 // The checks run one after another. If a check throws, the checks after it and the
                 // native call are skipped.
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             // The handles are read only after every check has run, so a check sees the matrix
             // before native code does.
@@ -29,10 +29,10 @@ namespace Interop {
         /// </summary>
         public static double CheckedDoubleWithTwoHandles(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             return SharedInstances.NativeDoubleWithTwoHandles.Invoke(first.Handle, second.Handle);
         }
@@ -41,13 +41,13 @@ namespace Interop {
         /// </summary>
         public static bool CheckedBoolWithThreeHandles(Mat first, Mat second, Mat third) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             // The handles go to native code in the same order as the parameters. The routine
             // depends on that order, so reordering parameters changes its meaning.
@@ -59,10 +59,10 @@ namespace Interop {
         /// </summary>
         public static bool CheckedBoolWithTwoHandles(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             return SharedInstances.NativeBoolWithTwoHandles.Invoke(first.Handle, second.Handle);
         }
@@ -73,13 +73,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandles(Mat first, Mat second, Mat third) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             SharedInstances.NativeVoidWithThreeHandles.Invoke(first.Handle, second.Handle, third.Handle);
         }
@@ -88,13 +88,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandlesAndTwoInts(Mat first, Mat second, Mat third, int value1, int value2) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             // The two ints follow the three handles, matching the native delegate's parameter
             // order.
@@ -102,13 +102,13 @@ namespace Interop {
         }
         public static void CheckedVoidWithThreeHandlesAndInt(Mat first, Mat second, Mat third, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             SharedInstances.NativeVoidWithThreeHandlesAndInt.Invoke(first.Handle, second.Handle, third.Handle, value);
         }
@@ -118,13 +118,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandlesAndIntAlt(Mat first, Mat second, Mat third, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             SharedInstances.NativeVoidWithThreeHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, value);
         }
@@ -134,13 +134,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandlesAlt(Mat first, Mat second, Mat third) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             SharedInstances.NativeVoidWithThreeHandlesAlt.Invoke(first.Handle, second.Handle, third.Handle);
         }
@@ -149,16 +149,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAndInt(Mat first, Mat second, Mat third, Mat fourth, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             // The int comes last, after the four handles.
             SharedInstances.NativeVoidWithFourHandlesAndInt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
@@ -168,16 +168,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandles(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandles.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
@@ -186,13 +186,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandlesAndDouble(Mat first, Mat second, Mat third, double value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             SharedInstances.NativeVoidWithThreeHandlesAndDouble.Invoke(first.Handle, second.Handle, third.Handle, value);
         }
@@ -201,16 +201,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAndDouble(Mat first, Mat second, Mat third, Mat fourth, double value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandlesAndDouble.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
         }
@@ -220,16 +220,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAlt(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandlesAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
@@ -239,16 +239,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAltTwo(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandlesAltTwo.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
@@ -258,16 +258,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAndIntAlt(Mat first, Mat second, Mat third, Mat fourth, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
         }
@@ -277,16 +277,16 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFourHandlesAltThree(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             SharedInstances.NativeVoidWithFourHandlesAltThree.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
@@ -295,19 +295,19 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithFiveHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (fourth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             if (fifth != null) {
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             }
             SharedInstances.NativeVoidWithFiveHandles.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, fifth.Handle);
         }
@@ -316,13 +316,13 @@ namespace Interop {
         /// </summary>
         public static double CheckedDoubleWithThreeHandles(Mat first, Mat second, Mat third) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             return SharedInstances.NativeDoubleWithThreeHandles.Invoke(first.Handle, second.Handle, third.Handle);
         }
@@ -331,10 +331,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndTwoInts(Mat first, Mat second, int value1, int value2) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndTwoInts.Invoke(first.Handle, second.Handle, value1, value2);
         }
@@ -343,10 +343,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndInt(Mat first, Mat second, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndInt.Invoke(first.Handle, second.Handle, value);
         }
@@ -355,10 +355,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandles(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandles.Invoke(first.Handle, second.Handle);
         }
@@ -368,10 +368,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndTwoIntsAlt(Mat first, Mat second, int value1, int value2) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndTwoIntsAlt.Invoke(first.Handle, second.Handle, value1, value2);
         }
@@ -381,10 +381,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndIntAlt(Mat first, Mat second, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndIntAlt.Invoke(first.Handle, second.Handle, value);
         }
@@ -394,10 +394,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAlt(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAlt.Invoke(first.Handle, second.Handle);
         }
@@ -407,10 +407,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndIntAltTwo(Mat first, Mat second, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndIntAltTwo.Invoke(first.Handle, second.Handle, value);
         }
@@ -420,10 +420,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAltTwo(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAltTwo.Invoke(first.Handle, second.Handle);
         }
@@ -433,10 +433,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAndIntAltThree(Mat first, Mat second, int value) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAndIntAltThree.Invoke(first.Handle, second.Handle, value);
         }
@@ -446,10 +446,10 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithTwoHandlesAltThree(Mat first, Mat second) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             SharedInstances.NativeVoidWithTwoHandlesAltThree.Invoke(first.Handle, second.Handle);
         }
@@ -459,13 +459,13 @@ namespace Interop {
         /// </summary>
         public static void CheckedVoidWithThreeHandlesIntAndBool(Mat first, Mat second, Mat third, int value, bool flag) {
             if (first != null) {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (second != null) {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (third != null) {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             // Convert.ToByte maps true to 1 and false to 0, so the native side receives exactly
             // one of those two byte values.

@@ -12,9 +12,9 @@ namespace Interop
     {
         public static void CallThreeHandlesWithFlag(Mat first, Mat second, Mat third, int flag)
         {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
             // All three handles are read before the native call, and flag is passed unchanged.
             SharedInstances.CallThreeHandlesWithFlagNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, flag);
         }
@@ -38,19 +38,19 @@ namespace Interop
         /// </summary>
         public static void ApplyHandleDoublesPrimary(Mat mat, double first, double second)
         {
-            if (mat != null) SharedInstances.ArgumentRejected(mat);
+            if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ApplyHandleDoublesPrimaryNative(mat.NativeHandle, first, second);
         }
 
         public static void ApplyHandleDoublesSecondary(Mat mat, double first, double second)
         {
-            if (mat != null) SharedInstances.ArgumentRejected(mat);
+            if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ApplyHandleDoublesSecondaryNative(mat.NativeHandle, first, second);
         }
 
         public static void SetHandleValue2(Mat mat, double value)
         {
-            if (mat != null) SharedInstances.ArgumentRejected(mat);
+            if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.SetHandleValue2Native(mat.NativeHandle, value);
         }
 
@@ -59,7 +59,7 @@ namespace Interop
         /// </summary>
         public static void ReleaseHandle2(Mat mat)
         {
-            if (mat != null) SharedInstances.ArgumentRejected(mat);
+            if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ReleaseHandle2Native(mat.NativeHandle);
         }
 
@@ -70,9 +70,9 @@ namespace Interop
         /// </summary>
         public static double RunIterativeSolver(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags, Mat centers)
         {
-            if (data != null) SharedInstances.ArgumentRejected(data);
-            if (labels != null) SharedInstances.ArgumentRejected(labels);
-            if (centers != null) SharedInstances.ArgumentRejected(centers);
+            if (data != null) SharedInstances.ThrowIfDisposed(data);
+            if (labels != null) SharedInstances.ThrowIfDisposed(labels);
+            if (centers != null) SharedInstances.ThrowIfDisposed(centers);
             // The termination criteria go across as three separate values, in the order type,
             // maxCount, epsilon. Changing the order here without changing the native signature
             // would swap an integer limit with its neighbours and misread epsilon.
@@ -81,8 +81,8 @@ namespace Interop
 
         public static double EvaluateWithCriteria(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags)
         {
-            if (data != null) SharedInstances.ArgumentRejected(data);
-            if (labels != null) SharedInstances.ArgumentRejected(labels);
+            if (data != null) SharedInstances.ThrowIfDisposed(data);
+            if (labels != null) SharedInstances.ThrowIfDisposed(labels);
             // Same unpacking of the criteria as RunIterativeSolver, but with no centers handle.
             // The two native entry points take different argument counts, so they are not
             // interchangeable.
@@ -252,9 +252,9 @@ namespace Interop
         /// </summary>
         public static void RenderWithScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
-            if (mask != null) SharedInstances.ArgumentRejected(mask);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
+            if (mask != null) SharedInstances.ThrowIfDisposed(mask);
             // A Scalar always crosses as its four components val[0] to val[3], in that order, with
             // no regard for how many channels the Mats use. Unused channels still send whatever
             // val holds for them.
@@ -263,46 +263,46 @@ namespace Interop
 
         public static void FillScalarRegion(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
-            if (mask != null) SharedInstances.ArgumentRejected(mask);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
+            if (mask != null) SharedInstances.ThrowIfDisposed(mask);
             SharedInstances.FillScalarRegionNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle);
         }
 
         public static void ApplyScalarSix(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ApplyScalarSixNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
         public static void ProcessScalarEight(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
-            if (mask != null) SharedInstances.ArgumentRejected(mask);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
+            if (mask != null) SharedInstances.ThrowIfDisposed(mask);
             SharedInstances.ProcessScalarEightNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle, type);
         }
 
         public static void BlendScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
-            if (mask != null) SharedInstances.ArgumentRejected(mask);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
+            if (mask != null) SharedInstances.ThrowIfDisposed(mask);
             SharedInstances.BlendScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle);
         }
 
         public static void MapScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.MapScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
         public static void ScaleWithScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             // factor and type are passed after the destination handle. The order must match the
             // native parameter list, because two adjacent double and int values are easy to swap
             // without any compile error.
@@ -311,15 +311,15 @@ namespace Interop
 
         public static void TransformScalarWithDouble(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.TransformScalarWithDoubleNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor);
         }
 
         public static void ApplyScalarFive(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ApplyScalarFiveNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
@@ -329,43 +329,43 @@ namespace Interop
         /// </summary>
         public static void ConvolveScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ConvolveScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor, type);
         }
 
         public static void ComputeScalarDouble(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ComputeScalarDoubleNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor);
         }
 
         public static void EvaluateScalarBlock(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.EvaluateScalarBlockNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
         public static void CalibrateScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.CalibrateScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
         public static void ScaleScalarInt(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, int type)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ScaleScalarIntNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, type);
         }
 
         public static void ProjectScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
-            if (source != null) SharedInstances.ArgumentRejected(source);
-            if (destination != null) SharedInstances.ArgumentRejected(destination);
+            if (source != null) SharedInstances.ThrowIfDisposed(source);
+            if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ProjectScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
     }

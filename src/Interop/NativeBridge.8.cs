@@ -12,11 +12,11 @@ namespace Interop
 		{
 			if (a != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			if (c != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			SharedInstances.DrawLineNative.Invoke(
 				a.NativeHandle,
@@ -35,11 +35,11 @@ namespace Interop
 		{
 			if (a != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			if (b != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			NativeBridge.MatchLine line = new NativeBridge.MatchLine();
 			// A zero handle stands for no mask in the native call.
@@ -64,7 +64,7 @@ namespace Interop
 		{
 			if (a != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			return SharedInstances.WrapNative.Invoke(a, null);
 		}

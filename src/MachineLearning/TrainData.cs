@@ -106,7 +106,7 @@ namespace MachineLearning
             SharedInstances.rva(this);
             if (mat == null)
             {
-                SharedInstances.ArgumentRejected(mat);
+                SharedInstances.ThrowIfDisposed(mat);
             }
             SharedInstances.uez(css, mat.css, index, value);
         }
@@ -242,7 +242,7 @@ namespace MachineLearning
             SharedInstances.rva(this);
             if (sampleIndices == null)
             {
-                SharedInstances.ArgumentRejected(sampleIndices);
+                SharedInstances.ThrowIfDisposed(sampleIndices);
             }
             SharedInstances.wci(css, variableIndex, sampleIndices.css, value);
         }
@@ -344,11 +344,11 @@ namespace MachineLearning
             // first is checked before second, so when both are null the rejection reports first.
             if (first == null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second == null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             return new OpenCvTypes.Mat(SharedInstances.qml(SharedInstances.utj(first.css, second.css)));
         }
@@ -360,11 +360,11 @@ namespace MachineLearning
         {
             if (matrix == null)
             {
-                SharedInstances.ArgumentRejected(matrix);
+                SharedInstances.ThrowIfDisposed(matrix);
             }
             if (indices == null)
             {
-                SharedInstances.ArgumentRejected(indices);
+                SharedInstances.ThrowIfDisposed(indices);
             }
             return new OpenCvTypes.Mat(SharedInstances.qml(SharedInstances.suc(matrix.css, indices.css, layout)));
         }
@@ -378,27 +378,27 @@ namespace MachineLearning
             // one rejected.
             if (samples == null)
             {
-                SharedInstances.ArgumentRejected(samples);
+                SharedInstances.ThrowIfDisposed(samples);
             }
             if (responses == null)
             {
-                SharedInstances.ArgumentRejected(responses);
+                SharedInstances.ThrowIfDisposed(responses);
             }
             if (varIdx == null)
             {
-                SharedInstances.ArgumentRejected(varIdx);
+                SharedInstances.ThrowIfDisposed(varIdx);
             }
             if (sampleIdx == null)
             {
-                SharedInstances.ArgumentRejected(sampleIdx);
+                SharedInstances.ThrowIfDisposed(sampleIdx);
             }
             if (sampleWeights == null)
             {
-                SharedInstances.ArgumentRejected(sampleWeights);
+                SharedInstances.ThrowIfDisposed(sampleWeights);
             }
             if (varType == null)
             {
-                SharedInstances.ArgumentRejected(varType);
+                SharedInstances.ThrowIfDisposed(varType);
             }
             // The native result is processed through the same wrapping steps as the Mat accessors,
             // then turned into a TrainData. The caller owns the returned object and should dispose
@@ -412,23 +412,23 @@ namespace MachineLearning
         {
             if (samples == null)
             {
-                SharedInstances.ArgumentRejected(samples);
+                SharedInstances.ThrowIfDisposed(samples);
             }
             if (responses == null)
             {
-                SharedInstances.ArgumentRejected(responses);
+                SharedInstances.ThrowIfDisposed(responses);
             }
             if (varIdx == null)
             {
-                SharedInstances.ArgumentRejected(varIdx);
+                SharedInstances.ThrowIfDisposed(varIdx);
             }
             if (sampleIdx == null)
             {
-                SharedInstances.ArgumentRejected(sampleIdx);
+                SharedInstances.ThrowIfDisposed(sampleIdx);
             }
             if (sampleWeights == null)
             {
-                SharedInstances.ArgumentRejected(sampleWeights);
+                SharedInstances.ThrowIfDisposed(sampleWeights);
             }
             return SharedInstances.rbu(SharedInstances.qml(SharedInstances.rpq(samples.css, layout, responses.css, varIdx.css, sampleIdx.css, sampleWeights.css)));
         }
@@ -439,19 +439,19 @@ namespace MachineLearning
         {
             if (samples == null)
             {
-                SharedInstances.ArgumentRejected(samples);
+                SharedInstances.ThrowIfDisposed(samples);
             }
             if (responses == null)
             {
-                SharedInstances.ArgumentRejected(responses);
+                SharedInstances.ThrowIfDisposed(responses);
             }
             if (varIdx == null)
             {
-                SharedInstances.ArgumentRejected(varIdx);
+                SharedInstances.ThrowIfDisposed(varIdx);
             }
             if (sampleIdx == null)
             {
-                SharedInstances.ArgumentRejected(sampleIdx);
+                SharedInstances.ThrowIfDisposed(sampleIdx);
             }
             return SharedInstances.rbu(SharedInstances.qml(SharedInstances.rqq(samples.css, layout, responses.css, varIdx.css, sampleIdx.css)));
         }
@@ -462,15 +462,15 @@ namespace MachineLearning
         {
             if (samples == null)
             {
-                SharedInstances.ArgumentRejected(samples);
+                SharedInstances.ThrowIfDisposed(samples);
             }
             if (responses == null)
             {
-                SharedInstances.ArgumentRejected(responses);
+                SharedInstances.ThrowIfDisposed(responses);
             }
             if (varIdx == null)
             {
-                SharedInstances.ArgumentRejected(varIdx);
+                SharedInstances.ThrowIfDisposed(varIdx);
             }
             return SharedInstances.rbu(SharedInstances.qml(SharedInstances.szy(samples.css, layout, responses.css, varIdx.css)));
         }
@@ -481,11 +481,11 @@ namespace MachineLearning
         {
             if (samples == null)
             {
-                SharedInstances.ArgumentRejected(samples);
+                SharedInstances.ThrowIfDisposed(samples);
             }
             if (responses == null)
             {
-                SharedInstances.ArgumentRejected(responses);
+                SharedInstances.ThrowIfDisposed(responses);
             }
             return SharedInstances.rbu(SharedInstances.qml(SharedInstances.sni(samples.css, layout, responses.css)));
         }

@@ -238,7 +238,7 @@ namespace MachineLearning
             // throw a NullReferenceException.
             if (layerSizes != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(layerSizes);
+                SharedInstances.ThrowIfDisposed.Invoke(layerSizes);
             }
             // Passes the Mat's native handle, so layerSizes must still be undisposed at this
             // point.

@@ -155,14 +155,14 @@ public class MatConverter {
     public static void DisposeMatIntoPoints (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         ReadPointsFromMat (m, buff);
     }
 
     public static void DisposeMatIntoPointsAlt (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         ReadPointsFromMat (m, buff);
     }
 
@@ -173,7 +173,7 @@ public class MatConverter {
     public static void ReadPointsFromMat (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -212,21 +212,21 @@ public class MatConverter {
     public static void DisposeMatIntoPoint3s (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point3> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         ReadPoint3sFromMat (m, buff);
     }
 
     public static void DisposeMatIntoPoint3sAlt (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point3> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         ReadPoint3sFromMat (m, buff);
     }
 
     public static void DisposeMatIntoPoint3sAltTwo (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point3> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         ReadPoint3sFromMat (m, buff);
     }
 
@@ -237,7 +237,7 @@ public class MatConverter {
     public static void ReadPoint3sFromMat (Interop.Mat m, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Point3> buff)
     {
         if (m != null)
-            SharedInstances.ArgumentRejected.Invoke (m);
+            SharedInstances.ThrowIfDisposed.Invoke (m);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -304,7 +304,7 @@ public class MatConverter {
     public static void ReadMatHandles (Interop.Mat mat, System.Collections.Generic.List<Interop.Mat> mats)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (mats == null)
             throw new Interop.MatException ("mats == null");
 
@@ -344,7 +344,7 @@ public class MatConverter {
     public static void ReadFloatsFromMat (Interop.Mat mat, System.Collections.Generic.List<float> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 
@@ -385,7 +385,7 @@ public class MatConverter {
     public static void ReadBytesFromMat (Interop.Mat mat, System.Collections.Generic.List<byte> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 
@@ -443,7 +443,7 @@ public class MatConverter {
     public static void ReadIntsFromMat (Interop.Mat mat, System.Collections.Generic.List<int> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 
@@ -463,7 +463,7 @@ public class MatConverter {
     public static void ReadBytesFromMatAlt (Interop.Mat mat, System.Collections.Generic.List<byte> buff)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -508,7 +508,7 @@ public class MatConverter {
     public static void ReadRectsFromMat (Interop.Mat mat, System.Collections.Generic.List<PrivaNor.OpenCVForUnity.CoreModule.Rect> buff)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -556,7 +556,7 @@ public class MatConverter {
     public static void ReadRecordsFromMat (Interop.Mat mat, System.Collections.Generic.List<Interop.KeyPoint> buff)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -598,7 +598,7 @@ public class MatConverter {
     public static void WrapMatsIntoWrapperC (Interop.Mat a, System.Collections.Generic.List<Interop.PointBuffer> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -617,7 +617,7 @@ public class MatConverter {
     public static void WrapMatsIntoWrapperD (Interop.Mat a, System.Collections.Generic.List<Interop.PointMatrix> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -645,7 +645,7 @@ public class MatConverter {
     public static void WrapMatsIntoWrapperF (Interop.Mat a, System.Collections.Generic.List<Interop.Point3Matrix> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -683,7 +683,7 @@ public class MatConverter {
     public static void WrapMatsIntoWrapperB (Interop.Mat a, System.Collections.Generic.List<Interop.VertexBuffer2> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -718,7 +718,7 @@ public class MatConverter {
     public static void ReadDoublesFromMat (Interop.Mat mat, System.Collections.Generic.List<double> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 
@@ -763,7 +763,7 @@ public class MatConverter {
     public static void ReadDetectionsFromMat (Interop.Mat mat, System.Collections.Generic.List<Interop.FeatureMatch> buff)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (buff == null)
             throw new Interop.MatException ("buff == null");
 
@@ -797,7 +797,7 @@ public class MatConverter {
     public static void WrapMatsIntoWrapperU (Interop.Mat a, System.Collections.Generic.List<Interop.VertexBuffer> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -830,7 +830,7 @@ public class MatConverter {
     public static void ReadByteListsFromMats (Interop.Mat a, System.Collections.Generic.List<System.Collections.Generic.List<byte>> b)
     {
         if (a != null)
-            SharedInstances.ArgumentRejected.Invoke (a);
+            SharedInstances.ThrowIfDisposed.Invoke (a);
         if (b == null)
             throw new Interop.MatException ("buff == null");
         if (a == null)
@@ -928,7 +928,7 @@ public class MatConverter {
     public static void ReadStringsFromMat (Interop.Mat mat, System.Collections.Generic.List<string> paths)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (paths == null)
             throw new Interop.MatException ("paths == null");
 
@@ -979,7 +979,7 @@ public class MatConverter {
     public static void ReadJoinedStringsFromMat (Interop.Mat mat, System.Collections.Generic.List<string> paths)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (paths == null)
             throw new Interop.MatException ("paths == null");
 
@@ -1028,7 +1028,7 @@ public class MatConverter {
     public static void ReadNativeHandlesFromMat (Interop.Mat mat, System.Collections.Generic.List<Dnn.Layer> layers)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (layers == null)
             throw new Interop.MatException ("layers == null");
 
@@ -1049,7 +1049,7 @@ public class MatConverter {
     public static void ReadIntsFromMatAltOne (Interop.Mat mat, System.Collections.Generic.List<int> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 
@@ -1069,7 +1069,7 @@ public class MatConverter {
     public static void ReadIntsFromMatAltTwo (Interop.Mat mat, System.Collections.Generic.List<int> values)
     {
         if (mat != null)
-            SharedInstances.ArgumentRejected.Invoke (mat);
+            SharedInstances.ThrowIfDisposed.Invoke (mat);
         if (values == null)
             throw new Interop.MatException ("values == null");
 

@@ -26,7 +26,7 @@ namespace MatConversion
             }
             if (mat != null)
             {
-                SharedInstances.ArgumentRejected(mat);
+                SharedInstances.ThrowIfDisposed(mat);
             }
             if (nativeObj == IntPtr.Zero)
             {
@@ -52,7 +52,7 @@ namespace MatConversion
             }
             if (mat != null)
             {
-                SharedInstances.ArgumentRejected(mat);
+                SharedInstances.ThrowIfDisposed(mat);
             }
             // The buffer goes first and the Mat handle second, matching ByteArrayToMatData.
             MatInterop.ByteArrayToMatData(nativeObj, mat.nativeObj);
@@ -70,7 +70,7 @@ namespace MatConversion
             }
             if (mat != null)
             {
-                SharedInstances.ArgumentRejected(mat);
+                SharedInstances.ThrowIfDisposed(mat);
             }
             if (array == null)
             {
@@ -96,7 +96,7 @@ namespace MatConversion
             }
             if (mat != null)
             {
-                SharedInstances.ArgumentRejected(mat);
+                SharedInstances.ThrowIfDisposed(mat);
             }
             // The array is pinned for the native read, for the same reason as in SetMatFromArray.
             GCHandle gcHandle = GCHandle.Alloc(array, GCHandleType.Pinned);

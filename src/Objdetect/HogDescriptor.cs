@@ -396,15 +396,15 @@ namespace Objdetect
 
 		public long GetDescriptorSize()
 		{
-			// Each instance method first checks this wrapper through InstanceRejected before its
+			// Each instance method first checks this wrapper through ThrowIfDisposed before its
 			// handle is passed to native code.
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_getDescriptorSize_10(nativePointer);
 		}
 
 		public bool CheckDetectorSize()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// Native result is a one-byte bool, matching the U1 marshalling on the import.
 			return objdetect_HOGDescriptor_checkDetectorSize_10(nativePointer);
 		}
@@ -415,14 +415,14 @@ namespace Objdetect
 		/// </summary>
 		public double GetWinSigma()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_getWinSigma_10(nativePointer);
 		}
 
 		public void SetSvmDetector(Mat svmDetector)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (svmDetector != null) SharedInstances.ArgumentRejected.Invoke(svmDetector);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (svmDetector != null) SharedInstances.ThrowIfDisposed.Invoke(svmDetector);
 			// The detector coefficients are passed by their native handle, so svmDetector must
 			// stay alive until this call returns.
 			objdetect_HOGDescriptor_setSVMDetector_10(nativePointer, svmDetector.nativePointer);
@@ -430,7 +430,7 @@ namespace Objdetect
 
 		public bool Load(string filename, string objname)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// Returns the native load result; false is handed back to the caller rather than
 			// raised as an exception.
 			return objdetect_HOGDescriptor_load_10(nativePointer, filename, objname);
@@ -438,13 +438,13 @@ namespace Objdetect
 
 		public bool Load(string filename)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_load_11(nativePointer, filename);
 		}
 
 		public void Save(string filename, string objname)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// Save reports nothing back, unlike Load, so a failed write is not visible from this
 			// wrapper.
 			objdetect_HOGDescriptor_save_10(nativePointer, filename, objname);
@@ -452,16 +452,16 @@ namespace Objdetect
 
 		public void Save(string filename)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			objdetect_HOGDescriptor_save_11(nativePointer, filename);
 		}
 
 		public void Compute(Mat img, FloatBuffer descriptors, Size winStride, Size padding, PointBuffer locations)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
-			if (locations != null) SharedInstances.ArgumentRejected.Invoke(locations);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
+			if (locations != null) SharedInstances.ThrowIfDisposed.Invoke(locations);
 			// Sizes are split into width and height in argument order, and descriptors is filled
 			// by the native side through its handle rather than returned.
 			objdetect_HOGDescriptor_compute_10(nativePointer, img.nativePointer, descriptors.nativePointer, winStride.width, winStride.height, padding.width, padding.height, locations.nativePointer);
@@ -469,26 +469,26 @@ namespace Objdetect
 
 		public void Compute(Mat img, FloatBuffer descriptors, Size winStride, Size padding)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			// Same as the overload above without explicit search locations.
 			objdetect_HOGDescriptor_compute_11(nativePointer, img.nativePointer, descriptors.nativePointer, winStride.width, winStride.height, padding.width, padding.height);
 		}
 
 		public void Compute(Mat img, FloatBuffer descriptors, Size winStride)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			objdetect_HOGDescriptor_compute_12(nativePointer, img.nativePointer, descriptors.nativePointer, winStride.width, winStride.height);
 		}
 
 		public void Compute(Mat img, FloatBuffer descriptors)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (descriptors != null) SharedInstances.ArgumentRejected.Invoke(descriptors);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (descriptors != null) SharedInstances.ThrowIfDisposed.Invoke(descriptors);
 			// Only the image and the output buffer are passed; stride and padding are left to the
 			// native side.
 			objdetect_HOGDescriptor_compute_13(nativePointer, img.nativePointer, descriptors.nativePointer);
@@ -496,11 +496,11 @@ namespace Objdetect
 
 		public void Detect(Mat img, PointBuffer foundLocations, DoubleBuffer weights, double hitThreshold, Size winStride, Size padding, PointBuffer searchLocations)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (weights != null) SharedInstances.ArgumentRejected.Invoke(weights);
-			if (searchLocations != null) SharedInstances.ArgumentRejected.Invoke(searchLocations);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (weights != null) SharedInstances.ThrowIfDisposed.Invoke(weights);
+			if (searchLocations != null) SharedInstances.ThrowIfDisposed.Invoke(searchLocations);
 			// Results are written into foundLocations and weights through their handles;
 			// searchLocations comes last, after the padding pair.
 			objdetect_HOGDescriptor_detect_10(nativePointer, img.nativePointer, foundLocations.nativePointer, weights.nativePointer, hitThreshold, winStride.width, winStride.height, padding.width, padding.height, searchLocations.nativePointer);
@@ -508,38 +508,38 @@ namespace Objdetect
 
 		public void Detect(Mat img, PointBuffer foundLocations, DoubleBuffer weights, double hitThreshold, Size winStride, Size padding)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (weights != null) SharedInstances.ArgumentRejected.Invoke(weights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (weights != null) SharedInstances.ThrowIfDisposed.Invoke(weights);
 			// Same as the full Detect without searchLocations.
 			objdetect_HOGDescriptor_detect_11(nativePointer, img.nativePointer, foundLocations.nativePointer, weights.nativePointer, hitThreshold, winStride.width, winStride.height, padding.width, padding.height);
 		}
 
 		public void Detect(Mat img, PointBuffer foundLocations, DoubleBuffer weights, double hitThreshold, Size winStride)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (weights != null) SharedInstances.ArgumentRejected.Invoke(weights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (weights != null) SharedInstances.ThrowIfDisposed.Invoke(weights);
 			objdetect_HOGDescriptor_detect_12(nativePointer, img.nativePointer, foundLocations.nativePointer, weights.nativePointer, hitThreshold, winStride.width, winStride.height);
 		}
 
 		public void Detect(Mat img, PointBuffer foundLocations, DoubleBuffer weights, double hitThreshold)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (weights != null) SharedInstances.ArgumentRejected.Invoke(weights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (weights != null) SharedInstances.ThrowIfDisposed.Invoke(weights);
 			objdetect_HOGDescriptor_detect_13(nativePointer, img.nativePointer, foundLocations.nativePointer, weights.nativePointer, hitThreshold);
 		}
 
 		public void Detect(Mat img, PointBuffer foundLocations, DoubleBuffer weights)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (weights != null) SharedInstances.ArgumentRejected.Invoke(weights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (weights != null) SharedInstances.ThrowIfDisposed.Invoke(weights);
 			// Only the image and the two output buffers are passed; threshold, stride and padding
 			// are left to the native side.
 			objdetect_HOGDescriptor_detect_14(nativePointer, img.nativePointer, foundLocations.nativePointer, weights.nativePointer);
@@ -547,10 +547,10 @@ namespace Objdetect
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold, Size winStride, Size padding, double scale, double groupThreshold, bool useMeanshiftGrouping)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			// The argument order after the three handles is hitThreshold, stride width and height,
 			// padding width and height, scale, groupThreshold, then the meanshift flag; the native
 			// entry reads them positionally.
@@ -559,56 +559,56 @@ namespace Objdetect
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold, Size winStride, Size padding, double scale, double groupThreshold)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			// Same as the full overload without useMeanshiftGrouping.
 			objdetect_HOGDescriptor_detectMultiScale_11(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer, hitThreshold, winStride.width, winStride.height, padding.width, padding.height, scale, groupThreshold);
 		}
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold, Size winStride, Size padding, double scale)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			objdetect_HOGDescriptor_detectMultiScale_12(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer, hitThreshold, winStride.width, winStride.height, padding.width, padding.height, scale);
 		}
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold, Size winStride, Size padding)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			objdetect_HOGDescriptor_detectMultiScale_13(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer, hitThreshold, winStride.width, winStride.height, padding.width, padding.height);
 		}
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold, Size winStride)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			objdetect_HOGDescriptor_detectMultiScale_14(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer, hitThreshold, winStride.width, winStride.height);
 		}
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights, double hitThreshold)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			objdetect_HOGDescriptor_detectMultiScale_15(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer, hitThreshold);
 		}
 
 		public void DetectMultiScale(Mat img, RectMatrix foundLocations, DoubleBuffer foundWeights)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (foundLocations != null) SharedInstances.ArgumentRejected.Invoke(foundLocations);
-			if (foundWeights != null) SharedInstances.ArgumentRejected.Invoke(foundWeights);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (foundLocations != null) SharedInstances.ThrowIfDisposed.Invoke(foundLocations);
+			if (foundWeights != null) SharedInstances.ThrowIfDisposed.Invoke(foundWeights);
 			// Only the image and output buffers are passed; every detection setting is left to the
 			// native side.
 			objdetect_HOGDescriptor_detectMultiScale_16(nativePointer, img.nativePointer, foundLocations.nativePointer, foundWeights.nativePointer);
@@ -616,10 +616,10 @@ namespace Objdetect
 
 		public void ComputeGradient(Mat img, Mat grad, Mat angleOfs, Size paddingTL, Size paddingBR)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (grad != null) SharedInstances.ArgumentRejected.Invoke(grad);
-			if (angleOfs != null) SharedInstances.ArgumentRejected.Invoke(angleOfs);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (grad != null) SharedInstances.ThrowIfDisposed.Invoke(grad);
+			if (angleOfs != null) SharedInstances.ThrowIfDisposed.Invoke(angleOfs);
 			// paddingTL and paddingBR are each flattened to width then height; grad and angleOfs
 			// receive the output.
 			objdetect_HOGDescriptor_computeGradient_10(nativePointer, img.nativePointer, grad.nativePointer, angleOfs.nativePointer, paddingTL.width, paddingTL.height, paddingBR.width, paddingBR.height);
@@ -627,19 +627,19 @@ namespace Objdetect
 
 		public void ComputeGradient(Mat img, Mat grad, Mat angleOfs, Size paddingTL)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (grad != null) SharedInstances.ArgumentRejected.Invoke(grad);
-			if (angleOfs != null) SharedInstances.ArgumentRejected.Invoke(angleOfs);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (grad != null) SharedInstances.ThrowIfDisposed.Invoke(grad);
+			if (angleOfs != null) SharedInstances.ThrowIfDisposed.Invoke(angleOfs);
 			objdetect_HOGDescriptor_computeGradient_11(nativePointer, img.nativePointer, grad.nativePointer, angleOfs.nativePointer, paddingTL.width, paddingTL.height);
 		}
 
 		public void ComputeGradient(Mat img, Mat grad, Mat angleOfs)
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
-			if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-			if (grad != null) SharedInstances.ArgumentRejected.Invoke(grad);
-			if (angleOfs != null) SharedInstances.ArgumentRejected.Invoke(angleOfs);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
+			if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+			if (grad != null) SharedInstances.ThrowIfDisposed.Invoke(grad);
+			if (angleOfs != null) SharedInstances.ThrowIfDisposed.Invoke(angleOfs);
 			// No padding is passed here; that choice is left to the native side.
 			objdetect_HOGDescriptor_computeGradient_12(nativePointer, img.nativePointer, grad.nativePointer, angleOfs.nativePointer);
 		}
@@ -661,7 +661,7 @@ namespace Objdetect
 
 		public Size GetWinSize()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// The array length must equal the number of values the native getter writes; it is
 			// filled in place and then turned into a Size.
 			double[] values = new double[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021];
@@ -671,7 +671,7 @@ namespace Objdetect
 
 		public Size GetBlockSize()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// Same fill-then-wrap pattern as GetWinSize.
 			double[] values = new double[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021];
 			objdetect_HOGDescriptor_get_1blockSize_10(nativePointer, values);
@@ -680,7 +680,7 @@ namespace Objdetect
 
 		public Size GetBlockStride()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			double[] values = new double[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021];
 			objdetect_HOGDescriptor_get_1blockStride_10(nativePointer, values);
 			return new Size(values);
@@ -688,7 +688,7 @@ namespace Objdetect
 
 		public Size GetCellSize()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			double[] values = new double[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021];
 			objdetect_HOGDescriptor_get_1cellSize_10(nativePointer, values);
 			return new Size(values);
@@ -696,19 +696,19 @@ namespace Objdetect
 
 		public int GetNbins()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1nbins_10(nativePointer);
 		}
 
 		public int GetDerivAperture()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1derivAperture_10(nativePointer);
 		}
 
 		public double GetWinSigmaValue()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// Reads the stored winSigma field through a different native entry than GetWinSigma
 			// uses.
 			return objdetect_HOGDescriptor_get_1winSigma_10(nativePointer);
@@ -716,25 +716,25 @@ namespace Objdetect
 
 		public int GetHistogramNormType()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1histogramNormType_10(nativePointer);
 		}
 
 		public double GetL2HysThreshold()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1L2HysThreshold_10(nativePointer);
 		}
 
 		public bool GetGammaCorrection()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1gammaCorrection_10(nativePointer);
 		}
 
 		public FloatBuffer GetSvmDetector()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			// The native handle is checked before it is wrapped, so a FloatBuffer is never built
 			// around a zero pointer.
 			System.IntPtr detector = SharedInstances.NonNullPointer.Invoke(objdetect_HOGDescriptor_get_1svmDetector_10(nativePointer));
@@ -743,13 +743,13 @@ namespace Objdetect
 
 		public int GetNlevels()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1nlevels_10(nativePointer);
 		}
 
 		public bool GetSignedGradient()
 		{
-			SharedInstances.InstanceRejected.Invoke(this);
+			SharedInstances.ThrowIfDisposed.Invoke(this);
 			return objdetect_HOGDescriptor_get_1signedGradient_10(nativePointer);
 		}
 	}

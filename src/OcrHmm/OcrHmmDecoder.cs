@@ -87,7 +87,7 @@ namespace OcrHmm
             SharedInstances.ThrowIfDisposed(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
 
             // The threshold and level values are passed through to native code unchanged, with no
@@ -103,7 +103,7 @@ namespace OcrHmm
             SharedInstances.ThrowIfDisposed(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
 
             // This overload takes no level argument. It calls a different native entry point from
@@ -117,12 +117,12 @@ namespace OcrHmm
             SharedInstances.ThrowIfDisposed(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
 
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected(mask);
+                SharedInstances.ThrowIfDisposed(mask);
             }
 
             // The image and mask are passed as separate native handles. Both objects must stay
@@ -136,12 +136,12 @@ namespace OcrHmm
             SharedInstances.ThrowIfDisposed(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected(image);
+                SharedInstances.ThrowIfDisposed(image);
             }
 
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected(mask);
+                SharedInstances.ThrowIfDisposed(mask);
             }
 
             // This is the mask variant without a level argument, so it uses its own native entry
@@ -154,17 +154,17 @@ namespace OcrHmm
         {
             if (classifier != null)
             {
-                SharedInstances.ArgumentRejected(classifier);
+                SharedInstances.ThrowIfDisposed(classifier);
             }
 
             if (transitions != null)
             {
-                SharedInstances.ArgumentRejected(transitions);
+                SharedInstances.ThrowIfDisposed(transitions);
             }
 
             if (emissions != null)
             {
-                SharedInstances.ArgumentRejected(emissions);
+                SharedInstances.ThrowIfDisposed(emissions);
             }
 
             // The callback is passed as its native pointer. The decoder is then built on that
@@ -182,17 +182,17 @@ namespace OcrHmm
         {
             if (classifier != null)
             {
-                SharedInstances.ArgumentRejected(classifier);
+                SharedInstances.ThrowIfDisposed(classifier);
             }
 
             if (transitions != null)
             {
-                SharedInstances.ArgumentRejected(transitions);
+                SharedInstances.ThrowIfDisposed(transitions);
             }
 
             if (emissions != null)
             {
-                SharedInstances.ArgumentRejected(emissions);
+                SharedInstances.ThrowIfDisposed(emissions);
             }
 
             System.IntPtr classifierPtr = SharedInstances.GetClassifierPointer(classifier);
@@ -206,12 +206,12 @@ namespace OcrHmm
         {
             if (transitions != null)
             {
-                SharedInstances.ArgumentRejected(transitions);
+                SharedInstances.ThrowIfDisposed(transitions);
             }
 
             if (emissions != null)
             {
-                SharedInstances.ArgumentRejected(emissions);
+                SharedInstances.ThrowIfDisposed(emissions);
             }
 
             // In the file-based creators, the classifier is loaded from fileName on the native
@@ -225,12 +225,12 @@ namespace OcrHmm
         {
             if (transitions != null)
             {
-                SharedInstances.ArgumentRejected(transitions);
+                SharedInstances.ThrowIfDisposed(transitions);
             }
 
             if (emissions != null)
             {
-                SharedInstances.ArgumentRejected(emissions);
+                SharedInstances.ThrowIfDisposed(emissions);
             }
 
             // This is the file-based creator without a classifierType argument, which is left to
@@ -243,12 +243,12 @@ namespace OcrHmm
         {
             if (transitions != null)
             {
-                SharedInstances.ArgumentRejected(transitions);
+                SharedInstances.ThrowIfDisposed(transitions);
             }
 
             if (emissions != null)
             {
-                SharedInstances.ArgumentRejected(emissions);
+                SharedInstances.ThrowIfDisposed(emissions);
             }
 
             // This is the file-based creator without mode or classifierType arguments. Both are

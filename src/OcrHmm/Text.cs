@@ -60,7 +60,7 @@ public static TextDetector FromHandle(System.IntPtr handle) { return new  TextDe
 /// Passes the raw handles of all three Mats to the native detect call; boxes and confidences are
 /// written into the caller's Mats.
 /// </summary>
-public virtual void Process(Interop.Mat image,Interop.RectMatrix boundingBoxes,Interop.FloatBuffer confidences) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != image) { SharedInstances.ArgumentRejected.Invoke(image); } if (null != boundingBoxes) { SharedInstances.ArgumentRejected.Invoke(boundingBoxes); } if (null != confidences) { SharedInstances.ArgumentRejected.Invoke(confidences); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = image.nativeHandle; System.IntPtr l_c = boundingBoxes.nativeHandle; System.IntPtr l_d = confidences.nativeHandle; SharedInstances.TextDetectorDetect.Invoke(l_a, l_b, l_c, l_d);  }
+public virtual void Process(Interop.Mat image,Interop.RectMatrix boundingBoxes,Interop.FloatBuffer confidences) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != image) { SharedInstances.ThrowIfDisposed.Invoke(image); } if (null != boundingBoxes) { SharedInstances.ThrowIfDisposed.Invoke(boundingBoxes); } if (null != confidences) { SharedInstances.ThrowIfDisposed.Invoke(confidences); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = image.nativeHandle; System.IntPtr l_c = boundingBoxes.nativeHandle; System.IntPtr l_d = confidences.nativeHandle; SharedInstances.TextDetectorDetect.Invoke(l_a, l_b, l_c, l_d);  }
 
 
 #endregion // AltalorIOS

@@ -417,7 +417,7 @@ namespace OcrHmm {
             byte cs_nonMaxSuppression;
             // Each argument check in this class runs before any native work starts, so nothing
             // native is allocated for an argument that is rejected here.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             // The callback is turned into a native handle first, because every create call below
             // takes only that handle and never the managed object.
             temp_cb = SharedInstances.tkj(cb);
@@ -446,7 +446,7 @@ namespace OcrHmm {
             nint temp_filename;
             byte cs_nonMaxSuppression;
             // Same steps as CreateErFilterFull, minus the probability-difference argument.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             // Encoded as 1 or 0 to match the one-byte native boolean.
             cs_nonMaxSuppression = (byte) (nonMaxSuppression ? 1 : 0);
@@ -469,7 +469,7 @@ namespace OcrHmm {
             nint temp_filename;
             // Same steps as the longer overloads: check, convert the callback, create, then pass
             // through qml and wkv. Only the number of tuning arguments differs.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.pyb(temp_cb, thresholddelta, minArea, maxArea, minProbability);
             temp_filename = SharedInstances.qml(ptr);
@@ -488,7 +488,7 @@ namespace OcrHmm {
             nint ptr;
             nint temp_filename;
             // Same steps as the longer overloads, with the tuning list ending at maxArea.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.pyz(temp_cb, thresholddelta, minArea, maxArea);
             temp_filename = SharedInstances.qml(ptr);
@@ -506,7 +506,7 @@ namespace OcrHmm {
             nint ptr;
             nint temp_filename;
             // Same steps as the longer overloads, with the tuning list ending at minArea.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.ugl(temp_cb, thresholddelta, minArea);
             temp_filename = SharedInstances.qml(ptr);
@@ -523,7 +523,7 @@ namespace OcrHmm {
             nint ptr;
             nint temp_filename;
             // Same steps as the longer overloads, with thresholddelta as the only tuning value.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.srw(temp_cb, thresholddelta);
             temp_filename = SharedInstances.qml(ptr);
@@ -539,7 +539,7 @@ namespace OcrHmm {
             nint ptr;
             nint temp_filename;
             // Same steps as the longer overloads, with no tuning values passed across.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.tgl(temp_cb);
             temp_filename = SharedInstances.qml(ptr);
@@ -557,7 +557,7 @@ namespace OcrHmm {
             nint temp_filename;
             // Second-stage filter built from a callback. Only the group acceptance probability is
             // sent with it.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.tys(temp_cb, minProbability);
             temp_filename = SharedInstances.qml(ptr);
@@ -573,7 +573,7 @@ namespace OcrHmm {
             nint ptr;
             nint temp_filename;
             // Second-stage filter built from a callback, with no tuning value passed across.
-            if (cb != null) SharedInstances.ArgumentRejected(cb);
+            if (cb != null) SharedInstances.ThrowIfDisposed(cb);
             temp_cb = SharedInstances.tkj(cb);
             ptr = SharedInstances.tlz(temp_cb);
             temp_filename = SharedInstances.qml(ptr);
@@ -784,7 +784,7 @@ namespace OcrHmm {
             nint cs__channels;
             // The source image is checked before any temporary is created, so a rejected call
             // leaves nothing to release.
-            if (_src != null) SharedInstances.ArgumentRejected(_src);
+            if (_src != null) SharedInstances.ThrowIfDisposed(_src);
             // The native call writes into this temporary matrix rather than into the caller's
             // list, which it cannot see.
             temp_channels = new Mat();
@@ -810,7 +810,7 @@ namespace OcrHmm {
             nint cs__src;
             nint cs__channels;
             // Same steps as ComputeNmChannelsPair without a mode argument.
-            if (_src != null) SharedInstances.ArgumentRejected(_src);
+            if (_src != null) SharedInstances.ThrowIfDisposed(_src);
             temp_channels = new Mat();
             cs__src = _src.css;
             cs__channels = temp_channels.css;
@@ -836,9 +836,9 @@ namespace OcrHmm {
             Mat cs_regions;
             // Image, channel and output rectangles are all checked before the regions are packed,
             // so a rejected argument stops the call before any packing work.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (channel != null) SharedInstances.ArgumentRejected(channel);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (channel != null) SharedInstances.ThrowIfDisposed(channel);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
             // The list is pre-sized to the region count when regions are given. When they are not,
             // the capacity comes from the expression below instead of a count.
             if (regions != null)
@@ -866,9 +866,9 @@ namespace OcrHmm {
             int num1;
             List<Mat> temp_regions;
             Mat cs_regions;
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (channel != null) SharedInstances.ArgumentRejected(channel);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (channel != null) SharedInstances.ThrowIfDisposed(channel);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
             // Same capacity rule as GroupRegionsWithScore.
             if (regions != null)
                 num1 = regions.Count;
@@ -892,9 +892,9 @@ namespace OcrHmm {
             int num1;
             List<Mat> temp_regions;
             Mat cs_regions;
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (channel != null) SharedInstances.ArgumentRejected(channel);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (channel != null) SharedInstances.ThrowIfDisposed(channel);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
             // This overload and GroupRegionsDefault compute the fallback capacity inline, rather
             // than through rnp as the two overloads above do.
             if (regions != null)
@@ -918,9 +918,9 @@ namespace OcrHmm {
             int num1;
             List<Mat> temp_regions;
             Mat cs_regions;
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (channel != null) SharedInstances.ArgumentRejected(channel);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (channel != null) SharedInstances.ThrowIfDisposed(channel);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
             // Same inline fallback capacity as GroupRegionsWithCount.
             if (regions != null)
                 num1 = regions.Count;
@@ -944,9 +944,9 @@ namespace OcrHmm {
             nint cs_er_filter1;
             nint cs_er_filter2;
             // All three inputs are checked before the temporary output is made.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (er_filter1 != null) SharedInstances.ArgumentRejected(er_filter1);
-            if (er_filter2 != null) SharedInstances.ArgumentRejected(er_filter2);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (er_filter1 != null) SharedInstances.ThrowIfDisposed(er_filter1);
+            if (er_filter2 != null) SharedInstances.ThrowIfDisposed(er_filter2);
 
             // The native call writes the regions into this temporary. viv then moves them into the
             // caller's list.
@@ -976,10 +976,10 @@ namespace OcrHmm {
             nint cs_er_filter2;
             // This overload writes straight into groups_rects, so no temporary is needed and
             // nothing is copied afterward.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (er_filter1 != null) SharedInstances.ArgumentRejected(er_filter1);
-            if (er_filter2 != null) SharedInstances.ArgumentRejected(er_filter2);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (er_filter1 != null) SharedInstances.ThrowIfDisposed(er_filter1);
+            if (er_filter2 != null) SharedInstances.ThrowIfDisposed(er_filter2);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
 
             // Both filters are turned into native handles before the call.
             cs_er_filter1 = SharedInstances.slt(er_filter1);
@@ -1000,10 +1000,10 @@ namespace OcrHmm {
             nint cs_er_filter1;
             nint cs_er_filter2;
             // Same steps as DetectRegionsScored without minProbability.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (er_filter1 != null) SharedInstances.ArgumentRejected(er_filter1);
-            if (er_filter2 != null) SharedInstances.ArgumentRejected(er_filter2);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (er_filter1 != null) SharedInstances.ThrowIfDisposed(er_filter1);
+            if (er_filter2 != null) SharedInstances.ThrowIfDisposed(er_filter2);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
 
             cs_er_filter1 = SharedInstances.slt(er_filter1);
             cs_er_filter2 = SharedInstances.slt(er_filter2);
@@ -1022,10 +1022,10 @@ namespace OcrHmm {
             nint cs_er_filter1;
             nint cs_er_filter2;
             // Same steps as DetectRegionsScored, with only the method forwarded.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (er_filter1 != null) SharedInstances.ArgumentRejected(er_filter1);
-            if (er_filter2 != null) SharedInstances.ArgumentRejected(er_filter2);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (er_filter1 != null) SharedInstances.ThrowIfDisposed(er_filter1);
+            if (er_filter2 != null) SharedInstances.ThrowIfDisposed(er_filter2);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
 
             cs_er_filter1 = SharedInstances.slt(er_filter1);
             cs_er_filter2 = SharedInstances.slt(er_filter2);
@@ -1043,10 +1043,10 @@ namespace OcrHmm {
             nint cs_er_filter1;
             nint cs_er_filter2;
             // Same steps as DetectRegionsScored, with no grouping options forwarded.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (er_filter1 != null) SharedInstances.ArgumentRejected(er_filter1);
-            if (er_filter2 != null) SharedInstances.ArgumentRejected(er_filter2);
-            if (groups_rects != null) SharedInstances.ArgumentRejected(groups_rects);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (er_filter1 != null) SharedInstances.ThrowIfDisposed(er_filter1);
+            if (er_filter2 != null) SharedInstances.ThrowIfDisposed(er_filter2);
+            if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
 
             cs_er_filter1 = SharedInstances.slt(er_filter1);
             cs_er_filter2 = SharedInstances.slt(er_filter2);
@@ -1129,10 +1129,10 @@ namespace OcrHmm {
         public static void DetectTextWithMasks(Mat image, RectMatrix bounding_boxes, bool reduce_memory_consumption, Mat text, Mat conf) {
             byte cs_reduce_memory_consumption;
             // All four matrices are checked before the flag is encoded or the native call made.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (bounding_boxes != null) SharedInstances.ArgumentRejected(bounding_boxes);
-            if (text != null) SharedInstances.ArgumentRejected(text);
-            if (conf != null) SharedInstances.ArgumentRejected(conf);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (bounding_boxes != null) SharedInstances.ThrowIfDisposed(bounding_boxes);
+            if (text != null) SharedInstances.ThrowIfDisposed(text);
+            if (conf != null) SharedInstances.ThrowIfDisposed(conf);
             // Encoded as 1 or 0 to match the one-byte native boolean.
             cs_reduce_memory_consumption = (byte) (reduce_memory_consumption ? 1 : 0);
             SharedInstances.wdj(image.css, bounding_boxes.css, cs_reduce_memory_consumption, text.css, conf.css);
@@ -1144,9 +1144,9 @@ namespace OcrHmm {
         public static void DetectTextWithMask(Mat image, RectMatrix bounding_boxes, bool reduce_memory_consumption, Mat text) {
             byte cs_reduce_memory_consumption;
             // Same steps as DetectTextWithMasks without the confidence output.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (bounding_boxes != null) SharedInstances.ArgumentRejected(bounding_boxes);
-            if (text != null) SharedInstances.ArgumentRejected(text);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (bounding_boxes != null) SharedInstances.ThrowIfDisposed(bounding_boxes);
+            if (text != null) SharedInstances.ThrowIfDisposed(text);
             cs_reduce_memory_consumption = (byte) (reduce_memory_consumption ? 1 : 0);
             SharedInstances.qee(image.css, bounding_boxes.css, cs_reduce_memory_consumption, text.css);
         }
@@ -1157,8 +1157,8 @@ namespace OcrHmm {
         public static void DetectTextWithFlag(Mat image, RectMatrix bounding_boxes, bool reduce_memory_consumption) {
             byte cs_reduce_memory_consumption;
             // Same steps as DetectTextWithMasks with only the box output.
-            if (image != null) SharedInstances.ArgumentRejected(image);
-            if (bounding_boxes != null) SharedInstances.ArgumentRejected(bounding_boxes);
+            if (image != null) SharedInstances.ThrowIfDisposed(image);
+            if (bounding_boxes != null) SharedInstances.ThrowIfDisposed(bounding_boxes);
             cs_reduce_memory_consumption = (byte) (reduce_memory_consumption ? 1 : 0);
             SharedInstances.qhu(image.css, bounding_boxes.css, cs_reduce_memory_consumption);
         }

@@ -60,7 +60,7 @@ public static TextDetectorCnn Wrap(System.IntPtr handle) { return new  TextDetec
 /// <summary>
 /// Same argument order as the base Process, but it dispatches to the CNN native detect entry point.
 /// </summary>
-public override void Process(Interop.Mat image,Interop.RectMatrix boundingBoxes,Interop.FloatBuffer confidences) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != image) { SharedInstances.ArgumentRejected.Invoke(image); } if (null != boundingBoxes) { SharedInstances.ArgumentRejected.Invoke(boundingBoxes); } if (null != confidences) { SharedInstances.ArgumentRejected.Invoke(confidences); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = image.nativeHandle; System.IntPtr l_c = boundingBoxes.nativeHandle; System.IntPtr l_d = confidences.nativeHandle; SharedInstances.TextDetectorCnnDetect.Invoke(l_a, l_b, l_c, l_d);  }
+public override void Process(Interop.Mat image,Interop.RectMatrix boundingBoxes,Interop.FloatBuffer confidences) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != image) { SharedInstances.ThrowIfDisposed.Invoke(image); } if (null != boundingBoxes) { SharedInstances.ThrowIfDisposed.Invoke(boundingBoxes); } if (null != confidences) { SharedInstances.ThrowIfDisposed.Invoke(confidences); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = image.nativeHandle; System.IntPtr l_c = boundingBoxes.nativeHandle; System.IntPtr l_d = confidences.nativeHandle; SharedInstances.TextDetectorCnnDetect.Invoke(l_a, l_b, l_c, l_d);  }
 
 
 

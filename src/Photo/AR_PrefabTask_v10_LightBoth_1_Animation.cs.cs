@@ -45,8 +45,8 @@ namespace Photo {
             // SharedInstances.rva runs on this instance before any argument is looked at or any
             // list is converted. Every public member in these classes keeps that order.
             SharedInstances.rva.Invoke(this);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             // Each list goes through qti to get an object with its own css. The native call takes
             // those addresses, not the managed lists.
             var srcMat = SharedInstances.qti.Invoke(src);
@@ -131,8 +131,8 @@ namespace Photo {
         public override void Process(System.Collections.Generic.List<Interop.Mat> src,
             System.Collections.Generic.List<Interop.Mat> dst, Interop.Mat times, Interop.Mat response) {
             SharedInstances.rva.Invoke(this);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             var srcMat = SharedInstances.qti.Invoke(src);
             var dstMat = SharedInstances.qti.Invoke(dst);
             SharedInstances.vne.Invoke(css, srcMat.css, dstMat.css, times.css, response.css);
@@ -155,8 +155,8 @@ namespace Photo {
         /// </summary>
         public PrivaNor.OpenCVForUnity.CoreModule.Point CalculateShift(Interop.Mat img0, Interop.Mat img1) {
             SharedInstances.rva.Invoke(this);
-            if (img0 != null) SharedInstances.ArgumentRejected.Invoke(img0);
-            if (img1 != null) SharedInstances.ArgumentRejected.Invoke(img1);
+            if (img0 != null) SharedInstances.ThrowIfDisposed.Invoke(img0);
+            if (img1 != null) SharedInstances.ThrowIfDisposed.Invoke(img1);
             // The length must stay 2, because the Point constructor reads its x and y from this
             // array.
             var shift = new double[2];
@@ -169,8 +169,8 @@ namespace Photo {
         /// </summary>
         public void ShiftMat(Interop.Mat src, Interop.Mat dst, PrivaNor.OpenCVForUnity.CoreModule.Point shift) {
             SharedInstances.rva.Invoke(this);
-            if (src != null) SharedInstances.ArgumentRejected.Invoke(src);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
+            if (src != null) SharedInstances.ThrowIfDisposed.Invoke(src);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
             SharedInstances.pkh.Invoke(css, src.css, dst.css, shift.x, shift.y);
         }
 
@@ -180,9 +180,9 @@ namespace Photo {
         /// </summary>
         public void ComputeBitmapsWithMats(Interop.Mat img, Interop.Mat tb, Interop.Mat eb) {
             SharedInstances.rva.Invoke(this);
-            if (img != null) SharedInstances.ArgumentRejected.Invoke(img);
-            if (tb != null) SharedInstances.ArgumentRejected.Invoke(tb);
-            if (eb != null) SharedInstances.ArgumentRejected.Invoke(eb);
+            if (img != null) SharedInstances.ThrowIfDisposed.Invoke(img);
+            if (tb != null) SharedInstances.ThrowIfDisposed.Invoke(tb);
+            if (eb != null) SharedInstances.ThrowIfDisposed.Invoke(eb);
             SharedInstances.urv.Invoke(css, img.css, tb.css, eb.css);
         }
 
@@ -260,8 +260,8 @@ namespace Photo {
         /// </summary>
         public void Process(System.Collections.Generic.List<Interop.Mat> src, Interop.Mat dst, Interop.Mat times) {
             SharedInstances.rva.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
             var srcMat = SharedInstances.qti.Invoke(src);
             SharedInstances.tqw.Invoke(css, srcMat.css, dst.css, times.css);
         }
@@ -468,9 +468,9 @@ namespace Photo {
         public override void Process(System.Collections.Generic.List<Interop.Mat> src, Interop.Mat dst, Interop.Mat times,
             Interop.Mat response) {
             SharedInstances.rva.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             var srcMat = SharedInstances.qti.Invoke(src);
             SharedInstances.upz.Invoke(css, srcMat.css, dst.css, times.css, response.css);
         }
@@ -480,8 +480,8 @@ namespace Photo {
         /// </summary>
         public void ProcessWithResponse(System.Collections.Generic.List<Interop.Mat> src, Interop.Mat dst, Interop.Mat times) {
             SharedInstances.rva.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
             var srcMat = SharedInstances.qti.Invoke(src);
             SharedInstances.tlb.Invoke(css, srcMat.css, dst.css, times.css);
         }
@@ -527,9 +527,9 @@ namespace Photo {
         public virtual void Process(System.Collections.Generic.List<Interop.Mat> src, Interop.Mat dst, Interop.Mat times,
             Interop.Mat response) {
             SharedInstances.rva.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             var srcMat = SharedInstances.qti.Invoke(src);
             SharedInstances.rrk.Invoke(css, srcMat.css, dst.css, times.css, response.css);
         }

@@ -104,9 +104,9 @@ namespace Photo
             SharedInstances.EnsureNotDisposed.Invoke(this);
             // Each Mat argument is passed to the shared argument hook only when it is non-null.
             // dst, times and response are still dereferenced for NativePtr below.
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             // The list of images is packed into one Mat, because the native entry point takes a
             // single handle for the whole vector.
             Interop.Mat images_mat = SharedInstances.MatFromList.Invoke(images);
@@ -128,7 +128,7 @@ namespace Photo
             // The disposed check comes first, as in Process, so no conversion work is done on a
             // dead instance.
             SharedInstances.EnsureNotDisposed.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
             // The image list is packed into one native Mat before the short overload is called.
             // This overload needs neither exposure times nor a response curve.
             Interop.Mat images_mat = SharedInstances.MatFromList.Invoke(images);
@@ -286,9 +286,9 @@ namespace Photo
         {
             // The disposed check comes before argument handling and the list conversion.
             SharedInstances.EnsureNotDisposed.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
-            if (response != null) SharedInstances.ArgumentRejected.Invoke(response);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
+            if (response != null) SharedInstances.ThrowIfDisposed.Invoke(response);
             // The images are packed into a single native Mat. The times entries are meant to line
             // up with the images one for one, as the parameter docs describe.
             Interop.Mat images_mat = SharedInstances.MatFromList.Invoke(images);
@@ -311,8 +311,8 @@ namespace Photo
             // This overload takes exposure times but no response Mat. It calls a separate native
             // entry point rather than passing a null response.
             SharedInstances.EnsureNotDisposed.Invoke(this);
-            if (dst != null) SharedInstances.ArgumentRejected.Invoke(dst);
-            if (times != null) SharedInstances.ArgumentRejected.Invoke(times);
+            if (dst != null) SharedInstances.ThrowIfDisposed.Invoke(dst);
+            if (times != null) SharedInstances.ThrowIfDisposed.Invoke(times);
             Interop.Mat images_mat = SharedInstances.MatFromList.Invoke(images);
             // dst and times are dereferenced for their handles, so neither may be null when this
             // line is reached.

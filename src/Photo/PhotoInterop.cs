@@ -320,9 +320,9 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsDouble(Mat source, Mat mask, Mat destination, double radius, int flags)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             // The argument order is source, mask, destination, matching the native export.
             photo_Photo_inpaint_10(source.nativeObj, mask.nativeObj, destination.nativeObj, radius, flags);
         }
@@ -333,29 +333,29 @@ namespace Photo
         /// </summary>
         public static void ProcessTwoMatsFloatInts(Mat source, Mat destination, float strength, int templateWindowSize, int searchWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoising_10(source.nativeObj, destination.nativeObj, strength, templateWindowSize, searchWindowSize);
         }
 
         public static void ProcessTwoMatsFloatInt(Mat source, Mat destination, float strength, int templateWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoising_11(source.nativeObj, destination.nativeObj, strength, templateWindowSize);
         }
 
         public static void ProcessTwoMatsFloat(Mat source, Mat destination, float strength)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoising_12(source.nativeObj, destination.nativeObj, strength);
         }
 
         public static void ProcessTwoMats(Mat source, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoising_13(source.nativeObj, destination.nativeObj);
         }
 
@@ -365,9 +365,9 @@ namespace Photo
         /// </summary>
         public static void ProcessMatsWithMatOutputInts3(Mat source, Mat destination, FloatBuffer strengths, int templateWindowSize, int searchWindowSize, int normType)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             // normType is forwarded unchanged as an int. This variant is the only one in the
             // single-image group that accepts a norm type.
             photo_Photo_fastNlMeansDenoising_14(source.nativeObj, destination.nativeObj, strengths.nativeObj, templateWindowSize, searchWindowSize, normType);
@@ -375,25 +375,25 @@ namespace Photo
 
         public static void ProcessMatsWithMatOutputInts2(Mat source, Mat destination, FloatBuffer strengths, int templateWindowSize, int searchWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoising_15(source.nativeObj, destination.nativeObj, strengths.nativeObj, templateWindowSize, searchWindowSize);
         }
 
         public static void ProcessMatsWithMatOutputInt(Mat source, Mat destination, FloatBuffer strengths, int templateWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoising_16(source.nativeObj, destination.nativeObj, strengths.nativeObj, templateWindowSize);
         }
 
         public static void ProcessMatsWithMatOutput(Mat source, Mat destination, FloatBuffer strengths)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoising_17(source.nativeObj, destination.nativeObj, strengths.nativeObj);
         }
 
@@ -402,36 +402,36 @@ namespace Photo
         /// </summary>
         public static void ProcessTwoMatsFloatsInts2(Mat source, Mat destination, float strength, float colorStrength, int templateWindowSize, int searchWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColored_10(source.nativeObj, destination.nativeObj, strength, colorStrength, templateWindowSize, searchWindowSize);
         }
 
         public static void ProcessTwoMatsFloatsInt(Mat source, Mat destination, float strength, float colorStrength, int templateWindowSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColored_11(source.nativeObj, destination.nativeObj, strength, colorStrength, templateWindowSize);
         }
 
         public static void ProcessTwoMatsFloats(Mat source, Mat destination, float strength, float colorStrength)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColored_12(source.nativeObj, destination.nativeObj, strength, colorStrength);
         }
 
         public static void ProcessTwoMatsFloatOnly(Mat source, Mat destination, float strength)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColored_13(source.nativeObj, destination.nativeObj, strength);
         }
 
         public static void ProcessTwoMatsAlt(Mat source, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColored_14(source.nativeObj, destination.nativeObj);
         }
 
@@ -442,7 +442,7 @@ namespace Photo
         /// </summary>
         public static void ProcessMatListFloatsInts2(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength, int templateWindowSize, int searchWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             // The converted Mat is created inside the call expression, so this method keeps no
             // reference to it after the native call returns.
             photo_Photo_fastNlMeansDenoisingMulti_10(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength, templateWindowSize, searchWindowSize);
@@ -450,19 +450,19 @@ namespace Photo
 
         public static void ProcessMatListFloatsInt(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength, int templateWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingMulti_11(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength, templateWindowSize);
         }
 
         public static void ProcessMatListFloat(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingMulti_12(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength);
         }
 
         public static void ProcessMatListInts(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingMulti_13(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize);
         }
 
@@ -473,29 +473,29 @@ namespace Photo
         /// </summary>
         public static void ProcessMatListOutputInts3(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, FloatBuffer strengths, int templateWindowSize, int searchWindowSize, int normType)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoisingMulti_14(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strengths.nativeObj, templateWindowSize, searchWindowSize, normType);
         }
 
         public static void ProcessMatListOutputInts2(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, FloatBuffer strengths, int templateWindowSize, int searchWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoisingMulti_15(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strengths.nativeObj, templateWindowSize, searchWindowSize);
         }
 
         public static void ProcessMatListOutputInt(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, FloatBuffer strengths, int templateWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoisingMulti_16(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strengths.nativeObj, templateWindowSize);
         }
 
         public static void ProcessMatListOutput(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, FloatBuffer strengths)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (strengths != null) { SharedInstances.ArgumentRejected(strengths); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (strengths != null) { SharedInstances.ThrowIfDisposed(strengths); }
             photo_Photo_fastNlMeansDenoisingMulti_17(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strengths.nativeObj);
         }
 
@@ -505,31 +505,31 @@ namespace Photo
         /// </summary>
         public static void ProcessMatListFloats2Ints2(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength, float colorStrength, int templateWindowSize, int searchWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColoredMulti_10(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength, colorStrength, templateWindowSize, searchWindowSize);
         }
 
         public static void ProcessMatListFloats2Int(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength, float colorStrength, int templateWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColoredMulti_11(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength, colorStrength, templateWindowSize);
         }
 
         public static void ProcessMatListFloats2(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength, float colorStrength)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColoredMulti_12(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength, colorStrength);
         }
 
         public static void ProcessMatListFloatOnly(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize, float strength)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColoredMulti_13(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize, strength);
         }
 
         public static void ProcessMatListInts2(List<Mat> sources, Mat destination, int imageIndex, int temporalWindowSize)
         {
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_fastNlMeansDenoisingColoredMulti_14(SharedInstances.ListToMat(sources).nativeObj, destination.nativeObj, imageIndex, temporalWindowSize);
         }
 
@@ -539,19 +539,19 @@ namespace Photo
         /// </summary>
         public static void ProcessMatListDoubleInt(List<Mat> observations, Mat result, double lambda, int iterations)
         {
-            if (result != null) { SharedInstances.ArgumentRejected(result); }
+            if (result != null) { SharedInstances.ThrowIfDisposed(result); }
             photo_Photo_denoise_1TVL1_10(SharedInstances.ListToMat(observations).nativeObj, result.nativeObj, lambda, iterations);
         }
 
         public static void ProcessMatListDouble(List<Mat> observations, Mat result, double lambda)
         {
-            if (result != null) { SharedInstances.ArgumentRejected(result); }
+            if (result != null) { SharedInstances.ThrowIfDisposed(result); }
             photo_Photo_denoise_1TVL1_11(SharedInstances.ListToMat(observations).nativeObj, result.nativeObj, lambda);
         }
 
         public static void ProcessMatList(List<Mat> observations, Mat result)
         {
-            if (result != null) { SharedInstances.ArgumentRejected(result); }
+            if (result != null) { SharedInstances.ThrowIfDisposed(result); }
             photo_Photo_denoise_1TVL1_12(SharedInstances.ListToMat(observations).nativeObj, result.nativeObj);
         }
 
@@ -748,9 +748,9 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMats(Mat source, Mat grayscale, Mat colorBoost)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (grayscale != null) { SharedInstances.ArgumentRejected(grayscale); }
-            if (colorBoost != null) { SharedInstances.ArgumentRejected(colorBoost); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (grayscale != null) { SharedInstances.ThrowIfDisposed(grayscale); }
+            if (colorBoost != null) { SharedInstances.ThrowIfDisposed(colorBoost); }
             photo_Photo_decolor_10(source.nativeObj, grayscale.nativeObj, colorBoost.nativeObj);
         }
 
@@ -761,10 +761,10 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsWithPoint(Mat source, Mat destination, Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point center, Mat blend, int flags)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (blend != null) { SharedInstances.ArgumentRejected(blend); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (blend != null) { SharedInstances.ThrowIfDisposed(blend); }
             photo_Photo_seamlessClone_10(source.nativeObj, destination.nativeObj, mask.nativeObj, center.x, center.y, blend.nativeObj, flags);
         }
 
@@ -774,33 +774,33 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsFloats3(Mat source, Mat mask, Mat destination, float redFactor, float greenFactor, float blueFactor)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_colorChange_10(source.nativeObj, mask.nativeObj, destination.nativeObj, redFactor, greenFactor, blueFactor);
         }
 
         public static void ProcessThreeMatsFloats2(Mat source, Mat mask, Mat destination, float redFactor, float greenFactor)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_colorChange_11(source.nativeObj, mask.nativeObj, destination.nativeObj, redFactor, greenFactor);
         }
 
         public static void ProcessThreeMatsFloat(Mat source, Mat mask, Mat destination, float redFactor)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_colorChange_12(source.nativeObj, mask.nativeObj, destination.nativeObj, redFactor);
         }
 
         public static void ProcessThreeMatsOnly(Mat source, Mat mask, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_colorChange_13(source.nativeObj, mask.nativeObj, destination.nativeObj);
         }
 
@@ -810,25 +810,25 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsFloats2Alt(Mat source, Mat mask, Mat destination, float alpha, float beta)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_illuminationChange_10(source.nativeObj, mask.nativeObj, destination.nativeObj, alpha, beta);
         }
 
         public static void ProcessThreeMatsFloatAlt(Mat source, Mat mask, Mat destination, float alpha)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_illuminationChange_11(source.nativeObj, mask.nativeObj, destination.nativeObj, alpha);
         }
 
         public static void ProcessThreeMatsAlt(Mat source, Mat mask, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_illuminationChange_12(source.nativeObj, mask.nativeObj, destination.nativeObj);
         }
 
@@ -838,33 +838,33 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsFloats2Int(Mat source, Mat mask, Mat destination, float lowThreshold, float highThreshold, int kernelSize)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_textureFlattening_10(source.nativeObj, mask.nativeObj, destination.nativeObj, lowThreshold, highThreshold, kernelSize);
         }
 
         public static void ProcessThreeMatsFloats2Alt2(Mat source, Mat mask, Mat destination, float lowThreshold, float highThreshold)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_textureFlattening_11(source.nativeObj, mask.nativeObj, destination.nativeObj, lowThreshold, highThreshold);
         }
 
         public static void ProcessThreeMatsFloatAlt2(Mat source, Mat mask, Mat destination, float lowThreshold)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_textureFlattening_12(source.nativeObj, mask.nativeObj, destination.nativeObj, lowThreshold);
         }
 
         public static void ProcessThreeMatsAlt2(Mat source, Mat mask, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (mask != null) { SharedInstances.ArgumentRejected(mask); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (mask != null) { SharedInstances.ThrowIfDisposed(mask); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_textureFlattening_13(source.nativeObj, mask.nativeObj, destination.nativeObj);
         }
 
@@ -874,29 +874,29 @@ namespace Photo
         /// </summary>
         public static void ProcessTwoMatsIntFloats2(Mat source, Mat destination, int flags, float sigmaSpace, float sigmaRange)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_edgePreservingFilter_10(source.nativeObj, destination.nativeObj, flags, sigmaSpace, sigmaRange);
         }
 
         public static void ProcessTwoMatsIntFloat(Mat source, Mat destination, int flags, float sigmaSpace)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_edgePreservingFilter_11(source.nativeObj, destination.nativeObj, flags, sigmaSpace);
         }
 
         public static void ProcessTwoMatsInt(Mat source, Mat destination, int flags)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_edgePreservingFilter_12(source.nativeObj, destination.nativeObj, flags);
         }
 
         public static void ProcessTwoMatsAlt2(Mat source, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_edgePreservingFilter_13(source.nativeObj, destination.nativeObj);
         }
 
@@ -906,22 +906,22 @@ namespace Photo
         /// </summary>
         public static void ProcessTwoMatsFloats2Alt(Mat source, Mat destination, float sigmaSpace, float sigmaRange)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_detailEnhance_10(source.nativeObj, destination.nativeObj, sigmaSpace, sigmaRange);
         }
 
         public static void ProcessTwoMatsFloatAlt(Mat source, Mat destination, float sigmaSpace)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_detailEnhance_11(source.nativeObj, destination.nativeObj, sigmaSpace);
         }
 
         public static void ProcessTwoMatsAlt3(Mat source, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_detailEnhance_12(source.nativeObj, destination.nativeObj);
         }
 
@@ -931,33 +931,33 @@ namespace Photo
         /// </summary>
         public static void ProcessThreeMatsFloats3Alt(Mat source, Mat grayDestination, Mat colorDestination, float sigmaSpace, float sigmaRange, float shadeFactor)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (grayDestination != null) { SharedInstances.ArgumentRejected(grayDestination); }
-            if (colorDestination != null) { SharedInstances.ArgumentRejected(colorDestination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (grayDestination != null) { SharedInstances.ThrowIfDisposed(grayDestination); }
+            if (colorDestination != null) { SharedInstances.ThrowIfDisposed(colorDestination); }
             photo_Photo_pencilSketch_10(source.nativeObj, grayDestination.nativeObj, colorDestination.nativeObj, sigmaSpace, sigmaRange, shadeFactor);
         }
 
         public static void ProcessThreeMatsFloats2Alt22(Mat source, Mat grayDestination, Mat colorDestination, float sigmaSpace, float sigmaRange)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (grayDestination != null) { SharedInstances.ArgumentRejected(grayDestination); }
-            if (colorDestination != null) { SharedInstances.ArgumentRejected(colorDestination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (grayDestination != null) { SharedInstances.ThrowIfDisposed(grayDestination); }
+            if (colorDestination != null) { SharedInstances.ThrowIfDisposed(colorDestination); }
             photo_Photo_pencilSketch_11(source.nativeObj, grayDestination.nativeObj, colorDestination.nativeObj, sigmaSpace, sigmaRange);
         }
 
         public static void ProcessThreeMatsFloatAlt3(Mat source, Mat grayDestination, Mat colorDestination, float sigmaSpace)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (grayDestination != null) { SharedInstances.ArgumentRejected(grayDestination); }
-            if (colorDestination != null) { SharedInstances.ArgumentRejected(colorDestination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (grayDestination != null) { SharedInstances.ThrowIfDisposed(grayDestination); }
+            if (colorDestination != null) { SharedInstances.ThrowIfDisposed(colorDestination); }
             photo_Photo_pencilSketch_12(source.nativeObj, grayDestination.nativeObj, colorDestination.nativeObj, sigmaSpace);
         }
 
         public static void ProcessThreeMatsAlt3(Mat source, Mat grayDestination, Mat colorDestination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (grayDestination != null) { SharedInstances.ArgumentRejected(grayDestination); }
-            if (colorDestination != null) { SharedInstances.ArgumentRejected(colorDestination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (grayDestination != null) { SharedInstances.ThrowIfDisposed(grayDestination); }
+            if (colorDestination != null) { SharedInstances.ThrowIfDisposed(colorDestination); }
             photo_Photo_pencilSketch_13(source.nativeObj, grayDestination.nativeObj, colorDestination.nativeObj);
         }
 
@@ -967,22 +967,22 @@ namespace Photo
         /// </summary>
         public static void ProcessTwoMatsFloatsAlt(Mat source, Mat destination, float sigmaSpace, float sigmaRange)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_stylization_10(source.nativeObj, destination.nativeObj, sigmaSpace, sigmaRange);
         }
 
         public static void ProcessTwoMatsFloatAlt2(Mat source, Mat destination, float sigmaSpace)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_stylization_11(source.nativeObj, destination.nativeObj, sigmaSpace);
         }
 
         public static void ProcessTwoMatsAlt4(Mat source, Mat destination)
         {
-            if (source != null) { SharedInstances.ArgumentRejected(source); }
-            if (destination != null) { SharedInstances.ArgumentRejected(destination); }
+            if (source != null) { SharedInstances.ThrowIfDisposed(source); }
+            if (destination != null) { SharedInstances.ThrowIfDisposed(destination); }
             photo_Photo_stylization_12(source.nativeObj, destination.nativeObj);
         }
     }

@@ -194,14 +194,14 @@ namespace Plotting {
         public void Render(Interop.Mat plotResult) {
             ThrowIfDisposed();
             if (plotResult != null) {
-                SharedInstances.ArgumentRejected(plotResult);
+                SharedInstances.ThrowIfDisposed(plotResult);
             }
             NativeRender(nativeObj, plotResult.nativeObj);
         }
 
         public static Plot2d FromMat(Interop.Mat data) {
             if (data != null) {
-                SharedInstances.ArgumentRejected(data);
+                SharedInstances.ThrowIfDisposed(data);
             }
             // The native create can return zero on failure. ThrowIfNullIntPtr turns that into an
             // exception before a wrapper is built, so no wrapper ever holds a zero handle from
@@ -212,10 +212,10 @@ namespace Plotting {
 
         public static Plot2d FromMats(Interop.Mat dataX, Interop.Mat dataY) {
             if (dataX != null) {
-                SharedInstances.ArgumentRejected(dataX);
+                SharedInstances.ThrowIfDisposed(dataX);
             }
             if (dataY != null) {
-                SharedInstances.ArgumentRejected(dataY);
+                SharedInstances.ThrowIfDisposed(dataY);
             }
             // dataX and dataY are passed in that order as the two series.
             nint created = NativeCreateFromMats(dataX.nativeObj, dataY.nativeObj);
@@ -269,7 +269,7 @@ namespace PhaseUnwrapping {
         /// </summary>
         public static HistogramPhaseUnwrapping FromParams(HistogramPhaseUnwrappingParams parameters) {
             if (parameters != null) {
-                SharedInstances.ArgumentRejected(parameters);
+                SharedInstances.ThrowIfDisposed(parameters);
             }
             nint created = NativeCreateWithParams(parameters.nativeObj);
             return FromAddress4(ThrowIfNullIntPtr(created));
@@ -287,7 +287,7 @@ namespace PhaseUnwrapping {
         public void Unwrap(Interop.Mat reliabilityMap) {
             ThrowIfDisposed();
             if (reliabilityMap != null) {
-                SharedInstances.ArgumentRejected(reliabilityMap);
+                SharedInstances.ThrowIfDisposed(reliabilityMap);
             }
             NativeGetInverseReliabilityMap(nativeObj, reliabilityMap.nativeObj);
         }
@@ -467,13 +467,13 @@ namespace PhaseUnwrapping {
         public void UnwrapPhaseMap(Interop.Mat wrappedPhaseMap, Interop.Mat unwrappedPhaseMap, Interop.Mat shadowMask) {
             ThrowIfDisposed();
             if (wrappedPhaseMap != null) {
-                SharedInstances.ArgumentRejected(wrappedPhaseMap);
+                SharedInstances.ThrowIfDisposed(wrappedPhaseMap);
             }
             if (unwrappedPhaseMap != null) {
-                SharedInstances.ArgumentRejected(unwrappedPhaseMap);
+                SharedInstances.ThrowIfDisposed(unwrappedPhaseMap);
             }
             if (shadowMask != null) {
-                SharedInstances.ArgumentRejected(shadowMask);
+                SharedInstances.ThrowIfDisposed(shadowMask);
             }
             NativeUnwrapPhaseMap(nativeObj, wrappedPhaseMap.nativeObj, unwrappedPhaseMap.nativeObj, shadowMask.nativeObj);
         }
@@ -484,10 +484,10 @@ namespace PhaseUnwrapping {
         public void UnwrapPhaseMapSimple(Interop.Mat wrappedPhaseMap, Interop.Mat unwrappedPhaseMap) {
             ThrowIfDisposed();
             if (wrappedPhaseMap != null) {
-                SharedInstances.ArgumentRejected(wrappedPhaseMap);
+                SharedInstances.ThrowIfDisposed(wrappedPhaseMap);
             }
             if (unwrappedPhaseMap != null) {
-                SharedInstances.ArgumentRejected(unwrappedPhaseMap);
+                SharedInstances.ThrowIfDisposed(unwrappedPhaseMap);
             }
             NativeUnwrapPhaseMapSimple(nativeObj, wrappedPhaseMap.nativeObj, unwrappedPhaseMap.nativeObj);
         }

@@ -115,7 +115,7 @@ namespace QrCodes
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			// The native call fills this temporary Mat with corner points. It is released only
 			// after its contents have been copied out.
@@ -139,7 +139,7 @@ namespace QrCodes
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			List<string> result = new List<string>();
 			IntPtr decoded = NativeDetectAndDecode(NativePointer, first.NativePointer);

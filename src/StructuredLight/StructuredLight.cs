@@ -63,7 +63,7 @@ public void SetBlackThreshold(long value) { object sender = this; SharedInstance
 /// Fills the caller's two Mats in place; the black image comes first, then the white one, matching
 /// the native parameter order.
 /// </summary>
-public void GetImagesForShadowMasks(Interop.Mat blackImage,Interop.Mat whiteImage) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != blackImage) { SharedInstances.ArgumentRejected.Invoke(blackImage); } if (null != whiteImage) { SharedInstances.ArgumentRejected.Invoke(whiteImage); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = blackImage.nativeHandle; System.IntPtr l_c = whiteImage.nativeHandle; SharedInstances.GrayCodePatternGetImagesForShadowMasks.Invoke(l_a, l_b, l_c);  }
+public void GetImagesForShadowMasks(Interop.Mat blackImage,Interop.Mat whiteImage) { object sender = this; SharedInstances.EnsureNotDisposed.Invoke(sender); if (null != blackImage) { SharedInstances.ThrowIfDisposed.Invoke(blackImage); } if (null != whiteImage) { SharedInstances.ThrowIfDisposed.Invoke(whiteImage); } System.IntPtr l_a = nativeHandle; System.IntPtr l_b = blackImage.nativeHandle; System.IntPtr l_c = whiteImage.nativeHandle; SharedInstances.GrayCodePatternGetImagesForShadowMasks.Invoke(l_a, l_b, l_c);  }
 
 
 #endregion // AltalorIOS

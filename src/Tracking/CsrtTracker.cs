@@ -70,7 +70,7 @@ namespace Tracking
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			NativeSetInitialMask(NativePointer, first.NativePointer);
 		}

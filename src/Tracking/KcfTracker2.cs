@@ -59,7 +59,7 @@ namespace Tracking
 		{
 			if (parameters != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(parameters);
+				SharedInstances.ThrowIfDisposed.Invoke(parameters);
 			}
 			// The settings are read here during creation.
 			IntPtr created = NativeCreateWithParams(parameters.NativePtr);

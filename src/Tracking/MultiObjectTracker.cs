@@ -77,11 +77,11 @@ namespace Tracking
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			}
 			// The native side receives the tracker's own native address, so the tracker must stay
 			// alive while this MultiObjectTracker uses it.
@@ -98,11 +98,11 @@ namespace Tracking
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			}
 			return NativeUpdate(NativePointer, first.NativePointer, second.NativePointer);
 		}

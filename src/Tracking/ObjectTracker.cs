@@ -66,7 +66,7 @@ namespace Tracking
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			return NativeInit(NativePointer, first.NativePointer, second.x, second.y, second.width, second.height);
 		}
@@ -79,7 +79,7 @@ namespace Tracking
 			SharedInstances.DisposedCheck.Invoke(this);
 			if (first != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			}
 			double[] box = new double[4];
 			bool found = NativeUpdate(NativePointer, first.NativePointer, box);

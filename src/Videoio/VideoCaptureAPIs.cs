@@ -212,7 +212,7 @@ namespace Videoio
 
             var arg0 = filename;
             var arg1 = apiPreference;
-            if (@params != null) SharedInstances.ArgumentRejected.Invoke(@params);
+            if (@params != null) SharedInstances.ThrowIfDisposed.Invoke(@params);
             var arg2 = @params.css;
             var result = NativeOpenFileWithParams(this.css, arg0, arg1, arg2);
             return result;
@@ -244,7 +244,7 @@ namespace Videoio
 
             var arg0 = index;
             var arg1 = apiPreference;
-            if (@params != null) SharedInstances.ArgumentRejected.Invoke(@params);
+            if (@params != null) SharedInstances.ThrowIfDisposed.Invoke(@params);
             var arg2 = @params.css;
             var result = NativeOpenDeviceWithParams(this.css, arg0, arg1, arg2);
             return result;
@@ -292,7 +292,7 @@ namespace Videoio
         public bool Retrieve( Interop.Mat image,  int flag)
         {
             throwIfDisposed();
-            if (image != null) SharedInstances.ArgumentRejected.Invoke(image);
+            if (image != null) SharedInstances.ThrowIfDisposed.Invoke(image);
 
             var arg0 = image.css;
             var arg1 = flag;
@@ -304,7 +304,7 @@ namespace Videoio
         public bool Retrieve( Interop.Mat image)
         {
             throwIfDisposed();
-            if (image != null) SharedInstances.ArgumentRejected.Invoke(image);
+            if (image != null) SharedInstances.ThrowIfDisposed.Invoke(image);
             var arg0 = image.css;
             var result = NativeRetrieve(this.css, arg0);
             return result;
@@ -318,7 +318,7 @@ namespace Videoio
         public bool ReadFrame( Interop.Mat image)
         {
             throwIfDisposed();
-            if (image != null) SharedInstances.ArgumentRejected.Invoke(image);
+            if (image != null) SharedInstances.ThrowIfDisposed.Invoke(image);
             var arg0 = image.css;
             var result = NativeRead(this.css, arg0);
             return result;

@@ -38,19 +38,19 @@ namespace XFeatures2D
 		{
 			if (keypoints1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints1);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints1);
 			}
 			if (keypoints2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints2);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints2);
 			}
 			if (matches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(matches);
+				SharedInstances.ThrowIfDisposed.Invoke(matches);
 			}
 			if (filteredMatches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(filteredMatches);
+				SharedInstances.ThrowIfDisposed.Invoke(filteredMatches);
 			}
 			// The order must match the native signature exactly: both sizes, both keypoint sets,
 			// the input matches, the output buffer, then the flags. Swapping keypoints1 and
@@ -65,19 +65,19 @@ namespace XFeatures2D
 		{
 			if (keypoints1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints1);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints1);
 			}
 			if (keypoints2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints2);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints2);
 			}
 			if (matches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(matches);
+				SharedInstances.ThrowIfDisposed.Invoke(matches);
 			}
 			if (filteredMatches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(filteredMatches);
+				SharedInstances.ThrowIfDisposed.Invoke(filteredMatches);
 			}
 			NativeMatchGms(size1.width, size1.height, size2.width, size2.height, keypoints1.NativePointer, keypoints2.NativePointer, matches.NativePointer, filteredMatches.NativePointer, withRotation, withScale);
 		}
@@ -89,19 +89,19 @@ namespace XFeatures2D
 		{
 			if (keypoints1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints1);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints1);
 			}
 			if (keypoints2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints2);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints2);
 			}
 			if (matches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(matches);
+				SharedInstances.ThrowIfDisposed.Invoke(matches);
 			}
 			if (filteredMatches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(filteredMatches);
+				SharedInstances.ThrowIfDisposed.Invoke(filteredMatches);
 			}
 			NativeMatchGmsSimple(size1.width, size1.height, size2.width, size2.height, keypoints1.NativePointer, keypoints2.NativePointer, matches.NativePointer, filteredMatches.NativePointer, withRotation);
 		}
@@ -114,19 +114,19 @@ namespace XFeatures2D
 		{
 			if (keypoints1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints1);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints1);
 			}
 			if (keypoints2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints2);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints2);
 			}
 			if (matches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(matches);
+				SharedInstances.ThrowIfDisposed.Invoke(matches);
 			}
 			if (filteredMatches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(filteredMatches);
+				SharedInstances.ThrowIfDisposed.Invoke(filteredMatches);
 			}
 			NativeMatchLogosWithSizes(size1.width, size1.height, size2.width, size2.height, keypoints1.NativePointer, keypoints2.NativePointer, matches.NativePointer, filteredMatches.NativePointer);
 		}
@@ -139,23 +139,23 @@ namespace XFeatures2D
 		{
 			if (keypoints1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints1);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints1);
 			}
 			if (keypoints2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(keypoints2);
+				SharedInstances.ThrowIfDisposed.Invoke(keypoints2);
 			}
 			if (neighbors1 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(neighbors1);
+				SharedInstances.ThrowIfDisposed.Invoke(neighbors1);
 			}
 			if (neighbors2 != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(neighbors2);
+				SharedInstances.ThrowIfDisposed.Invoke(neighbors2);
 			}
 			if (matches != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(matches);
+				SharedInstances.ThrowIfDisposed.Invoke(matches);
 			}
 			NativeMatchLogos(keypoints1.NativePointer, keypoints2.NativePointer, neighbors1.NativePointer, neighbors2.NativePointer, matches.NativePointer);
 		}

@@ -262,7 +262,7 @@ namespace XFeatures2D {
         {
             if (initSamplingPoints != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(initSamplingPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(initSamplingPoints);
             }
             var ptr = xfeatures2d_PCTSignatures_create_14(initSamplingPoints.NativePtr, initSeedCount);
             var checkedPtr = SharedInstances.ThrowIfNullPointer.Invoke(ptr);
@@ -277,11 +277,11 @@ namespace XFeatures2D {
         {
             if (initSamplingPoints != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(initSamplingPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(initSamplingPoints);
             }
             if (initClusterSeedIndexes != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(initClusterSeedIndexes);
+                SharedInstances.ThrowIfDisposed.Invoke(initClusterSeedIndexes);
             }
             var ptr = xfeatures2d_PCTSignatures_create_15(initSamplingPoints.NativePtr, initClusterSeedIndexes.NativePtr);
             var checkedPtr = SharedInstances.ThrowIfNullPointer.Invoke(ptr);
@@ -297,11 +297,11 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (image != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(image);
+                SharedInstances.ThrowIfDisposed.Invoke(image);
             }
             if (signature != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(signature);
+                SharedInstances.ThrowIfDisposed.Invoke(signature);
             }
             xfeatures2d_PCTSignatures_computeSignature_10(NativePtr, image.NativePtr, signature.NativePtr);
         }
@@ -328,15 +328,15 @@ namespace XFeatures2D {
         {
             if (source != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (signature != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(signature);
+                SharedInstances.ThrowIfDisposed.Invoke(signature);
             }
             if (result != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(result);
+                SharedInstances.ThrowIfDisposed.Invoke(result);
             }
             xfeatures2d_PCTSignatures_drawSignature_10(source.NativePtr, signature.NativePtr, result.NativePtr, radiusToShorterSideRatio, borderThickness);
         }
@@ -348,15 +348,15 @@ namespace XFeatures2D {
         {
             if (source != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (signature != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(signature);
+                SharedInstances.ThrowIfDisposed.Invoke(signature);
             }
             if (result != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(result);
+                SharedInstances.ThrowIfDisposed.Invoke(result);
             }
             xfeatures2d_PCTSignatures_drawSignature_11(source.NativePtr, signature.NativePtr, result.NativePtr, radiusToShorterSideRatio);
         }
@@ -368,15 +368,15 @@ namespace XFeatures2D {
         {
             if (source != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (signature != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(signature);
+                SharedInstances.ThrowIfDisposed.Invoke(signature);
             }
             if (result != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(result);
+                SharedInstances.ThrowIfDisposed.Invoke(result);
             }
             xfeatures2d_PCTSignatures_drawSignature_12(source.NativePtr, signature.NativePtr, result.NativePtr);
         }
@@ -389,7 +389,7 @@ namespace XFeatures2D {
         {
             if (initPoints != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(initPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(initPoints);
             }
             xfeatures2d_PCTSignatures_generateInitPoints_10(initPoints.NativePtr, count, pointDistribution);
         }
@@ -549,7 +549,7 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (weights != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(weights);
+                SharedInstances.ThrowIfDisposed.Invoke(weights);
             }
             xfeatures2d_PCTSignatures_setWeights_10(NativePtr, weights.NativePtr);
         }
@@ -572,7 +572,7 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (translations != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(translations);
+                SharedInstances.ThrowIfDisposed.Invoke(translations);
             }
             xfeatures2d_PCTSignatures_setTranslations_10(NativePtr, translations.NativePtr);
         }
@@ -585,7 +585,7 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (samplingPoints != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(samplingPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(samplingPoints);
             }
             xfeatures2d_PCTSignatures_setSamplingPoints_10(NativePtr, samplingPoints.NativePtr);
         }
@@ -610,7 +610,7 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             if (initSeedIndexes != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(initSeedIndexes);
+                SharedInstances.ThrowIfDisposed.Invoke(initSeedIndexes);
             }
             xfeatures2d_PCTSignatures_setInitSeedIndexes_10(NativePtr, initSeedIndexes.NativePtr);
         }

@@ -123,10 +123,10 @@ public class PctSignaturesSqfd : Interop.Algorithm {
     public float ComputeDistance(Interop.Mat signature0, Interop.Mat signature1) {
         SharedInstances.rva((this));
         if (signature0 != null) {
-            SharedInstances.ArgumentRejected(signature0);
+            SharedInstances.ThrowIfDisposed(signature0);
         }
         if (signature1 != null) {
-            SharedInstances.ArgumentRejected(signature1);
+            SharedInstances.ThrowIfDisposed(signature1);
         }
         // The three handles are read into locals before the single native call. The call returns
         // the distance as a float.
@@ -143,10 +143,10 @@ public class PctSignaturesSqfd : Interop.Algorithm {
     public void ComputeDistances(Interop.Mat sourceSignature, System.Collections.Generic.List<Interop.Mat> imageSignatures, Interop.FloatBuffer distances) {
         SharedInstances.rva((this));
         if (sourceSignature != null) {
-            SharedInstances.ArgumentRejected(sourceSignature);
+            SharedInstances.ThrowIfDisposed(sourceSignature);
         }
         if (distances != null) {
-            SharedInstances.ArgumentRejected(distances);
+            SharedInstances.ThrowIfDisposed(distances);
         }
         // The managed list is turned into a single Mat by qti before its handle is taken, because
         // the native call takes one handle for all image signatures.

@@ -73,17 +73,17 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             if (joint != null)
             {
-                SharedInstances.ArgumentRejected(joint);
+                SharedInstances.ThrowIfDisposed(joint);
             }
 
             // The joint image is passed alongside src and dst in a single native call.
@@ -95,12 +95,12 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             SharedInstances.AdaptiveManifoldFilterFilterTo(this.nativeObj, src.nativeObj, dst.nativeObj);

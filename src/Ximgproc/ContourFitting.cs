@@ -78,17 +78,17 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             if (alphaPhiST != null)
             {
-                SharedInstances.ArgumentRejected(alphaPhiST);
+                SharedInstances.ThrowIfDisposed(alphaPhiST);
             }
 
             // Scratch buffer the native call writes into. Its length is the product of the two
@@ -114,17 +114,17 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             if (alphaPhiST != null)
             {
-                SharedInstances.ArgumentRejected(alphaPhiST);
+                SharedInstances.ThrowIfDisposed(alphaPhiST);
             }
 
             // Fresh scratch buffer per call. The caller's dist array is never handed to native

@@ -64,12 +64,12 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             SharedInstances.DTFilterFilter(this.nativeObj, src.nativeObj, dst.nativeObj, dDepth);
@@ -83,12 +83,12 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (src != null)
             {
-                SharedInstances.ArgumentRejected(src);
+                SharedInstances.ThrowIfDisposed(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected(dst);
+                SharedInstances.ThrowIfDisposed(dst);
             }
 
             SharedInstances.DTFilterFilterTo(this.nativeObj, src.nativeObj, dst.nativeObj);

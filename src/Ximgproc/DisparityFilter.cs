@@ -72,27 +72,27 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (disparityMapLeft != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapLeft);
+                SharedInstances.ThrowIfDisposed(disparityMapLeft);
             }
 
             if (leftView != null)
             {
-                SharedInstances.ArgumentRejected(leftView);
+                SharedInstances.ThrowIfDisposed(leftView);
             }
 
             if (filteredDisparityMap != null)
             {
-                SharedInstances.ArgumentRejected(filteredDisparityMap);
+                SharedInstances.ThrowIfDisposed(filteredDisparityMap);
             }
 
             if (disparityMapRight != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapRight);
+                SharedInstances.ThrowIfDisposed(disparityMapRight);
             }
 
             if (rightView != null)
             {
-                SharedInstances.ArgumentRejected(rightView);
+                SharedInstances.ThrowIfDisposed(rightView);
             }
 
             // The ROI is passed by value. Changing roi after this call has no effect on the
@@ -109,22 +109,22 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (disparityMapLeft != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapLeft);
+                SharedInstances.ThrowIfDisposed(disparityMapLeft);
             }
 
             if (leftView != null)
             {
-                SharedInstances.ArgumentRejected(leftView);
+                SharedInstances.ThrowIfDisposed(leftView);
             }
 
             if (filteredDisparityMap != null)
             {
-                SharedInstances.ArgumentRejected(filteredDisparityMap);
+                SharedInstances.ThrowIfDisposed(filteredDisparityMap);
             }
 
             if (disparityMapRight != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapRight);
+                SharedInstances.ThrowIfDisposed(disparityMapRight);
             }
 
             // The ROI goes in as four ints: x, y, width, height.
@@ -139,22 +139,22 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (disparityMapLeft != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapLeft);
+                SharedInstances.ThrowIfDisposed(disparityMapLeft);
             }
 
             if (leftView != null)
             {
-                SharedInstances.ArgumentRejected(leftView);
+                SharedInstances.ThrowIfDisposed(leftView);
             }
 
             if (filteredDisparityMap != null)
             {
-                SharedInstances.ArgumentRejected(filteredDisparityMap);
+                SharedInstances.ThrowIfDisposed(filteredDisparityMap);
             }
 
             if (disparityMapRight != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapRight);
+                SharedInstances.ThrowIfDisposed(disparityMapRight);
             }
 
             // filteredDisparityMap is the output. The other three Mats are inputs.
@@ -170,17 +170,17 @@ namespace Ximgproc
             SharedInstances.ThrowIfDisposed(this);
             if (disparityMapLeft != null)
             {
-                SharedInstances.ArgumentRejected(disparityMapLeft);
+                SharedInstances.ThrowIfDisposed(disparityMapLeft);
             }
 
             if (leftView != null)
             {
-                SharedInstances.ArgumentRejected(leftView);
+                SharedInstances.ThrowIfDisposed(leftView);
             }
 
             if (filteredDisparityMap != null)
             {
-                SharedInstances.ArgumentRejected(filteredDisparityMap);
+                SharedInstances.ThrowIfDisposed(filteredDisparityMap);
             }
 
             SharedInstances.DisparityFilterApply(this.nativeObj, disparityMapLeft.nativeObj, leftView.nativeObj, filteredDisparityMap.nativeObj);

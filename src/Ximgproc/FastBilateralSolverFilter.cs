@@ -56,15 +56,15 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(src != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			}
 			if(confidence != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(confidence);
+				SharedInstances.ThrowIfDisposed.Invoke(confidence);
 			}
 			if(dst != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 			}
 			// All four handles are read into locals first, and only then is the native call made
 			// with them in one step.

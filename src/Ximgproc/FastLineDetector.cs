@@ -63,11 +63,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(image != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			if(lines != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(lines);
+				SharedInstances.ThrowIfDisposed.Invoke(lines);
 			}
 			nint handle = css;
 			nint imageHandle = image .css;
@@ -84,11 +84,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(image != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			if(lines != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(lines);
+				SharedInstances.ThrowIfDisposed.Invoke(lines);
 			}
 			nint handle = css;
 			nint imageHandle = image .css;
@@ -114,11 +114,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(image != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			if(lines != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(lines);
+				SharedInstances.ThrowIfDisposed.Invoke(lines);
 			}
 			nint handle = css;
 			nint imageHandle = image .css;
@@ -139,11 +139,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(image != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			if(lines != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(lines);
+				SharedInstances.ThrowIfDisposed.Invoke(lines);
 			}
 			nint handle = css;
 			nint imageHandle = image .css;
@@ -159,11 +159,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(image != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			if(lines != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(lines);
+				SharedInstances.ThrowIfDisposed.Invoke(lines);
 			}
 			nint handle = css;
 			nint imageHandle = image .css;

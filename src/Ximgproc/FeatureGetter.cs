@@ -40,10 +40,10 @@ namespace Ximgproc {
         public void GetFeatures(Interop.Mat src ,Interop.Mat features ,int gnrmRad ,int gsmthRad ,int shrink ,int outNum ,int gradNum) {
             SharedInstances.EnsureNotDisposed.Invoke( this ) ;
             if ( src != null ) {
-                SharedInstances.ArgumentRejected.Invoke( src ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( src ) ;
             }
             if ( features != null ) {
-                SharedInstances.ArgumentRejected.Invoke( features ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( features ) ;
             }
             // Dereferences src and features, so both must be non-null here.
             ximgproc_RFFeatureGetter_getFeatures_10( nativeObj , src . nativeObj , features . nativeObj , gnrmRad , gsmthRad , shrink , outNum , gradNum ) ;

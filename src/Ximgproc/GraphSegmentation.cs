@@ -66,11 +66,11 @@ namespace Ximgproc
 			SharedInstances.rva.Invoke(this);
 			if(src != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			}
 			if(dst != null)
 			{
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 			}
 			nint handle = css;
 			nint srcHandle = src .css;

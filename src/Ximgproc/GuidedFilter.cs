@@ -55,10 +55,10 @@ namespace Ximgproc {
         public void Compute(Interop.Mat src ,Interop.Mat dst ,int dDepth) {
             SharedInstances.EnsureNotDisposed.Invoke( this ) ;
             if ( src != null ) {
-                SharedInstances.ArgumentRejected.Invoke( src ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( src ) ;
             }
             if ( dst != null ) {
-                SharedInstances.ArgumentRejected.Invoke( dst ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( dst ) ;
             }
             // Both Mat handles are read here, so src and dst must be non-null by this point.
             ximgproc_GuidedFilter_filter_10( nativeObj , src . nativeObj , dst . nativeObj , dDepth ) ;
@@ -67,10 +67,10 @@ namespace Ximgproc {
         public void Filter(Interop.Mat src ,Interop.Mat dst) {
             SharedInstances.EnsureNotDisposed.Invoke( this ) ;
             if ( src != null ) {
-                SharedInstances.ArgumentRejected.Invoke( src ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( src ) ;
             }
             if ( dst != null ) {
-                SharedInstances.ArgumentRejected.Invoke( dst ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( dst ) ;
             }
             // Same call as Compute but without a depth argument, so the native side chooses the
             // output depth.

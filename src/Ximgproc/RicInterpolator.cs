@@ -211,7 +211,7 @@ namespace Ximgproc {
         public void SetCostMap(Interop.Mat costMap) {
             SharedInstances.EnsureNotDisposed.Invoke( this ) ;
             if ( costMap != null ) {
-                SharedInstances.ArgumentRejected.Invoke( costMap ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( costMap ) ;
             }
             // costMap is dereferenced here and must be non-null.
             ximgproc_RICInterpolator_setCostMap_10( nativeObj , costMap . nativeObj ) ;

@@ -150,10 +150,10 @@ namespace Ximgproc {
         public void Process(Interop.Mat img ,Interop.Mat output) {
             SharedInstances.EnsureNotDisposed.Invoke( this ) ;
             if ( img != null ) {
-                SharedInstances.ArgumentRejected.Invoke( img ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( img ) ;
             }
             if ( output != null ) {
-                SharedInstances.ArgumentRejected.Invoke( output ) ;
+                SharedInstances.ThrowIfDisposed.Invoke( output ) ;
             }
             // Dereferences img and output, so both must be non-null here.
             ximgproc_RidgeDetectionFilter_getRidgeFilteredImage_10( nativeObj , img . nativeObj , output . nativeObj ) ;

@@ -332,8 +332,8 @@ public class XimgprocInterop
     /// </summary>
     public static void NiBlackThreshold(Interop.Mat src, Interop.Mat dst, double maxValue, int type, int blockSize, double k, int binarizationMethod, double r)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vuz(src.css, dst.css, maxValue, type, blockSize, k, binarizationMethod, r);
     }
 
@@ -342,8 +342,8 @@ public class XimgprocInterop
     /// </summary>
     public static void NiBlackThreshold(Interop.Mat src, Interop.Mat dst, double maxValue, int type, int blockSize, double k, int binarizationMethod)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.tju(src.css, dst.css, maxValue, type, blockSize, k, binarizationMethod);
     }
 
@@ -352,22 +352,22 @@ public class XimgprocInterop
     /// </summary>
     public static void NiBlackThreshold(Interop.Mat src, Interop.Mat dst, double maxValue, int type, int blockSize, double k)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.usg(src.css, dst.css, maxValue, type, blockSize, k);
     }
 
     public static void Thinning(Interop.Mat src, Interop.Mat dst, int thinningType)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.uap(src.css, dst.css, thinningType);
     }
 
     public static void Thinning(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rte(src.css, dst.css);
     }
 
@@ -376,37 +376,37 @@ public class XimgprocInterop
     /// </summary>
     public static void AnisotropicDiffusion(Interop.Mat src, Interop.Mat dst, float alpha, float k, int iterations)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.pwz(src.css, dst.css, alpha, k, iterations);
     }
 
     public static void CreateQuaternionImage(Interop.Mat image, Interop.Mat quaternionImage)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
-        if (quaternionImage != null) SharedInstances.ArgumentRejected(quaternionImage);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
+        if (quaternionImage != null) SharedInstances.ThrowIfDisposed(quaternionImage);
         SharedInstances.uoq(image.css, quaternionImage.css);
     }
 
     public static void QConj(Interop.Mat quaternionImage, Interop.Mat conjugateImage)
     {
-        if (quaternionImage != null) SharedInstances.ArgumentRejected(quaternionImage);
-        if (conjugateImage != null) SharedInstances.ArgumentRejected(conjugateImage);
+        if (quaternionImage != null) SharedInstances.ThrowIfDisposed(quaternionImage);
+        if (conjugateImage != null) SharedInstances.ThrowIfDisposed(conjugateImage);
         SharedInstances.swu(quaternionImage.css, conjugateImage.css);
     }
 
     public static void QUnitary(Interop.Mat quaternionImage, Interop.Mat unitaryImage)
     {
-        if (quaternionImage != null) SharedInstances.ArgumentRejected(quaternionImage);
-        if (unitaryImage != null) SharedInstances.ArgumentRejected(unitaryImage);
+        if (quaternionImage != null) SharedInstances.ThrowIfDisposed(quaternionImage);
+        if (unitaryImage != null) SharedInstances.ThrowIfDisposed(unitaryImage);
         SharedInstances.vfz(quaternionImage.css, unitaryImage.css);
     }
 
     public static void QMultiply(Interop.Mat src1, Interop.Mat src2, Interop.Mat dst)
     {
-        if (src1 != null) SharedInstances.ArgumentRejected(src1);
-        if (src2 != null) SharedInstances.ArgumentRejected(src2);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src1 != null) SharedInstances.ThrowIfDisposed(src1);
+        if (src2 != null) SharedInstances.ThrowIfDisposed(src2);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qxm(src1.css, src2.css, dst.css);
     }
 
@@ -415,31 +415,31 @@ public class XimgprocInterop
     /// </summary>
     public static void QDft(Interop.Mat image, Interop.Mat quaternionImage, int flags, bool sideLeft)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
-        if (quaternionImage != null) SharedInstances.ArgumentRejected(quaternionImage);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
+        if (quaternionImage != null) SharedInstances.ThrowIfDisposed(quaternionImage);
         byte sideLeftFlag = (byte)(sideLeft ? 1 : 0);
         SharedInstances.uqm(image.css, quaternionImage.css, flags, sideLeftFlag);
     }
 
     public static void ColorMatchTemplate(Interop.Mat image, Interop.Mat template, Interop.Mat result)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
-        if (template != null) SharedInstances.ArgumentRejected(template);
-        if (result != null) SharedInstances.ArgumentRejected(result);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
+        if (template != null) SharedInstances.ThrowIfDisposed(template);
+        if (result != null) SharedInstances.ThrowIfDisposed(result);
         SharedInstances.tih(image.css, template.css, result.css);
     }
 
     public static void GradientDericheY(Interop.Mat op, Interop.Mat dst, double alpha, double omega)
     {
-        if (op != null) SharedInstances.ArgumentRejected(op);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (op != null) SharedInstances.ThrowIfDisposed(op);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.sht(op.css, dst.css, alpha, omega);
     }
 
     public static void GradientDericheX(Interop.Mat op, Interop.Mat dst, double alpha, double omega)
     {
-        if (op != null) SharedInstances.ArgumentRejected(op);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (op != null) SharedInstances.ThrowIfDisposed(op);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.txz(op.css, dst.css, alpha, omega);
     }
 
@@ -449,7 +449,7 @@ public class XimgprocInterop
     /// </summary>
     public static DisparityWLSFilter CreateDisparityWLSFilter(App.Imaging.StereoMatcher matcherLeft)
     {
-        if (matcherLeft != null) SharedInstances.ArgumentRejected(matcherLeft);
+        if (matcherLeft != null) SharedInstances.ThrowIfDisposed(matcherLeft);
         nint matcherHandle = SharedInstances.slt(matcherLeft);
         nint filterHandle = SharedInstances.umm(matcherHandle);
         // The wrapping is nested: the result of one step is the input to the next, so the caller
@@ -463,7 +463,7 @@ public class XimgprocInterop
     /// </summary>
     public static App.Imaging.StereoMatcher CreateRightMatcher(App.Imaging.StereoMatcher matcherLeft)
     {
-        if (matcherLeft != null) SharedInstances.ArgumentRejected(matcherLeft);
+        if (matcherLeft != null) SharedInstances.ThrowIfDisposed(matcherLeft);
         nint matcherHandle = SharedInstances.slt(matcherLeft);
         nint rightHandle = SharedInstances.pog(matcherHandle);
         return SharedInstances.rxw(SharedInstances.qml(rightHandle));
@@ -484,7 +484,7 @@ public class XimgprocInterop
     /// </summary>
     public static int ReadGT(string srcPath, Interop.Mat dst)
     {
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         return SharedInstances.vql(srcPath, dst.css);
     }
 
@@ -494,8 +494,8 @@ public class XimgprocInterop
     /// </summary>
     public static double ComputeMSE(Interop.Mat groundTruth, Interop.Mat src, PrivaNor.OpenCVForUnity.CoreModule.Rect roi)
     {
-        if (groundTruth != null) SharedInstances.ArgumentRejected(groundTruth);
-        if (src != null) SharedInstances.ArgumentRejected(src);
+        if (groundTruth != null) SharedInstances.ThrowIfDisposed(groundTruth);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
         return SharedInstances.ukz(groundTruth.css, src.css, roi.x, roi.y, roi.width, roi.height);
     }
 
@@ -504,8 +504,8 @@ public class XimgprocInterop
     /// </summary>
     public static double ComputeBadPixelPercent(Interop.Mat groundTruth, Interop.Mat src, PrivaNor.OpenCVForUnity.CoreModule.Rect roi, int threshold)
     {
-        if (groundTruth != null) SharedInstances.ArgumentRejected(groundTruth);
-        if (src != null) SharedInstances.ArgumentRejected(src);
+        if (groundTruth != null) SharedInstances.ThrowIfDisposed(groundTruth);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
         return SharedInstances.pom(groundTruth.css, src.css, roi.x, roi.y, roi.width, roi.height, threshold);
     }
 
@@ -514,22 +514,22 @@ public class XimgprocInterop
     /// </summary>
     public static double ComputeBadPixelPercent(Interop.Mat groundTruth, Interop.Mat src, PrivaNor.OpenCVForUnity.CoreModule.Rect roi)
     {
-        if (groundTruth != null) SharedInstances.ArgumentRejected(groundTruth);
-        if (src != null) SharedInstances.ArgumentRejected(src);
+        if (groundTruth != null) SharedInstances.ThrowIfDisposed(groundTruth);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
         return SharedInstances.ptp(groundTruth.css, src.css, roi.x, roi.y, roi.width, roi.height);
     }
 
     public static void GetDisparityVis(Interop.Mat src, Interop.Mat dst, double scale)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.snj(src.css, dst.css, scale);
     }
 
     public static void GetDisparityVis(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.trc(src.css, dst.css);
     }
 
@@ -620,8 +620,8 @@ public class XimgprocInterop
 
     public static void EdgePreservingFilter(Interop.Mat src, Interop.Mat dst, int diameter, double threshold)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.uec(src.css, dst.css, diameter, threshold);
     }
 
@@ -637,21 +637,21 @@ public class XimgprocInterop
     /// </summary>
     public static DTFilter CreateDTFilter(Interop.Mat guide, double sigmaSpatial, double sigmaColor, int mode, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.tmk(guide.css, sigmaSpatial, sigmaColor, mode, iterations);
         return SharedInstances.pop(SharedInstances.qml(handle));
     }
 
     public static DTFilter CreateDTFilter(Interop.Mat guide, double sigmaSpatial, double sigmaColor, int mode)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.qvh(guide.css, sigmaSpatial, sigmaColor, mode);
         return SharedInstances.pop(SharedInstances.qml(handle));
     }
 
     public static DTFilter CreateDTFilter(Interop.Mat guide, double sigmaSpatial, double sigmaColor)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.rrd(guide.css, sigmaSpatial, sigmaColor);
         return SharedInstances.pop(SharedInstances.qml(handle));
     }
@@ -662,25 +662,25 @@ public class XimgprocInterop
     /// </summary>
     public static void ApplyDTFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double sigmaSpatial, double sigmaColor, int mode, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vqx(guide.css, src.css, dst.css, sigmaSpatial, sigmaColor, mode, iterations);
     }
 
     public static void ApplyDTFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double sigmaSpatial, double sigmaColor, int mode)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.umf(guide.css, src.css, dst.css, sigmaSpatial, sigmaColor, mode);
     }
 
     public static void ApplyDTFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double sigmaSpatial, double sigmaColor)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qja(guide.css, src.css, dst.css, sigmaSpatial, sigmaColor);
     }
 
@@ -689,7 +689,7 @@ public class XimgprocInterop
     /// </summary>
     public static GuidedFilter CreateGuidedFilter(Interop.Mat guide, int radius, double eps)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.voo(guide.css, radius, eps);
         return SharedInstances.vuh(SharedInstances.qml(handle));
     }
@@ -699,17 +699,17 @@ public class XimgprocInterop
     /// </summary>
     public static void ApplyGuidedFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, int radius, double eps, int depth)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rwq(guide.css, src.css, dst.css, radius, eps, depth);
     }
 
     public static void ApplyGuidedFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, int radius, double eps)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.syp(guide.css, src.css, dst.css, radius, eps);
     }
 
@@ -734,18 +734,18 @@ public class XimgprocInterop
     /// </summary>
     public static void ApplyAMFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, double sigmaS, double sigmaR, bool adjustOutliers)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         byte adjustOutliersFlag = (byte)(adjustOutliers ? 1 : 0);
         SharedInstances.sks(joint.css, src.css, dst.css, sigmaS, sigmaR, adjustOutliersFlag);
     }
 
     public static void ApplyAMFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, double sigmaS, double sigmaR)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.roc(joint.css, src.css, dst.css, sigmaS, sigmaR);
     }
 
@@ -754,94 +754,94 @@ public class XimgprocInterop
     /// </summary>
     public static void JointBilateralFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor, double sigmaSpace, int borderType)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.tee(joint.css, src.css, dst.css, diameter, sigmaColor, sigmaSpace, borderType);
     }
 
     public static void JointBilateralFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor, double sigmaSpace)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.sfd(joint.css, src.css, dst.css, diameter, sigmaColor, sigmaSpace);
     }
 
     public static void BilateralTextureFilter(Interop.Mat src, Interop.Mat dst, int radius, int iterations, double sigmaAlpha, double sigmaAverage)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vks(src.css, dst.css, radius, iterations, sigmaAlpha, sigmaAverage);
     }
 
     public static void BilateralTextureFilter(Interop.Mat src, Interop.Mat dst, int radius, int iterations, double sigmaAlpha)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.wal(src.css, dst.css, radius, iterations, sigmaAlpha);
     }
 
     public static void BilateralTextureFilter(Interop.Mat src, Interop.Mat dst, int radius, int iterations)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qvd(src.css, dst.css, radius, iterations);
     }
 
     public static void BilateralTextureFilter(Interop.Mat src, Interop.Mat dst, int radius)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rur(src.css, dst.css, radius);
     }
 
     public static void BilateralTextureFilter(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qgl(src.css, dst.css);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor, double sigmaSpace, int iterations, int borderType)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.ssf(src.css, dst.css, diameter, sigmaColor, sigmaSpace, iterations, borderType);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor, double sigmaSpace, int iterations)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qxh(src.css, dst.css, diameter, sigmaColor, sigmaSpace, iterations);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor, double sigmaSpace)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vav(src.css, dst.css, diameter, sigmaColor, sigmaSpace);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst, int diameter, double sigmaColor)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qmp(src.css, dst.css, diameter, sigmaColor);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst, int diameter)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.wje(src.css, dst.css, diameter);
     }
 
     public static void RollingGuidanceFilter(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.taa(src.css, dst.css);
     }
 
@@ -851,28 +851,28 @@ public class XimgprocInterop
     /// </summary>
     public static FastBilateralSolverFilter CreateFastBilateralSolverFilter(Interop.Mat guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.wim(guide.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda, iterations, maxTolerance);
         return SharedInstances.rls(SharedInstances.qml(handle));
     }
 
     public static FastBilateralSolverFilter CreateFastBilateralSolverFilter(Interop.Mat guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.spq(guide.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda, iterations);
         return SharedInstances.rls(SharedInstances.qml(handle));
     }
 
     public static FastBilateralSolverFilter CreateFastBilateralSolverFilter(Interop.Mat guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.vwh(guide.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda);
         return SharedInstances.rls(SharedInstances.qml(handle));
     }
 
     public static FastBilateralSolverFilter CreateFastBilateralSolverFilter(Interop.Mat guide, double sigmaSpatial, double sigmaLuma, double sigmaChroma)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.tgz(guide.css, sigmaSpatial, sigmaLuma, sigmaChroma);
         return SharedInstances.rls(SharedInstances.qml(handle));
     }
@@ -882,64 +882,64 @@ public class XimgprocInterop
     /// </summary>
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations, double maxTolerance)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.tuk(guide.css, src.css, confidence.css, dst.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda, iterations, maxTolerance);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.swe(guide.css, src.css, confidence.css, dst.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda, iterations);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma, double lambda)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rtx(guide.css, src.css, confidence.css, dst.css, sigmaSpatial, sigmaLuma, sigmaChroma, lambda);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial, double sigmaLuma, double sigmaChroma)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.pxq(guide.css, src.css, confidence.css, dst.css, sigmaSpatial, sigmaLuma, sigmaChroma);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial, double sigmaLuma)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qzc(guide.css, src.css, confidence.css, dst.css, sigmaSpatial, sigmaLuma);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst, double sigmaSpatial)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.tit(guide.css, src.css, confidence.css, dst.css, sigmaSpatial);
     }
 
     public static void ApplyFastBilateralSolverFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat confidence, Interop.Mat dst)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (confidence != null) SharedInstances.ArgumentRejected(confidence);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (confidence != null) SharedInstances.ThrowIfDisposed(confidence);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vif(guide.css, src.css, confidence.css, dst.css);
     }
 
@@ -949,21 +949,21 @@ public class XimgprocInterop
     /// </summary>
     public static FastGlobalSmootherFilter CreateFastGlobalSmootherFilter(Interop.Mat guide, double lambda, double sigmaColor, double lambdaAttenuation, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.pqg(guide.css, lambda, sigmaColor, lambdaAttenuation, iterations);
         return SharedInstances.vat(SharedInstances.qml(handle));
     }
 
     public static FastGlobalSmootherFilter CreateFastGlobalSmootherFilter(Interop.Mat guide, double lambda, double sigmaColor, double lambdaAttenuation)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.rmh(guide.css, lambda, sigmaColor, lambdaAttenuation);
         return SharedInstances.vat(SharedInstances.qml(handle));
     }
 
     public static FastGlobalSmootherFilter CreateFastGlobalSmootherFilter(Interop.Mat guide, double lambda, double sigmaColor)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
         nint handle = SharedInstances.txy(guide.css, lambda, sigmaColor);
         return SharedInstances.vat(SharedInstances.qml(handle));
     }
@@ -973,53 +973,53 @@ public class XimgprocInterop
     /// </summary>
     public static void ApplyFastGlobalSmootherFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double lambda, double sigmaColor, double lambdaAttenuation, int iterations)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.roj(guide.css, src.css, dst.css, lambda, sigmaColor, lambdaAttenuation, iterations);
     }
 
     public static void ApplyFastGlobalSmootherFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double lambda, double sigmaColor, double lambdaAttenuation)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qwj(guide.css, src.css, dst.css, lambda, sigmaColor, lambdaAttenuation);
     }
 
     public static void ApplyFastGlobalSmootherFilter(Interop.Mat guide, Interop.Mat src, Interop.Mat dst, double lambda, double sigmaColor)
     {
-        if (guide != null) SharedInstances.ArgumentRejected(guide);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (guide != null) SharedInstances.ThrowIfDisposed(guide);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.ttx(guide.css, src.css, dst.css, lambda, sigmaColor);
     }
 
     public static void L0Smooth(Interop.Mat src, Interop.Mat dst, double lambda, double kappa)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.udn(src.css, dst.css, lambda, kappa);
     }
 
     public static void L0Smooth(Interop.Mat src, Interop.Mat dst, double lambda)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rjy(src.css, dst.css, lambda);
     }
 
     public static void L0Smooth(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vpy(src.css, dst.css);
     }
 
     public static void CovarianceEstimation(Interop.Mat src, Interop.Mat dst, int windowRows, int windowCols)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.shz(src.css, dst.css, windowRows, windowCols);
     }
 
@@ -1028,29 +1028,29 @@ public class XimgprocInterop
     /// </summary>
     public static void FastHoughTransform(Interop.Mat src, Interop.Mat dst, int dstDepth, int angleRange, int operation, int makeSkew)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.was(src.css, dst.css, dstDepth, angleRange, operation, makeSkew);
     }
 
     public static void FastHoughTransform(Interop.Mat src, Interop.Mat dst, int dstDepth, int angleRange, int operation)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rku(src.css, dst.css, dstDepth, angleRange, operation);
     }
 
     public static void FastHoughTransform(Interop.Mat src, Interop.Mat dst, int dstDepth, int angleRange)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.sgu(src.css, dst.css, dstDepth, angleRange);
     }
 
     public static void FastHoughTransform(Interop.Mat src, Interop.Mat dst, int dstDepth)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.qfb(src.css, dst.css, dstDepth);
     }
 
@@ -1102,22 +1102,22 @@ public class XimgprocInterop
 
     public static void FourierDescriptor(Interop.Mat src, Interop.Mat dst, int elementCount, int descriptorCount)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.ptx(src.css, dst.css, elementCount, descriptorCount);
     }
 
     public static void FourierDescriptor(Interop.Mat src, Interop.Mat dst, int elementCount)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.vjz(src.css, dst.css, elementCount);
     }
 
     public static void FourierDescriptor(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.pmp(src.css, dst.css);
     }
 
@@ -1126,25 +1126,25 @@ public class XimgprocInterop
     /// </summary>
     public static void TransformFD(Interop.Mat src, Interop.Mat transform, Interop.Mat dst, bool fdContour)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (transform != null) SharedInstances.ArgumentRejected(transform);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (transform != null) SharedInstances.ThrowIfDisposed(transform);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         byte fdContourFlag = (byte)(fdContour ? 1 : 0);
         SharedInstances.vyf(src.css, transform.css, dst.css, fdContourFlag);
     }
 
     public static void TransformFD(Interop.Mat src, Interop.Mat transform, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (transform != null) SharedInstances.ArgumentRejected(transform);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (transform != null) SharedInstances.ThrowIfDisposed(transform);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.tda(src.css, transform.css, dst.css);
     }
 
     public static void ContourSampling(Interop.Mat src, Interop.Mat output, int elementCount)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (output != null) SharedInstances.ArgumentRejected(output);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (output != null) SharedInstances.ThrowIfDisposed(output);
         SharedInstances.wjk(src.css, output.css, elementCount);
     }
 
@@ -1168,29 +1168,29 @@ public class XimgprocInterop
 
     public static SuperpixelLSC CreateSuperpixelLSC(Interop.Mat image, int regionSize, float ratio)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.ttw(image.css, regionSize, ratio);
         return SharedInstances.smj(SharedInstances.qml(handle));
     }
 
     public static SuperpixelLSC CreateSuperpixelLSC(Interop.Mat image, int regionSize)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.sux(image.css, regionSize);
         return SharedInstances.smj(SharedInstances.qml(handle));
     }
 
     public static SuperpixelLSC CreateSuperpixelLSC(Interop.Mat image)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.vpw(image.css);
         return SharedInstances.smj(SharedInstances.qml(handle));
     }
 
     public static void PeiLinNormalization(Interop.Mat image, Interop.Mat transform)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
-        if (transform != null) SharedInstances.ArgumentRejected(transform);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
+        if (transform != null) SharedInstances.ThrowIfDisposed(transform);
         SharedInstances.unl(image.css, transform.css);
     }
 
@@ -1200,8 +1200,8 @@ public class XimgprocInterop
     /// </summary>
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst, double theta, double startAngle, double endAngle, bool crop, bool normalize)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         byte cropFlag = (byte)(crop ? 1 : 0);
         byte normalizeFlag = (byte)(normalize ? 1 : 0);
         SharedInstances.piv(src.css, dst.css, theta, startAngle, endAngle, cropFlag, normalizeFlag);
@@ -1209,37 +1209,37 @@ public class XimgprocInterop
 
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst, double theta, double startAngle, double endAngle, bool crop)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         byte cropFlag = (byte)(crop ? 1 : 0);
         SharedInstances.tmv(src.css, dst.css, theta, startAngle, endAngle, cropFlag);
     }
 
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst, double theta, double startAngle, double endAngle)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.wht(src.css, dst.css, theta, startAngle, endAngle);
     }
 
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst, double theta, double startAngle)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.sma(src.css, dst.css, theta, startAngle);
     }
 
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst, double theta)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.rxt(src.css, dst.css, theta);
     }
 
     public static void RadonTransform(Interop.Mat src, Interop.Mat dst)
     {
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.ulm(src.css, dst.css);
     }
 
@@ -1354,7 +1354,7 @@ public class XimgprocInterop
     /// </summary>
     public static SelectiveSearchSegmentationStrategyMultiple CreateSelectiveSearchSegmentationStrategyMultiple(SelectiveSearchSegmentationStrategy strategy1)
     {
-        if (strategy1 != null) SharedInstances.ArgumentRejected(strategy1);
+        if (strategy1 != null) SharedInstances.ThrowIfDisposed(strategy1);
         nint strategy1Handle = SharedInstances.slt(strategy1);
         nint handle = SharedInstances.pnw(strategy1Handle);
         return SharedInstances.sud(SharedInstances.qml(handle));
@@ -1362,8 +1362,8 @@ public class XimgprocInterop
 
     public static SelectiveSearchSegmentationStrategyMultiple CreateSelectiveSearchSegmentationStrategyMultiple(SelectiveSearchSegmentationStrategy strategy1, SelectiveSearchSegmentationStrategy strategy2)
     {
-        if (strategy1 != null) SharedInstances.ArgumentRejected(strategy1);
-        if (strategy2 != null) SharedInstances.ArgumentRejected(strategy2);
+        if (strategy1 != null) SharedInstances.ThrowIfDisposed(strategy1);
+        if (strategy2 != null) SharedInstances.ThrowIfDisposed(strategy2);
         nint strategy1Handle = SharedInstances.slt(strategy1);
         nint strategy2Handle = SharedInstances.slt(strategy2);
         nint handle = SharedInstances.uze(strategy1Handle, strategy2Handle);
@@ -1372,9 +1372,9 @@ public class XimgprocInterop
 
     public static SelectiveSearchSegmentationStrategyMultiple CreateSelectiveSearchSegmentationStrategyMultiple(SelectiveSearchSegmentationStrategy strategy1, SelectiveSearchSegmentationStrategy strategy2, SelectiveSearchSegmentationStrategy strategy3)
     {
-        if (strategy1 != null) SharedInstances.ArgumentRejected(strategy1);
-        if (strategy2 != null) SharedInstances.ArgumentRejected(strategy2);
-        if (strategy3 != null) SharedInstances.ArgumentRejected(strategy3);
+        if (strategy1 != null) SharedInstances.ThrowIfDisposed(strategy1);
+        if (strategy2 != null) SharedInstances.ThrowIfDisposed(strategy2);
+        if (strategy3 != null) SharedInstances.ThrowIfDisposed(strategy3);
         nint strategy1Handle = SharedInstances.slt(strategy1);
         nint strategy2Handle = SharedInstances.slt(strategy2);
         nint strategy3Handle = SharedInstances.slt(strategy3);
@@ -1384,10 +1384,10 @@ public class XimgprocInterop
 
     public static SelectiveSearchSegmentationStrategyMultiple CreateSelectiveSearchSegmentationStrategyMultiple(SelectiveSearchSegmentationStrategy strategy1, SelectiveSearchSegmentationStrategy strategy2, SelectiveSearchSegmentationStrategy strategy3, SelectiveSearchSegmentationStrategy strategy4)
     {
-        if (strategy1 != null) SharedInstances.ArgumentRejected(strategy1);
-        if (strategy2 != null) SharedInstances.ArgumentRejected(strategy2);
-        if (strategy3 != null) SharedInstances.ArgumentRejected(strategy3);
-        if (strategy4 != null) SharedInstances.ArgumentRejected(strategy4);
+        if (strategy1 != null) SharedInstances.ThrowIfDisposed(strategy1);
+        if (strategy2 != null) SharedInstances.ThrowIfDisposed(strategy2);
+        if (strategy3 != null) SharedInstances.ThrowIfDisposed(strategy3);
+        if (strategy4 != null) SharedInstances.ThrowIfDisposed(strategy4);
         nint strategy1Handle = SharedInstances.slt(strategy1);
         nint strategy2Handle = SharedInstances.slt(strategy2);
         nint strategy3Handle = SharedInstances.slt(strategy3);
@@ -1404,28 +1404,28 @@ public class XimgprocInterop
 
     public static SuperpixelSlic CreateSuperpixelSLIC(Interop.Mat image, int algorithm, int regionSize, float ruler)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.upt(image.css, algorithm, regionSize, ruler);
         return SharedInstances.qrm(SharedInstances.qml(handle));
     }
 
     public static SuperpixelSlic CreateSuperpixelSLIC(Interop.Mat image, int algorithm, int regionSize)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.rvr(image.css, algorithm, regionSize);
         return SharedInstances.qrm(SharedInstances.qml(handle));
     }
 
     public static SuperpixelSlic CreateSuperpixelSLIC(Interop.Mat image, int algorithm)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.tkt(image.css, algorithm);
         return SharedInstances.qrm(SharedInstances.qml(handle));
     }
 
     public static SuperpixelSlic CreateSuperpixelSLIC(Interop.Mat image)
     {
-        if (image != null) SharedInstances.ArgumentRejected(image);
+        if (image != null) SharedInstances.ThrowIfDisposed(image);
         nint handle = SharedInstances.vcd(image.css);
         return SharedInstances.qrm(SharedInstances.qml(handle));
     }
@@ -1453,7 +1453,7 @@ public class XimgprocInterop
     /// </summary>
     public static StructuredEdgeDetection CreateStructuredEdgeDetection(string model, FeatureGetter featureGetter)
     {
-        if (featureGetter != null) SharedInstances.ArgumentRejected(featureGetter);
+        if (featureGetter != null) SharedInstances.ThrowIfDisposed(featureGetter);
         nint featureGetterHandle = SharedInstances.slt(featureGetter);
         nint handle = SharedInstances.qyn(model, featureGetterHandle);
         return SharedInstances.uth(SharedInstances.qml(handle));
@@ -1470,34 +1470,34 @@ public class XimgprocInterop
     /// </summary>
     public static void WeightedMedianFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int radius, double sigma, int weightType, Interop.Mat mask)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
-        if (mask != null) SharedInstances.ArgumentRejected(mask);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
+        if (mask != null) SharedInstances.ThrowIfDisposed(mask);
         SharedInstances.qgp(joint.css, src.css, dst.css, radius, sigma, weightType, mask.css);
     }
 
     public static void WeightedMedianFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int radius, double sigma, int weightType)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.plu(joint.css, src.css, dst.css, radius, sigma, weightType);
     }
 
     public static void WeightedMedianFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int radius, double sigma)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.seg(joint.css, src.css, dst.css, radius, sigma);
     }
 
     public static void WeightedMedianFilter(Interop.Mat joint, Interop.Mat src, Interop.Mat dst, int radius)
     {
-        if (joint != null) SharedInstances.ArgumentRejected(joint);
-        if (src != null) SharedInstances.ArgumentRejected(src);
-        if (dst != null) SharedInstances.ArgumentRejected(dst);
+        if (joint != null) SharedInstances.ThrowIfDisposed(joint);
+        if (src != null) SharedInstances.ThrowIfDisposed(src);
+        if (dst != null) SharedInstances.ThrowIfDisposed(dst);
         SharedInstances.ukd(joint.css, src.css, dst.css, radius);
     }
 }

@@ -260,7 +260,7 @@ public IntelligentScissors Add(Interop.Mat image)
 // Checked before the image handle is read.
 SharedInstances.rva(this);
 // The image must be CV_8UC3 according to the summary above.
-if (image != null) SharedInstances.ArgumentRejected(image);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
 // Feature extraction happens inside this native call, so it has to come before SetPoint and
 // Connect.
 IntelligentScissors retVal = new IntelligentScissors(SharedInstances.qml(imgproc_IntelligentScissorsMB_applyImage_10 (css, image.css)));
@@ -292,10 +292,10 @@ public IntelligentScissors MergeFour(Interop.Mat non_edge, Interop.Mat gradient_
 {
 // Checked before any of the Mat handles is read.
 SharedInstances.rva(this);
-if (non_edge != null) SharedInstances.ArgumentRejected(non_edge);
-if (gradient_direction != null) SharedInstances.ArgumentRejected(gradient_direction);
-if (gradient_magnitude != null) SharedInstances.ArgumentRejected(gradient_magnitude);
-if (image != null) SharedInstances.ArgumentRejected(image);
+if (non_edge != null) SharedInstances.ThrowIfDisposed(non_edge);
+if (gradient_direction != null) SharedInstances.ThrowIfDisposed(gradient_direction);
+if (gradient_magnitude != null) SharedInstances.ThrowIfDisposed(gradient_magnitude);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
 // All four Mat handles are read here, so each of the four arguments must be a live object.
 IntelligentScissors retVal = new IntelligentScissors(SharedInstances.qml(imgproc_IntelligentScissorsMB_applyImageFeatures_10 (css, non_edge.css, gradient_direction.css, gradient_magnitude.css, image.css)));
 
@@ -307,9 +307,9 @@ public IntelligentScissors MergeThree(Interop.Mat non_edge, Interop.Mat gradient
 {
 // Same check as in MergeFour.
 SharedInstances.rva(this);
-if (non_edge != null) SharedInstances.ArgumentRejected(non_edge);
-if (gradient_direction != null) SharedInstances.ArgumentRejected(gradient_direction);
-if (gradient_magnitude != null) SharedInstances.ArgumentRejected(gradient_magnitude);
+if (non_edge != null) SharedInstances.ThrowIfDisposed(non_edge);
+if (gradient_direction != null) SharedInstances.ThrowIfDisposed(gradient_direction);
+if (gradient_magnitude != null) SharedInstances.ThrowIfDisposed(gradient_magnitude);
 // Three-Mat overload; the image Mat takes its native default.
 IntelligentScissors retVal = new IntelligentScissors(SharedInstances.qml(imgproc_IntelligentScissorsMB_applyImageFeatures_11 (css, non_edge.css, gradient_direction.css, gradient_magnitude.css)));
 
@@ -358,7 +358,7 @@ public void Connect(Point targetPt, Interop.Mat contour, bool backward)
 {
 // Checked before the handle is used.
 SharedInstances.rva(this);
-if (contour != null) SharedInstances.ArgumentRejected(contour);
+if (contour != null) SharedInstances.ThrowIfDisposed(contour);
 // contour is an output Mat that the native call fills with the path from the seed to targetPt.
 imgproc_IntelligentScissorsMB_getContour_10 (css, targetPt.x, targetPt.y, contour.css, backward);
 
@@ -370,7 +370,7 @@ public void AddSegment(Point targetPt, Interop.Mat contour)
 {
 // Same check as in Connect.
 SharedInstances.rva(this);
-if (contour != null) SharedInstances.ArgumentRejected(contour);
+if (contour != null) SharedInstances.ThrowIfDisposed(contour);
 // Same as Connect with backward left at the native default of false.
 imgproc_IntelligentScissorsMB_getContour_11 (css, targetPt.x, targetPt.y, contour.css);
 

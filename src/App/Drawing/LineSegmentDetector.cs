@@ -57,11 +57,11 @@ public void Detect(Interop.Mat image, Interop.Mat lines, Interop.Mat width, Inte
 {
 // Checked before any handle is read.
 SharedInstances.rva(this);
-if (image != null) SharedInstances.ArgumentRejected(image);
-if (lines != null) SharedInstances.ArgumentRejected(lines);
-if (width != null) SharedInstances.ArgumentRejected(width);
-if (prec != null) SharedInstances.ArgumentRejected(prec);
-if (nfa != null) SharedInstances.ArgumentRejected(nfa);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
+if (lines != null) SharedInstances.ThrowIfDisposed(lines);
+if (width != null) SharedInstances.ThrowIfDisposed(width);
+if (prec != null) SharedInstances.ThrowIfDisposed(prec);
+if (nfa != null) SharedInstances.ThrowIfDisposed(nfa);
 // lines, width, prec and nfa are outputs that the native detect fills. All five Mats must be live
 // objects because each handle is read.
 imgproc_LineSegmentDetector_detect_10 (css, image.css, lines.css, width.css, prec.css, nfa.css);
@@ -74,10 +74,10 @@ public void DrawSegments(Interop.Mat image, Interop.Mat lines, Interop.Mat width
 {
 // Runs detect, not drawSegments. It fills lines, width and prec, and nfa keeps its native default.
 SharedInstances.rva(this);
-if (image != null) SharedInstances.ArgumentRejected(image);
-if (lines != null) SharedInstances.ArgumentRejected(lines);
-if (width != null) SharedInstances.ArgumentRejected(width);
-if (prec != null) SharedInstances.ArgumentRejected(prec);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
+if (lines != null) SharedInstances.ThrowIfDisposed(lines);
+if (width != null) SharedInstances.ThrowIfDisposed(width);
+if (prec != null) SharedInstances.ThrowIfDisposed(prec);
 // Native detect with four Mats.
 imgproc_LineSegmentDetector_detect_11 (css, image.css, lines.css, width.css, prec.css);
 
@@ -89,9 +89,9 @@ public void DrawLines(Interop.Mat image, Interop.Mat lines, Interop.Mat width)
 {
 // Runs detect, filling lines and width only.
 SharedInstances.rva(this);
-if (image != null) SharedInstances.ArgumentRejected(image);
-if (lines != null) SharedInstances.ArgumentRejected(lines);
-if (width != null) SharedInstances.ArgumentRejected(width);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
+if (lines != null) SharedInstances.ThrowIfDisposed(lines);
+if (width != null) SharedInstances.ThrowIfDisposed(width);
 // Native detect with three Mats.
 imgproc_LineSegmentDetector_detect_12 (css, image.css, lines.css, width.css);
 
@@ -103,8 +103,8 @@ public void FindSegments(Interop.Mat image, Interop.Mat lines)
 {
 // The minimal detect call; only lines is produced.
 SharedInstances.rva(this);
-if (image != null) SharedInstances.ArgumentRejected(image);
-if (lines != null) SharedInstances.ArgumentRejected(lines);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
+if (lines != null) SharedInstances.ThrowIfDisposed(lines);
 // Native detect with image and lines.
 imgproc_LineSegmentDetector_detect_13 (css, image.css, lines.css);
 
@@ -127,8 +127,8 @@ public void Compare(Interop.Mat image, Interop.Mat lines)
 {
 // Runs drawSegments, drawing lines onto image in place.
 SharedInstances.rva(this);
-if (image != null) SharedInstances.ArgumentRejected(image);
-if (lines != null) SharedInstances.ArgumentRejected(lines);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
+if (lines != null) SharedInstances.ThrowIfDisposed(lines);
 // Here image is both input and output.
 imgproc_LineSegmentDetector_drawSegments_10 (css, image.css, lines.css);
 
@@ -155,9 +155,9 @@ public int CompareWithSize(Size size, Interop.Mat lines1, Interop.Mat lines2, In
 {
 // The Size is split into its width and height doubles because the native entry takes plain values.
 SharedInstances.rva(this);
-if (lines1 != null) SharedInstances.ArgumentRejected(lines1);
-if (lines2 != null) SharedInstances.ArgumentRejected(lines2);
-if (image != null) SharedInstances.ArgumentRejected(image);
+if (lines1 != null) SharedInstances.ThrowIfDisposed(lines1);
+if (lines2 != null) SharedInstances.ThrowIfDisposed(lines2);
+if (image != null) SharedInstances.ThrowIfDisposed(image);
 // The result is the count of mismatching pixels between the two line sets. image receives the
 // drawn comparison.
 int retVal = imgproc_LineSegmentDetector_compareSegments_10 (css, size.width, size.height, lines1.css, lines2.css, image.css);
@@ -170,8 +170,8 @@ public int CountSegments(Size size, Interop.Mat lines1, Interop.Mat lines2)
 {
 // Same check as in CompareWithSize.
 SharedInstances.rva(this);
-if (lines1 != null) SharedInstances.ArgumentRejected(lines1);
-if (lines2 != null) SharedInstances.ArgumentRejected(lines2);
+if (lines1 != null) SharedInstances.ThrowIfDisposed(lines1);
+if (lines2 != null) SharedInstances.ThrowIfDisposed(lines2);
 // Same count as CompareWithSize, with no output image.
 int retVal = imgproc_LineSegmentDetector_compareSegments_11 (css, size.width, size.height, lines1.css, lines2.css);
 

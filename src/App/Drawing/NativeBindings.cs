@@ -8,7 +8,6 @@ namespace App.Drawing
 internal static class NativeBindings
 {
     // ThrowIfDisposed on the object given.
-    internal static readonly Action<Runtime2.NativeObject> ArgumentRejected = o => o.ThrowIfDisposed();
     internal static readonly Action<Runtime2.NativeObject> rjq = o => o.ThrowIfDisposed();
     internal static readonly Action<Runtime2.NativeObject> ThrowIfDisposed = o => o.ThrowIfDisposed();
     internal static readonly Func<Runtime2.NativeObject, bool> IsEnabledDispose = o => o.IsEnabledDispose;

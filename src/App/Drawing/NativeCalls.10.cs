@@ -11,8 +11,8 @@ public partial class NativeCalls {
 /// the order the native entry expects.
 /// </summary>
 public static void RunFilter(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags, double param3) {
-if (src != null) SharedInstances.ArgumentRejected(src);
-if (dst != null) SharedInstances.ArgumentRejected(dst);
+if (src != null) SharedInstances.ThrowIfDisposed(src);
+if (dst != null) SharedInstances.ThrowIfDisposed(dst);
 SharedInstances.sbf(
 src.css,
 dst.css,
@@ -24,8 +24,8 @@ param1, param2, flags, param3);
 /// native entry, because nothing here checks names or types of the numeric parameters.
 /// </summary>
 public static void RunTransform(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags) {
-if (src != null) SharedInstances.ArgumentRejected(src);
-if (dst != null) SharedInstances.ArgumentRejected(dst);
+if (src != null) SharedInstances.ThrowIfDisposed(src);
+if (dst != null) SharedInstances.ThrowIfDisposed(dst);
 SharedInstances.pkw(
 src.css,
 dst.css,

@@ -17,15 +17,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         // The argument order must match the native entry exactly. The int and the handles share no
         // type with each other, but moving value between handles would still compile against a
@@ -36,15 +36,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         NativeBindings.sqj.Invoke(first.css, second.css, value, third.css);
     }
@@ -56,19 +56,19 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         if (fourth != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(fourth);
+            SharedInstances.ThrowIfDisposed.Invoke(fourth);
         }
         // The scalar and value2 follow the coordinates. Swapping them with point.x/point.y would
         // still compile because of implicit conversions, yet the native side would read the wrong
@@ -79,19 +79,19 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         if (fourth != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(fourth);
+            SharedInstances.ThrowIfDisposed.Invoke(fourth);
         }
         NativeBindings.vbp.Invoke(first.css, second.css, value, third.css, fourth.css, point.x, point.y , scalar);
     }
@@ -99,19 +99,19 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         if (fourth != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(fourth);
+            SharedInstances.ThrowIfDisposed.Invoke(fourth);
         }
         NativeBindings.vjk.Invoke(first.css, second.css, value, third.css, fourth.css, point.x , point.y);
     }
@@ -119,19 +119,19 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         if (fourth != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(fourth);
+            SharedInstances.ThrowIfDisposed.Invoke(fourth);
         }
         NativeBindings.wkk.Invoke(first.css, second.css, value, third.css, fourth.css);
     }
@@ -143,11 +143,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         // The two doubles precede the final int, so value5 must stay last to match the native
         // parameter list.
@@ -157,11 +157,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.til.Invoke(first.css, second.css, value1, value2, value3, value4, scalar1 , scalar2);
     }
@@ -169,11 +169,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.rij.Invoke(first.css, second.css, value1, value2, value3, value4, scalar);
     }
@@ -181,11 +181,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.rgl.Invoke(first.css, second.css, value1, value2, value3, value4);
     }
@@ -193,11 +193,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.pqi.Invoke(first.css, second.css, value1, value2, value3);
     }
@@ -209,15 +209,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         NativeBindings.rmt.Invoke(first.css, second.css, third.css, value1, value2);
     }
@@ -225,15 +225,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         NativeBindings.rgt.Invoke(first.css, second.css, third.css, value);
     }
@@ -241,15 +241,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         NativeBindings.rkc.Invoke(first.css, second.css, third.css);
     }
@@ -261,11 +261,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.wfo.Invoke(first.css, second.css, value1, value2, value3, scalar1, scalar2 , value4);
     }
@@ -273,11 +273,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.ppm.Invoke(first.css, second.css, value1, value2, value3, scalar1 , scalar2);
     }
@@ -285,11 +285,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.qcx.Invoke(first.css, second.css, value1, value2, value3, scalar);
     }
@@ -297,11 +297,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.tjv.Invoke(first.css, second.css, value1, value2, value3);
     }
@@ -309,11 +309,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.qrb.Invoke(first.css, second.css, value1, value2, scalar1, scalar2 , value3);
     }
@@ -321,11 +321,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.vvn.Invoke(first.css, second.css, value1, value2, scalar1, scalar2);
     }
@@ -333,11 +333,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.qmw.Invoke(first.css, second.css, value1, value2, scalar);
     }
@@ -345,11 +345,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.tpe.Invoke(first.css, second.css, value1, value2);
     }
@@ -357,11 +357,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.uxp.Invoke(first.css, second.css, value);
     }
@@ -373,11 +373,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         // True becomes 1 and false becomes 0. The explicit byte avoids depending on how bool would
         // be marshalled, which can differ in size across runtimes.
@@ -387,11 +387,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.scu.Invoke(first.css, second.css, scalar1, scalar2, value);
     }
@@ -399,11 +399,11 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         NativeBindings.sgx.Invoke(first.css, second.css, scalar1, scalar2);
     }
@@ -415,15 +415,15 @@ public partial class NativeCalls
     {
         if (first != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(first);
+            SharedInstances.ThrowIfDisposed.Invoke(first);
         }
         if (second != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(second);
+            SharedInstances.ThrowIfDisposed.Invoke(second);
         }
         if (third != null)
         {
-            SharedInstances.ArgumentRejected.Invoke(third);
+            SharedInstances.ThrowIfDisposed.Invoke(third);
         }
         // The 1/0 byte encoding must match what the native side reads for the flag; any other
         // value is never produced here.

@@ -18,9 +18,9 @@ namespace App.Drawing
             // Each present matrix is checked before any handle is read, so an unusable matrix
             // stops the call before native code sees its handle.
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             // The native side receives only the css handles, not the managed wrappers.
             NativeBindings.svn.Invoke(first.css, second.css, value1, value2, value3, value4, value5, value6, value7);
         }
@@ -32,9 +32,9 @@ namespace App.Drawing
         public static void RouteObjectPairWideEight(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5, double value6)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.unk.Invoke(first.css, second.css, value1, value2, value3, value4, value5, value6);
         }
 
@@ -45,9 +45,9 @@ namespace App.Drawing
         public static void RouteObjectPairWideSeven(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.rys.Invoke(first.css, second.css, value1, value2, value3, value4, value5);
         }
 
@@ -58,9 +58,9 @@ namespace App.Drawing
         public static void RouteObjectPairSix(Mat first, Mat second, double value1, double value2, int value3, double value4)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.wlf.Invoke(first.css, second.css, value1, value2, value3, value4);
         }
 
@@ -71,9 +71,9 @@ namespace App.Drawing
         public static void RouteObjectPairFive(Mat first, Mat second, double value1, double value2, int value3)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.qnz.Invoke(first.css, second.css, value1, value2, value3);
         }
 
@@ -84,9 +84,9 @@ namespace App.Drawing
         public static void RouteObjectPairAltSeven(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.wgy.Invoke(first.css, second.css, value1, value2, value3, value4, value5);
         }
 
@@ -96,9 +96,9 @@ namespace App.Drawing
         public static void RouteObjectPairAltSix(Mat first, Mat second, double value1, double value2, int value3, double value4)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.tmu.Invoke(first.css, second.css, value1, value2, value3, value4);
         }
 
@@ -108,9 +108,9 @@ namespace App.Drawing
         public static void RouteObjectPairAltFive(Mat first, Mat second, double value1, double value2, int value3)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.tou.Invoke(first.css, second.css, value1, value2, value3);
         }
 
@@ -121,9 +121,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntTen(Mat first, Mat second, int value1, int value2, double value3, double value4, double value5, double value6, double value7, double value8)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.thj.Invoke(first.css, second.css, value1, value2, value3, value4, value5, value6, value7, value8);
         }
 
@@ -134,9 +134,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntNine(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6, int value7)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.pow.Invoke(first.css, second.css, value1, value2, value3, value4, value5, value6, value7);
         }
 
@@ -146,9 +146,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntEight(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.ska.Invoke(first.css, second.css, value1, value2, value3, value4, value5, value6);
         }
 
@@ -158,9 +158,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntSeven(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.qss.Invoke(first.css, second.css, value1, value2, value3, value4, value5);
         }
 
@@ -170,9 +170,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntSix(Mat first, Mat second, int value1, double value2, double value3, double value4)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.ufm.Invoke(first.css, second.css, value1, value2, value3, value4);
         }
 
@@ -182,9 +182,9 @@ namespace App.Drawing
         public static void RouteObjectPairIntFive(Mat first, Mat second, int value1, double value2, double value3)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             NativeBindings.uuu.Invoke(first.css, second.css, value1, value2, value3);
         }
 
@@ -194,11 +194,11 @@ namespace App.Drawing
         public static void RouteTripleScalarWide(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             // Point is split into x and y, and Scalar is flattened to val[0]..val[3]. The native
             // side therefore always gets exactly four colour components, whatever channel count
             // the matrices have.
@@ -212,11 +212,11 @@ namespace App.Drawing
         public static void RouteTriplePointSix(Mat first, Mat second, Mat third, Point point, int value1, int value2)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             // point.x and point.y are read as plain fields and passed by value.
             NativeBindings.psn.Invoke(first.css, second.css, third.css, point.x, point.y, value1, value2);
         }
@@ -227,11 +227,11 @@ namespace App.Drawing
         public static void RouteTriplePointFive(Mat first, Mat second, Mat third, Point point, int value1)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.rpw.Invoke(first.css, second.css, third.css, point.x, point.y, value1);
         }
 
@@ -241,11 +241,11 @@ namespace App.Drawing
         public static void RouteTriplePointFour(Mat first, Mat second, Mat third, Point point)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.vep.Invoke(first.css, second.css, third.css, point.x, point.y);
         }
 
@@ -255,11 +255,11 @@ namespace App.Drawing
         public static void RouteTripleThree(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.uip.Invoke(first.css, second.css, third.css);
         }
 
@@ -270,11 +270,11 @@ namespace App.Drawing
         public static void RouteTripleScalarAlt(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.vxz.Invoke(first.css, second.css, third.css, point.x, point.y, value1, value2, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
         }
 
@@ -284,11 +284,11 @@ namespace App.Drawing
         public static void RouteTriplePointAltSix(Mat first, Mat second, Mat third, Point point, int value1, int value2)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.sic.Invoke(first.css, second.css, third.css, point.x, point.y, value1, value2);
         }
 
@@ -298,11 +298,11 @@ namespace App.Drawing
         public static void RouteTriplePointAltFive(Mat first, Mat second, Mat third, Point point, int value1)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.pxi.Invoke(first.css, second.css, third.css, point.x, point.y, value1);
         }
 
@@ -312,11 +312,11 @@ namespace App.Drawing
         public static void RouteTriplePointAltFour(Mat first, Mat second, Mat third, Point point)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.wlc.Invoke(first.css, second.css, third.css, point.x, point.y);
         }
 
@@ -326,11 +326,11 @@ namespace App.Drawing
         public static void RouteTripleAltThree(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             NativeBindings.vxx.Invoke(first.css, second.css, third.css);
         }
 
@@ -343,11 +343,11 @@ namespace App.Drawing
             // All three matrices are checked before the call, even though the third appears after
             // value1 in the signature.
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             // This ends with the usual point split and the four scalar components.
             NativeBindings.qyd.Invoke(first.css, second.css, value1, third.css, point.x, point.y, value2, value3, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
         }

@@ -15,21 +15,21 @@ namespace App.Drawing
 		/// </summary>
 		public static void ForwardThreeMatsPointScalarInts(Mat a, Mat b, int c, Mat d, Point e, int f, int g)
 		{
-			// Only a non-null matrix is passed to ArgumentRejected before its handle is read.
+			// Only a non-null matrix is passed to ThrowIfDisposed before its handle is read.
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = d != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			// A null a, b or d is not passed to the check, and reading nativeObj on it throws
 			// NullReferenceException before any native call.
@@ -53,17 +53,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = d != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -82,17 +82,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = d != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -110,17 +110,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = d != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -137,12 +137,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -160,12 +160,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -181,12 +181,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -201,12 +201,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -223,17 +223,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -261,17 +261,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -288,17 +288,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -314,17 +314,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -342,17 +342,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -377,17 +377,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -407,17 +407,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -436,17 +436,17 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -465,22 +465,22 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			bool flag4 = d != null;
 			if (flag4)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -505,22 +505,22 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			bool flag4 = d != null;
 			if (flag4)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -539,22 +539,22 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			bool flag4 = d != null;
 			if (flag4)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -572,22 +572,22 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			bool flag4 = d != null;
 			if (flag4)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -607,22 +607,22 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			bool flag3 = c != null;
 			if (flag3)
 			{
-				SharedInstances.ArgumentRejected.Invoke(c);
+				SharedInstances.ThrowIfDisposed.Invoke(c);
 			}
 			bool flag4 = d != null;
 			if (flag4)
 			{
-				SharedInstances.ArgumentRejected.Invoke(d);
+				SharedInstances.ThrowIfDisposed.Invoke(d);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr native2 = b.nativeObj;
@@ -657,12 +657,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr other = b.nativeObj;
@@ -677,12 +677,12 @@ namespace App.Drawing
 			bool flag = a != null;
 			if (flag)
 			{
-				SharedInstances.ArgumentRejected.Invoke(a);
+				SharedInstances.ThrowIfDisposed.Invoke(a);
 			}
 			bool flag2 = b != null;
 			if (flag2)
 			{
-				SharedInstances.ArgumentRejected.Invoke(b);
+				SharedInstances.ThrowIfDisposed.Invoke(b);
 			}
 			IntPtr native = a.nativeObj;
 			IntPtr other = b.nativeObj;

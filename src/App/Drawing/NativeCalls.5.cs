@@ -9,17 +9,17 @@ namespace App.Drawing
 	{
 		/// <summary>
 		/// Returns a new Mat built from the native result pointer. Each non-null argument goes
-		/// through ArgumentRejected before its handle is read.
+		/// through ThrowIfDisposed before its handle is read.
 		/// </summary>
 		public static Mat CombineMats(Mat first, Mat second)
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			// A null argument throws NullReferenceException here, when NativePtr is read, so the
 			// native call is never reached.
@@ -34,11 +34,11 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			IntPtr resultPtr = NativeBindings.CombineMatRefsNative.Invoke(first.NativePtr, second.NativePtr);
 			return new Mat(NativeBindings.MatFromPointer.Invoke(resultPtr));
@@ -52,11 +52,11 @@ namespace App.Drawing
 		{
 			if (image != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(image);
+				NativeBindings.ThrowIfDisposed.Invoke(image);
 			}
 			if (color != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(color);
+				NativeBindings.ThrowIfDisposed.Invoke(color);
 			}
 			// Reading image.NativePtr or color.NativePtr on a null argument throws before any
 			// drawing happens.
@@ -70,11 +70,11 @@ namespace App.Drawing
 		{
 			if (image != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(image);
+				NativeBindings.ThrowIfDisposed.Invoke(image);
 			}
 			if (color != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(color);
+				NativeBindings.ThrowIfDisposed.Invoke(color);
 			}
 			NativeBindings.FillRectangleNative.Invoke(image.NativePtr, size.width, size.height, point.x, point.y, color.NativePtr);
 		}
@@ -88,11 +88,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.BlendPixelsNative.Invoke(source.NativePtr, destination.NativePtr, point.x, point.y, weight, flags);
 		}
@@ -105,11 +105,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.BlendPixelsLegacyNative.Invoke(source.NativePtr, destination.NativePtr, point.x, point.y, weight, flags);
 		}
@@ -122,11 +122,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.TransformRegionNative.Invoke(source.NativePtr, destination.NativePtr, size.width, size.height, point.x, point.y, weight, flags);
 		}
@@ -139,19 +139,19 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			if (fourth != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(fourth);
+				NativeBindings.ThrowIfDisposed.Invoke(fourth);
 			}
 			NativeBindings.CopyMaskedRegionNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr, firstFlag, secondFlag);
 		}
@@ -163,19 +163,19 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			if (fourth != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(fourth);
+				NativeBindings.ThrowIfDisposed.Invoke(fourth);
 			}
 			NativeBindings.MergeChannelsNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr, flags);
 		}
@@ -184,19 +184,19 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			if (fourth != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(fourth);
+				NativeBindings.ThrowIfDisposed.Invoke(fourth);
 			}
 			NativeBindings.StackLayersNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr);
 		}
@@ -208,11 +208,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.ScaleImageNative.Invoke(source.NativePtr, destination.NativePtr, mode);
 		}
@@ -221,11 +221,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.MultiplyMatsNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
@@ -234,15 +234,15 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (overlay != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(overlay);
+				NativeBindings.ThrowIfDisposed.Invoke(overlay);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.InsertOverlayNative.Invoke(source.NativePtr, overlay.NativePtr, destination.NativePtr, firstFlag, secondFlag);
 		}
@@ -251,15 +251,15 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (channel != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(channel);
+				NativeBindings.ThrowIfDisposed.Invoke(channel);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.ReplaceChannelNative.Invoke(source.NativePtr, channel.NativePtr, destination.NativePtr, index);
 		}
@@ -268,15 +268,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			NativeBindings.AccumulateFramesNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
@@ -285,15 +285,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			NativeBindings.WeightedSumNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
@@ -302,11 +302,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.ComputeDifferenceNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
@@ -315,15 +315,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			NativeBindings.StoreTripletNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
@@ -332,11 +332,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.MultiplyPairsNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
@@ -345,19 +345,19 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			if (fourth != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(fourth);
+				NativeBindings.ThrowIfDisposed.Invoke(fourth);
 			}
 			NativeBindings.BlendQuadNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr);
 		}
@@ -366,15 +366,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			NativeBindings.SplitRegionsNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
@@ -387,15 +387,15 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.ScaleWithFactorNative.Invoke(source.NativePtr, second.NativePtr, factor, destination.NativePtr);
 		}
@@ -404,11 +404,11 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			NativeBindings.ShiftImageNative.Invoke(source.NativePtr, destination.NativePtr, amount);
 		}
@@ -421,15 +421,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (window != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(window);
+				NativeBindings.ThrowIfDisposed.Invoke(window);
 			}
 			// The buffer length comes from StateCodes settings and is fixed at allocation.
 			double[] responseOut = new double[StateCodes.IntSetting018 * StateCodes.IntSetting019];
@@ -458,15 +458,15 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			if (third != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(third);
+				NativeBindings.ThrowIfDisposed.Invoke(third);
 			}
 			double[] pointValues = new double[StateCodes.IntSetting020 ^ StateCodes.IntSetting021];
 			NativeBindings.MeasureCenterNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, pointValues);
@@ -480,11 +480,11 @@ namespace App.Drawing
 		{
 			if (first != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(first);
+				NativeBindings.ThrowIfDisposed.Invoke(first);
 			}
 			if (second != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(second);
+				NativeBindings.ThrowIfDisposed.Invoke(second);
 			}
 			double[] pointValues = new double[StateCodes.IntSetting020 ^ StateCodes.IntSetting021];
 			NativeBindings.FindPeakNative.Invoke(first.NativePtr, second.NativePtr, pointValues);
@@ -498,7 +498,7 @@ namespace App.Drawing
 		{
 			if (image != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(image);
+				NativeBindings.ThrowIfDisposed.Invoke(image);
 			}
 			NativeBindings.ResizeImageNative.Invoke(image.NativePtr, size.width, size.height, mode);
 		}
@@ -510,15 +510,15 @@ namespace App.Drawing
 		{
 			if (source != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(source);
+				NativeBindings.ThrowIfDisposed.Invoke(source);
 			}
 			if (destination != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(destination);
+				NativeBindings.ThrowIfDisposed.Invoke(destination);
 			}
 			if (mask != null)
 			{
-				NativeBindings.ArgumentRejected.Invoke(mask);
+				NativeBindings.ThrowIfDisposed.Invoke(mask);
 			}
 			// The native signature takes a byte, so the bool is mapped to 1 for true and 0 for
 			// false.

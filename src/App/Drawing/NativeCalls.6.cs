@@ -6,29 +6,29 @@ namespace App.Drawing {
     /// </summary>
     public partial class NativeCalls {
         public static void ApplyTripleMatInt(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
             // The three matrix pointers are passed in parameter order, and value travels unchanged
             // as an int.
             SharedInstances.ApplyTripleMatIntNative(first.NativePtr, second.NativePtr, third.NativePtr, value);
         }
 
         public static double ComputeMatPairDouble(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatPairDoubleNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
         public static void ApplyMatPairWithParams(Interop.Mat first, Interop.Mat second, double value1, int value2, int value3, int value4, double value5) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairWithParamsNative(first.NativePtr, second.NativePtr, value1, value2, value3, value4, value5);
         }
 
         public static void ApplyMatPairSizeFloat(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             // Size is flattened into separate width and height arguments because the native side
             // takes plain numbers, not a managed struct. Swapping the two would silently transpose
             // the size.
@@ -36,43 +36,43 @@ namespace App.Drawing {
         }
 
         public static void ApplyMatPairWithSize(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             // Width comes before height here, matching the other Size-taking wrappers in this
             // class.
             SharedInstances.ApplyMatPairWithSizeNative(first.NativePtr, second.NativePtr, size.width, size.height);
         }
 
         public static void ApplyMatPair(Interop.Mat first, Interop.Mat second) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairNative(first.NativePtr, second.NativePtr);
         }
 
         public static void ApplyMatPairSizeIndexed(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairSizeIndexedNative(first.NativePtr, second.NativePtr, size.width, size.height, value);
         }
 
         public static void ApplyMatPairSizeAlt(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairSizeAltNative(first.NativePtr, second.NativePtr, size.width, size.height);
         }
 
         public static void ApplyMatPairAlt(Interop.Mat first, Interop.Mat second) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairAltNative(first.NativePtr, second.NativePtr);
         }
 
         public static void ApplyQuadMatWithFlag(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer, bool flag) {
-            if (vector1 != null) SharedInstances.ArgumentRejected(vector1);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
-            if (vector2 != null) SharedInstances.ArgumentRejected(vector2);
-            if (buffer != null) SharedInstances.ArgumentRejected(buffer);
+            if (vector1 != null) SharedInstances.ThrowIfDisposed(vector1);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
+            if (vector2 != null) SharedInstances.ThrowIfDisposed(vector2);
+            if (buffer != null) SharedInstances.ThrowIfDisposed(buffer);
             // The List of Mat is packed into a single Mat so that one native pointer can carry the
             // whole collection. The packed Mat is built after the other arguments have been
             // handled, and is only used for this call.
@@ -83,11 +83,11 @@ namespace App.Drawing {
         }
 
         public static void ApplyQuadMatNoFlag(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer) {
-            if (vector1 != null) SharedInstances.ArgumentRejected(vector1);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
-            if (vector2 != null) SharedInstances.ArgumentRejected(vector2);
-            if (buffer != null) SharedInstances.ArgumentRejected(buffer);
+            if (vector1 != null) SharedInstances.ThrowIfDisposed(vector1);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
+            if (vector2 != null) SharedInstances.ThrowIfDisposed(vector2);
+            if (buffer != null) SharedInstances.ThrowIfDisposed(buffer);
             // This is the same packing and argument order as the flagged variant, without the
             // trailing byte. The two native entry points must stay distinct because their
             // parameter counts differ.
@@ -96,10 +96,10 @@ namespace App.Drawing {
         }
 
         public static void ApplyMatQuadDouble(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector, Interop.Mat third, Interop.Mat fourth, Interop.FloatBuffer buffer, double value) {
-            if (vector != null) SharedInstances.ArgumentRejected(vector);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
-            if (buffer != null) SharedInstances.ArgumentRejected(buffer);
+            if (vector != null) SharedInstances.ThrowIfDisposed(vector);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
+            if (buffer != null) SharedInstances.ThrowIfDisposed(buffer);
             // Packed the same way as the quad variants. Here there is a single IntVector and a
             // trailing double instead of a second vector.
             Interop.Mat matsMat = SharedInstances.ListToMat(mats);
@@ -107,14 +107,14 @@ namespace App.Drawing {
         }
 
         public static double ComputeMatPairScalar(Interop.Mat first, Interop.Mat second, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatPairScalarNative(first.NativePtr, second.NativePtr, value);
         }
 
         public static void ApplyMatPairPlain(Interop.Mat first, Interop.Mat second) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairPlainNative(first.NativePtr, second.NativePtr);
         }
 
@@ -147,97 +147,97 @@ namespace App.Drawing {
         }
 
         public static float ComputeMatQuadFloat(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third, Interop.Mat fourth) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
             // The int argument sits between the second and third matrices in the native signature,
             // so this order must be preserved when changing the parameter list.
             return SharedInstances.ComputeMatQuadFloatNative(first.NativePtr, second.NativePtr, value, third.NativePtr, fourth.NativePtr);
         }
 
         public static float ComputeMatTripleFloat(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
             return SharedInstances.ComputeMatTripleFloatNative(first.NativePtr, second.NativePtr, value, third.NativePtr);
         }
 
         public static float ComputeMatScalarFloat(Interop.Mat first, Interop.Mat second, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatScalarFloatNative(first.NativePtr, second.NativePtr, value);
         }
 
         public static void ApplyMatPairAssign(Interop.Mat first, Interop.Mat second) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairAssignNative(first.NativePtr, second.NativePtr);
         }
 
         public static void ApplyMatPairTermCriteria(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             // TermCriteria is unpacked into type, maxCount and epsilon, in that order, after the
             // three scalar arguments.
             SharedInstances.ApplyMatPairTermCriteriaNative(first.NativePtr, second.NativePtr, value1, value2, value3, criteria.type, criteria.maxCount, criteria.epsilon);
         }
 
         public static void ApplyMatPairDoubleInt(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairDoubleIntNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
         public static void ApplyMatPairDoubles(Interop.Mat first, Interop.Mat second, double value1, double value2) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairDoublesNative(first.NativePtr, second.NativePtr, value1, value2);
         }
 
         public static void ApplyMatRoiPair(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value1, int value2) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
             // Rect is unpacked as x, y, width, height and placed between the second and third
             // matrices. For example, a Rect at (10, 20) of size 30×40 is sent as 10, 20, 30, 40.
             SharedInstances.ApplyMatRoiPairNative(first.NativePtr, second.NativePtr, rect.x, rect.y, rect.width, rect.height, third.NativePtr, fourth.NativePtr, value1, value2);
         }
 
         public static void ApplyMatRoiQuad(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
-            if (fourth != null) SharedInstances.ArgumentRejected(fourth);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
+            if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
             // This uses the same Rect unpacking and position as ApplyMatRoiPair, with one trailing
             // int instead of two.
             SharedInstances.ApplyMatRoiQuadNative(first.NativePtr, second.NativePtr, rect.x, rect.y, rect.width, rect.height, third.NativePtr, fourth.NativePtr, value);
         }
 
         public static void ApplyMatTriple(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2, int value3) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ApplyMatTripleNative(first.NativePtr, second.NativePtr, third.NativePtr, value1, value2, value3);
         }
 
         public static void ApplyMatTripleInts(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
-            if (third != null) SharedInstances.ArgumentRejected(third);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
+            if (third != null) SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ApplyMatTripleIntsNative(first.NativePtr, second.NativePtr, third.NativePtr, value1, value2);
         }
 
         public static void ApplyMatPairInts(Interop.Mat first, Interop.Mat second, int value1, int value2, int value3) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairIntsNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
         public static void ApplyMatPairTwoInts(Interop.Mat first, Interop.Mat second, int value1, int value2) {
-            if (first != null) SharedInstances.ArgumentRejected(first);
-            if (second != null) SharedInstances.ArgumentRejected(second);
+            if (first != null) SharedInstances.ThrowIfDisposed(first);
+            if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairTwoIntsNative(first.NativePtr, second.NativePtr, value1, value2);
         }
     }

@@ -9,26 +9,26 @@ namespace App.Drawing
     public partial class NativeCalls
     {
         /// <summary>
-        /// Each wrapper given goes to ArgumentRejected, which throws when it has been disposed. The
+        /// Each wrapper given goes to ThrowIfDisposed, which throws when it has been disposed. The
         /// native call reads NativeHandle from every wrapper afterwards.
         /// </summary>
         public static int CombineFourMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue, int thirdValue)
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (null != fourth)
             {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             // The handles go to the native call in parameter order, so swapping two Mat arguments
             // here silently swaps their roles in the native routine.
@@ -38,19 +38,19 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (null != fourth)
             {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             return SharedInstances.NativeApplyFourMatsSix.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, firstValue, secondValue);
         }
@@ -58,19 +58,19 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (null != fourth)
             {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             return SharedInstances.NativeApplyFourMatsFive.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, flags);
         }
@@ -78,19 +78,19 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             if (null != fourth)
             {
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             }
             return SharedInstances.NativeApplyFourMats.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
@@ -102,11 +102,11 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (null != mask)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
             // This temporary Mat is owned by this method alone. It must outlive both the native
             // call and the list conversion, and it is released only after the conversion.
@@ -129,11 +129,11 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (null != mask)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
             var buffer = new Interop.Mat();
             SharedInstances.NativeCopyPoints.Invoke(source.NativeHandle, buffer.NativeHandle, mask.NativeHandle, firstValue, secondValue);
@@ -144,7 +144,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // Booleans cross to native code as a single byte, 1 for true and 0 for false, so the
             // native side sees a fixed width whatever the managed bool layout is.
@@ -155,7 +155,7 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             // The native routine writes the rectangle into this array, and Rect is then built from
             // it. The array length must match what both the native writer and the Rect constructor
@@ -168,7 +168,7 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             byte flagByte = (byte)(flag ? 1 : 0);
             return SharedInstances.NativeBoolResult.Invoke(source.NativeHandle, flagByte);
@@ -177,7 +177,7 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             return SharedInstances.NativeArea.Invoke(source.NativeHandle);
         }
@@ -185,7 +185,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // The result array is sized at run time by DecodeInt. The native routine fills it and
             // the RotatedRect constructor reads it, so its length has to agree with both.
@@ -197,7 +197,7 @@ namespace App.Drawing
         {
             if (null != output)
             {
-                SharedInstances.ArgumentRejected.Invoke(output);
+                SharedInstances.ThrowIfDisposed.Invoke(output);
             }
             // A RotatedRect is passed as five separate values: center x, center y, width, height
             // and angle. Changing that order changes how the native side reads them.
@@ -207,7 +207,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // Both arrays are only scratch space for the native routine. Their lengths come from
             // ResourceConstants and must be at least as long as the indices read below.
@@ -234,11 +234,11 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             return SharedInstances.NativeDistance.Invoke(first.NativeHandle, second.NativeHandle);
         }
@@ -246,11 +246,11 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             return SharedInstances.NativeSum.Invoke(first.NativeHandle, second.NativeHandle, method, bias);
         }
@@ -258,11 +258,11 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             if (null != indices)
             {
-                SharedInstances.ArgumentRejected.Invoke(indices);
+                SharedInstances.ThrowIfDisposed.Invoke(indices);
             }
             // IntVector is assigned to a Mat variable here so that its NativeHandle can be read in
             // the same way as for the other Mat arguments.
@@ -274,11 +274,11 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             if (null != indices)
             {
-                SharedInstances.ArgumentRejected.Invoke(indices);
+                SharedInstances.ThrowIfDisposed.Invoke(indices);
             }
             Interop.Mat indicesMat = indices;
             SharedInstances.NativeOperation.Invoke(points.NativeHandle, indicesMat.NativeHandle);
@@ -287,15 +287,15 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             if (null != indices)
             {
-                SharedInstances.ArgumentRejected.Invoke(indices);
+                SharedInstances.ThrowIfDisposed.Invoke(indices);
             }
             if (null != output)
             {
-                SharedInstances.ArgumentRejected.Invoke(output);
+                SharedInstances.ThrowIfDisposed.Invoke(output);
             }
             Interop.Mat indicesMat = indices;
             // The output buffer is also viewed as a Mat. The native routine writes into it through
@@ -307,7 +307,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             return SharedInstances.NativeIsEmpty.Invoke(points.NativeHandle);
         }
@@ -315,15 +315,15 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             byte flagByte = (byte)(flag ? 1 : 0);
             return SharedInstances.NativeFloatResult.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, flagByte);
@@ -332,15 +332,15 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != third)
             {
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             }
             return SharedInstances.NativeMinMax.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
@@ -348,7 +348,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // This works like ReadRotatedRect, but the array length comes from its own DecodeInt
             // call and the array is filled by a different native routine.
@@ -360,7 +360,7 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             // Here the source is a Mat, not a PointMatrix. The result array is still sized by
             // DecodeInt and handed straight to the RotatedRect constructor.
@@ -372,7 +372,7 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             Double[] retVal = new Double[SharedInstances.DecodeInt.Invoke(ResourceData.FifthBlob, 1636, 72, 610544984)];
             SharedInstances.NativeReadRotatedRectThird.Invoke(source.NativeHandle, retVal);
@@ -382,11 +382,11 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (null != output)
             {
-                SharedInstances.ArgumentRejected.Invoke(output);
+                SharedInstances.ThrowIfDisposed.Invoke(output);
             }
             SharedInstances.NativeApplyDoubles.Invoke(source.NativeHandle, output.NativeHandle, mode, alpha, beta, gamma);
         }
@@ -394,7 +394,7 @@ namespace App.Drawing
         {
             if (null != points)
             {
-                SharedInstances.ArgumentRejected.Invoke(points);
+                SharedInstances.ThrowIfDisposed.Invoke(points);
             }
             // The flag goes across as a byte, 1 or 0, next to the point's x and y, which are
             // passed as separate values.
@@ -409,7 +409,7 @@ namespace App.Drawing
         {
             if (null != region)
             {
-                SharedInstances.ArgumentRejected.Invoke(region);
+                SharedInstances.ThrowIfDisposed.Invoke(region);
             }
             return SharedInstances.NativeCompareRotatedRects.Invoke(first.center.x, first.center.y, first.size.width, first.size.height, first.angle, second.center.x, second.center.y, second.size.width, second.size.height, second.angle, region.NativeHandle);
         }
@@ -442,11 +442,11 @@ namespace App.Drawing
         {
             if (null != source)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (null != output)
             {
-                SharedInstances.ArgumentRejected.Invoke(output);
+                SharedInstances.ThrowIfDisposed.Invoke(output);
             }
             SharedInstances.NativeCopy.Invoke(source.NativeHandle, output.NativeHandle, radius);
         }
@@ -458,15 +458,15 @@ namespace App.Drawing
         {
             if (null != first)
             {
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             }
             if (null != second)
             {
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             }
             if (null != output)
             {
-                SharedInstances.ArgumentRejected.Invoke(output);
+                SharedInstances.ThrowIfDisposed.Invoke(output);
             }
             SharedInstances.NativeMerge.Invoke(first.NativeHandle, second.NativeHandle, output.NativeHandle);
         }

@@ -7,7 +7,7 @@ namespace App.Drawing {
     public partial class NativeCalls {
         public static void DrawContoursWithThickness(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max, int r) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             // The list is sized to the contour count so it will not need to grow while being
@@ -29,7 +29,7 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawContoursFilled(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -44,7 +44,7 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawContoursOutline(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -59,7 +59,7 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawContoursBounded(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -75,11 +75,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawPolylineWithOffset(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode, Point sz) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             // Packing is the same as in the contour methods. Keeping one shape lets every overload
@@ -96,11 +96,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawPolygonWithOffset(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -114,11 +114,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawEllipseContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -133,7 +133,7 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawPolylines(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -144,7 +144,7 @@ namespace App.Drawing {
 
         public static void DrawPolygons(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -155,7 +155,7 @@ namespace App.Drawing {
 
         public static void DrawContourPoints(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             List<Mat> matList = new List<Mat>(cascCont == null ? 0 : cascCont.Count);
@@ -170,7 +170,7 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawRotatedRect(Point sp, Size ep, int c, int t, int l, int s, PointBuffer cCont) {
             if (cCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(cCont);
+                NativeBindings.ThrowIfDisposed.Invoke(cCont);
             }
 
             // The buffer is used as a Mat through assignment, so its handle is read from the Mat
@@ -186,7 +186,7 @@ namespace App.Drawing {
         /// </summary>
         public static void PutText(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int i, int t, bool zz) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             NativeBindings.PutTextNative.Invoke(matCont.NativeHandle, text, ptr.x, ptr.y, fFace, fScale, sScalar.val[0], sScalar.val[1], sScalar.val[2], sScalar.val[3], i, t, (byte)(zz ? 1 : 0));
@@ -197,7 +197,7 @@ namespace App.Drawing {
         /// </summary>
         public static void PutTextWithFont(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int i, int t) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             NativeBindings.PutTextWithFontNative.Invoke(matCont.NativeHandle, text, ptr.x, ptr.y, fFace, fScale, sScalar.val[0], sScalar.val[1], sScalar.val[2], sScalar.val[3], i, t);
@@ -209,7 +209,7 @@ namespace App.Drawing {
         /// </summary>
         public static void PutTextScaled(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int t) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             NativeBindings.PutTextScaledNative.Invoke(matCont.NativeHandle, text, ptr.x, ptr.y, fFace, fScale, sScalar.val[0], sScalar.val[1], sScalar.val[2], sScalar.val[3], t);
@@ -220,7 +220,7 @@ namespace App.Drawing {
         /// </summary>
         public static void PutTextRotated(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar) {
             if (matCont != null) {
-                NativeBindings.ArgumentRejected.Invoke(matCont);
+                NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
 
             NativeBindings.PutTextRotatedNative.Invoke(matCont.NativeHandle, text, ptr.x, ptr.y, fFace, fScale, sScalar.val[0], sScalar.val[1], sScalar.val[2], sScalar.val[3]);
@@ -247,11 +247,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawLineBetween(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double cWeight, double lWeight) {
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             if (match1 != null) {
-                NativeBindings.ArgumentRejected.Invoke(match1);
+                NativeBindings.ThrowIfDisposed.Invoke(match1);
             }
 
             NativeBindings.DrawLineBetweenNative.Invoke(img.NativeHandle, match1.NativeHandle, x, y, dis, hue, lightness, cWeight, lWeight);
@@ -263,11 +263,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawArrowedLine(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double min) {
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             if (match1 != null) {
-                NativeBindings.ArgumentRejected.Invoke(match1);
+                NativeBindings.ThrowIfDisposed.Invoke(match1);
             }
 
             NativeBindings.DrawArrowedLineNative.Invoke(img.NativeHandle, match1.NativeHandle, x, y, dis, hue, lightness, min);
@@ -278,11 +278,11 @@ namespace App.Drawing {
         /// </summary>
         public static void DrawLineSegment(Mat img, Mat match1, double x, double y, int min, double hue, double lightness) {
             if (img != null) {
-                NativeBindings.ArgumentRejected.Invoke(img);
+                NativeBindings.ThrowIfDisposed.Invoke(img);
             }
 
             if (match1 != null) {
-                NativeBindings.ArgumentRejected.Invoke(match1);
+                NativeBindings.ThrowIfDisposed.Invoke(match1);
             }
 
             NativeBindings.DrawLineSegmentNative.Invoke(img.NativeHandle, match1.NativeHandle, x, y, min, hue, lightness);

@@ -18,7 +18,7 @@ namespace App.Imaging
             {
                 if (checkedMat != null)
                 {
-                    SharedInstances.ArgumentRejected.Invoke(checkedMat);
+                    SharedInstances.ThrowIfDisposed.Invoke(checkedMat);
                 }
             }
 
@@ -68,11 +68,11 @@ namespace App.Imaging
         {
             if (matrix != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(matrix);
+                SharedInstances.ThrowIfDisposed.Invoke(matrix);
             }
             if (coefficients != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(coefficients);
+                SharedInstances.ThrowIfDisposed.Invoke(coefficients);
             }
 
             // Filled by the native call as x, y, width, height. It is read only if a Rect was
@@ -99,11 +99,11 @@ namespace App.Imaging
         {
             if (matrix != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(matrix);
+                SharedInstances.ThrowIfDisposed.Invoke(matrix);
             }
             if (coefficients != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(coefficients);
+                SharedInstances.ThrowIfDisposed.Invoke(coefficients);
             }
 
             // Uses the same four-value layout (x, y, width, height) as the other region outputs.
@@ -126,11 +126,11 @@ namespace App.Imaging
         {
             if (matrix != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(matrix);
+                SharedInstances.ThrowIfDisposed.Invoke(matrix);
             }
             if (coefficients != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(coefficients);
+                SharedInstances.ThrowIfDisposed.Invoke(coefficients);
             }
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.qio.Invoke(matrix.css, coefficients.css, size.width, size.height, alpha, newSize.width, newSize.height)));
         }
@@ -143,11 +143,11 @@ namespace App.Imaging
         {
             if (matrix != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(matrix);
+                SharedInstances.ThrowIfDisposed.Invoke(matrix);
             }
             if (coefficients != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(coefficients);
+                SharedInstances.ThrowIfDisposed.Invoke(coefficients);
             }
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.qfy.Invoke(matrix.css, coefficients.css, size.width, size.height, alpha)));
         }
@@ -161,11 +161,11 @@ namespace App.Imaging
         {
             if (output1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output1);
+                SharedInstances.ThrowIfDisposed.Invoke(output1);
             }
             if (output2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output2);
+                SharedInstances.ThrowIfDisposed.Invoke(output2);
             }
 
             // Conversion order follows parameter order, and the handles are passed to rct in that
@@ -185,11 +185,11 @@ namespace App.Imaging
         {
             if (output1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output1);
+                SharedInstances.ThrowIfDisposed.Invoke(output1);
             }
             if (output2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output2);
+                SharedInstances.ThrowIfDisposed.Invoke(output2);
             }
 
             Mat list1Mat = SharedInstances.qti.Invoke(list1);
@@ -207,19 +207,19 @@ namespace App.Imaging
         {
             if (output1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output1);
+                SharedInstances.ThrowIfDisposed.Invoke(output1);
             }
             if (output2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output2);
+                SharedInstances.ThrowIfDisposed.Invoke(output2);
             }
             if (output3 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output3);
+                SharedInstances.ThrowIfDisposed.Invoke(output3);
             }
             if (output4 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output4);
+                SharedInstances.ThrowIfDisposed.Invoke(output4);
             }
 
             Mat list1Mat = SharedInstances.qti.Invoke(list1);
@@ -236,19 +236,19 @@ namespace App.Imaging
         {
             if (output1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output1);
+                SharedInstances.ThrowIfDisposed.Invoke(output1);
             }
             if (output2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output2);
+                SharedInstances.ThrowIfDisposed.Invoke(output2);
             }
             if (output3 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output3);
+                SharedInstances.ThrowIfDisposed.Invoke(output3);
             }
             if (output4 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(output4);
+                SharedInstances.ThrowIfDisposed.Invoke(output4);
             }
 
             Mat list1Mat = SharedInstances.qti.Invoke(list1);
@@ -266,11 +266,11 @@ namespace App.Imaging
         {
             if (source != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (destination != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(destination);
+                SharedInstances.ThrowIfDisposed.Invoke(destination);
             }
             SharedInstances.shp.Invoke(source.css, destination.css);
         }
@@ -282,11 +282,11 @@ namespace App.Imaging
         {
             if (source != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(source);
+                SharedInstances.ThrowIfDisposed.Invoke(source);
             }
             if (destination != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(destination);
+                SharedInstances.ThrowIfDisposed.Invoke(destination);
             }
             SharedInstances.vay.Invoke(source.css, destination.css);
         }
@@ -300,15 +300,15 @@ namespace App.Imaging
         {
             if (points1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points1);
+                SharedInstances.ThrowIfDisposed.Invoke(points1);
             }
             if (points2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points2);
+                SharedInstances.ThrowIfDisposed.Invoke(points2);
             }
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
             // The raw native result is wrapped through qml into a new Mat that the caller owns.
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.uar.Invoke(points1.css, points2.css, method, threshold, confidence, iterations, mask.css)));
@@ -321,11 +321,11 @@ namespace App.Imaging
         {
             if (points1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points1);
+                SharedInstances.ThrowIfDisposed.Invoke(points1);
             }
             if (points2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points2);
+                SharedInstances.ThrowIfDisposed.Invoke(points2);
             }
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.sgh.Invoke(points1.css, points2.css, method, threshold, confidence, iterations)));
         }
@@ -337,15 +337,15 @@ namespace App.Imaging
         {
             if (points1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points1);
+                SharedInstances.ThrowIfDisposed.Invoke(points1);
             }
             if (points2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points2);
+                SharedInstances.ThrowIfDisposed.Invoke(points2);
             }
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.vmp.Invoke(points1.css, points2.css, method, threshold, confidence, mask.css)));
         }
@@ -357,11 +357,11 @@ namespace App.Imaging
         {
             if (points1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points1);
+                SharedInstances.ThrowIfDisposed.Invoke(points1);
             }
             if (points2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(points2);
+                SharedInstances.ThrowIfDisposed.Invoke(points2);
             }
             return new Mat(SharedInstances.qml.Invoke(SharedInstances.seq.Invoke(points1.css, points2.css, method, threshold, confidence)));
         }

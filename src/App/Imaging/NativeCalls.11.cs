@@ -4,7 +4,7 @@ namespace App.Imaging
 {
 	/// <summary>
 	/// Every method here follows the same shape: run each reference argument through
-	/// ArgumentRejected, pass the .css handles and plain values to one native routine, then wrap
+	/// ThrowIfDisposed, pass the .css handles and plain values to one native routine, then wrap
 	/// what qml returns in a new Mat. A new overload should keep that order so the handles are read
 	/// only after the checks.
 	/// </summary>
@@ -13,9 +13,9 @@ namespace App.Imaging
 		public static Mat ProcessPairScaled(PointMatrix first, PointMatrix second, int index, double scale)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			// A null first or second is still dereferenced here through .css, so a null argument
 			// ends in a NullReferenceException before the native routine is reached.
 			var result = SharedInstances.tgp.Invoke(first.css, second.css, index, scale);
@@ -27,9 +27,9 @@ namespace App.Imaging
 		public static Mat ProcessPairIndexed(PointMatrix first, PointMatrix second, int index)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.tno.Invoke(first.css, second.css, index);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -37,9 +37,9 @@ namespace App.Imaging
 		public static Mat ProcessPair(PointMatrix first, PointMatrix second)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.rsn.Invoke(first.css, second.css);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -51,13 +51,13 @@ namespace App.Imaging
 		public static Mat ProcessTripleWithSource(PointMatrix first, PointMatrix second, Mat source, UsacParams parameters)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (source != null)
-				SharedInstances.ArgumentRejected.Invoke(source);
+				SharedInstances.ThrowIfDisposed.Invoke(source);
 			if (parameters != null)
-				SharedInstances.ArgumentRejected.Invoke(parameters);
+				SharedInstances.ThrowIfDisposed.Invoke(parameters);
 			// The native routine takes its handles positionally, in the order first, second,
 			// source, parameters. Reordering the C# parameters must not change this order.
 			var result = SharedInstances.uxf.Invoke(first.css, second.css, source.css, parameters.css);
@@ -71,13 +71,13 @@ namespace App.Imaging
 		public static Mat ProcessWeightedSeven(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode, Mat extra)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			if (extra != null)
-				SharedInstances.ArgumentRejected.Invoke(extra);
+				SharedInstances.ThrowIfDisposed.Invoke(extra);
 			// Index, scaleA, scaleB and mode go between the third handle and the extra handle,
 			// matching the native signature. Swapping scaleA and scaleB compiles silently because
 			// both are doubles.
@@ -88,11 +88,11 @@ namespace App.Imaging
 		public static Mat ProcessTripleWithScale(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			var result = SharedInstances.rhr.Invoke(first.css, second.css, third.css, index, scaleA, scaleB, mode);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -100,11 +100,11 @@ namespace App.Imaging
 		public static Mat ProcessTripleWithTwoScales(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			var result = SharedInstances.rqi.Invoke(first.css, second.css, third.css, index, scaleA, scaleB);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -112,11 +112,11 @@ namespace App.Imaging
 		public static Mat ProcessTripleWithScalar(Mat first, Mat second, Mat third, int index, double scale)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			var result = SharedInstances.tey.Invoke(first.css, second.css, third.css, index, scale);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -124,11 +124,11 @@ namespace App.Imaging
 		public static Mat ProcessTripleWithIndex(Mat first, Mat second, Mat third, int index)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			var result = SharedInstances.qko.Invoke(first.css, second.css, third.css, index);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -136,11 +136,11 @@ namespace App.Imaging
 		public static Mat ProcessTriple(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			var result = SharedInstances.tuv.Invoke(first.css, second.css, third.css);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -152,11 +152,11 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedNine(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode, Mat extra)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (extra != null)
-				SharedInstances.ArgumentRejected.Invoke(extra);
+				SharedInstances.ThrowIfDisposed.Invoke(extra);
 			// value comes before the point coordinates, and index comes after them. The doubles
 			// value, x, y, scaleA and scaleB share a type, so a misordered argument still
 			// compiles.
@@ -171,9 +171,9 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedEight(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.vbb.Invoke(first.css, second.css, value, point.x, point.y, index, scaleA, scaleB, mode);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -181,9 +181,9 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedSeven(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.uea.Invoke(first.css, second.css, value, point.x, point.y, index, scaleA, scaleB);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -191,9 +191,9 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedSix(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scale)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.qyu.Invoke(first.css, second.css, value, point.x, point.y, index, scale);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -201,9 +201,9 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedFive(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.thu.Invoke(first.css, second.css, value, point.x, point.y, index);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -215,9 +215,9 @@ namespace App.Imaging
 		public static Mat ProcessPointWeightedFour(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.tmq.Invoke(first.css, second.css, value, point.x, point.y);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -225,9 +225,9 @@ namespace App.Imaging
 		public static Mat ProcessWeightedPair(Mat first, Mat second, double value)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.prh.Invoke(first.css, second.css, value);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -235,9 +235,9 @@ namespace App.Imaging
 		public static Mat ProcessPairOnly(Mat first, Mat second)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			var result = SharedInstances.vht.Invoke(first.css, second.css);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -249,19 +249,19 @@ namespace App.Imaging
 		public static Mat ProcessSixMatsWeightedTen(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB, Mat extra)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			if (fourth != null)
-				SharedInstances.ArgumentRejected.Invoke(fourth);
+				SharedInstances.ThrowIfDisposed.Invoke(fourth);
 			if (fifth != null)
-				SharedInstances.ArgumentRejected.Invoke(fifth);
+				SharedInstances.ThrowIfDisposed.Invoke(fifth);
 			if (sixth != null)
-				SharedInstances.ArgumentRejected.Invoke(sixth);
+				SharedInstances.ThrowIfDisposed.Invoke(sixth);
 			if (extra != null)
-				SharedInstances.ArgumentRejected.Invoke(extra);
+				SharedInstances.ThrowIfDisposed.Invoke(extra);
 			var result = SharedInstances.swf.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, index, scaleA, scaleB, extra.css);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -272,17 +272,17 @@ namespace App.Imaging
 		public static Mat ProcessSixMatsWeightedNine(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			if (fourth != null)
-				SharedInstances.ArgumentRejected.Invoke(fourth);
+				SharedInstances.ThrowIfDisposed.Invoke(fourth);
 			if (fifth != null)
-				SharedInstances.ArgumentRejected.Invoke(fifth);
+				SharedInstances.ThrowIfDisposed.Invoke(fifth);
 			if (sixth != null)
-				SharedInstances.ArgumentRejected.Invoke(sixth);
+				SharedInstances.ThrowIfDisposed.Invoke(sixth);
 			var result = SharedInstances.pin.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, index, scaleA, scaleB);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -290,17 +290,17 @@ namespace App.Imaging
 		public static Mat ProcessSixMatsWeightedEight(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scale)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			if (fourth != null)
-				SharedInstances.ArgumentRejected.Invoke(fourth);
+				SharedInstances.ThrowIfDisposed.Invoke(fourth);
 			if (fifth != null)
-				SharedInstances.ArgumentRejected.Invoke(fifth);
+				SharedInstances.ThrowIfDisposed.Invoke(fifth);
 			if (sixth != null)
-				SharedInstances.ArgumentRejected.Invoke(sixth);
+				SharedInstances.ThrowIfDisposed.Invoke(sixth);
 			var result = SharedInstances.rnh.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, index, scale);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
@@ -311,17 +311,17 @@ namespace App.Imaging
 		public static Mat ProcessSixMatsWeightedSeven(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 			if (third != null)
-				SharedInstances.ArgumentRejected.Invoke(third);
+				SharedInstances.ThrowIfDisposed.Invoke(third);
 			if (fourth != null)
-				SharedInstances.ArgumentRejected.Invoke(fourth);
+				SharedInstances.ThrowIfDisposed.Invoke(fourth);
 			if (fifth != null)
-				SharedInstances.ArgumentRejected.Invoke(fifth);
+				SharedInstances.ThrowIfDisposed.Invoke(fifth);
 			if (sixth != null)
-				SharedInstances.ArgumentRejected.Invoke(sixth);
+				SharedInstances.ThrowIfDisposed.Invoke(sixth);
 			var result = SharedInstances.rhx.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, index);
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}

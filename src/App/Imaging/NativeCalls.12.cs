@@ -6,14 +6,14 @@ namespace App.Imaging
     public partial class NativeCalls
     {
         /// <summary>
-        /// Only non-null values are handed to ArgumentRejected. A null argument skips that call and
+        /// Only non-null values are handed to ThrowIfDisposed. A null argument skips that call and
         /// throws NullReferenceException later, when the wrapper reads its NativePointer.
         /// </summary>
         private static void CheckArgument(object value)
         {
             if (value != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(value);
+                SharedInstances.ThrowIfDisposed.Invoke(value);
             }
         }
 

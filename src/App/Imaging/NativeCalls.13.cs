@@ -11,11 +11,11 @@ namespace App.Imaging
         /// </summary>
         public static int ComputeFiveHandles(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
             return SharedInstances.ComputeFiveHandlesNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle);
         }
 
@@ -25,14 +25,14 @@ namespace App.Imaging
         /// </summary>
         public static int ComputeNineHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m, Mat p)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
-            if (g != null) SharedInstances.ArgumentRejected.Invoke(g);
-            if (m != null) SharedInstances.ArgumentRejected.Invoke(m);
-            if (p != null) SharedInstances.ArgumentRejected.Invoke(p);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
+            if (g != null) SharedInstances.ThrowIfDisposed.Invoke(g);
+            if (m != null) SharedInstances.ThrowIfDisposed.Invoke(m);
+            if (p != null) SharedInstances.ThrowIfDisposed.Invoke(p);
             // The handles go out in parameter order with the double in seventh place; reordering
             // them would change what the native routine receives.
             return SharedInstances.ComputeNineHandlesScaledNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle, g.NativeHandle, i, m.NativeHandle, p.NativeHandle);
@@ -40,24 +40,24 @@ namespace App.Imaging
 
         public static int ComputeEightHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
-            if (g != null) SharedInstances.ArgumentRejected.Invoke(g);
-            if (m != null) SharedInstances.ArgumentRejected.Invoke(m);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
+            if (g != null) SharedInstances.ThrowIfDisposed.Invoke(g);
+            if (m != null) SharedInstances.ThrowIfDisposed.Invoke(m);
             return SharedInstances.ComputeEightHandlesScaledNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle, g.NativeHandle, i, m.NativeHandle);
         }
 
         public static int ComputeSevenHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
-            if (g != null) SharedInstances.ArgumentRejected.Invoke(g);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
+            if (g != null) SharedInstances.ThrowIfDisposed.Invoke(g);
             return SharedInstances.ComputeSevenHandlesScaledNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle, g.NativeHandle, i);
         }
 
@@ -67,29 +67,29 @@ namespace App.Imaging
         /// </summary>
         public static void ProcessFourHandlesWithInt(Mat a, int b, Mat c, Mat d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
             SharedInstances.ProcessFourHandlesWithIntNative.Invoke(a.NativeHandle, b, c.NativeHandle, d.NativeHandle);
         }
 
         public static void ProcessFiveHandlesA(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
             SharedInstances.ProcessFiveHandlesANative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle);
         }
 
         public static void ProcessFiveHandlesB(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
             SharedInstances.ProcessFiveHandlesBNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle);
         }
 
@@ -99,14 +99,14 @@ namespace App.Imaging
         /// </summary>
         public static void ProcessFiveWithDoubles(Mat a, double b, int c, double d, Mat e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (e != null) SharedInstances.ArgumentRejected.Invoke(e);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
             SharedInstances.ProcessFiveWithDoublesNative.Invoke(a.NativeHandle, b, c, d, e.NativeHandle);
         }
 
         public static void ProcessFourWithDouble(Mat a, double b, int c, double d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             SharedInstances.ProcessFourWithDoubleNative.Invoke(a.NativeHandle, b, c, d);
         }
 
@@ -127,23 +127,23 @@ namespace App.Imaging
 
         public static void ProcessFiveMixed(Mat a, Mat b, int c, int d, int e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             SharedInstances.ProcessFiveMixedNative.Invoke(a.NativeHandle, b.NativeHandle, c, d, e);
         }
 
         public static void ProcessFourMixed(Mat a, Mat b, int c, int d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             SharedInstances.ProcessFourMixedNative.Invoke(a.NativeHandle, b.NativeHandle, c, d);
         }
 
         public static void ProcessFiveWithFlag(Mat a, Mat b, Mat c, bool d, int e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
             // The native signature takes a byte rather than a bool, so the flag is narrowed to 1
             // or 0 here.
             SharedInstances.ProcessFiveWithFlagNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, (byte)(d == true ? 1 : 0), e);
@@ -151,9 +151,9 @@ namespace App.Imaging
 
         public static void ProcessFourWithFlag(Mat a, Mat b, Mat c, bool d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
             // The flag is passed as a byte, 1 for true and 0 for false, the same as in
             // ProcessFiveWithFlag.
             SharedInstances.ProcessFourWithFlagNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, (byte)(d == true ? 1 : 0));
@@ -161,9 +161,9 @@ namespace App.Imaging
 
         public static void ProcessThreeHandles(Mat a, Mat b, Mat c)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
             SharedInstances.ProcessThreeHandlesNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle);
         }
 
@@ -172,36 +172,36 @@ namespace App.Imaging
         /// </summary>
         public static double ComputeThreeHandlesDouble(Mat a, Mat b, Mat c)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
             return SharedInstances.ComputeThreeHandlesDoubleNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle);
         }
 
         public static int ComputeSixWithDoubles(Mat a, Mat b, Mat c, Mat d, double e, double g)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
             return SharedInstances.ComputeSixWithDoublesNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e, g);
         }
 
         public static int ComputeFiveWithDouble(Mat a, Mat b, Mat c, Mat d, double e)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
             return SharedInstances.ComputeFiveWithDoubleNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e);
         }
 
         public static int ComputeFourHandles(Mat a, Mat b, Mat c, Mat d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
-            if (c != null) SharedInstances.ArgumentRejected.Invoke(c);
-            if (d != null) SharedInstances.ArgumentRejected.Invoke(d);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
+            if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
+            if (d != null) SharedInstances.ThrowIfDisposed.Invoke(d);
             return SharedInstances.ComputeFourHandlesNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle);
         }
 
@@ -211,8 +211,8 @@ namespace App.Imaging
         /// </summary>
         public static Mat CreateBufferFromArray(Mat a, Mat b, double[] c, bool d)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             // The buffer length comes from the product of two settings, so the native routine can
             // write its whole output here even though the caller gets back just one value.
             double[] buffer = new double[SharedInstances.MultiplyCounts.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)];
@@ -235,8 +235,8 @@ namespace App.Imaging
         /// </summary>
         public static Mat CreateHandleFromArray(Mat a, Mat b, double[] c)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             // Unlike the buffer in CreateBufferFromArray, this length is a plain int
             // multiplication. In an unchecked context an overflowing product wraps, and a negative
             // result makes the allocation throw OverflowException.
@@ -251,8 +251,8 @@ namespace App.Imaging
 
         public static Mat CreateHandleFromPair(Mat a, Mat b)
         {
-            if (a != null) SharedInstances.ArgumentRejected.Invoke(a);
-            if (b != null) SharedInstances.ArgumentRejected.Invoke(b);
+            if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
+            if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             // The native result is wrapped into a new Mat in one step; each call returns a
             // separate managed wrapper.
             return new Mat(SharedInstances.WrapNativeHandle.Invoke(SharedInstances.CreateHandleFromPairNative.Invoke(a.NativeHandle, b.NativeHandle)));

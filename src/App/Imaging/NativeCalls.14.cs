@@ -11,13 +11,13 @@ namespace App.Imaging
 			// Every supplied matrix goes through the shared check before any native call, in
 			// parameter order.
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			// Matrices are passed as native handles in parameter order, with the numeric settings
 			// after them unchanged.
 			return SharedInstances.NativeBlend4Pair(matA.Handle, matB.Handle, matC.Handle, matD.Handle, valueA, valueB);
@@ -26,26 +26,26 @@ namespace App.Imaging
 		public static int Blend4Single(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, double valueA)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			return SharedInstances.NativeBlend4Single(matA.Handle, matB.Handle, matC.Handle, matD.Handle, valueA);
 		}
 
 		public static int Blend4Plain(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			return SharedInstances.NativeBlend4Plain(matA.Handle, matB.Handle, matC.Handle, matD.Handle);
 		}
 
@@ -56,11 +56,11 @@ namespace App.Imaging
 		public static Interop.Mat Construct3Wide(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			// The returned native handle is wrapped first and then placed in a new Mat, so every
 			// call yields a distinct Mat object owned by the caller.
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Wide(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB, countB)));
@@ -69,64 +69,64 @@ namespace App.Imaging
 		public static Interop.Mat Construct3Mid(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Mid(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB)));
 		}
 
 		public static Interop.Mat Construct3Short(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Short(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA)));
 		}
 
 		public static Interop.Mat Construct3Narrow(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Narrow(matA.Handle, matB.Handle, matC.Handle, index, valueA)));
 		}
 
 		public static Interop.Mat Construct3Indexed(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Indexed(matA.Handle, matB.Handle, matC.Handle, index)));
 		}
 
 		public static Interop.Mat Construct3(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3(matA.Handle, matB.Handle, matC.Handle)));
 		}
 
 		public static Interop.Mat Construct2(Interop.Mat matA, Interop.Mat matB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct2(matA.Handle, matB.Handle)));
 		}
 
@@ -137,14 +137,14 @@ namespace App.Imaging
 		public static Interop.Mat Construct3Scoped(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, UsacParams parameters)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			// The parameters object goes through the same shared check as the matrices.
 			if (parameters != null)
-				SharedInstances.ArgumentRejected(parameters);
+				SharedInstances.ThrowIfDisposed(parameters);
 			// The parameters object goes last by handle. The native routine sees its current
 			// native state, not a copy made here.
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Scoped(matA.Handle, matB.Handle, matC.Handle, parameters.Handle)));
@@ -157,75 +157,75 @@ namespace App.Imaging
 		public static Interop.Mat Construct3WideAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3WideAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB, countB)));
 		}
 
 		public static Interop.Mat Construct3MidAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3MidAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB)));
 		}
 
 		public static Interop.Mat Construct3ShortAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3ShortAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA)));
 		}
 
 		public static Interop.Mat Construct3NarrowAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3NarrowAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA)));
 		}
 
 		public static Interop.Mat Construct3IndexedAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3IndexedAlt(matA.Handle, matB.Handle, matC.Handle, index)));
 		}
 
 		public static Interop.Mat Construct3Alt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Alt(matA.Handle, matB.Handle, matC.Handle)));
 		}
 
 		public static Interop.Mat Construct2Alt(Interop.Mat matA, Interop.Mat matB)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct2Alt(matA.Handle, matB.Handle)));
 		}
 
@@ -236,9 +236,9 @@ namespace App.Imaging
 		public static int SumLists(Interop.Mat matA, Interop.Mat matB, System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, System.Collections.Generic.List<Interop.Mat> listC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			// One fresh output matrix per caller list, in matching order: outputA feeds listA,
 			// outputB feeds listB, and outputC feeds listC.
 			Interop.Mat outputA = new Interop.Mat();
@@ -268,13 +268,13 @@ namespace App.Imaging
 		public static void DispatchLists4(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			// Each caller list is packed into a single matrix so the native routine can take it as
 			// one handle. The lists themselves are not modified.
 			Interop.Mat inputA = SharedInstances.ListToMat(listA);
@@ -291,11 +291,11 @@ namespace App.Imaging
 		public static void DispatchLists3(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			Interop.Mat inputA = SharedInstances.ListToMat(listA);
 			Interop.Mat inputB = SharedInstances.ListToMat(listB);
 			SharedInstances.NativeDispatchLists3(inputA.Handle, inputB.Handle, matA.Handle, matB.Handle, matC.Handle);
@@ -308,28 +308,28 @@ namespace App.Imaging
 		public static void Dispatch5(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, Interop.Mat matE)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			if (matE != null)
-				SharedInstances.ArgumentRejected(matE);
+				SharedInstances.ThrowIfDisposed(matE);
 			SharedInstances.NativeDispatch5(matA.Handle, matB.Handle, matC.Handle, matD.Handle, matE.Handle);
 		}
 
 		public static void Dispatch4(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
-				SharedInstances.ArgumentRejected(matA);
+				SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null)
-				SharedInstances.ArgumentRejected(matB);
+				SharedInstances.ThrowIfDisposed(matB);
 			if (matC != null)
-				SharedInstances.ArgumentRejected(matC);
+				SharedInstances.ThrowIfDisposed(matC);
 			if (matD != null)
-				SharedInstances.ArgumentRejected(matD);
+				SharedInstances.ThrowIfDisposed(matD);
 			SharedInstances.NativeDispatch4(matA.Handle, matB.Handle, matC.Handle, matD.Handle);
 		}
 	}

@@ -9,7 +9,7 @@ namespace App.Imaging
 	public partial class NativeCalls
 	{
 		/// <summary>
-		/// Each non-null matrix is passed to ArgumentRejected before any handle is read. A null
+		/// Each non-null matrix is passed to ThrowIfDisposed before any handle is read. A null
 		/// matrix skips that check and then reaches the css read, where it throws
 		/// NullReferenceException. The handles go to toy in parameter order.
 		/// </summary>
@@ -17,23 +17,23 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -49,19 +49,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -78,27 +78,27 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			if (mat6 != null)
 			{
-				SharedInstances.ArgumentRejected(mat6);
+				SharedInstances.ThrowIfDisposed(mat6);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -121,23 +121,23 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -156,23 +156,23 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -189,19 +189,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -218,19 +218,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -254,19 +254,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -287,19 +287,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -318,19 +318,19 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -344,18 +344,18 @@ namespace App.Imaging
 		/// <summary>
 		/// Returns whatever rfu returns, unchanged. flags and the three TermCriteria fields (type,
 		/// maxCount, epsilon) are passed as separate values, in that order, after the six matrix
-		/// handles. Only mat1 and mat2 go through ArgumentRejected; the point lists go through qti
+		/// handles. Only mat1 and mat2 go through ThrowIfDisposed; the point lists go through qti
 		/// instead.
 		/// </summary>
 		public static double TrackPointsWithCriteria(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			// The point lists are turned into matrices by qti before any handle is read, so the
 			// native call sees both inputs as matrix handles.
@@ -394,11 +394,11 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			Interop.Mat firstPointsMat = SharedInstances.qti(firstPoints);
 			Interop.Mat secondPointsMat = SharedInstances.qti(secondPoints);
@@ -430,11 +430,11 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			Interop.Mat firstPointsMat = SharedInstances.qti(firstPoints);
 			Interop.Mat secondPointsMat = SharedInstances.qti(secondPoints);
@@ -464,47 +464,47 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			if (mat6 != null)
 			{
-				SharedInstances.ArgumentRejected(mat6);
+				SharedInstances.ThrowIfDisposed(mat6);
 			}
 			if (mat7 != null)
 			{
-				SharedInstances.ArgumentRejected(mat7);
+				SharedInstances.ThrowIfDisposed(mat7);
 			}
 			if (mat8 != null)
 			{
-				SharedInstances.ArgumentRejected(mat8);
+				SharedInstances.ThrowIfDisposed(mat8);
 			}
 			if (mat9 != null)
 			{
-				SharedInstances.ArgumentRejected(mat9);
+				SharedInstances.ThrowIfDisposed(mat9);
 			}
 			if (mat10 != null)
 			{
-				SharedInstances.ArgumentRejected(mat10);
+				SharedInstances.ThrowIfDisposed(mat10);
 			}
 			if (mat11 != null)
 			{
-				SharedInstances.ArgumentRejected(mat11);
+				SharedInstances.ThrowIfDisposed(mat11);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;
@@ -534,47 +534,47 @@ namespace App.Imaging
 		{
 			if (mat1 != null)
 			{
-				SharedInstances.ArgumentRejected(mat1);
+				SharedInstances.ThrowIfDisposed(mat1);
 			}
 			if (mat2 != null)
 			{
-				SharedInstances.ArgumentRejected(mat2);
+				SharedInstances.ThrowIfDisposed(mat2);
 			}
 			if (mat3 != null)
 			{
-				SharedInstances.ArgumentRejected(mat3);
+				SharedInstances.ThrowIfDisposed(mat3);
 			}
 			if (mat4 != null)
 			{
-				SharedInstances.ArgumentRejected(mat4);
+				SharedInstances.ThrowIfDisposed(mat4);
 			}
 			if (mat5 != null)
 			{
-				SharedInstances.ArgumentRejected(mat5);
+				SharedInstances.ThrowIfDisposed(mat5);
 			}
 			if (mat6 != null)
 			{
-				SharedInstances.ArgumentRejected(mat6);
+				SharedInstances.ThrowIfDisposed(mat6);
 			}
 			if (mat7 != null)
 			{
-				SharedInstances.ArgumentRejected(mat7);
+				SharedInstances.ThrowIfDisposed(mat7);
 			}
 			if (mat8 != null)
 			{
-				SharedInstances.ArgumentRejected(mat8);
+				SharedInstances.ThrowIfDisposed(mat8);
 			}
 			if (mat9 != null)
 			{
-				SharedInstances.ArgumentRejected(mat9);
+				SharedInstances.ThrowIfDisposed(mat9);
 			}
 			if (mat10 != null)
 			{
-				SharedInstances.ArgumentRejected(mat10);
+				SharedInstances.ThrowIfDisposed(mat10);
 			}
 			if (mat11 != null)
 			{
-				SharedInstances.ArgumentRejected(mat11);
+				SharedInstances.ThrowIfDisposed(mat11);
 			}
 			IntPtr css = mat1.css;
 			IntPtr css2 = mat2.css;

@@ -3,7 +3,7 @@ namespace App.Imaging {
 
     /// <summary>
     /// Static entry points that pass Mat handles and size values straight to native routines. Each
-    /// Mat goes through ArgumentRejected first, and only its NativePointer crosses the boundary.
+    /// Mat goes through ThrowIfDisposed first, and only its NativePointer crosses the boundary.
     /// </summary>
     public partial class NativeCalls {
         /// <summary>
@@ -12,40 +12,40 @@ namespace App.Imaging {
         /// the native side receives sixteen scalar and handle values.
         /// </summary>
         public static void DispatchWithTwoSizes(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize) {
-            // Every Mat is handed to ArgumentRejected before any native pointer is read. That way
+            // Every Mat is handed to ThrowIfDisposed before any native pointer is read. That way
             // no handle reaches native code until all eleven have been through the same call.
             if (mat1 != null) {
-                SharedInstances.ArgumentRejected(mat1);
+                SharedInstances.ThrowIfDisposed(mat1);
             }
             if (mat2 != null) {
-                SharedInstances.ArgumentRejected(mat2);
+                SharedInstances.ThrowIfDisposed(mat2);
             }
             if (mat3 != null) {
-                SharedInstances.ArgumentRejected(mat3);
+                SharedInstances.ThrowIfDisposed(mat3);
             }
             if (mat4 != null) {
-                SharedInstances.ArgumentRejected(mat4);
+                SharedInstances.ThrowIfDisposed(mat4);
             }
             if (mat5 != null) {
-                SharedInstances.ArgumentRejected(mat5);
+                SharedInstances.ThrowIfDisposed(mat5);
             }
             if (mat6 != null) {
-                SharedInstances.ArgumentRejected(mat6);
+                SharedInstances.ThrowIfDisposed(mat6);
             }
             if (mat7 != null) {
-                SharedInstances.ArgumentRejected(mat7);
+                SharedInstances.ThrowIfDisposed(mat7);
             }
             if (mat8 != null) {
-                SharedInstances.ArgumentRejected(mat8);
+                SharedInstances.ThrowIfDisposed(mat8);
             }
             if (mat9 != null) {
-                SharedInstances.ArgumentRejected(mat9);
+                SharedInstances.ThrowIfDisposed(mat9);
             }
             if (mat10 != null) {
-                SharedInstances.ArgumentRejected(mat10);
+                SharedInstances.ThrowIfDisposed(mat10);
             }
             if (mat11 != null) {
-                SharedInstances.ArgumentRejected(mat11);
+                SharedInstances.ThrowIfDisposed(mat11);
             }
             // Argument order here is positional and must match the native signature exactly. The
             // first size's width and height sit between mat4 and mat5, and the second size's pair
@@ -59,37 +59,37 @@ namespace App.Imaging {
         /// </summary>
         public static void DispatchWithOneSize(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags) {
             if (mat1 != null) {
-                SharedInstances.ArgumentRejected(mat1);
+                SharedInstances.ThrowIfDisposed(mat1);
             }
             if (mat2 != null) {
-                SharedInstances.ArgumentRejected(mat2);
+                SharedInstances.ThrowIfDisposed(mat2);
             }
             if (mat3 != null) {
-                SharedInstances.ArgumentRejected(mat3);
+                SharedInstances.ThrowIfDisposed(mat3);
             }
             if (mat4 != null) {
-                SharedInstances.ArgumentRejected(mat4);
+                SharedInstances.ThrowIfDisposed(mat4);
             }
             if (mat5 != null) {
-                SharedInstances.ArgumentRejected(mat5);
+                SharedInstances.ThrowIfDisposed(mat5);
             }
             if (mat6 != null) {
-                SharedInstances.ArgumentRejected(mat6);
+                SharedInstances.ThrowIfDisposed(mat6);
             }
             if (mat7 != null) {
-                SharedInstances.ArgumentRejected(mat7);
+                SharedInstances.ThrowIfDisposed(mat7);
             }
             if (mat8 != null) {
-                SharedInstances.ArgumentRejected(mat8);
+                SharedInstances.ThrowIfDisposed(mat8);
             }
             if (mat9 != null) {
-                SharedInstances.ArgumentRejected(mat9);
+                SharedInstances.ThrowIfDisposed(mat9);
             }
             if (mat10 != null) {
-                SharedInstances.ArgumentRejected(mat10);
+                SharedInstances.ThrowIfDisposed(mat10);
             }
             if (mat11 != null) {
-                SharedInstances.ArgumentRejected(mat11);
+                SharedInstances.ThrowIfDisposed(mat11);
             }
             // The size pair sits between mat4 and mat5, mirroring the two-size variant. Reordering
             // these values would silently swap meanings on the native side, because every argument
@@ -103,25 +103,25 @@ namespace App.Imaging {
         /// </summary>
         public static double DispatchListsWithCriteria(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
             if (mat1 != null) {
-                SharedInstances.ArgumentRejected(mat1);
+                SharedInstances.ThrowIfDisposed(mat1);
             }
             if (mat2 != null) {
-                SharedInstances.ArgumentRejected(mat2);
+                SharedInstances.ThrowIfDisposed(mat2);
             }
             if (mat3 != null) {
-                SharedInstances.ArgumentRejected(mat3);
+                SharedInstances.ThrowIfDisposed(mat3);
             }
             if (mat4 != null) {
-                SharedInstances.ArgumentRejected(mat4);
+                SharedInstances.ThrowIfDisposed(mat4);
             }
             if (mat5 != null) {
-                SharedInstances.ArgumentRejected(mat5);
+                SharedInstances.ThrowIfDisposed(mat5);
             }
             if (mat6 != null) {
-                SharedInstances.ArgumentRejected(mat6);
+                SharedInstances.ThrowIfDisposed(mat6);
             }
             // Each list is packed into one Mat so native code receives a single handle per list.
-            // This happens only after all six single Mats have been through ArgumentRejected.
+            // This happens only after all six single Mats have been through ThrowIfDisposed.
             Interop.Mat listMat1 = SharedInstances.MatListToMat(list1);
             Interop.Mat listMat2 = SharedInstances.MatListToMat(list2);
             Interop.Mat listMat3 = SharedInstances.MatListToMat(list3);
@@ -136,22 +136,22 @@ namespace App.Imaging {
         /// </summary>
         public static double DispatchListsOnly(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6) {
             if (mat1 != null) {
-                SharedInstances.ArgumentRejected(mat1);
+                SharedInstances.ThrowIfDisposed(mat1);
             }
             if (mat2 != null) {
-                SharedInstances.ArgumentRejected(mat2);
+                SharedInstances.ThrowIfDisposed(mat2);
             }
             if (mat3 != null) {
-                SharedInstances.ArgumentRejected(mat3);
+                SharedInstances.ThrowIfDisposed(mat3);
             }
             if (mat4 != null) {
-                SharedInstances.ArgumentRejected(mat4);
+                SharedInstances.ThrowIfDisposed(mat4);
             }
             if (mat5 != null) {
-                SharedInstances.ArgumentRejected(mat5);
+                SharedInstances.ThrowIfDisposed(mat5);
             }
             if (mat6 != null) {
-                SharedInstances.ArgumentRejected(mat6);
+                SharedInstances.ThrowIfDisposed(mat6);
             }
             // Lists are converted in parameter order, so list1 becomes the first pointer argument.
             Interop.Mat listMat1 = SharedInstances.MatListToMat(list1);

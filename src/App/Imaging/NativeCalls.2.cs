@@ -12,11 +12,11 @@ namespace App.Imaging
         public static void ForwardThreeHandles(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             // The handles go to qeu in the same order as the parameters. If an argument is null,
             // reading its css throws NullReferenceException here, before qeu is called.
             SharedInstances.qeu.Invoke(first.css, second.css, third.css);
@@ -25,9 +25,9 @@ namespace App.Imaging
         public static void ForwardTwoHandles(Mat first, Mat second)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             // The native routine receives only the css handles, so the Mat wrappers themselves
             // never cross into native code.
             SharedInstances.tzf.Invoke(first.css, second.css);
@@ -41,11 +41,11 @@ namespace App.Imaging
         public static Mat BuildBlendedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations, double confidence)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             if (mask != null)
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             // The native routine returns a handle, not a Mat. It is kept in a local variable so
             // that it goes through qml before being wrapped.
             var handle = SharedInstances.rdr.Invoke(sourcePoints.css, targetPoints.css, method, threshold, mask.css, iterations, confidence);
@@ -61,11 +61,11 @@ namespace App.Imaging
         public static Mat BuildWeightedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             if (mask != null)
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             var handle = SharedInstances.wgk.Invoke(sourcePoints.css, targetPoints.css, method, threshold, mask.css, iterations);
             return new Mat(SharedInstances.qml.Invoke(handle));
         }
@@ -77,11 +77,11 @@ namespace App.Imaging
         public static Mat BuildScaledResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             if (mask != null)
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             var handle = SharedInstances.tkl.Invoke(sourcePoints.css, targetPoints.css, method, threshold, mask.css);
             return new Mat(SharedInstances.qml.Invoke(handle));
         }
@@ -92,9 +92,9 @@ namespace App.Imaging
         public static Mat BuildSampledResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             var handle = SharedInstances.sem.Invoke(sourcePoints.css, targetPoints.css, method, threshold);
             return new Mat(SharedInstances.qml.Invoke(handle));
         }
@@ -106,9 +106,9 @@ namespace App.Imaging
         public static Mat BuildIndexedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             var handle = SharedInstances.unx.Invoke(sourcePoints.css, targetPoints.css, method);
             return new Mat(SharedInstances.qml.Invoke(handle));
         }
@@ -119,9 +119,9 @@ namespace App.Imaging
         public static Mat BuildPairedResult(PointMatrix sourcePoints, PointMatrix targetPoints)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             var handle = SharedInstances.sco.Invoke(sourcePoints.css, targetPoints.css);
             return new Mat(SharedInstances.qml.Invoke(handle));
         }
@@ -134,13 +134,13 @@ namespace App.Imaging
         public static Mat BuildQuadResult(PointMatrix sourcePoints, PointMatrix targetPoints, Mat mask, UsacParams parameters)
         {
             if (sourcePoints != null)
-                SharedInstances.ArgumentRejected.Invoke(sourcePoints);
+                SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
             if (targetPoints != null)
-                SharedInstances.ArgumentRejected.Invoke(targetPoints);
+                SharedInstances.ThrowIfDisposed.Invoke(targetPoints);
             if (mask != null)
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             if (parameters != null)
-                SharedInstances.ArgumentRejected.Invoke(parameters);
+                SharedInstances.ThrowIfDisposed.Invoke(parameters);
             // The argument order to vam is source, target, mask, then parameters. This order must
             // match the native signature, so reordering it here would pass the wrong handles.
             var handle = SharedInstances.vam.Invoke(sourcePoints.css, targetPoints.css, mask.css, parameters.css);
@@ -155,17 +155,17 @@ namespace App.Imaging
         public static double[] ComputeSixWaySpectrum(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             if (sixth != null)
-                SharedInstances.ArgumentRejected.Invoke(sixth);
+                SharedInstances.ThrowIfDisposed.Invoke(sixth);
             // The length is ResourceConstants.IntSetting024 plus a fixed negative offset. If that
             // sum is negative, the array allocation throws OverflowException before any native
             // call.
@@ -179,15 +179,15 @@ namespace App.Imaging
         public static double[] ComputeFiveWayBuffer(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             // This uses the same length expression as the other Compute methods. Changing it in
             // one place and not the others would give these results different sizes.
             double[] array = new double[-78201649 + ResourceConstants.IntSetting024];
@@ -198,13 +198,13 @@ namespace App.Imaging
         public static double[] ComputeQuadBuffer(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             // The buffer length does not depend on the number of input matrices.
             double[] array = new double[-78201649 + ResourceConstants.IntSetting024];
             SharedInstances.tnk.Invoke(first.css, second.css, third.css, fourth.css, array);
@@ -214,11 +214,11 @@ namespace App.Imaging
         public static double[] ComputeTripleBuffer(Mat first, Mat second, Mat third)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             // The length is recomputed on every call. If IntSetting024 changes at runtime, later
             // results will have a different length.
             double[] array = new double[-78201649 + ResourceConstants.IntSetting024];
@@ -233,21 +233,21 @@ namespace App.Imaging
         public static void ForwardEightHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh, Mat eighth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             if (sixth != null)
-                SharedInstances.ArgumentRejected.Invoke(sixth);
+                SharedInstances.ThrowIfDisposed.Invoke(sixth);
             if (seventh != null)
-                SharedInstances.ArgumentRejected.Invoke(seventh);
+                SharedInstances.ThrowIfDisposed.Invoke(seventh);
             if (eighth != null)
-                SharedInstances.ArgumentRejected.Invoke(eighth);
+                SharedInstances.ThrowIfDisposed.Invoke(eighth);
             // The eight handles are passed positionally to qfc. Swapping two parameters would
             // change which matrix the native side reads and which it writes.
             SharedInstances.qfc.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, seventh.css, eighth.css);
@@ -256,36 +256,36 @@ namespace App.Imaging
         public static void ForwardSevenHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             if (sixth != null)
-                SharedInstances.ArgumentRejected.Invoke(sixth);
+                SharedInstances.ThrowIfDisposed.Invoke(sixth);
             if (seventh != null)
-                SharedInstances.ArgumentRejected.Invoke(seventh);
+                SharedInstances.ThrowIfDisposed.Invoke(seventh);
             SharedInstances.vkv.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, seventh.css);
         }
 
         public static void ForwardSixHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             if (sixth != null)
-                SharedInstances.ArgumentRejected.Invoke(sixth);
+                SharedInstances.ThrowIfDisposed.Invoke(sixth);
             // The six handles are passed to tam in parameter order.
             SharedInstances.tam.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css);
         }
@@ -293,28 +293,28 @@ namespace App.Imaging
         public static void ForwardFiveHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             if (fifth != null)
-                SharedInstances.ArgumentRejected.Invoke(fifth);
+                SharedInstances.ThrowIfDisposed.Invoke(fifth);
             SharedInstances.vwa.Invoke(first.css, second.css, third.css, fourth.css, fifth.css);
         }
 
         public static void ForwardFourHandles(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             SharedInstances.pja.Invoke(first.css, second.css, third.css, fourth.css);
         }
 
@@ -325,13 +325,13 @@ namespace App.Imaging
         public static void ForwardFourHandlesAlt(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
-                SharedInstances.ArgumentRejected.Invoke(first);
+                SharedInstances.ThrowIfDisposed.Invoke(first);
             if (second != null)
-                SharedInstances.ArgumentRejected.Invoke(second);
+                SharedInstances.ThrowIfDisposed.Invoke(second);
             if (third != null)
-                SharedInstances.ArgumentRejected.Invoke(third);
+                SharedInstances.ThrowIfDisposed.Invoke(third);
             if (fourth != null)
-                SharedInstances.ArgumentRejected.Invoke(fourth);
+                SharedInstances.ThrowIfDisposed.Invoke(fourth);
             SharedInstances.rmg.Invoke(first.css, second.css, third.css, fourth.css);
         }
     }

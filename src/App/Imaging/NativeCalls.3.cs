@@ -172,7 +172,7 @@ public partial class NativeCalls
 	}
 
 	/// <summary>
-	/// Only a non-null value is passed to SharedInstances.ArgumentRejected; a null value returns
+	/// Only a non-null value is passed to SharedInstances.ThrowIfDisposed; a null value returns
 	/// here without any call.
 	/// </summary>
 	private static void Validate(object value)
@@ -181,7 +181,7 @@ public partial class NativeCalls
 		{
 			// If this call throws, the wrapper stops before its native routine runs, so no handle
 			// of any argument reaches native code.
-			SharedInstances.ArgumentRejected.Invoke(value);
+			SharedInstances.ThrowIfDisposed.Invoke(value);
 		}
 	}
 }

@@ -2,7 +2,7 @@ using Interop;
 namespace App.Imaging
 {
     /// <summary>
-    /// Each method hands every non-null argument to SharedInstances.ArgumentRejected, then reads
+    /// Each method hands every non-null argument to SharedInstances.ThrowIfDisposed, then reads
     /// each argument's css handle, and passes the handles in a fixed order to one native routine.
     /// The methods form families. Each member of a family takes the same leading parameters as the
     /// next larger one and drops the last, so the native side picks up the dropped value itself.
@@ -17,13 +17,13 @@ namespace App.Imaging
         /// </summary>
         public static void DispatchVoidSeven(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints, Mat jacobian)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (jacobian != null) SharedInstances.ArgumentRejected(jacobian);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (jacobian != null) SharedInstances.ThrowIfDisposed(jacobian);
             // Handles are read only after every argument has been through the shared check, so all
             // checks run before any handle is used.
             nint objectPointsPtr = objectPoints.css;
@@ -42,12 +42,12 @@ namespace App.Imaging
         /// </summary>
         public static void DispatchVoidSix(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
             nint objectPointsPtr = objectPoints.css;
             nint rvecPtr = rvec.css;
             nint tvecPtr = tvec.css;
@@ -62,12 +62,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolEight(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int flags)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -88,12 +88,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolSeven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -109,12 +109,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolSix(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -130,15 +130,15 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolTwelve(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers, int flags)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             // inliers is one more object handle, so it goes through the same check as the point
             // and matrix arguments. The scalar values are not checked.
-            if (inliers != null) SharedInstances.ArgumentRejected(inliers);
+            if (inliers != null) SharedInstances.ThrowIfDisposed(inliers);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -164,13 +164,13 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolEleven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
-            if (inliers != null) SharedInstances.ArgumentRejected(inliers);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
+            if (inliers != null) SharedInstances.ThrowIfDisposed(inliers);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -191,12 +191,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolTen(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -215,12 +215,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchBoolNine(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -239,12 +239,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchFlaggedEight(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -263,12 +263,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchFlaggedSeven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -285,12 +285,12 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchSix(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;
@@ -305,15 +305,15 @@ namespace App.Imaging
         /// </summary>
         public static bool DispatchWithToken(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, Mat inliers, UsacParams usacParams)
         {
-            if (objectPoints != null) SharedInstances.ArgumentRejected(objectPoints);
-            if (imagePoints != null) SharedInstances.ArgumentRejected(imagePoints);
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (rvec != null) SharedInstances.ArgumentRejected(rvec);
-            if (tvec != null) SharedInstances.ArgumentRejected(tvec);
-            if (inliers != null) SharedInstances.ArgumentRejected(inliers);
+            if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
+            if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
+            if (tvec != null) SharedInstances.ThrowIfDisposed(tvec);
+            if (inliers != null) SharedInstances.ThrowIfDisposed(inliers);
             // usacParams is an object, so it goes through the shared check like the other handles.
-            if (usacParams != null) SharedInstances.ArgumentRejected(usacParams);
+            if (usacParams != null) SharedInstances.ThrowIfDisposed(usacParams);
             nint objectPointsPtr = objectPoints.css;
             nint imagePointsPtr = imagePoints.css;
             nint cameraMatrixPtr = cameraMatrix.css;

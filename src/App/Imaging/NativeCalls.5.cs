@@ -18,31 +18,31 @@ namespace App.Imaging
         {
             if (points3 != null)
             {
-                SharedInstances.ArgumentRejected(points3);
+                SharedInstances.ThrowIfDisposed(points3);
             }
             if (points2 != null)
             {
-                SharedInstances.ArgumentRejected(points2);
+                SharedInstances.ThrowIfDisposed(points2);
             }
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (buffer != null)
             {
-                SharedInstances.ArgumentRejected(buffer);
+                SharedInstances.ThrowIfDisposed(buffer);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             // Reading .css on a null argument throws NullReferenceException here, before any
             // native code runs.
@@ -57,19 +57,19 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             // These temporaries belong to this method alone. They must exist before the call
             // because only their .css values are passed for the native side to fill.
@@ -95,27 +95,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             // The criteria is a struct read by field, so a default value passes zeros rather than
             // failing.
@@ -130,27 +130,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             os.ukt(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css);
         }
@@ -163,27 +163,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             os.uqa(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, criteria.type, criteria.maxCount, criteria.epsilon, threshold);
         }
@@ -196,27 +196,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             os.qmr(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, criteria.type, criteria.maxCount, criteria.epsilon);
         }
@@ -229,27 +229,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             os.qaf(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css);
         }
@@ -263,31 +263,31 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             if (seventh != null)
             {
-                SharedInstances.ArgumentRejected(seventh);
+                SharedInstances.ThrowIfDisposed(seventh);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();
@@ -311,27 +311,27 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             if (sixth != null)
             {
-                SharedInstances.ArgumentRejected(sixth);
+                SharedInstances.ThrowIfDisposed(sixth);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();
@@ -352,23 +352,23 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             if (fifth != null)
             {
-                SharedInstances.ArgumentRejected(fifth);
+                SharedInstances.ThrowIfDisposed(fifth);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();
@@ -387,19 +387,19 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();
@@ -418,19 +418,19 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();
@@ -451,19 +451,19 @@ namespace App.Imaging
         {
             if (first != null)
             {
-                SharedInstances.ArgumentRejected(first);
+                SharedInstances.ThrowIfDisposed(first);
             }
             if (second != null)
             {
-                SharedInstances.ArgumentRejected(second);
+                SharedInstances.ThrowIfDisposed(second);
             }
             if (third != null)
             {
-                SharedInstances.ArgumentRejected(third);
+                SharedInstances.ThrowIfDisposed(third);
             }
             if (fourth != null)
             {
-                SharedInstances.ArgumentRejected(fourth);
+                SharedInstances.ThrowIfDisposed(fourth);
             }
             Mat firstResult = new Mat();
             Mat secondResult = new Mat();

@@ -64,9 +64,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (points != null)
-				SharedInstances.ArgumentRejected.Invoke(points);
+				SharedInstances.ThrowIfDisposed.Invoke(points);
 
 			// The size is passed as separate width and height values. Whether the native step
 			// succeeded is returned as the bool result, not raised as an exception.
@@ -80,9 +80,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (points != null)
-				SharedInstances.ArgumentRejected.Invoke(points);
+				SharedInstances.ThrowIfDisposed.Invoke(points);
 
 			return SharedInstances.NativeBlendMat.Invoke(src.NativePtr, size.width, size.height, points.NativePtr);
 		}
@@ -93,7 +93,7 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 
 			return SharedInstances.NativeNormalizeMat.Invoke(src.NativePtr, size.width, size.height);
 		}
@@ -107,11 +107,11 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (map != null)
-				SharedInstances.ArgumentRejected.Invoke(map);
+				SharedInstances.ThrowIfDisposed.Invoke(map);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			return SharedInstances.NativeRemapMat.Invoke(src.NativePtr, size.width, size.height, map.NativePtr, mode, dst.NativePtr);
 		}
@@ -124,9 +124,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			return SharedInstances.NativeThresholdMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr, type);
 		}
@@ -138,9 +138,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			return SharedInstances.NativeAddWeightedMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr);
 		}
@@ -155,11 +155,11 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (other != null)
-				SharedInstances.ArgumentRejected.Invoke(other);
+				SharedInstances.ThrowIfDisposed.Invoke(other);
 			if (mask != null)
-				SharedInstances.ArgumentRejected.Invoke(mask);
+				SharedInstances.ThrowIfDisposed.Invoke(mask);
 
 			// Four doubles match the four channels of a Scalar. The native routine writes its
 			// result into this buffer, which becomes the returned value. Channels it does not
@@ -187,9 +187,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (other != null)
-				SharedInstances.ArgumentRejected.Invoke(other);
+				SharedInstances.ThrowIfDisposed.Invoke(other);
 
 			// This is a four-slot output buffer filled natively and wrapped as a Scalar. Slots
 			// left unwritten keep their default of 0.
@@ -214,9 +214,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (other != null)
-				SharedInstances.ArgumentRejected.Invoke(other);
+				SharedInstances.ThrowIfDisposed.Invoke(other);
 
 			// This is a four-slot output buffer filled by the native call and then wrapped as a
 			// Scalar.
@@ -234,9 +234,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (other != null)
-				SharedInstances.ArgumentRejected.Invoke(other);
+				SharedInstances.ThrowIfDisposed.Invoke(other);
 
 			// This is a four-slot output buffer filled by the native call and then wrapped as a
 			// Scalar.
@@ -254,9 +254,9 @@ namespace App.Imaging
 		)
 		{
 			if (first != null)
-				SharedInstances.ArgumentRejected.Invoke(first);
+				SharedInstances.ThrowIfDisposed.Invoke(first);
 			if (second != null)
-				SharedInstances.ArgumentRejected.Invoke(second);
+				SharedInstances.ThrowIfDisposed.Invoke(second);
 
 			return SharedInstances.NativeCompareMats.Invoke(first.NativePtr, second.NativePtr, size.width, size.height);
 		}
@@ -269,9 +269,9 @@ namespace App.Imaging
 		)
 		{
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 			if (points != null)
-				SharedInstances.ArgumentRejected.Invoke(points);
+				SharedInstances.ThrowIfDisposed.Invoke(points);
 
 			// The flag crosses as a byte, 1 for true and 0 for false. This call returns nothing,
 			// so a native failure is not reported to the caller.
@@ -295,15 +295,15 @@ namespace App.Imaging
 		)
 		{
 			if (src1 != null)
-				SharedInstances.ArgumentRejected.Invoke(src1);
+				SharedInstances.ThrowIfDisposed.Invoke(src1);
 			if (src2 != null)
-				SharedInstances.ArgumentRejected.Invoke(src2);
+				SharedInstances.ThrowIfDisposed.Invoke(src2);
 			if (src3 != null)
-				SharedInstances.ArgumentRejected.Invoke(src3);
+				SharedInstances.ThrowIfDisposed.Invoke(src3);
 			if (src4 != null)
-				SharedInstances.ArgumentRejected.Invoke(src4);
+				SharedInstances.ThrowIfDisposed.Invoke(src4);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			// The argument order must match the native signature exactly: four sources, then the
 			// destination, then alpha and mode.
@@ -328,15 +328,15 @@ namespace App.Imaging
 		)
 		{
 			if (src1 != null)
-				SharedInstances.ArgumentRejected.Invoke(src1);
+				SharedInstances.ThrowIfDisposed.Invoke(src1);
 			if (src2 != null)
-				SharedInstances.ArgumentRejected.Invoke(src2);
+				SharedInstances.ThrowIfDisposed.Invoke(src2);
 			if (src3 != null)
-				SharedInstances.ArgumentRejected.Invoke(src3);
+				SharedInstances.ThrowIfDisposed.Invoke(src3);
 			if (src4 != null)
-				SharedInstances.ArgumentRejected.Invoke(src4);
+				SharedInstances.ThrowIfDisposed.Invoke(src4);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			// The order is the same as ApplyMatBlend without mode. Reordering the mats would
 			// silently swap roles on the native side.
@@ -358,9 +358,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (dst != null)
-				SharedInstances.ArgumentRejected.Invoke(dst);
+				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
 			return SharedInstances.NativeWarpAffineMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr, flags);
 		}
@@ -372,9 +372,9 @@ namespace App.Imaging
 		)
 		{
 			if (src != null)
-				SharedInstances.ArgumentRejected.Invoke(src);
+				SharedInstances.ThrowIfDisposed.Invoke(src);
 			if (templ != null)
-				SharedInstances.ArgumentRejected.Invoke(templ);
+				SharedInstances.ThrowIfDisposed.Invoke(templ);
 
 			return SharedInstances.NativeMatchTemplate.Invoke(src.NativePtr, size.width, size.height, templ.NativePtr);
 		}
@@ -395,15 +395,15 @@ namespace App.Imaging
 		)
 		{
 			if (firstMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(firstMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(firstMatrix);
 			if (secondMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(secondMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(secondMatrix);
 			if (thirdMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(thirdMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(thirdMatrix);
 			if (fourthMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(fourthMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(fourthMatrix);
 			if (fifthMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(fifthMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(fifthMatrix);
 
 			// Each list of mats is packed into one mat, because the native routine takes a single
 			// pointer per point set.
@@ -457,15 +457,15 @@ namespace App.Imaging
 		)
 		{
 			if (firstMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(firstMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(firstMatrix);
 			if (secondMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(secondMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(secondMatrix);
 			if (thirdMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(thirdMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(thirdMatrix);
 			if (fourthMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(fourthMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(fourthMatrix);
 			if (fifthMatrix != null)
-				SharedInstances.ArgumentRejected.Invoke(fifthMatrix);
+				SharedInstances.ThrowIfDisposed.Invoke(fifthMatrix);
 
 			var firstPointsMat = SharedInstances.ConvertMatListToMat.Invoke(firstPoints);
 			var secondPointsMat = SharedInstances.ConvertMatListToMat.Invoke(secondPoints);

@@ -21,11 +21,11 @@ namespace App.Imaging
             // Each matrix argument is checked only when it is not null. A null one still reaches
             // its .css read in the native call and throws NullReferenceException there, so every
             // matrix argument is effectively required.
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (stdDeviationsIntrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsIntrinsics);
-            if (stdDeviationsExtrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsExtrinsics);
-            if (perViewErrors != null) SharedInstances.ArgumentRejected(perViewErrors);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (stdDeviationsIntrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsIntrinsics);
+            if (stdDeviationsExtrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsExtrinsics);
+            if (perViewErrors != null) SharedInstances.ThrowIfDisposed(perViewErrors);
 
             // The lists are flattened into single Mats because the native routine takes handles,
             // not managed lists. The objectPoints and imagePoints lists are expected to pair up
@@ -59,8 +59,8 @@ namespace App.Imaging
         /// </summary>
         public static double SolveWithTermCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags, TermCriteria criteria)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -81,8 +81,8 @@ namespace App.Imaging
         /// </summary>
         public static double SolveWithIteration(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -102,8 +102,8 @@ namespace App.Imaging
         /// </summary>
         public static double SolveBasic(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -124,13 +124,13 @@ namespace App.Imaging
         /// </summary>
         public static double SolveSelectedWithCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags, TermCriteria criteria)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
-            if (stdDeviationsIntrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsIntrinsics);
-            if (stdDeviationsExtrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsExtrinsics);
-            if (stdDeviationsObjectPoints != null) SharedInstances.ArgumentRejected(stdDeviationsObjectPoints);
-            if (perViewErrors != null) SharedInstances.ArgumentRejected(perViewErrors);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
+            if (stdDeviationsIntrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsIntrinsics);
+            if (stdDeviationsExtrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsExtrinsics);
+            if (stdDeviationsObjectPoints != null) SharedInstances.ThrowIfDisposed(stdDeviationsObjectPoints);
+            if (perViewErrors != null) SharedInstances.ThrowIfDisposed(perViewErrors);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -151,13 +151,13 @@ namespace App.Imaging
         /// </summary>
         public static double SolveSelectedWithOrder(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
-            if (stdDeviationsIntrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsIntrinsics);
-            if (stdDeviationsExtrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsExtrinsics);
-            if (stdDeviationsObjectPoints != null) SharedInstances.ArgumentRejected(stdDeviationsObjectPoints);
-            if (perViewErrors != null) SharedInstances.ArgumentRejected(perViewErrors);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
+            if (stdDeviationsIntrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsIntrinsics);
+            if (stdDeviationsExtrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsExtrinsics);
+            if (stdDeviationsObjectPoints != null) SharedInstances.ThrowIfDisposed(stdDeviationsObjectPoints);
+            if (perViewErrors != null) SharedInstances.ThrowIfDisposed(perViewErrors);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -177,13 +177,13 @@ namespace App.Imaging
         /// </summary>
         public static double SolveSelectedExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
-            if (stdDeviationsIntrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsIntrinsics);
-            if (stdDeviationsExtrinsics != null) SharedInstances.ArgumentRejected(stdDeviationsExtrinsics);
-            if (stdDeviationsObjectPoints != null) SharedInstances.ArgumentRejected(stdDeviationsObjectPoints);
-            if (perViewErrors != null) SharedInstances.ArgumentRejected(perViewErrors);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
+            if (stdDeviationsIntrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsIntrinsics);
+            if (stdDeviationsExtrinsics != null) SharedInstances.ThrowIfDisposed(stdDeviationsExtrinsics);
+            if (stdDeviationsObjectPoints != null) SharedInstances.ThrowIfDisposed(stdDeviationsObjectPoints);
+            if (perViewErrors != null) SharedInstances.ThrowIfDisposed(perViewErrors);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -203,9 +203,9 @@ namespace App.Imaging
         /// </summary>
         public static double SolveCountWithCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags, TermCriteria criteria)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -224,9 +224,9 @@ namespace App.Imaging
         /// </summary>
         public static double SolveCountWithOrder(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);
@@ -246,9 +246,9 @@ namespace App.Imaging
         /// </summary>
         public static double SolveCountBasic(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints)
         {
-            if (cameraMatrix != null) SharedInstances.ArgumentRejected(cameraMatrix);
-            if (distCoeffs != null) SharedInstances.ArgumentRejected(distCoeffs);
-            if (newObjectPoints != null) SharedInstances.ArgumentRejected(newObjectPoints);
+            if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
+            if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
+            if (newObjectPoints != null) SharedInstances.ThrowIfDisposed(newObjectPoints);
 
             Mat objectPointsMat = SharedInstances.qti(objectPoints);
             Mat imagePointsMat = SharedInstances.qti(imagePoints);

@@ -11,7 +11,7 @@ namespace App.Imaging
         /// </summary>
         public static void BuildRemapBuffers(Mat matrix, Size imageSize, double apertureWidth, double apertureHeight, double[] fovX, double[] fovY, double[] focalLength, Point principalPoint, double[] aspectRatio)
         {
-            if (matrix != null) SharedInstances.ArgumentRejected(matrix);
+            if (matrix != null) SharedInstances.ThrowIfDisposed(matrix);
 
             // Each native output goes into its own scratch buffer, so the native routine never
             // writes into caller arrays directly and a null caller array still has somewhere to
@@ -92,17 +92,17 @@ namespace App.Imaging
             int flags,
             TermCriteria criteria)
         {
-            // Every matrix argument goes through ArgumentRejected before any NativePtr is read, so
+            // Every matrix argument goes through ThrowIfDisposed before any NativePtr is read, so
             // the checks run before list conversion and the native call.
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
-            if (errors != null) SharedInstances.ArgumentRejected(errors);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
+            if (errors != null) SharedInstances.ThrowIfDisposed(errors);
             // The three point lists are packed into matrices here because the native routine takes
             // a single pointer per list; the three lists are converted in the same order they are
             // passed.
@@ -153,15 +153,15 @@ namespace App.Imaging
             Mat errors,
             int flags)
         {
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
-            if (errors != null) SharedInstances.ArgumentRejected(errors);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
+            if (errors != null) SharedInstances.ThrowIfDisposed(errors);
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);
@@ -202,15 +202,15 @@ namespace App.Imaging
             Mat fundamental,
             Mat errors)
         {
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
-            if (errors != null) SharedInstances.ArgumentRejected(errors);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
+            if (errors != null) SharedInstances.ThrowIfDisposed(errors);
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);
@@ -252,14 +252,14 @@ namespace App.Imaging
             int flags,
             TermCriteria criteria)
         {
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);
@@ -302,14 +302,14 @@ namespace App.Imaging
             Mat fundamental,
             int flags)
         {
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);
@@ -348,14 +348,14 @@ namespace App.Imaging
             Mat essential,
             Mat fundamental)
         {
-            if (firstMatrix != null) SharedInstances.ArgumentRejected(firstMatrix);
-            if (firstCoeffs != null) SharedInstances.ArgumentRejected(firstCoeffs);
-            if (secondMatrix != null) SharedInstances.ArgumentRejected(secondMatrix);
-            if (secondCoeffs != null) SharedInstances.ArgumentRejected(secondCoeffs);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (essential != null) SharedInstances.ArgumentRejected(essential);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
+            if (firstMatrix != null) SharedInstances.ThrowIfDisposed(firstMatrix);
+            if (firstCoeffs != null) SharedInstances.ThrowIfDisposed(firstCoeffs);
+            if (secondMatrix != null) SharedInstances.ThrowIfDisposed(secondMatrix);
+            if (secondCoeffs != null) SharedInstances.ThrowIfDisposed(secondCoeffs);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (essential != null) SharedInstances.ThrowIfDisposed(essential);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);

@@ -10,17 +10,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapWithRectOutputs(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi2)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             // A fresh buffer is made on each call, so results never leak between calls. Its length
             // comes from IntSetting022, and every index read below must stay inside that length.
             double[] array = new double[ResourceConstants.IntSetting022];
@@ -60,17 +60,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapWithRectOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             double[] array = new double[ResourceConstants.IntSetting022];
             // The native routine writes only into array here. There is no second buffer for a
             // second region.
@@ -94,17 +94,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapNoRectOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             // Width and height of both sizes are forwarded unchanged. Zero or negative values are
             // not checked on this side.
             SharedInstances.qyc(cameraMatrix1.css, distCoeffs1.css, cameraMatrix2.css, distCoeffs2.css, imageSize.width, imageSize.height, rotation.css, translation.css, rectification1.css, rectification2.css, projection1.css, projection2.css, disparityToDepth.css, flags, alpha, newImageSize.width, newImageSize.height);
@@ -116,17 +116,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapScalarOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             SharedInstances.vor(cameraMatrix1.css, distCoeffs1.css, cameraMatrix2.css, distCoeffs2.css, imageSize.width, imageSize.height, rotation.css, translation.css, rectification1.css, rectification2.css, projection1.css, projection2.css, disparityToDepth.css, flags, alpha);
         }
 
@@ -135,17 +135,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapIntegerOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             SharedInstances.udg(cameraMatrix1.css, distCoeffs1.css, cameraMatrix2.css, distCoeffs2.css, imageSize.width, imageSize.height, rotation.css, translation.css, rectification1.css, rectification2.css, projection1.css, projection2.css, disparityToDepth.css, flags);
         }
 
@@ -155,17 +155,17 @@ namespace App.Imaging
         /// </summary>
         public static void RemapSizeOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth)
         {
-            if (cameraMatrix1 != null) SharedInstances.ArgumentRejected(cameraMatrix1);
-            if (distCoeffs1 != null) SharedInstances.ArgumentRejected(distCoeffs1);
-            if (cameraMatrix2 != null) SharedInstances.ArgumentRejected(cameraMatrix2);
-            if (distCoeffs2 != null) SharedInstances.ArgumentRejected(distCoeffs2);
-            if (rotation != null) SharedInstances.ArgumentRejected(rotation);
-            if (translation != null) SharedInstances.ArgumentRejected(translation);
-            if (rectification1 != null) SharedInstances.ArgumentRejected(rectification1);
-            if (rectification2 != null) SharedInstances.ArgumentRejected(rectification2);
-            if (projection1 != null) SharedInstances.ArgumentRejected(projection1);
-            if (projection2 != null) SharedInstances.ArgumentRejected(projection2);
-            if (disparityToDepth != null) SharedInstances.ArgumentRejected(disparityToDepth);
+            if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
+            if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
+            if (cameraMatrix2 != null) SharedInstances.ThrowIfDisposed(cameraMatrix2);
+            if (distCoeffs2 != null) SharedInstances.ThrowIfDisposed(distCoeffs2);
+            if (rotation != null) SharedInstances.ThrowIfDisposed(rotation);
+            if (translation != null) SharedInstances.ThrowIfDisposed(translation);
+            if (rectification1 != null) SharedInstances.ThrowIfDisposed(rectification1);
+            if (rectification2 != null) SharedInstances.ThrowIfDisposed(rectification2);
+            if (projection1 != null) SharedInstances.ThrowIfDisposed(projection1);
+            if (projection2 != null) SharedInstances.ThrowIfDisposed(projection2);
+            if (disparityToDepth != null) SharedInstances.ThrowIfDisposed(disparityToDepth);
             SharedInstances.wdx(cameraMatrix1.css, distCoeffs1.css, cameraMatrix2.css, distCoeffs2.css, imageSize.width, imageSize.height, rotation.css, translation.css, rectification1.css, rectification2.css, projection1.css, projection2.css, disparityToDepth.css);
         }
 
@@ -176,11 +176,11 @@ namespace App.Imaging
         /// </summary>
         public static bool TryRemapBounded(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2, double threshold)
         {
-            if (points1 != null) SharedInstances.ArgumentRejected(points1);
-            if (points2 != null) SharedInstances.ArgumentRejected(points2);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
-            if (homography1 != null) SharedInstances.ArgumentRejected(homography1);
-            if (homography2 != null) SharedInstances.ArgumentRejected(homography2);
+            if (points1 != null) SharedInstances.ThrowIfDisposed(points1);
+            if (points2 != null) SharedInstances.ThrowIfDisposed(points2);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
+            if (homography1 != null) SharedInstances.ThrowIfDisposed(homography1);
+            if (homography2 != null) SharedInstances.ThrowIfDisposed(homography2);
             // Any null Mat among the five throws at its css access before the native call runs.
             return SharedInstances.vmh(points1.css, points2.css, fundamental.css, imageSize.width, imageSize.height, homography1.css, homography2.css, threshold);
         }
@@ -191,11 +191,11 @@ namespace App.Imaging
         /// </summary>
         public static bool TryRemapSimple(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2)
         {
-            if (points1 != null) SharedInstances.ArgumentRejected(points1);
-            if (points2 != null) SharedInstances.ArgumentRejected(points2);
-            if (fundamental != null) SharedInstances.ArgumentRejected(fundamental);
-            if (homography1 != null) SharedInstances.ArgumentRejected(homography1);
-            if (homography2 != null) SharedInstances.ArgumentRejected(homography2);
+            if (points1 != null) SharedInstances.ThrowIfDisposed(points1);
+            if (points2 != null) SharedInstances.ThrowIfDisposed(points2);
+            if (fundamental != null) SharedInstances.ThrowIfDisposed(fundamental);
+            if (homography1 != null) SharedInstances.ThrowIfDisposed(homography1);
+            if (homography2 != null) SharedInstances.ThrowIfDisposed(homography2);
             // The bool comes straight from the native call, and the homographies are written only
             // through their handles.
             return SharedInstances.vxh(points1.css, points2.css, fundamental.css, imageSize.width, imageSize.height, homography1.css, homography2.css);

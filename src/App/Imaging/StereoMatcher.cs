@@ -92,16 +92,16 @@ namespace App.Imaging {
         /// </summary>
         public void Compute(Interop.Mat left, Interop.Mat right, Interop.Mat disparity) {
             SharedInstances.EnsureNotDisposed(this);
-            // Each non-null Mat goes through ArgumentRejected before any pointer is read. All
+            // Each non-null Mat goes through ThrowIfDisposed before any pointer is read. All
             // three are examined before the native call.
             if (left != null) {
-                SharedInstances.ArgumentRejected(left);
+                SharedInstances.ThrowIfDisposed(left);
             }
             if (right != null) {
-                SharedInstances.ArgumentRejected(right);
+                SharedInstances.ThrowIfDisposed(right);
             }
             if (disparity != null) {
-                SharedInstances.ArgumentRejected(disparity);
+                SharedInstances.ThrowIfDisposed(disparity);
             }
             nint handle = NativePointer;
             // Argument order is left, right, then output. Swapping left and right would feed the

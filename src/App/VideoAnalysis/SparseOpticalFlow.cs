@@ -48,22 +48,22 @@ namespace App.VideoAnalysis {
 		public void Calc(Interop.Mat prevImg, Interop.Mat nextImg, Interop.Mat prevPts, Interop.Mat nextPts, Interop.Mat status, Interop.Mat err) {
 			SharedInstances.rva.Invoke(this);
 			if (prevImg != null) {
-				SharedInstances.ArgumentRejected.Invoke(prevImg);
+				SharedInstances.ThrowIfDisposed.Invoke(prevImg);
 			}
 			if (nextImg != null) {
-				SharedInstances.ArgumentRejected.Invoke(nextImg);
+				SharedInstances.ThrowIfDisposed.Invoke(nextImg);
 			}
 			if (prevPts != null) {
-				SharedInstances.ArgumentRejected.Invoke(prevPts);
+				SharedInstances.ThrowIfDisposed.Invoke(prevPts);
 			}
 			if (nextPts != null) {
-				SharedInstances.ArgumentRejected.Invoke(nextPts);
+				SharedInstances.ThrowIfDisposed.Invoke(nextPts);
 			}
 			if (status != null) {
-				SharedInstances.ArgumentRejected.Invoke(status);
+				SharedInstances.ThrowIfDisposed.Invoke(status);
 			}
 			if (err != null) {
-				SharedInstances.ArgumentRejected.Invoke(err);
+				SharedInstances.ThrowIfDisposed.Invoke(err);
 			}
 			video_SparseOpticalFlow_calc_10(this.css, prevImg.css, nextImg.css, prevPts.css, nextPts.css, status.css, err.css);
 		}
@@ -74,19 +74,19 @@ namespace App.VideoAnalysis {
 		public void Calc(Interop.Mat prevImg, Interop.Mat nextImg, Interop.Mat prevPts, Interop.Mat nextPts, Interop.Mat status) {
 			SharedInstances.rva.Invoke(this);
 			if (prevImg != null) {
-				SharedInstances.ArgumentRejected.Invoke(prevImg);
+				SharedInstances.ThrowIfDisposed.Invoke(prevImg);
 			}
 			if (nextImg != null) {
-				SharedInstances.ArgumentRejected.Invoke(nextImg);
+				SharedInstances.ThrowIfDisposed.Invoke(nextImg);
 			}
 			if (prevPts != null) {
-				SharedInstances.ArgumentRejected.Invoke(prevPts);
+				SharedInstances.ThrowIfDisposed.Invoke(prevPts);
 			}
 			if (nextPts != null) {
-				SharedInstances.ArgumentRejected.Invoke(nextPts);
+				SharedInstances.ThrowIfDisposed.Invoke(nextPts);
 			}
 			if (status != null) {
-				SharedInstances.ArgumentRejected.Invoke(status);
+				SharedInstances.ThrowIfDisposed.Invoke(status);
 			}
 			video_SparseOpticalFlow_calc_11(this.css, prevImg.css, nextImg.css, prevPts.css, nextPts.css, status.css);
 		}

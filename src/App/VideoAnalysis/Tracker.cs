@@ -57,7 +57,7 @@ namespace App.VideoAnalysis {
 		public void Init(Interop.Mat image, Rect boundingBox) {
 			SharedInstances.rva.Invoke(this);
 			if (image != null) {
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			video_Tracker_init_10(this.css, image.css, boundingBox.x, boundingBox.y, boundingBox.width, boundingBox.height);
 		}
@@ -68,7 +68,7 @@ namespace App.VideoAnalysis {
 		public bool Update(Interop.Mat image, Rect boundingBox) {
 			SharedInstances.rva.Invoke(this);
 			if (image != null) {
-				SharedInstances.ArgumentRejected.Invoke(image);
+				SharedInstances.ThrowIfDisposed.Invoke(image);
 			}
 			double[] box = new double[4];
 			bool found = video_Tracker_update_10(this.css, image.css, box);

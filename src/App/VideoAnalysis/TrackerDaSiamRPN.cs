@@ -49,7 +49,7 @@ namespace App.VideoAnalysis {
 		/// </summary>
 		public static TrackerDaSiamRPN Create(TrackerDaSiamRPNParams parameters) {
 			if (parameters != null) {
-				SharedInstances.ArgumentRejected.Invoke(parameters);
+				SharedInstances.ThrowIfDisposed.Invoke(parameters);
 			}
 			IntPtr ptr = video_TrackerDaSiamRPN_create_10(parameters.css);
 			return WrapPointer(SharedInstances.qml.Invoke(ptr));

@@ -48,7 +48,7 @@ namespace App.VideoAnalysis {
 		/// </summary>
 		public static TrackerGOTURN Create(TrackerGoturn parameters) {
 			if (parameters != null) {
-				SharedInstances.ArgumentRejected.Invoke(parameters);
+				SharedInstances.ThrowIfDisposed.Invoke(parameters);
 			}
 			IntPtr ptr = video_TrackerGOTURN_create_10(parameters.css);
 			return WrapPointer(SharedInstances.qml.Invoke(ptr));

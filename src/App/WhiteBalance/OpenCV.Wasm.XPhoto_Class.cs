@@ -76,14 +76,14 @@ namespace App.WhiteBalance {
 			SharedInstances.EnsureNotDisposed.Invoke(self);
 			if (src != null) {
 				source = src;
-				SharedInstances.ArgumentRejected.Invoke(source);
+				SharedInstances.ThrowIfDisposed.Invoke(source);
 			}
 			if (dst != null) {
 				destination = dst;
-				SharedInstances.ArgumentRejected.Invoke(destination);
+				SharedInstances.ThrowIfDisposed.Invoke(destination);
 			}
 			handle = NativeHandle;
-			// Null arguments get past the checks above, since ArgumentRejected runs only for
+			// Null arguments get past the checks above, since ThrowIfDisposed runs only for
 			// non-null values, and then throw NullReferenceException when NativeHandle is read.
 			srcHandle = src.NativeHandle;
 			dstHandle = dst.NativeHandle;
@@ -473,13 +473,13 @@ namespace App.WhiteBalance {
 			SharedInstances.EnsureNotDisposed.Invoke(self);
 			if (src != null) {
 				source = src;
-				SharedInstances.ArgumentRejected.Invoke(source);
+				SharedInstances.ThrowIfDisposed.Invoke(source);
 			}
-			// The null checks only guard the ArgumentRejected calls. A null dst still leads to a
+			// The null checks only guard the ThrowIfDisposed calls. A null dst still leads to a
 			// NullReferenceException when its handle is read below.
 			if (dst != null) {
 				destination = dst;
-				SharedInstances.ArgumentRejected.Invoke(destination);
+				SharedInstances.ThrowIfDisposed.Invoke(destination);
 			}
 			handle = NativeHandle;
 			srcHandle = src.NativeHandle;

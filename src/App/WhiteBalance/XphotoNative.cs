@@ -166,22 +166,22 @@ namespace App.WhiteBalance
         /// </summary>
         public static void ProcessThreeMats14(Mat src, Mat dstStep1, Mat dstStep2, float h, int templateWindowSize, int searchWindowSize, int blockMatchingStep1, int blockMatchingStep2, int groupSize, int slidingStep, float beta, int normType, int step, int transformType)
         {
-            // Each Mat is passed to ArgumentRejected on its own, in parameter order (src, then
+            // Each Mat is passed to ThrowIfDisposed on its own, in parameter order (src, then
             // dstStep1, then dstStep2). The native call only runs once all three checks have
             // returned.
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             // NativePtr is read for all three Mats while building the argument list. A null Mat
@@ -193,17 +193,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_11(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta, normType, step);
@@ -213,17 +213,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_12(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta, normType);
@@ -233,17 +233,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_13(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta);
@@ -253,17 +253,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_14(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep);
@@ -273,17 +273,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_15(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize);
@@ -293,17 +293,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_16(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2);
@@ -313,17 +313,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_17(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1);
@@ -333,17 +333,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_18(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize, searchWindowSize);
@@ -353,17 +353,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_19(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h, templateWindowSize);
@@ -373,17 +373,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_110(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr, h);
@@ -397,17 +397,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstStep1 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep1);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep1);
             }
 
             if (dstStep2 != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstStep2);
+                SharedInstances.ThrowIfDisposed.Invoke(dstStep2);
             }
 
             xphoto_Xphoto_bm3dDenoising_111(src.NativePtr, dstStep1.NativePtr, dstStep2.NativePtr);
@@ -421,12 +421,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             // A null src or dstImage throws when NativePtr is read, so native code is never
@@ -438,12 +438,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_113(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta, normType, step);
@@ -453,12 +453,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_114(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta, normType);
@@ -468,12 +468,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_115(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep, beta);
@@ -483,12 +483,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_116(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize, slidingStep);
@@ -498,12 +498,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_117(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2, groupSize);
@@ -513,12 +513,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_118(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1, blockMatchingStep2);
@@ -528,12 +528,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_119(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize, blockMatchingStep1);
@@ -543,12 +543,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_120(src.NativePtr, dstImage.NativePtr, h, templateWindowSize, searchWindowSize);
@@ -558,12 +558,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_121(src.NativePtr, dstImage.NativePtr, h, templateWindowSize);
@@ -573,12 +573,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_122(src.NativePtr, dstImage.NativePtr, h);
@@ -591,12 +591,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dstImage != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dstImage);
+                SharedInstances.ThrowIfDisposed.Invoke(dstImage);
             }
 
             xphoto_Xphoto_bm3dDenoising_123(src.NativePtr, dstImage.NativePtr);
@@ -610,12 +610,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             // sigma is forwarded as a double without conversion. psize is passed unchecked, so any
@@ -627,12 +627,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             xphoto_Xphoto_dctDenoising_11(src.NativePtr, dst.NativePtr, sigma);
@@ -646,17 +646,17 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (mask != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(mask);
+                SharedInstances.ThrowIfDisposed.Invoke(mask);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             // All three Mats are dereferenced for NativePtr, so a null mask throws here just as a
@@ -672,12 +672,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             // size, dynRatio and code are forwarded as given, with no managed range check.
@@ -688,12 +688,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             xphoto_Xphoto_oilPainting_11(src.NativePtr, dst.NativePtr, size, dynRatio);
@@ -800,12 +800,12 @@ namespace App.WhiteBalance
         {
             if (src != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(src);
+                SharedInstances.ThrowIfDisposed.Invoke(src);
             }
 
             if (dst != null)
             {
-                SharedInstances.ArgumentRejected.Invoke(dst);
+                SharedInstances.ThrowIfDisposed.Invoke(dst);
             }
 
             // A null src or dst throws NullReferenceException when NativePtr is read, before the
