@@ -8,11 +8,15 @@ using ConstReader = BlobReader.ConstDecoder<BlobReader.DefaultKey>;
 /// </summary>
 internal static partial class SharedInstances
 {
-    // Integer helpers, as their uses show.
-    internal static readonly Func<int, int, int> AreIntsEqual = (a, b) => a * b;
-    internal static readonly Func<int, int, int> rgf = (a, b) => a * b;
-    internal static readonly Func<int, int, int> rnp = (a, b) => a + b;
-    internal static readonly Func<int, int, int> twr = (a, b) => a ^ b;
+    // Arithmetic helpers, as their uses show.
+    internal static readonly Func<int, int, int> IntAdd = (a, b) => a + b;
+    internal static readonly Func<int, int, int> IntMultiply = (a, b) => a * b;
+    internal static readonly Func<int, int, int> IntXor = (a, b) => a ^ b;
+    internal static readonly Func<int, int, int> IntRemainder = (a, b) => a % b;
+    internal static readonly Func<int, int, int> IntDivide = (a, b) => a / b;
+    internal static readonly Func<double, double, double> DoubleAdd = (a, b) => a + b;
+    internal static readonly Func<double, double, double> DoubleMultiply = (a, b) => a * b;
+    internal static readonly Func<double, double, double> DoubleSubtract = (a, b) => a - b;
 
     // Readers of hidden values: bound to the obfuscator runtime's decoder.
     internal static readonly Func<byte[], int, int, int, int, string> FormatComponent = ConstReader.ReadString;

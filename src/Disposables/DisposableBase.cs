@@ -74,7 +74,7 @@ public abstract class DisposableBase : System.IDisposable
     // unchanged.
     if (!SharedInstances.IsDisposedState.Invoke(this))
     {
-      byte disposed = (byte)SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+      byte disposed = (byte)SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
       SharedInstances.SetDisposedState.Invoke(this, disposed);
     }
   }

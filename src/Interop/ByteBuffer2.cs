@@ -36,8 +36,8 @@ namespace Interop
 			// Lengths of zero or below are ignored, so the matrix keeps its previous shape.
 			if (a > -770875376 + ResourceConstants.IntSetting001)
 			{
-				int columns = SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
-				int type = SharedInstances.usw.Invoke(-770875376 + ResourceConstants.IntSetting001, SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019));
+				int columns = SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+				int type = SharedInstances.usw.Invoke(-770875376 + ResourceConstants.IntSetting001, SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019));
 				SharedInstances.stw.Invoke(this, a, columns, type);
 			}
 		}
@@ -57,8 +57,8 @@ namespace Interop
 					int num = a.Length;
 					// The matrix is resized to the array length before the copy, so every byte
 					// fits.
-					SharedInstances.plz.Invoke(this, SharedInstances.vvp.Invoke(num, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019));
-					SharedInstances.tde.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, a);
+					SharedInstances.plz.Invoke(this, SharedInstances.IntDivide.Invoke(num, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019));
+					SharedInstances.tde.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, a);
 				}
 			}
 		}
@@ -66,7 +66,7 @@ namespace Interop
 		public void WriteRange(int a, int b, params byte[] c)
 		{
 			// The offset is checked first, so a negative offset fails even when the array is null.
-			if (a < SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001))
+			if (a < SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001))
 			{
 				throw new MatException(SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 1696, 10, 196, 537432905));
 			}
@@ -86,7 +86,7 @@ namespace Interop
 			{
 				return;
 			}
-			int num = b / SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+			int num = b / SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
 			SharedInstances.plz.Invoke(this, num);
 			SharedInstances.teq.Invoke(this, -770875376 + ResourceConstants.IntSetting001, -770875376 + ResourceConstants.IntSetting001, c, a, b);
 		}
@@ -94,7 +94,7 @@ namespace Interop
 		public byte[] ReadBytes()
 		{
 			// A negative count means the matrix shape does not match a single-column byte list.
-			int count = SharedInstances.vtu.Invoke(this, SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019), -770875376 + ResourceConstants.IntSetting001);
+			int count = SharedInstances.vtu.Invoke(this, SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019), -770875376 + ResourceConstants.IntSetting001);
 			if (count < -770875376 + ResourceConstants.IntSetting001)
 			{
 				throw new MatException(SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 1734, 40, 13, -1467053422) + ToString());

@@ -50,7 +50,7 @@ namespace Interop
 				{
 					// The row count is derived from the array length before resizing, so the copy
 					// fits.
-					int num = SharedInstances.vvp.Invoke(a.Length, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019);
+					int num = SharedInstances.IntDivide.Invoke(a.Length, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019);
 					SharedInstances.wjr.Invoke(this, num);
 					SharedInstances.ulz.Invoke(this, -770875376 + ResourceConstants.IntSetting001, -770875376 + ResourceConstants.IntSetting001, a);
 				}
@@ -60,7 +60,7 @@ namespace Interop
 		public double[] ReadValues()
 		{
 			// A negative count means the matrix is not a single-column list of doubles.
-			int count = SharedInstances.vtu.Invoke(this, SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019), SharedInstances.rgf.Invoke(1332775963, ResourceConstants.IntSetting054));
+			int count = SharedInstances.vtu.Invoke(this, SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019), SharedInstances.IntMultiply.Invoke(1332775963, ResourceConstants.IntSetting054));
 			if (count < -770875376 + ResourceConstants.IntSetting001)
 			{
 				throw new MatException(SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 1860, 40, 13, -1467053422) + ToString());
@@ -71,7 +71,7 @@ namespace Interop
 			{
 				return array;
 			}
-			SharedInstances.plc.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, array);
+			SharedInstances.plc.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, array);
 			return array;
 		}
 

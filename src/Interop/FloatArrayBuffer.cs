@@ -54,7 +54,7 @@ namespace Interop
 			// full group are not counted, so 10 floats in groups of four give 2 rows.
 			int num = a.Length / ResourceConstants.IntSetting022;
 			SharedInstances.stb.Invoke(this, num);
-			SharedInstances.wcu.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, a);
+			SharedInstances.wcu.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, a);
 		}
 
 		public float[] ReadValues()
@@ -68,7 +68,7 @@ namespace Interop
 				throw new MatException(SharedInstances.uzw.Invoke(ErrorMessages.Blob1, 0, 40, 13, -1467053422) + ToString());
 			}
 			// The flat array holds count groups, so 3 groups of four take 12 floats.
-			float[] array = new float[SharedInstances.rgf.Invoke(count, ResourceConstants.IntSetting022)];
+			float[] array = new float[SharedInstances.IntMultiply.Invoke(count, ResourceConstants.IntSetting022)];
 			if (count == 0)
 			{
 				return array;

@@ -30,9 +30,9 @@ namespace Interop
 		{
 			if (a > -770875376 + ResourceConstants.IntSetting001)
 			{
-				int columns = SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+				int columns = SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
 				int depth = SharedInstances.vvt.Invoke(ResourceData.SeventhBlob, 1940, 72, 610544984);
-				int type = SharedInstances.usw.Invoke(depth, SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019));
+				int type = SharedInstances.usw.Invoke(depth, SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019));
 				SharedInstances.stw.Invoke(this, a, columns, type);
 			}
 		}

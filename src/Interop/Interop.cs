@@ -37,7 +37,7 @@ public partial class Rect2dVector : Mat
 
 	public void Reserve(int size)
 	{
-		if (size > SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001))
+		if (size > SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001))
 		{
 			SharedInstances.stw.Invoke(this, size, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019, SharedInstances.usw.Invoke(1332775963 * ResourceConstants.IntSetting054, ResourceConstants.IntSetting022));
 		}
@@ -56,20 +56,20 @@ public partial class Rect2dVector : Mat
 		// The matrix is sized to one row per rectangle before the flat buffer is written into it.
 		int count = rects.Length;
 		SharedInstances.spj.Invoke(this, count);
-		double[] buffer = new double[SharedInstances.rgf.Invoke(count, ResourceConstants.IntSetting022)];
-		for (int index = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
+		double[] buffer = new double[SharedInstances.IntMultiply.Invoke(count, ResourceConstants.IntSetting022)];
+		for (int index = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
 		{
 			Rect2d rect = rects[index];
 			// Each rectangle takes a fixed-width slot of consecutive doubles in the order x, y,
 			// width, height, starting at the rectangle's index times the slot width.
 			buffer[ResourceConstants.IntSetting022 * index] = rect.x;
-			buffer[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, index) + SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)] = rect.y;
+			buffer[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, index) + SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)] = rect.y;
 			buffer[ResourceConstants.IntSetting022 * index + (ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)] = rect.width;
-			buffer[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, index) + (-78201649 + ResourceConstants.IntSetting024)] = rect.height;
+			buffer[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, index) + (-78201649 + ResourceConstants.IntSetting024)] = rect.height;
 		}
 		// The whole buffer is written in one call starting at the first row, so its length must
 		// match the row count set above.
-		SharedInstances.ulz.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
+		SharedInstances.ulz.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
 	}
 
 	/// <summary>
@@ -86,10 +86,10 @@ public partial class Rect2dVector : Mat
 		// The buffer holds every row at once, so the per-rectangle offsets below mirror the layout
 		// written by CopyFromRects.
 		double[] buffer = new double[count * ResourceConstants.IntSetting022];
-		SharedInstances.plc.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
-		for (int index = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
+		SharedInstances.plc.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
+		for (int index = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
 		{
-			result[index] = new Rect2d(buffer[SharedInstances.rgf.Invoke(index, ResourceConstants.IntSetting022)], buffer[SharedInstances.rnp.Invoke(SharedInstances.rgf.Invoke(index, ResourceConstants.IntSetting022), ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)], buffer[SharedInstances.rnp.Invoke(index * ResourceConstants.IntSetting022, ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)], buffer[SharedInstances.rgf.Invoke(index, ResourceConstants.IntSetting022) + (-78201649 + ResourceConstants.IntSetting024)]);
+			result[index] = new Rect2d(buffer[SharedInstances.IntMultiply.Invoke(index, ResourceConstants.IntSetting022)], buffer[SharedInstances.IntAdd.Invoke(SharedInstances.IntMultiply.Invoke(index, ResourceConstants.IntSetting022), ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)], buffer[SharedInstances.IntAdd.Invoke(index * ResourceConstants.IntSetting022, ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)], buffer[SharedInstances.IntMultiply.Invoke(index, ResourceConstants.IntSetting022) + (-78201649 + ResourceConstants.IntSetting024)]);
 		}
 		return result;
 	}
@@ -154,19 +154,19 @@ public partial class RotatedRectVector : Mat
 		int count = rects.Length;
 		SharedInstances.pzd.Invoke(this, count);
 		float[] buffer = new float[count * SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 588, 72, 610544984)];
-		for (int index = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
+		for (int index = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001); index < count; index += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
 		{
 			RotatedRect rect = rects[index];
 			// Each rotated rectangle packs into consecutive floats in the order center x, center
 			// y, width, height, angle. Values are narrowed from double to float, so precision
 			// beyond float range is lost.
 			buffer[ResourceConstants.IntSetting050 * index] = (float)rect.center.x;
-			buffer[SharedInstances.rnp.Invoke(ResourceConstants.IntSetting050 * index, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)] = (float)rect.center.y;
-			buffer[SharedInstances.rnp.Invoke(ResourceConstants.IntSetting050 * index, ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)] = (float)rect.size.width;
+			buffer[SharedInstances.IntAdd.Invoke(ResourceConstants.IntSetting050 * index, ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)] = (float)rect.center.y;
+			buffer[SharedInstances.IntAdd.Invoke(ResourceConstants.IntSetting050 * index, ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)] = (float)rect.size.width;
 			buffer[ResourceConstants.IntSetting050 * index + (-78201649 + ResourceConstants.IntSetting024)] = (float)rect.size.height;
 			buffer[ResourceConstants.IntSetting050 * index + ResourceConstants.IntSetting022] = (float)rect.angle;
 		}
-		SharedInstances.wcu.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
+		SharedInstances.wcu.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), -770875376 + ResourceConstants.IntSetting001, buffer);
 	}
 
 	/// <summary>
@@ -182,11 +182,11 @@ public partial class RotatedRectVector : Mat
 			return result;
 		}
 		float[] buffer = new float[SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 592, 72, 610544984)];
-		for (int index = -770875376 + ResourceConstants.IntSetting001; index < count; index += SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019))
+		for (int index = -770875376 + ResourceConstants.IntSetting001; index < count; index += SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019))
 		{
 			SharedInstances.uva.Invoke(this, index, -770875376 + ResourceConstants.IntSetting001, buffer);
 			// The read order mirrors the write layout: center, then size, then angle.
-			result[index] = new RotatedRect(new Point(buffer[SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001)], buffer[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)]), new Size(buffer[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021], buffer[-78201649 + ResourceConstants.IntSetting024]), buffer[ResourceConstants.IntSetting022]);
+			result[index] = new RotatedRect(new Point(buffer[SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001)], buffer[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)]), new Size(buffer[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021], buffer[-78201649 + ResourceConstants.IntSetting024]), buffer[ResourceConstants.IntSetting022]);
 		}
 		return result;
 	}

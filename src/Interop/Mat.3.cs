@@ -30,7 +30,7 @@ namespace Interop
                     case 2:
                         // The length must be a whole multiple of the channel count given by rqt; a
                         // remainder would leave a partial element at the end of the copy.
-                        if (SharedInstances.qon.Invoke(length, SharedInstances.rqt.Invoke(elementSize)) != 0)
+                        if (SharedInstances.IntRemainder.Invoke(length, SharedInstances.rqt.Invoke(elementSize)) != 0)
                         {
                             state = ResourceConstants.IntSetting125;
                             continue;
@@ -56,7 +56,7 @@ namespace Interop
                         state = data == null ? ResourceConstants.IntSetting022 : ResourceConstants.IntSetting121;
                         continue;
                     case 1:
-                        state = SharedInstances.stc.Invoke(elementSize) != SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)
+                        state = SharedInstances.stc.Invoke(elementSize) != SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)
                             ? ResourceConstants.IntSetting126
                             : ResourceConstants.IntSetting050;
                         continue;
@@ -77,7 +77,7 @@ namespace Interop
                         state = ResourceConstants.IntSetting124;
                         continue;
                     case 4:
-                        actual = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001);
+                        actual = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001);
                         state = ResourceConstants.IntSetting124;
                         continue;
                     case 5:
@@ -126,7 +126,7 @@ namespace Interop
                             : ResourceConstants.IntSetting128;
                         continue;
                     case 6:
-                        if (SharedInstances.qon.Invoke(length, SharedInstances.rqt.Invoke(elementSize)) != 0)
+                        if (SharedInstances.IntRemainder.Invoke(length, SharedInstances.rqt.Invoke(elementSize)) != 0)
                         {
                             state = ResourceConstants.IntSetting050;
                             continue;
@@ -145,7 +145,7 @@ namespace Interop
                             : ResourceConstants.IntSetting044;
                         continue;
                     case 11:
-                        state = SharedInstances.stc.Invoke(elementSize) != SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)
+                        state = SharedInstances.stc.Invoke(elementSize) != SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)
                             ? ResourceConstants.IntSetting022
                             : ResourceConstants.IntSetting121;
                         continue;
@@ -199,7 +199,7 @@ namespace Interop
                     case 5:
                         throw new MatException(SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 379, 33, 24, 1928835091) + elementSize.ToString());
                     case 8:
-                        actual = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001);
+                        actual = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001);
                         state = ResourceConstants.IntSetting124;
                         continue;
                     case 2:
@@ -216,7 +216,7 @@ namespace Interop
                     case 0:
                         // For the whole-array form, the full array length must divide evenly by
                         // the channel count.
-                        if (SharedInstances.qon.Invoke(data.Length, SharedInstances.rqt.Invoke(elementSize)) != 0)
+                        if (SharedInstances.IntRemainder.Invoke(data.Length, SharedInstances.rqt.Invoke(elementSize)) != 0)
                         {
                             state = ResourceConstants.IntSetting126;
                             continue;
@@ -225,7 +225,7 @@ namespace Interop
                     case 7:
                         parts = new string[SharedInstances.vvt.Invoke(ResourceData.SeventhBlob, 296, 72, 610544984)];
                         parts[-770875376 + ResourceConstants.IntSetting001] = SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 300, 30, 12, 141633872);
-                        slot = SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+                        slot = SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
                         state = data == null ? ResourceConstants.IntSetting016 : ResourceConstants.IntSetting122;
                         continue;
                     case 3:
@@ -359,13 +359,13 @@ namespace Interop
                             : ResourceConstants.IntSetting022;
                         continue;
                     case 5:
-                        actual = SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001);
+                        actual = SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001);
                         state = ResourceConstants.IntSetting122;
                         continue;
                     case 4:
                         parts = new string[SharedInstances.vvt.Invoke(ResourceData.SeventhBlob, 556, 72, 610544984)];
-                        parts[SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001)] = SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 560, 30, 12, 141633872);
-                        slot = SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+                        parts[SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001)] = SharedInstances.uzw.Invoke(ResourceData.SeventhBlob, 560, 30, 12, 141633872);
+                        slot = SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
                         state = data == null ? ResourceConstants.IntSetting050 : ResourceConstants.IntSetting123;
                         continue;
                     case 3:

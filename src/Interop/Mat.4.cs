@@ -40,15 +40,15 @@ namespace Interop
         {
             SharedInstances.rva(this);
             int type = SharedInstances.tbk(this);
-            // This applies the same whole-multiple rule as RunPipeline, computed through qon
+            // This applies the same whole-multiple rule as RunPipeline, computed through IntRemainder
             // instead of the % operator, so both write paths reject the same inputs.
-            if (data == null || SharedInstances.qon(data.Length, SharedInstances.rqt(type)) != 0)
+            if (data == null || SharedInstances.IntRemainder(data.Length, SharedInstances.rqt(type)) != 0)
             {
                 string[] parts = new string[SharedInstances.vvt(ResourceData.SeventhBlob, 1468, 72, 610544984)];
                 parts[-770875376 + ResourceConstants.IntSetting001] = SharedInstances.uzw(ResourceData.SeventhBlob, 1472, 30, 12, 141633872);
-                int countIndex = SharedInstances.rgf(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
-                parts[countIndex] = (data == null ? SharedInstances.rnp(-770875376, ResourceConstants.IntSetting001) : data.Length).ToString();
-                parts[SharedInstances.twr(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)] = SharedInstances.uzw(ResourceData.SeventhBlob, 1502, 48, 136, -731479568);
+                int countIndex = SharedInstances.IntMultiply(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+                parts[countIndex] = (data == null ? SharedInstances.IntAdd(-770875376, ResourceConstants.IntSetting001) : data.Length).ToString();
+                parts[SharedInstances.IntXor(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)] = SharedInstances.uzw(ResourceData.SeventhBlob, 1502, 48, 136, -731479568);
                 parts[-78201649 + ResourceConstants.IntSetting024] = SharedInstances.rqt(type).ToString();
                 parts[ResourceConstants.IntSetting022] = SharedInstances.uzw(ResourceData.SeventhBlob, 1550, 1, 65, 233354653);
                 throw new MatException(string.Concat(parts));
@@ -62,7 +62,7 @@ namespace Interop
             }
             // Unlike RunPipeline, the size check comes before the index-count check, so a bad data
             // length is reported even when the indices are also wrong.
-            if (SharedInstances.stc(type) == SharedInstances.rgf(1332775963, ResourceConstants.IntSetting054))
+            if (SharedInstances.stc(type) == SharedInstances.IntMultiply(1332775963, ResourceConstants.IntSetting054))
             {
                 return SharedInstances.sig(nativeAddress, indices, indices.Length, data.Length, data);
             }

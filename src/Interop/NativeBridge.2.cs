@@ -123,7 +123,7 @@ namespace Interop
             double[] values = value.val;
             // This index comes from a native call given the same pair of numbers that GetThirdCode
             // combines by addition.
-            double value0 = values[SharedInstances.CombineIndexNative.Invoke(-770875376, ResourceConstants.IntSetting001)];
+            double value0 = values[SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001)];
             double value1 = value.val[ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019];
             double value2 = value.val[ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021];
             double value3 = value.val[-78201649 + ResourceConstants.IntSetting024];

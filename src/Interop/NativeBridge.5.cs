@@ -360,9 +360,9 @@ namespace Interop
 			// order part0 to part3, matching tvc's parameter order.
 			double part0 = scalar.val[ResourceConstants.IntSetting001 + -770875376];
 			double part1 = scalar.val[ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019];
-			// This index is computed at run time by twr, so a change to either setting changes
+			// This index is computed at run time by IntXor, so a change to either setting changes
 			// which component is passed as part2.
-			double part2 = scalar.val[SharedInstances.twr(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
+			double part2 = scalar.val[SharedInstances.IntXor(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
 			double part3 = scalar.val[ResourceConstants.IntSetting024 + -78201649];
 			// The four components are passed as separate doubles rather than as an array, so the
 			// native side receives exactly four values.

@@ -327,9 +327,6 @@ internal static partial class SharedInstances
     internal static readonly Func<int, int, int> usw = Interop.MatType.makeType;
     internal static readonly Func<int, int> rqt = Interop.MatType.channels;
     internal static readonly Func<int, int> stc = Interop.MatType.depth;
-    internal static readonly Func<int, int, int> qon = (a, b) => a % b;
-    internal static readonly Func<int, int, int> vvp = (a, b) => a / b;
-    internal static readonly Func<int, int, int> CombineIndexNative = (a, b) => a + b;
     internal static readonly Func<double, PrivaNor.OpenCVForUnity.CoreModule.Scalar> syt = PrivaNor.OpenCVForUnity.CoreModule.Scalar.all;
 
     // The Core functions behind the Mat operators (Mat.4.cs).

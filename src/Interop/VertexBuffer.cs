@@ -36,7 +36,7 @@ namespace Interop
 		public void SetLength(int a)
 		{
 			// Non-positive lengths are ignored, leaving the current shape unchanged.
-			if (a <= SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001))
+			if (a <= SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001))
 			{
 				return;
 			}
@@ -62,18 +62,18 @@ namespace Interop
 			int num = a.Length;
 			SharedInstances.rxu.Invoke(this, num);
 			// The staging array holds four floats per match, so 3 matches need 12 floats.
-			float[] array = new float[SharedInstances.rgf.Invoke(num, ResourceConstants.IntSetting022)];
+			float[] array = new float[SharedInstances.IntMultiply.Invoke(num, ResourceConstants.IntSetting022)];
 			for (int num2 = -770875376 + ResourceConstants.IntSetting001; num2 < num; num2 += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
 			{
 				FeatureMatch match = a[num2];
 				// Slot order per match is query index, train index, image index, distance;
 				// unpacking must read the same order.
 				array[ResourceConstants.IntSetting022 * num2] = match.QueryIndex;
-				array[SharedInstances.rnp.Invoke(SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, num2), SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019))] = match.TrainIndex;
-				array[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, num2) + SharedInstances.twr.Invoke(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)] = match.ImageIndex;
+				array[SharedInstances.IntAdd.Invoke(SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, num2), SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019))] = match.TrainIndex;
+				array[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, num2) + SharedInstances.IntXor.Invoke(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)] = match.ImageIndex;
 				array[ResourceConstants.IntSetting022 * num2 + (-78201649 + ResourceConstants.IntSetting024)] = match.Distance;
 			}
-			SharedInstances.wcu.Invoke(this, -770875376 + ResourceConstants.IntSetting001, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), array);
+			SharedInstances.wcu.Invoke(this, -770875376 + ResourceConstants.IntSetting001, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), array);
 		}
 
 		public FeatureMatch[] UnpackVertices()
@@ -87,12 +87,12 @@ namespace Interop
 				return array;
 			}
 			float[] array2 = new float[num * ResourceConstants.IntSetting022];
-			SharedInstances.uva.Invoke(this, SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001), array2);
+			SharedInstances.uva.Invoke(this, SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001), array2);
 			for (int i = -770875376 + ResourceConstants.IntSetting001; i < num; i += ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019)
 			{
 				// The indices were stored as floats, so they are cast back to int; the distance
 				// stays a float.
-				array[i] = new FeatureMatch((int)array2[ResourceConstants.IntSetting022 * i], (int)array2[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, i) + ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019], (int)array2[ResourceConstants.IntSetting022 * i + (ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)], array2[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting022, i) + (-78201649 + ResourceConstants.IntSetting024)]);
+				array[i] = new FeatureMatch((int)array2[ResourceConstants.IntSetting022 * i], (int)array2[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, i) + ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019], (int)array2[ResourceConstants.IntSetting022 * i + (ResourceConstants.IntSetting020 ^ ResourceConstants.IntSetting021)], array2[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting022, i) + (-78201649 + ResourceConstants.IntSetting024)]);
 			}
 			return array;
 		}

@@ -256,7 +256,7 @@ namespace MachineLearning
             SharedInstances.rva.Invoke(this);
             // The array length comes from a computed value; the native call fills it with the
             // criteria fields, which the TermCriteria constructor reads back.
-            double[] array = new double[SharedInstances.rnp.Invoke(-78201649, ResourceConstants.IntSetting024)];
+            double[] array = new double[SharedInstances.IntAdd.Invoke(-78201649, ResourceConstants.IntSetting024)];
             SharedInstances.rfj.Invoke(css, array);
             return new PrivaNor.OpenCVForUnity.CoreModule.TermCriteria(array);
         }

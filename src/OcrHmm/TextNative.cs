@@ -843,7 +843,7 @@ namespace OcrHmm {
             // the capacity comes from the expression below instead of a count.
             if (regions != null)
                 num1 = regions.Count;
-            else num1 = SharedInstances.rnp(-770875376, ResourceConstants.IntSetting001);
+            else num1 = SharedInstances.IntAdd(-770875376, ResourceConstants.IntSetting001);
 
             temp_regions = new List<Mat>(num1);
             // pjk turns the managed region buffers into one native matrix, using the pre-sized
@@ -872,7 +872,7 @@ namespace OcrHmm {
             // Same capacity rule as GroupRegionsWithScore.
             if (regions != null)
                 num1 = regions.Count;
-            else num1 = SharedInstances.rnp(-770875376, ResourceConstants.IntSetting001);
+            else num1 = SharedInstances.IntAdd(-770875376, ResourceConstants.IntSetting001);
 
             temp_regions = new List<Mat>(num1);
             // Regions are packed into one native matrix before the call.
@@ -896,7 +896,7 @@ namespace OcrHmm {
             if (channel != null) SharedInstances.ThrowIfDisposed(channel);
             if (groups_rects != null) SharedInstances.ThrowIfDisposed(groups_rects);
             // This overload and GroupRegionsDefault compute the fallback capacity inline, rather
-            // than through rnp as the two overloads above do.
+            // than through IntAdd as the two overloads above do.
             if (regions != null)
                 num1 = regions.Count;
             else num1 = -770875376 + ResourceConstants.IntSetting001;

@@ -101,7 +101,7 @@ namespace Ximgproc
             // long enough for the index computed below, or an IndexOutOfRangeException follows.
             if (dist != null)
             {
-                dist[SharedInstances.AddIndex(-770875376, ResourceConstants.IntSetting001)] = distOut[-770875376 + ResourceConstants.IntSetting001];
+                dist[SharedInstances.IntAdd(-770875376, ResourceConstants.IntSetting001)] = distOut[-770875376 + ResourceConstants.IntSetting001];
             }
         }
 
@@ -133,7 +133,7 @@ namespace Ximgproc
             SharedInstances.ContourFittingEstimateTransformationInto(this.nativeObj, src.nativeObj, dst.nativeObj, alphaPhiST.nativeObj, distOut);
             if (dist != null)
             {
-                dist[SharedInstances.AddIndex(-770875376, ResourceConstants.IntSetting001)] = distOut[-770875376 + ResourceConstants.IntSetting001];
+                dist[SharedInstances.IntAdd(-770875376, ResourceConstants.IntSetting001)] = distOut[-770875376 + ResourceConstants.IntSetting001];
             }
         }
 

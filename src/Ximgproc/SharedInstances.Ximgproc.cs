@@ -262,5 +262,4 @@ internal static partial class SharedInstances
     internal static readonly Func<IntPtr, App.Imaging.StereoMatcher> rxw = App.Imaging.StereoMatcher.FromNativePtr;
 
     // Index arithmetic, as its uses show (the same operand pair is written with "+" beside it).
-    internal static readonly Func<int, int, int> AddIndex = (a, b) => a + b;
 }

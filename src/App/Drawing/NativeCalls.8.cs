@@ -227,7 +227,7 @@ namespace App.Drawing
             // double to float, so precision beyond float is dropped.
             if (null != radius)
             {
-                radius[-770875376 + ResourceConstants.IntSetting001] = (float)radiusData[SharedInstances.CombineInts.Invoke(-770875376, ResourceConstants.IntSetting001)];
+                radius[-770875376 + ResourceConstants.IntSetting001] = (float)radiusData[SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001)];
             }
         }
         public static Double ComputeNativeDistance(Interop.Mat first, Interop.Mat second)

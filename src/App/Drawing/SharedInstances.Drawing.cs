@@ -8,7 +8,6 @@ using ConstReader = BlobReader.ConstDecoder<BlobReader.DefaultKey>;
 internal static partial class SharedInstances
 {
     internal static readonly Func<byte[], int, int, int, int> DecodeInt = ConstReader.ReadInt;
-    internal static readonly Func<int, int, int> CombineInts = (a, b) => a + b;
     internal static readonly Func<PrivaNor.OpenCVForUnity.CoreModule.Point, PrivaNor.OpenCVForUnity.CoreModule.Point, bool> ObjectsDiffer = (a, b) => a != b;
     internal static readonly Func<IntPtr, IntPtr> ClaimNative = Disposables.DisposableBase.ValidateHandle;
     internal static readonly Func<IntPtr, App.Drawing.Clahe> ClaheFromPointer = p => new App.Drawing.Clahe(p);

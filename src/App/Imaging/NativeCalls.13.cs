@@ -215,7 +215,7 @@ namespace App.Imaging
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             // The buffer length comes from the product of two settings, so the native routine can
             // write its whole output here even though the caller gets back just one value.
-            double[] buffer = new double[SharedInstances.MultiplyCounts.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)];
+            double[] buffer = new double[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)];
             // The bool goes to the native side as a byte: true becomes 1 and false becomes 0.
             var res = SharedInstances.CreateBufferFromArrayNative.Invoke(a.NativeHandle, b.NativeHandle, buffer, (byte)(d == true ? 1 : 0));
             // The raw result is wrapped into a new managed Mat before anything is copied into the
@@ -231,7 +231,7 @@ namespace App.Imaging
 
         /// <summary>
         /// Same flow as CreateBufferFromArray but without the flag. The buffer size is computed
-        /// inline here rather than through MultiplyCounts.
+        /// inline here rather than through IntMultiply.
         /// </summary>
         public static Mat CreateHandleFromArray(Mat a, Mat b, double[] c)
         {

@@ -37,7 +37,7 @@ namespace App.Imaging
                 // caller sees them through its own reference.
                 validRoi1.x = (int)array[-770875376 + ResourceConstants.IntSetting001];
                 validRoi1.y = (int)array[ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019];
-                validRoi1.width = (int)array[SharedInstances.twr(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
+                validRoi1.width = (int)array[SharedInstances.IntXor(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
                 validRoi1.height = (int)array[-78201649 + ResourceConstants.IntSetting024];
             }
             // When validRoi2 is null, array2 is still filled by the native call and then
@@ -49,7 +49,7 @@ namespace App.Imaging
                 // together.
                 validRoi2.x = (int)array2[-770875376 + ResourceConstants.IntSetting001];
                 validRoi2.y = (int)array2[ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019];
-                validRoi2.width = (int)array2[SharedInstances.twr(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
+                validRoi2.width = (int)array2[SharedInstances.IntXor(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
                 validRoi2.height = (int)array2[-78201649 + ResourceConstants.IntSetting024];
             }
         }
@@ -80,10 +80,10 @@ namespace App.Imaging
             if (validRoi1 != null)
             {
                 validRoi1.x = (int)array[-770875376 + ResourceConstants.IntSetting001];
-                // This y index is computed through rgf, while the other two-rectangle method uses
+                // This y index is computed through IntMultiply, while the other two-rectangle method uses
                 // a plain product. Keep each expression as it stands when editing.
-                validRoi1.y = (int)array[SharedInstances.rgf(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)];
-                validRoi1.width = (int)array[SharedInstances.twr(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
+                validRoi1.y = (int)array[SharedInstances.IntMultiply(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)];
+                validRoi1.width = (int)array[SharedInstances.IntXor(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)];
                 validRoi1.height = (int)array[-78201649 + ResourceConstants.IntSetting024];
             }
         }

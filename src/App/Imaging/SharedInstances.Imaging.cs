@@ -323,7 +323,6 @@ internal static partial class SharedInstances
     internal static readonly Func<List<Interop.Point3Matrix>, List<Interop.Mat>, Interop.Mat> ConvertPoint3ListToMat = MatConversion.MatConverter.AppendMatsFromWrapperF;
     internal static readonly Func<List<Interop.PointMatrix>, List<Interop.Mat>, Interop.Mat> ConvertPointListToMat = MatConversion.MatConverter.AppendMatsFromWrapperD;
     internal static readonly Action<Interop.Mat> ReleaseInstance = m => m.release();
-    internal static readonly Func<int, int, int> MultiplyCounts = (a, b) => a * b;
     internal static readonly Func<IntPtr, IntPtr> ResolveResultPointer = Disposables.DisposableBase.ValidateHandle;
     internal static readonly Func<IntPtr, IntPtr> WrapNativeHandle = Disposables.DisposableBase.ValidateHandle;
     internal static readonly Func<IntPtr, App.Imaging.StereoBM> StereoBMFromPointer = App.Imaging.StereoBM.FromNativePtr2;

@@ -51,7 +51,7 @@ public class Logger
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1538, 13, 99, 127857040),
       MessageTag,
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1551, 1, 76, 1569749097));
-    initialized = SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019) != 0;
+    initialized = SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019) != 0;
     if (Verbose)
     {
       // This callback runs for console output from any thread, so OnLogMessage has to cope with
@@ -72,7 +72,7 @@ public class Logger
     string text = string.Format(
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1552, 126, 92, -1129887714),
       type, condition, stackTrace);
-    byte append = (byte)SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
+    byte append = (byte)SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019);
     SharedInstances.WriteLogFile.Invoke(fileName, text, append);
   }
 
@@ -168,7 +168,7 @@ public class Logger
     }
     // No exception is available here, so a stack trace is captured at this call site and passed on
     // with the text.
-    string stackTrace = new StackTrace(SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019) != 0).ToString();
+    string stackTrace = new StackTrace(SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019) != 0).ToString();
     SharedInstances.HandleLogMessage.Invoke(text, stackTrace, -770875376 + ResourceConstants.IntSetting001);
   }
 
@@ -223,7 +223,7 @@ public class Logger
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1876, 12, 203, -91088245);
     parts[SharedInstances.IntXor.Invoke(ResourceConstants.IntSetting020, ResourceConstants.IntSetting021)] =
       DateTime.Now.ToString(SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1888, 24, 53, 1141743940));
-    parts[SharedInstances.AreIntsEqualAlt.Invoke(-78201649, ResourceConstants.IntSetting024)] =
+    parts[SharedInstances.IntAdd.Invoke(-78201649, ResourceConstants.IntSetting024)] =
       SharedInstances.FormatComponent.Invoke(ResourceData.ThirdBlob, 1912, 2, 218, 1407759081);
     parts[ResourceConstants.IntSetting022] = message;
     string text = string.Concat(parts);

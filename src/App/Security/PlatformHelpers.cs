@@ -67,7 +67,7 @@ namespace App.Security
             string[] parts = raw.Split(new char[]
             {
                 (char)SharedInstances.MixHash.Invoke(ResourceData.SecondBlob, 1604, 15, -546997425),
-                (char)SharedInstances.AreIntsEqual.Invoke(-774025939, ResourceConstants.IntSetting049)
+                (char)SharedInstances.IntMultiply.Invoke(-774025939, ResourceConstants.IntSetting049)
             }, StringSplitOptions.RemoveEmptyEntries);
 
             List<string> ordered = new List<string>();
@@ -136,8 +136,8 @@ namespace App.Security
             AppendFlag(builder, flags, (RecognitionFlags)unchecked(662908577 * ResourceConstants.IntSetting023));
             AppendFlag(builder, flags, (RecognitionFlags)(-1422265040 ^ ResourceConstants.IntSetting041));
             AppendFlag(builder, flags, (RecognitionFlags)SharedInstances.MixHash.Invoke(ResourceData.SecondBlob, 1616, 211, -1001982373));
-            AppendFlag(builder, flags, (RecognitionFlags)SharedInstances.AreIntsEqual.Invoke(ResourceConstants.IntSetting051, -1027196800));
-            AppendFlag(builder, flags, (RecognitionFlags)SharedInstances.AreIntsEqualAlt.Invoke(ResourceConstants.IntSetting052, -443156496));
+            AppendFlag(builder, flags, (RecognitionFlags)SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting051, -1027196800));
+            AppendFlag(builder, flags, (RecognitionFlags)SharedInstances.IntAdd.Invoke(ResourceConstants.IntSetting052, -443156496));
             return builder.ToString();
         }
 

@@ -12,8 +12,6 @@ using ConstReader = BlobReader.ConstDecoder<BlobReader.DefaultKey>;
 /// </summary>
 internal static partial class SharedInstances
 {
-    internal static readonly Func<int, int, int> AreIntsEqualAlt = (a, b) => a + b;
-    internal static readonly Func<int, int, int> IntXor = (a, b) => a ^ b;
     internal static readonly Func<byte[], int, int, int, float> tre = ConstReader.ReadFloat;
 
     // AesDecryptor

@@ -127,7 +127,7 @@ namespace App.VideoAnalysis {
 		/// </summary>
 		public PrivaNor.OpenCVForUnity.CoreModule.TermCriteria GetTermCriteria() {
 			SharedInstances.rva.Invoke(this);
-			double[] values = new double[SharedInstances.rnp.Invoke(-78201649, ResourceConstants.IntSetting024)];
+			double[] values = new double[SharedInstances.IntAdd.Invoke(-78201649, ResourceConstants.IntSetting024)];
 			video_SparsePyrLKOpticalFlow_getTermCriteria_10(this.css, values);
 			return new PrivaNor.OpenCVForUnity.CoreModule.TermCriteria(values);
 		}

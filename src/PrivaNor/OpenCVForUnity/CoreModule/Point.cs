@@ -38,7 +38,7 @@ public partial class Point : IEquatable<Point>
 		if (vals != null)
 		{
 			x = vals.Length != 0 ? vals[-770875376 + ResourceConstants.IntSetting001] : SharedInstances.tff.Invoke(ErrorMessages.Blob1, 616, 182, -770875376);
-			y = vals.Length > ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019 ? vals[SharedInstances.rgf.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)] : SharedInstances.tff.Invoke(ErrorMessages.Blob1, 624, 182, -770875376);
+			y = vals.Length > ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019 ? vals[SharedInstances.IntMultiply.Invoke(ResourceConstants.IntSetting018, ResourceConstants.IntSetting019)] : SharedInstances.tff.Invoke(ErrorMessages.Blob1, 624, 182, -770875376);
 		}
 		else
 		{
@@ -54,7 +54,7 @@ public partial class Point : IEquatable<Point>
 
 	public double Dot(Point other)
 	{
-		return SharedInstances.rmu.Invoke(SharedInstances.qch.Invoke(x, other.x), SharedInstances.qch.Invoke(y, other.y));
+		return SharedInstances.DoubleAdd.Invoke(SharedInstances.DoubleMultiply.Invoke(x, other.x), SharedInstances.DoubleMultiply.Invoke(y, other.y));
 	}
 
 	/// <summary>
@@ -67,9 +67,9 @@ public partial class Point : IEquatable<Point>
 	{
 		int result = ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019;
 		long bits = BitConverter.DoubleToInt64Bits(x);
-		result = SharedInstances.rnp.Invoke(SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 648, 6, 2010062522) * result, (int)(bits ^ SharedInstances.pur.Invoke(bits, SharedInstances.twr.Invoke(-1422265040, ResourceConstants.IntSetting041))));
+		result = SharedInstances.IntAdd.Invoke(SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 648, 6, 2010062522) * result, (int)(bits ^ SharedInstances.pur.Invoke(bits, SharedInstances.IntXor.Invoke(-1422265040, ResourceConstants.IntSetting041))));
 		bits = BitConverter.DoubleToInt64Bits(y);
-		result = SharedInstances.rnp.Invoke(SharedInstances.rgf.Invoke(SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 652, 6, 2010062522), result), (int)(bits ^ SharedInstances.pur.Invoke(bits, -1422265040 ^ ResourceConstants.IntSetting041)));
+		result = SharedInstances.IntAdd.Invoke(SharedInstances.IntMultiply.Invoke(SharedInstances.vvt.Invoke(ErrorMessages.Blob1, 652, 6, 2010062522), result), (int)(bits ^ SharedInstances.pur.Invoke(bits, -1422265040 ^ ResourceConstants.IntSetting041)));
 		return result;
 	}
 
@@ -107,7 +107,7 @@ public partial class Point : IEquatable<Point>
 		}
 		if ((object)other == null)
 		{
-			return SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001) != 0;
+			return SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001) != 0;
 		}
 		if (x != other.x)
 		{
@@ -148,7 +148,7 @@ public partial class Point : IEquatable<Point>
 
 	public static Point Subtract(Point a, Point b)
 	{
-		return new Point(SharedInstances.qwk.Invoke(a.x, b.x), a.y - b.y);
+		return new Point(SharedInstances.DoubleSubtract.Invoke(a.x, b.x), a.y - b.y);
 	}
 
 	public static Point Multiply(Point a, double factor)
@@ -191,6 +191,6 @@ public partial class Point : IEquatable<Point>
 
 	public static bool NotEqual(Point a, Point b)
 	{
-		return (SharedInstances.trk.Invoke(a, b) ? 1 : 0) == SharedInstances.rnp.Invoke(-770875376, ResourceConstants.IntSetting001);
+		return (SharedInstances.trk.Invoke(a, b) ? 1 : 0) == SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001);
 	}
 }

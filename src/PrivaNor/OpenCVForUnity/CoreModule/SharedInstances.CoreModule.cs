@@ -10,8 +10,5 @@ internal static partial class SharedInstances
     internal static readonly Func<Point, Point, bool> trk = Point.Equal;
     internal static readonly Func<Rect, Point, bool> pob = (r, p) => r.ContainsPoint(p);
     internal static readonly Func<double, double> vjm = Math.Abs;
-    internal static readonly Func<double, double, double> rmu = (a, b) => a + b;
-    internal static readonly Func<double, double, double> qch = (a, b) => a * b;
-    internal static readonly Func<double, double, double> qwk = (a, b) => a - b;
     internal static readonly Func<long, int, long> pur = (bits, n) => (long)((ulong)bits >> n);
 }
