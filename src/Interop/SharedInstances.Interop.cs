@@ -329,7 +329,7 @@ internal static partial class SharedInstances
     internal static readonly Func<int, int> stc = Interop.MatType.depth;
     internal static readonly Func<double, PrivaNor.OpenCVForUnity.CoreModule.Scalar> syt = PrivaNor.OpenCVForUnity.CoreModule.Scalar.all;
 
-    // The Core functions behind the Mat operators (Mat.4.cs).
+    // The Core functions behind the Mat operators (Mat.Operators.cs).
     internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> rms = Interop.NativeBridge.RunTripleCopy;
     internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> spc = Interop.NativeBridge.RunTripleMerge;
     internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> vys = Interop.NativeBridge.RunTripleSubtract;

@@ -1,5 +1,5 @@
 // Stands in for the missing hub StateCodes: the hidden int settings that App/Drawing reads under this
-// name are the ones ResourceConstants holds (NativeCalls.8.cs reads the same ones from there).
+// name are the ones ResourceConstants holds (NativeCalls.ShapeAnalysis.cs reads the same ones from there).
 namespace App.Drawing
 {
 internal static class StateCodes

@@ -4,7 +4,7 @@ using ConstReader = BlobReader.ConstDecoder<BlobReader.DefaultKey>;
 using Calib3d = App.Imaging.NativeCalls;
 
 /// <summary>
-/// Proxy members used by App/Imaging/NativeCalls.5.cs (pose solvers) and Interop/KeyPoint.cs.
+/// Proxy members used by App/Imaging/NativeCalls.PnpRefine.cs (pose solvers) and Interop/KeyPoint.cs.
 /// </summary>
 internal static class os
 {
