@@ -28,12 +28,11 @@ namespace Interop
         public void release() => Release();
         public bool isContinuous() => IsContinuous();
         public long elemSize() => ElemSize();
-        public long dataAddr() => Hash();
+        public long dataAddr() => DataAddr();
         public int width() => GetWidth();
         public int height() => GetHeight();
 
-        // SetElement(rows, cols, type) is create(rows, cols, type).
-        public void create(int rows, int cols, int type) => SetElement(rows, cols, type);
+        public void create(int rows, int cols, int type) => Create(rows, cols, type);
 
         public int get(int row, int col, byte[] data) => TransformRange(row, col, data);
         public int get(int row, int col, double[] data) => RunPipeline(row, col, data);

@@ -2,7 +2,7 @@ using PrivaNor.OpenCVForUnity.CoreModule;
 
 namespace Interop {
     public partial class Mat : Runtime2.NativeObject {
-        public void CopyFrom(Mat source) {
+        public void AssignTo(Mat source) {
             if (source != null) {
                 SharedInstances.ThrowIfDisposed(source);
             }
@@ -25,12 +25,12 @@ namespace Interop {
             return SharedInstances.NativeReadElement(nativeAddress, row, col, flagByte);
         }
 
-        public int ReadInt(int row, int col) {
+        public int CheckVector(int row, int col) {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeReadInt(nativeAddress, row, col);
         }
 
-        public int ReadStep(int index) {
+        public int CheckVector(int index) {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeReadStep(nativeAddress, index);
         }
@@ -45,23 +45,23 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat RowAt(int row) {
+        public Mat Col(int row) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeRowAt(nativeAddress, row);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Submat(int start, int end) {
+        public Mat ColRange(int start, int end) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeSubmat(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Range overload of Submat. It unpacks start and end into the same native call, so both
+        /// Range overload of ColRange. It unpacks start and end into the same native call, so both
         /// overloads behave the same for the same bounds.
         /// </summary>
-        public Mat SubmatRange(Range range) {
+        public Mat ColRange(Range range) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeSubmat(nativeAddress, range.start, range.end);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -85,7 +85,7 @@ namespace Interop {
             SharedInstances.NativeConvertTo(nativeAddress, target.nativeAddress, type, alpha, beta);
         }
 
-        public void Multiply(Mat target, int type, double factor) {
+        public void ConvertTo(Mat target, int type, double factor) {
             if (target != null) {
                 SharedInstances.ThrowIfDisposed(target);
             }
@@ -93,7 +93,7 @@ namespace Interop {
             SharedInstances.NativeMultiply(nativeAddress, target.nativeAddress, type, factor);
         }
 
-        public void Fill(Mat target, int value) {
+        public void ConvertTo(Mat target, int value) {
             if (target != null) {
                 SharedInstances.ThrowIfDisposed(target);
             }
@@ -101,7 +101,7 @@ namespace Interop {
             SharedInstances.NativeFill(nativeAddress, target.nativeAddress, value);
         }
 
-        public void Subtract(Mat other) {
+        public void CopyTo(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -109,7 +109,7 @@ namespace Interop {
             SharedInstances.NativeSubtract(nativeAddress, other.nativeAddress);
         }
 
-        public void MaskedCopy(Mat target, Mat mask) {
+        public void CopyTo(Mat target, Mat mask) {
             if (target != null) {
                 SharedInstances.ThrowIfDisposed(target);
             }
@@ -120,7 +120,7 @@ namespace Interop {
             SharedInstances.NativeMaskedCopy(nativeAddress, target.nativeAddress, mask.nativeAddress);
         }
 
-        public void SetElement(int row, int col, int value) {
+        public void Create(int row, int col, int value) {
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeSetElement(nativeAddress, row, col, value);
         }
@@ -129,7 +129,7 @@ namespace Interop {
         /// Size is passed as width then height, in the same order as the static Size-based
         /// factories.
         /// </summary>
-        public void Resize(Size size, int type) {
+        public void Create(Size size, int type) {
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeResize(nativeAddress, size.width, size.height, type);
         }
@@ -139,12 +139,12 @@ namespace Interop {
         /// dimensions and once as the array length. Both must describe the same array, so sizes
         /// must hold exactly one entry per dimension. Example: {2,3,4} passes 3, {2,3,4}, 3.
         /// </summary>
-        public void Reshape(int[] sizes, int type) {
+        public void Create(int[] sizes, int type) {
             SharedInstances.CheckDisposed(this);
             SharedInstances.NativeReshape(nativeAddress, sizes.Length, sizes, sizes.Length, type);
         }
 
-        public void Cross(Mat other) {
+        public void CopySize(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -152,7 +152,7 @@ namespace Interop {
             SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
         }
 
-        public Mat Divide(Mat other) {
+        public Mat Cross(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -181,7 +181,7 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Zeros() {
+        public Mat Diag() {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeDiagonal(nativeAddress, 0);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -190,7 +190,7 @@ namespace Interop {
         /// <summary>
         /// Static, so there is no instance to check for disposal here.
         /// </summary>
-        public static Mat Inverse(Mat source) {
+        public static Mat Diag(Mat source) {
             if (source != null) {
                 SharedInstances.ThrowIfDisposed(source);
             }
@@ -217,7 +217,7 @@ namespace Interop {
         /// <summary>
         /// Returned as long, matching the width of the native size values.
         /// </summary>
-        public long Step() {
+        public long ElemSize1() {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeStep(nativeAddress);
         }
@@ -230,27 +230,27 @@ namespace Interop {
         /// <summary>
         /// Static factory. It has no receiver, so no disposal check runs before the native call.
         /// </summary>
-        public static Mat CreateZeros(int rows, int cols, int type) {
+        public static Mat CreateEye(int rows, int cols, int type) {
             nint handle = SharedInstances.NativeCreateZeros(rows, cols, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Size is unpacked as width then height. Note that CreateZeros takes rows then cols, so
+        /// Size is unpacked as width then height. Note that CreateEye takes rows then cols, so
         /// the two factory styles take their dimensions in opposite order.
         /// </summary>
-        public static Mat CreateFilled(Size size, int type) {
+        public static Mat CreateEye(Size size, int type) {
             nint handle = SharedInstances.NativeCreateFilled(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat ColAt(int col) {
+        public Mat Inv(int col) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeColAt(nativeAddress, col);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Transpose() {
+        public Mat Inv() {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeTranspose(nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -271,7 +271,7 @@ namespace Interop {
         /// argument may be null, and a null one is simply not written. Both buffers are still
         /// allocated and filled by the native call either way.
         /// </summary>
-        public void GetSizeAndPoint(Size size, Point point) {
+        public void LocateROI(Size size, Point point) {
             SharedInstances.CheckDisposed(this);
             double[] sizeValues = new double[2];
             double[] pointValues = new double[2];
@@ -288,7 +288,7 @@ namespace Interop {
             }
         }
 
-        public Mat Scale(Mat other, double factor) {
+        public Mat Mul(Mat other, double factor) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -297,7 +297,7 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Min(Mat other) {
+        public Mat Mul(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -306,7 +306,7 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Max(Mat other) {
+        public Mat MatMul(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -321,23 +321,23 @@ namespace Interop {
         }
 
         /// <summary>
-        /// Width is passed first, then height, matching CreateFilled.
+        /// Width is passed first, then height, matching CreateEye.
         /// </summary>
-        public static Mat CreateRandom(Size size, int type) {
+        public static Mat CreateOnes(Size size, int type) {
             nint handle = SharedInstances.NativeCreateRandom(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Same layout as Reshape: the sizes length is sent as both the dimension count and the
+        /// Same layout as Create: the sizes length is sent as both the dimension count and the
         /// buffer length.
         /// </summary>
-        public static Mat CreateFromArray(int[] sizes, int type) {
+        public static Mat CreateOnes(int[] sizes, int type) {
             nint handle = SharedInstances.NativeCreateFromArray(sizes.Length, sizes, sizes.Length, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public void Invert(Mat target) {
+        public void PushBack(Mat target) {
             if (target != null) {
                 SharedInstances.ThrowIfDisposed(target);
             }
@@ -354,13 +354,13 @@ namespace Interop {
             SharedInstances.NativeRelease(nativeAddress);
         }
 
-        public Mat Cut(int start, int end) {
+        public Mat Reshape(int start, int end) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeCut(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Pick(int index) {
+        public Mat Reshape(int index) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativePick(nativeAddress, index);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -368,31 +368,31 @@ namespace Interop {
 
         /// <summary>
         /// order.Length is sent both before and after the array, mirroring the count and length
-        /// pair in Reshape.
+        /// pair in Create(int[], int).
         /// </summary>
-        public Mat Permute(int dim, int[] order) {
+        public Mat Reshape(int dim, int[] order) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativePermute(nativeAddress, dim, order.Length, order, order.Length);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Slice(int index) {
+        public Mat Row(int index) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeSlice(nativeAddress, index);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Narrow(int start, int end) {
+        public Mat RowRange(int start, int end) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeNarrow(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Range overload of Narrow. It passes range.start and range.end straight through to the
+        /// Range overload of RowRange. It passes range.start and range.end straight through to the
         /// same native call.
         /// </summary>
-        public Mat RangeView(Range range) {
+        public Mat RowRange(Range range) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeNarrow(nativeAddress, range.start, range.end);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -407,16 +407,16 @@ namespace Interop {
         /// Only the first four entries of scalar.val are read, in order, so scalar must carry at
         /// least four values.
         /// </summary>
-        public Mat GetScalar(Scalar scalar) {
+        public Mat SetTo(Scalar scalar) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeGetScalar(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Reads the four scalar components the same way as GetScalar, followed by the mask handle.
+        /// Reads the four scalar components the same way as SetTo(Scalar), followed by the mask handle.
         /// </summary>
-        public Mat Blend(Scalar scalar, Mat mask) {
+        public Mat SetTo(Scalar scalar, Mat mask) {
             if (mask != null) {
                 SharedInstances.ThrowIfDisposed(mask);
             }
@@ -425,7 +425,7 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Mix(Mat first, Mat second) {
+        public Mat SetTo(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed(first);
             }
@@ -437,7 +437,7 @@ namespace Interop {
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Compare(Mat other) {
+        public Mat SetTo(Mat other) {
             if (other != null) {
                 SharedInstances.ThrowIfDisposed(other);
             }
@@ -457,7 +457,7 @@ namespace Interop {
             return new Size(values);
         }
 
-        public int Flags(int index) {
+        public int DimSize(int index) {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeFlags(nativeAddress, index);
         }
@@ -465,7 +465,7 @@ namespace Interop {
         /// <summary>
         /// Returned as long, matching the width of the native size values.
         /// </summary>
-        public long Offset(int index) {
+        public long Step1(int index) {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeOffset(nativeAddress, index);
         }
@@ -473,26 +473,26 @@ namespace Interop {
         /// <summary>
         /// Returned as long, matching the width of the native size values.
         /// </summary>
-        public long Capacity() {
+        public long Step1() {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeCapacity(nativeAddress);
         }
 
         /// <summary>
         /// Bounds go to the native side in row-start, row-end, col-start, col-end order.
-        /// SubmatRanges relies on this same order when it unpacks its two ranges.
+        /// Submat(Range, Range) relies on this same order when it unpacks its two ranges.
         /// </summary>
-        public Mat Extract4D(int rowStart, int rowEnd, int colStart, int colEnd) {
+        public Mat Submat(int rowStart, int rowEnd, int colStart, int colEnd) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeExtract4D(nativeAddress, rowStart, rowEnd, colStart, colEnd);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Same native routine as Extract4D. The rows range fills the first pair and the cols range
+        /// Same native routine as Submat(int, int, int, int). The rows range fills the first pair and the cols range
         /// the second pair.
         /// </summary>
-        public Mat SubmatRanges(Range rows, Range cols) {
+        public Mat Submat(Range rows, Range cols) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeExtract4D(nativeAddress, rows.start, rows.end, cols.start, cols.end);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -503,7 +503,7 @@ namespace Interop {
         /// side gets no separate range count, so each range must take exactly two slots in start,
         /// end order.
         /// </summary>
-        public Mat SubmatFromRanges(Range[] ranges) {
+        public Mat Submat(Range[] ranges) {
             SharedInstances.CheckDisposed(this);
             // Two slots per range, so the array length is always even. Example: ranges (0,3) and
             // (2,5) give bounds {0,3,2,5} of length 4. An empty ranges array gives a zero-length
@@ -523,13 +523,13 @@ namespace Interop {
         /// Rect fields are passed as x, y, width, height, so this is an origin plus an extent, not
         /// two corner points.
         /// </summary>
-        public Mat SubmatRect(Rect rect) {
+        public Mat Submat(Rect rect) {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeSubmatRect(nativeAddress, rect.x, rect.y, rect.width, rect.height);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
-        public Mat Inverse2() {
+        public Mat Transpose() {
             SharedInstances.CheckDisposed(this);
             nint handle = SharedInstances.NativeInverse2(nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
@@ -538,7 +538,7 @@ namespace Interop {
         /// <summary>
         /// Returned as long, matching the width of the native size values.
         /// </summary>
-        public long Hash() {
+        public long DataAddr() {
             SharedInstances.CheckDisposed(this);
             return SharedInstances.NativeHash(nativeAddress);
         }
@@ -548,23 +548,23 @@ namespace Interop {
             return SharedInstances.NativeDepth(nativeAddress);
         }
 
-        public static Mat CreateEmpty(int rows, int cols, int type) {
+        public static Mat CreateZeros(int rows, int cols, int type) {
             nint handle = SharedInstances.NativeCreateEmpty(rows, cols, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Width is passed first, then height, matching CreateFilled.
+        /// Width is passed first, then height, matching CreateEye.
         /// </summary>
-        public static Mat CreateNoise(Size size, int type) {
+        public static Mat CreateZeros(Size size, int type) {
             nint handle = SharedInstances.NativeCreateNoise(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         /// <summary>
-        /// Same count-then-array-then-length layout as CreateFromArray.
+        /// Same count-then-array-then-length layout as CreateOnes(int[], int).
         /// </summary>
-        public static Mat CreateFromInts(int[] sizes, int type) {
+        public static Mat CreateZeros(int[] sizes, int type) {
             nint handle = SharedInstances.NativeCreateFromInts(sizes.Length, sizes, sizes.Length, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }

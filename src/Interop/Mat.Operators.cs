@@ -124,7 +124,7 @@ namespace Interop
         {
             Mat result = new Mat();
             // The constant comes from packed resource data and is wrapped in a Scalar, then
-            // combined with mat through qka, the same call AddConstant uses.
+            // combined with mat through qka, the same call MultiplyByConstant uses.
             double num = SharedInstances.tff(ResourceData.SeventhBlob, 1640, 135, -643997680);
             Scalar scalar = SharedInstances.syt(num);
             SharedInstances.qka(mat, scalar, result);
@@ -132,7 +132,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat Transpose(Mat mat)
+        public static Mat BitwiseNot(Mat mat)
         {
             Mat result = new Mat();
             SharedInstances.uti(mat, result);
@@ -148,7 +148,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat SubtractScalar(Mat mat, Scalar scalar)
+        public static Mat AddScalar(Mat mat, Scalar scalar)
         {
             Mat result = new Mat();
             SharedInstances.tin(mat, scalar, result);
@@ -156,7 +156,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat SubtractFromScalar(Scalar scalar, Mat mat)
+        public static Mat AddToScalar(Scalar scalar, Mat mat)
         {
             Mat result = new Mat();
             SharedInstances.tin(mat, scalar, result);
@@ -164,7 +164,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MultiplyMatrices(Mat left, Mat right)
+        public static Mat SubtractMatrices(Mat left, Mat right)
         {
             Mat result = new Mat();
             SharedInstances.spc(left, right, result);
@@ -172,7 +172,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MultiplyByScalar(Mat mat, Scalar scalar)
+        public static Mat SubtractScalar(Mat mat, Scalar scalar)
         {
             Mat result = new Mat();
             SharedInstances.trb(mat, scalar, result);
@@ -180,7 +180,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MultiplyScalarBy(Scalar scalar, Mat mat)
+        public static Mat SubtractFromScalar(Scalar scalar, Mat mat)
         {
             Mat result = new Mat();
             // The scalar is expanded into a temporary Mat with mat's size and type so a Mat-to-Mat
@@ -194,7 +194,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat BlendMatrices(Mat left, Mat right)
+        public static Mat MultiplyMatrices(Mat left, Mat right)
         {
             Mat result = new Mat();
             // Both weights come from resource data. The Mat passed between them is allocated here
@@ -206,7 +206,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat AddConstant(Mat mat, double value)
+        public static Mat MultiplyByConstant(Mat mat, double value)
         {
             Mat result = new Mat();
             Scalar scalar = SharedInstances.syt(value);
@@ -215,10 +215,10 @@ namespace Interop
         }
 
         /// <summary>
-        /// Operand order does not matter for qka, so this matches AddConstant.
+        /// Operand order does not matter for qka, so this matches MultiplyByConstant.
         /// </summary>
         [SpecialName]
-        public static Mat AddToConstant(double value, Mat mat)
+        public static Mat MultiplyConstantBy(double value, Mat mat)
         {
             Mat result = new Mat();
             Scalar scalar = SharedInstances.syt(value);
@@ -235,7 +235,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat DivideByConstant(double value, Mat mat)
+        public static Mat DivideConstantBy(double value, Mat mat)
         {
             Mat result = new Mat();
             // The constant goes into a full-size Mat so that vys divides it element-wise by mat.
@@ -248,7 +248,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat SubtractConstant(Mat mat, double value)
+        public static Mat DivideByConstant(Mat mat, double value)
         {
             Mat result = new Mat();
             Scalar scalar = SharedInstances.syt(value);
@@ -257,7 +257,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MaxMatrices(Mat left, Mat right)
+        public static Mat BitwiseAndMatrices(Mat left, Mat right)
         {
             Mat result = new Mat();
             SharedInstances.sib(left, right, result);
@@ -265,7 +265,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MaxWithScalar(Mat mat, Scalar scalar)
+        public static Mat BitwiseAndWithScalar(Mat mat, Scalar scalar)
         {
             Mat result = new Mat();
             // Argument order is kept (mat first, scalar-filled second) so that the mirrored
@@ -278,7 +278,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MaxScalarWith(Scalar scalar, Mat mat)
+        public static Mat BitwiseAndScalarWith(Scalar scalar, Mat mat)
         {
             Mat result = new Mat();
             using (Mat filled = new Mat(SharedInstances.tzs(mat), SharedInstances.tch(mat), scalar))
@@ -289,7 +289,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MinMatrices(Mat left, Mat right)
+        public static Mat BitwiseOrMatrices(Mat left, Mat right)
         {
             Mat result = new Mat();
             SharedInstances.tbq(left, right, result);
@@ -297,7 +297,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MinWithScalar(Mat mat, Scalar scalar)
+        public static Mat BitwiseOrWithScalar(Mat mat, Scalar scalar)
         {
             Mat result = new Mat();
             using (Mat filled = new Mat(SharedInstances.tzs(mat), SharedInstances.tch(mat), scalar))
@@ -308,7 +308,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat MinScalarWith(Scalar scalar, Mat mat)
+        public static Mat BitwiseOrScalarWith(Scalar scalar, Mat mat)
         {
             Mat result = new Mat();
             using (Mat filled = new Mat(SharedInstances.tzs(mat), SharedInstances.tch(mat), scalar))
@@ -319,7 +319,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat CompareMatrices(Mat left, Mat right)
+        public static Mat BitwiseXorMatrices(Mat left, Mat right)
         {
             Mat result = new Mat();
             SharedInstances.wax(left, right, result);
@@ -327,7 +327,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat CompareWithScalar(Mat mat, Scalar scalar)
+        public static Mat BitwiseXorWithScalar(Mat mat, Scalar scalar)
         {
             Mat result = new Mat();
             // The comparison result is whatever wax writes into result. The filled temporary
@@ -340,7 +340,7 @@ namespace Interop
         }
 
         [SpecialName]
-        public static Mat CompareScalarWith(Scalar scalar, Mat mat)
+        public static Mat BitwiseXorScalarWith(Scalar scalar, Mat mat)
         {
             Mat result = new Mat();
             using (Mat filled = new Mat(SharedInstances.tzs(mat), SharedInstances.tch(mat), scalar))

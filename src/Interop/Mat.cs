@@ -481,7 +481,7 @@ namespace Interop
         /// <summary>
         /// Assigns this matrix to another matrix of the given type.
         /// </summary>
-        public void CopyTo(Mat m, int type)
+        public void AssignTo(Mat m, int type)
         {
             // The null check runs before the disposed check, so a null argument is always reported
             // as ArgumentNullException, even on a disposed matrix.

@@ -312,7 +312,7 @@ internal static partial class SharedInstances
     internal static readonly Func<Interop.Mat, long> qkx = m => m.total();
     internal static readonly Func<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Size> tzs = m => m.ToSize();
     internal static readonly Action<Interop.Mat, int, int, int> stw = (m, rows, cols, type) => m.create(rows, cols, type);
-    internal static readonly Func<Interop.Mat, int, int, int> vtu = (m, channels, depth) => m.ReadInt(channels, depth);
+    internal static readonly Func<Interop.Mat, int, int, int> vtu = (m, channels, depth) => m.CheckVector(channels, depth);
     internal static readonly Func<Interop.Mat, int, int, byte[], int> tde = (m, row, col, data) => m.put(row, col, data);
     internal static readonly Func<Interop.Mat, int, int, byte[], int> vba = (m, row, col, data) => m.get(row, col, data);
     internal static readonly Func<Interop.Mat, int, int, byte[], int, int, int> teq = (m, row, col, data, offset, length) => m.TransformBlock(row, col, data, offset, length);

@@ -25,7 +25,7 @@ namespace MatConversion
             for (int i = 0; i < this.step.Length; i++)
             {
                 // step1(i) counts single-channel values; elemSize1 gives their bytes.
-                this.step[i] = mat.Offset(i) * mat.Step();
+                this.step[i] = mat.Step1(i) * mat.ElemSize1();
             }
         }
 

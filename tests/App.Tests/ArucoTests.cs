@@ -23,7 +23,7 @@ public class ArucoTests
     {
         ArucoDictionary dict = ArucoDictionary.CreateFromDictionaryId(0); // DICT_4X4_50
         Assert.Equal(4, dict.GetMarkerSize());
-        Mat bits = ArucoDictionary.GetBitsFromByteList(dict.GetBytesList().Slice(7), 4);
+        Mat bits = ArucoDictionary.GetBitsFromByteList(dict.GetBytesList().Row(7), 4);
         Assert.Equal(0, dict.GetHammingDistance(bits, 7));
         Assert.True(dict.GetHammingDistance(bits, 8) > 0);
 
@@ -33,12 +33,12 @@ public class ArucoTests
         Assert.All(Enumerable.Range(0, 36).Where(i => i < 6 || i >= 30 || i % 6 == 0 || i % 6 == 5), i => Assert.Equal(0, cells[i]));
         int[] inner = Cells(img, 10, 10, 40, 4);
         Assert.Equal(Floats(bits).Select(b => (int)b), inner);
-        Assert.Equal(Floats(dict.GetBytesList().Slice(7)), Floats(ArucoDictionary.GetByteListFromBits(bits)));
+        Assert.Equal(Floats(dict.GetBytesList().Row(7)), Floats(ArucoDictionary.GetByteListFromBits(bits)));
 
         // A generated dictionary: the given number of markers, each at distance 0 from its own bits.
         ArucoDictionary own = ArucoDictionary.CreateDictionary(10, 5, 1);
         Assert.Equal(10, own.GetBytesList().rows());
-        Assert.Equal(0, own.GetHammingDistance(ArucoDictionary.GetBitsFromByteList(own.GetBytesList().Slice(3), 5), 3));
+        Assert.Equal(0, own.GetHammingDistance(ArucoDictionary.GetBitsFromByteList(own.GetBytesList().Row(3), 5), 3));
     }
 
     // A2: boards (GridBoard, CharucoBoard) drawn to images.

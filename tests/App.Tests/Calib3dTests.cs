@@ -86,7 +86,7 @@ public class Calib3dTests
         // A hard-edged board is sharp: the edge width is a few pixels at most.
         Assert.InRange(Calib3d.CreateScalarFromPair(board, new Size(7, 5), corners).val[0], 0.1, 3);
 
-        Mat drawn = Mat.CreateZeros(320, 400, MatType.CV_8UC1);
+        Mat drawn = Mat.CreateEye(320, 400, MatType.CV_8UC1);
         Calib3d.FillMatRegion(drawn, new Size(7, 5), corners, true);
         Assert.NotEqual(0f, Floats(drawn)[80 * 400 + 80]);
 

@@ -35,12 +35,11 @@ public class CoreTests
     [Fact]
     public void MatricesAreCreatedSlicedClonedConvertedAndReleased()
     {
-        Mat eye = Mat.CreateZeros(4, 5, MatType.CV_8UC1); // eye
+        Mat eye = Mat.CreateEye(4, 5, MatType.CV_8UC1);
         Assert.Equal(4, eye.rows());
         Assert.Equal(5, eye.cols());
 
-        // Submat(start, end) is the column range.
-        Mat columns = eye.Submat(1, 3);
+                Mat columns = eye.ColRange(1, 3);
         Assert.Equal(4, columns.rows());
         Assert.Equal(2, columns.cols());
 
@@ -54,11 +53,11 @@ public class CoreTests
         Mat cube = new Mat(new[] { 2, 3, 4 }, MatType.CV_8UC1);
         Assert.Equal(3, cube.Dims());
         Assert.Equal(24, cube.total());
-        Assert.Equal(new float[] { 1, 1, 1, 1 }, Floats(Mat.CreateFromArray(new[] { 2, 2 }, MatType.CV_32SC1))); // ones
+        Assert.Equal(new float[] { 1, 1, 1, 1 }, Floats(Mat.CreateOnes(new[] { 2, 2 }, MatType.CV_32SC1)));
         Mat grid = new Mat(3, 4, MatType.CV_32SC1);
         grid.put(0, 0, Enumerable.Range(0, 12).ToArray());
-        Assert.Equal(new float[] { 6, 7, 10, 11 }, Floats(grid.SubmatFromRanges(new[] { new Range(1, 3), new Range(2, 4) }).Clone()));
-        Mat reshaped = grid.Permute(1, new[] { 2, 6 }); // reshape(cn, newshape)
+        Assert.Equal(new float[] { 6, 7, 10, 11 }, Floats(grid.Submat(new[] { new Range(1, 3), new Range(2, 4) }).Clone()));
+        Mat reshaped = grid.Reshape(1, new[] { 2, 6 });
         Assert.Equal(2, reshaped.rows());
         Assert.Equal(6, reshaped.cols());
 
@@ -157,16 +156,16 @@ public class CoreTests
     {
         Mat a = F(2, 2, 1, 2, 3, 4), b = F(2, 2, 4, 3, 2, 1);
         Assert.Equal(new float[] { 5, 5, 5, 5 }, Floats(Mat.AddMatrices(a, b)));
-        Assert.Equal(new float[] { -3, -1, 1, 3 }, Floats(Mat.MultiplyMatrices(a, b))); // a - b
-        Assert.Equal(new float[] { 9, 8, 7, 6 }, Floats(Mat.MultiplyScalarBy(S(10), a))); // 10 - a
-        Assert.Equal(new float[] { 12, 6, 4, 3 }, Floats(Mat.DivideByConstant(12, a))); // 12 / a
-        Assert.Equal(new float[] { 8, 5, 20, 13 }, Floats(a.Max(b))); // matMul
+        Assert.Equal(new float[] { -3, -1, 1, 3 }, Floats(Mat.SubtractMatrices(a, b)));
+        Assert.Equal(new float[] { 9, 8, 7, 6 }, Floats(Mat.SubtractFromScalar(S(10), a)));
+        Assert.Equal(new float[] { 12, 6, 4, 3 }, Floats(Mat.DivideConstantBy(12, a)));
+        Assert.Equal(new float[] { 8, 5, 20, 13 }, Floats(a.MatMul(b)));
         Mat released = F(2, 2, 1, 2, 3, 4);
         released.Dispose();
-        Assert.Throws<ObjectDisposedException>(() => a.Max(released)); // not handed to native code
-        Assert.Equal(new float[] { -2, 1, 1.5f, -0.5f }, Floats(a.Transpose())); // inv
+        Assert.Throws<ObjectDisposedException>(() => a.MatMul(released)); // not handed to native code
+        Assert.Equal(new float[] { -2, 1, 1.5f, -0.5f }, Floats(a.Inv()));
         Assert.Equal(20, a.DotProduct(b));
-        StopsAtHiddenValue(() => Mat.BlendMatrices(a, b)); // a * b: gemm weights are hidden
+        StopsAtHiddenValue(() => Mat.MultiplyMatrices(a, b)); // gemm weights are hidden
     }
 
     // C6: per-element arithmetic and logic.
@@ -356,6 +355,6 @@ public class CoreTests
         // A failed native constructor gives a zero handle: the constructor's check throws, while the
         // proxy check's message is hidden.
         Assert.Throws<MatException>(() => new Mat(-1, 2, MatType.CV_8UC1));
-        StopsAtHiddenValue(() => Mat.CreateZeros(-1, 2, MatType.CV_8UC1));
+        StopsAtHiddenValue(() => Mat.CreateEye(-1, 2, MatType.CV_8UC1));
     }
 }

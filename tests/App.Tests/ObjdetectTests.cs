@@ -8,7 +8,7 @@ using static TestMats;
 
 public class ObjdetectTests
 {
-    static void Fill(Mat m, int x, int y, int w, int h, double v) => m.SubmatRect(new Rect(x, y, w, h)).GetScalar(Scalar.all(v));
+    static void Fill(Mat m, int x, int y, int w, int h, double v) => m.Submat(new Rect(x, y, w, h)).SetTo(Scalar.all(v));
 
     // A QR code of the text from QRCodeEncoder (25 x 25), scaled (nearest neighbour) into a 150 x 150 image or region.
     static Mat Qr(string text, Mat into)
@@ -58,7 +58,7 @@ public class ObjdetectTests
         Assert.InRange(r.height, 120, 170);
 
         FloatBuffer desc = new FloatBuffer();
-        hog.Compute(img.SubmatRect(new Rect(48, 64, 64, 128)), desc);
+        hog.Compute(img.Submat(new Rect(48, 64, 64, 128)), desc);
         Assert.Equal(hog.GetDescriptorSize(), desc.total());
         float[] d = Floats(desc);
         Assert.All(d, v => Assert.InRange(v, 0f, 1f));
@@ -78,8 +78,8 @@ public class ObjdetectTests
         Assert.Equal(new float[] { 12, 12, 138, 12, 138, 138, 12, 138 }, p, (a, b) => Math.Abs(a - b) < 3);
 
         Mat two = new Mat(150, 300, MatType.CV_8UC1);
-        Qr("first", two.SubmatRect(new Rect(0, 0, 150, 150)));
-        Qr("second", two.SubmatRect(new Rect(150, 0, 150, 150)));
+        Qr("first", two.Submat(new Rect(0, 0, 150, 150)));
+        Qr("second", two.Submat(new Rect(150, 0, 150, 150)));
         Assert.True(det.DetectMultiImage(two, pts));
         Assert.Equal(8, pts.total());
         // Two decoded strings come back packed with the list separator, which is hidden.

@@ -201,7 +201,7 @@ public class VideoTests
     [Fact]
     public void SyntheticSequenceMasksObject()
     {
-        Mat background = Image(3, (x, y, c) => 100), obj = Image(3, (x, y, c) => 250).SubmatRect(new Rect(0, 0, 20, 10));
+        Mat background = Image(3, (x, y, c) => 100), obj = Image(3, (x, y, c) => 250).Submat(new Rect(0, 0, 20, 10));
         var gen = BgsegmFactory.CreateSyntheticSequence0(background, obj);
         Mat frame = new Mat(), mask = new Mat();
         gen.ProcessPair(frame, mask);
