@@ -7,7 +7,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(source);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeCopyFrom(nativeAddress, source.nativeAddress);
+            SharedInstances.NativeAssignTo(nativeAddress, source.nativeAddress);
         }
 
         public int Rows() {
@@ -27,12 +27,12 @@ namespace Interop {
 
         public int CheckVector(int row, int col) {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeReadInt(nativeAddress, row, col);
+            return SharedInstances.NativeCheckVectorDepth(nativeAddress, row, col);
         }
 
         public int CheckVector(int index) {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeReadStep(nativeAddress, index);
+            return SharedInstances.NativeCheckVector(nativeAddress, index);
         }
 
         /// <summary>
@@ -47,13 +47,13 @@ namespace Interop {
 
         public Mat Col(int row) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeRowAt(nativeAddress, row);
+            nint handle = SharedInstances.NativeCol(nativeAddress, row);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat ColRange(int start, int end) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeSubmat(nativeAddress, start, end);
+            nint handle = SharedInstances.NativeColRange(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -63,7 +63,7 @@ namespace Interop {
         /// </summary>
         public Mat ColRange(Range range) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeSubmat(nativeAddress, range.start, range.end);
+            nint handle = SharedInstances.NativeColRange(nativeAddress, range.start, range.end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -90,7 +90,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeMultiply(nativeAddress, target.nativeAddress, type, factor);
+            SharedInstances.NativeConvertToAlpha(nativeAddress, target.nativeAddress, type, factor);
         }
 
         public void ConvertTo(Mat target, int value) {
@@ -98,7 +98,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeFill(nativeAddress, target.nativeAddress, value);
+            SharedInstances.NativeConvertToType(nativeAddress, target.nativeAddress, value);
         }
 
         public void CopyTo(Mat other) {
@@ -106,7 +106,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeSubtract(nativeAddress, other.nativeAddress);
+            SharedInstances.NativeCopyTo(nativeAddress, other.nativeAddress);
         }
 
         public void CopyTo(Mat target, Mat mask) {
@@ -117,12 +117,12 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(mask);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeMaskedCopy(nativeAddress, target.nativeAddress, mask.nativeAddress);
+            SharedInstances.NativeCopyToMasked(nativeAddress, target.nativeAddress, mask.nativeAddress);
         }
 
         public void Create(int row, int col, int value) {
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeSetElement(nativeAddress, row, col, value);
+            SharedInstances.NativeCreate(nativeAddress, row, col, value);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Interop {
         /// </summary>
         public void Create(Size size, int type) {
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeResize(nativeAddress, size.width, size.height, type);
+            SharedInstances.NativeCreateSize(nativeAddress, size.width, size.height, type);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Interop {
         /// </summary>
         public void Create(int[] sizes, int type) {
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeReshape(nativeAddress, sizes.Length, sizes, sizes.Length, type);
+            SharedInstances.NativeCreateSizes(nativeAddress, sizes.Length, sizes, sizes.Length, type);
         }
 
         public void CopySize(Mat other) {
@@ -149,7 +149,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
+            SharedInstances.NativeCopySize(nativeAddress, other.nativeAddress);
         }
 
         public Mat Cross(Mat other) {
@@ -157,7 +157,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeDivide(nativeAddress, other.nativeAddress);
+            nint handle = SharedInstances.NativeCross(nativeAddress, other.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -194,7 +194,7 @@ namespace Interop {
             if (source != null) {
                 SharedInstances.ThrowIfDisposed(source);
             }
-            nint handle = SharedInstances.NativeInverse(source.nativeAddress);
+            nint handle = SharedInstances.NativeDiagMat(source.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -219,7 +219,7 @@ namespace Interop {
         /// </summary>
         public long ElemSize1() {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeStep(nativeAddress);
+            return SharedInstances.NativeElemSize1(nativeAddress);
         }
 
         public bool IsContinuous() {
@@ -231,7 +231,7 @@ namespace Interop {
         /// Static factory. It has no receiver, so no disposal check runs before the native call.
         /// </summary>
         public static Mat CreateEye(int rows, int cols, int type) {
-            nint handle = SharedInstances.NativeCreateZeros(rows, cols, type);
+            nint handle = SharedInstances.NativeEye(rows, cols, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -240,19 +240,19 @@ namespace Interop {
         /// the two factory styles take their dimensions in opposite order.
         /// </summary>
         public static Mat CreateEye(Size size, int type) {
-            nint handle = SharedInstances.NativeCreateFilled(size.width, size.height, type);
+            nint handle = SharedInstances.NativeEyeSize(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat Inv(int col) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeColAt(nativeAddress, col);
+            nint handle = SharedInstances.NativeInvMethod(nativeAddress, col);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat Inv() {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeTranspose(nativeAddress);
+            nint handle = SharedInstances.NativeInv(nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -277,7 +277,7 @@ namespace Interop {
             double[] pointValues = new double[2];
             // The native call writes width then height into sizeValues, and x then y into
             // pointValues. The index order below must match that layout.
-            SharedInstances.NativeGetSizeAndPoint(nativeAddress, sizeValues, pointValues);
+            SharedInstances.NativeLocateROI(nativeAddress, sizeValues, pointValues);
             if (size != null) {
                 size.width = sizeValues[0];
                 size.height = sizeValues[1];
@@ -293,7 +293,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeScale(nativeAddress, other.nativeAddress, factor);
+            nint handle = SharedInstances.NativeMulScaled(nativeAddress, other.nativeAddress, factor);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -302,7 +302,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeMin(nativeAddress, other.nativeAddress);
+            nint handle = SharedInstances.NativeMul(nativeAddress, other.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -311,7 +311,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeMax(nativeAddress, other.nativeAddress);
+            nint handle = SharedInstances.NativeMatMul(nativeAddress, other.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -324,7 +324,7 @@ namespace Interop {
         /// Width is passed first, then height, matching CreateEye.
         /// </summary>
         public static Mat CreateOnes(Size size, int type) {
-            nint handle = SharedInstances.NativeCreateRandom(size.width, size.height, type);
+            nint handle = SharedInstances.NativeOnesSize(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -333,7 +333,7 @@ namespace Interop {
         /// buffer length.
         /// </summary>
         public static Mat CreateOnes(int[] sizes, int type) {
-            nint handle = SharedInstances.NativeCreateFromArray(sizes.Length, sizes, sizes.Length, type);
+            nint handle = SharedInstances.NativeOnesSizes(sizes.Length, sizes, sizes.Length, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -342,7 +342,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(target);
             }
             SharedInstances.CheckDisposed(this);
-            SharedInstances.NativeInvert(nativeAddress, target.nativeAddress);
+            SharedInstances.NativePushBack(nativeAddress, target.nativeAddress);
         }
 
         /// <summary>
@@ -356,13 +356,13 @@ namespace Interop {
 
         public Mat Reshape(int start, int end) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeCut(nativeAddress, start, end);
+            nint handle = SharedInstances.NativeReshapeRows(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat Reshape(int index) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativePick(nativeAddress, index);
+            nint handle = SharedInstances.NativeReshape(nativeAddress, index);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -372,19 +372,19 @@ namespace Interop {
         /// </summary>
         public Mat Reshape(int dim, int[] order) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativePermute(nativeAddress, dim, order.Length, order, order.Length);
+            nint handle = SharedInstances.NativeReshapeShape(nativeAddress, dim, order.Length, order, order.Length);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat Row(int index) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeSlice(nativeAddress, index);
+            nint handle = SharedInstances.NativeRow(nativeAddress, index);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
         public Mat RowRange(int start, int end) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeNarrow(nativeAddress, start, end);
+            nint handle = SharedInstances.NativeRowRange(nativeAddress, start, end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -394,7 +394,7 @@ namespace Interop {
         /// </summary>
         public Mat RowRange(Range range) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeNarrow(nativeAddress, range.start, range.end);
+            nint handle = SharedInstances.NativeRowRange(nativeAddress, range.start, range.end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -409,7 +409,7 @@ namespace Interop {
         /// </summary>
         public Mat SetTo(Scalar scalar) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeGetScalar(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
+            nint handle = SharedInstances.NativeSetToScalar(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3]);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -421,7 +421,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(mask);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeBlend(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], mask.nativeAddress);
+            nint handle = SharedInstances.NativeSetToScalarMasked(nativeAddress, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], mask.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -433,7 +433,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(second);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeMix(nativeAddress, first.nativeAddress, second.nativeAddress);
+            nint handle = SharedInstances.NativeSetToMasked(nativeAddress, first.nativeAddress, second.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -442,7 +442,7 @@ namespace Interop {
                 SharedInstances.ThrowIfDisposed(other);
             }
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeCompare(nativeAddress, other.nativeAddress);
+            nint handle = SharedInstances.NativeSetTo(nativeAddress, other.nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -459,7 +459,7 @@ namespace Interop {
 
         public int DimSize(int index) {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeFlags(nativeAddress, index);
+            return SharedInstances.NativeSizeAt(nativeAddress, index);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace Interop {
         /// </summary>
         public long Step1(int index) {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeOffset(nativeAddress, index);
+            return SharedInstances.NativeStep1At(nativeAddress, index);
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace Interop {
         /// </summary>
         public long Step1() {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeCapacity(nativeAddress);
+            return SharedInstances.NativeStep1(nativeAddress);
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace Interop {
         /// </summary>
         public Mat Submat(int rowStart, int rowEnd, int colStart, int colEnd) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeExtract4D(nativeAddress, rowStart, rowEnd, colStart, colEnd);
+            nint handle = SharedInstances.NativeSubmatRowsCols(nativeAddress, rowStart, rowEnd, colStart, colEnd);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -494,7 +494,7 @@ namespace Interop {
         /// </summary>
         public Mat Submat(Range rows, Range cols) {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeExtract4D(nativeAddress, rows.start, rows.end, cols.start, cols.end);
+            nint handle = SharedInstances.NativeSubmatRowsCols(nativeAddress, rows.start, rows.end, cols.start, cols.end);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -515,7 +515,7 @@ namespace Interop {
             }
             // bounds.Length, not ranges.Length, is passed, so the native side receives twice the
             // range count.
-            nint handle = SharedInstances.NativeSubmatFromRanges(nativeAddress, bounds, bounds.Length);
+            nint handle = SharedInstances.NativeSubmatRanges(nativeAddress, bounds, bounds.Length);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -531,7 +531,7 @@ namespace Interop {
 
         public Mat Transpose() {
             SharedInstances.CheckDisposed(this);
-            nint handle = SharedInstances.NativeInverse2(nativeAddress);
+            nint handle = SharedInstances.NativeTranspose(nativeAddress);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -540,7 +540,7 @@ namespace Interop {
         /// </summary>
         public long DataAddr() {
             SharedInstances.CheckDisposed(this);
-            return SharedInstances.NativeHash(nativeAddress);
+            return SharedInstances.NativeDataAddr(nativeAddress);
         }
 
         public int Depth() {
@@ -549,7 +549,7 @@ namespace Interop {
         }
 
         public static Mat CreateZeros(int rows, int cols, int type) {
-            nint handle = SharedInstances.NativeCreateEmpty(rows, cols, type);
+            nint handle = SharedInstances.NativeZeros(rows, cols, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -557,7 +557,7 @@ namespace Interop {
         /// Width is passed first, then height, matching CreateEye.
         /// </summary>
         public static Mat CreateZeros(Size size, int type) {
-            nint handle = SharedInstances.NativeCreateNoise(size.width, size.height, type);
+            nint handle = SharedInstances.NativeZerosSize(size.width, size.height, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
 
@@ -565,7 +565,7 @@ namespace Interop {
         /// Same count-then-array-then-length layout as CreateOnes(int[], int).
         /// </summary>
         public static Mat CreateZeros(int[] sizes, int type) {
-            nint handle = SharedInstances.NativeCreateFromInts(sizes.Length, sizes, sizes.Length, type);
+            nint handle = SharedInstances.NativeZerosSizes(sizes.Length, sizes, sizes.Length, type);
             return new Mat(SharedInstances.WrapHandle(handle));
         }
     }
