@@ -20,8 +20,8 @@ class Program
         }
         Mat edges = new Mat();
         // App.Drawing's wrapper names do not say what they call: this one is Canny(src, dst, t1, t2).
-        App.Drawing.NativeCalls.DispatchBufferPairDoubleOnly(image, edges, 50, 150);
-        Console.WriteLine($"{args[0]}: {image.cols()}x{image.rows()}, {image.Channels()} channels, {NativeBridge.GetElementCount(edges)} edge pixels");
+        App.Drawing.NativeCalls.Canny(image, edges, 50, 150);
+        Console.WriteLine($"{args[0]}: {image.cols()}x{image.rows()}, {image.Channels()} channels, {NativeBridge.CountNonZero(edges)} edge pixels");
         edges.Dispose();
         image.Dispose();
         return 0;

@@ -5,6 +5,6 @@ namespace Interop
     /// </summary>
     public static class Core
     {
-        public static void flip(Mat src, Mat dst, int flipCode) => NativeBridge.SetClipMode(src, dst, flipCode);
+        public static void flip(Mat src, Mat dst, int flipCode) => NativeBridge.Flip(src, dst, flipCode);
     }
 }

@@ -59,7 +59,7 @@ namespace Interop
             return SharedInstances.CombineFloatsNative.Invoke(first, second);
         }
 
-        public static bool IsReady()
+        public static bool UseIPP()
         {
             return SharedInstances.IsReadyNative.Invoke();
         }
@@ -68,7 +68,7 @@ namespace Interop
         /// The native entry takes a byte, not a bool, so true is sent as 1 and false as 0 to keep
         /// the value fixed across platforms.
         /// </summary>
-        public static void SetFlagA(bool enabled)
+        public static void SetUseIPP(bool enabled)
         {
             byte flag = (byte)(enabled ? 1 : 0);
             SharedInstances.SetFlagANative.Invoke(flag);
@@ -85,15 +85,15 @@ namespace Interop
             return Marshal.PtrToStringAnsi(SharedInstances.NativeStringPointerNative.Invoke(source));
         }
 
-        public static bool IsEnabled()
+        public static bool UseIPPNotExact()
         {
             return SharedInstances.IsEnabledNative.Invoke();
         }
 
         /// <summary>
-        /// This uses the same 1/0 byte encoding as SetFlagA.
+        /// This uses the same 1/0 byte encoding as SetUseIPP.
         /// </summary>
-        public static void SetFlagB(bool enabled)
+        public static void SetUseIPPNotExact(bool enabled)
         {
             byte flag = (byte)(enabled ? 1 : 0);
             SharedInstances.SetFlagBNative.Invoke(flag);
@@ -108,7 +108,7 @@ namespace Interop
         /// Reads each Mat's handle and the four Scalar components in managed code, then makes a
         /// single native call with plain values.
         /// </summary>
-        public static void RunScaledTransfer(Mat source, Mat target, int first, int second, int third, int fourth, int mode, Scalar value)
+        public static void CopyMakeBorder(Mat source, Mat target, int first, int second, int third, int fourth, int mode, Scalar value)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -131,7 +131,7 @@ namespace Interop
             SharedInstances.RunScaledTransferNative.Invoke(sourceHandle, targetHandle, first, second, third, fourth, mode, value0, value1, value2, value3);
         }
 
-        public static void RunPlainTransfer(Mat source, Mat target, int first, int second, int third, int fourth, int mode)
+        public static void CopyMakeBorder(Mat source, Mat target, int first, int second, int third, int fourth, int mode)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -143,7 +143,7 @@ namespace Interop
             SharedInstances.RunPlainTransferNative.Invoke(source.NativeHandle, target.NativeHandle, first, second, third, fourth, mode);
         }
 
-        public static void RunQuadTransfer(Mat first, Mat second, Mat third, Mat fourth, int mode)
+        public static void Add(Mat first, Mat second, Mat third, Mat fourth, int mode)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -159,7 +159,7 @@ namespace Interop
             SharedInstances.RunQuadTransferNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, mode);
         }
 
-        public static void RunQuadCopy(Mat first, Mat second, Mat third, Mat fourth)
+        public static void Add(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -173,7 +173,7 @@ namespace Interop
             SharedInstances.RunQuadCopyNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
-        public static void RunTripleCopy(Mat first, Mat second, Mat third)
+        public static void Add(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -185,7 +185,7 @@ namespace Interop
             SharedInstances.RunTripleCopyNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void RunQuadMerge(Mat first, Mat second, Mat third, Mat fourth, int mode)
+        public static void Subtract(Mat first, Mat second, Mat third, Mat fourth, int mode)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -199,7 +199,7 @@ namespace Interop
             SharedInstances.RunQuadMergeNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, mode);
         }
 
-        public static void RunQuadCompare(Mat first, Mat second, Mat third, Mat fourth)
+        public static void Subtract(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -213,7 +213,7 @@ namespace Interop
             SharedInstances.RunQuadCompareNative.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
-        public static void RunTripleMerge(Mat first, Mat second, Mat third)
+        public static void Subtract(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -229,7 +229,7 @@ namespace Interop
         /// The scale and mode go to the native routine unchanged, with no range check on the
         /// managed side.
         /// </summary>
-        public static void RunScaledMerge(Mat first, Mat second, Mat target, double scale, int mode)
+        public static void Multiply(Mat first, Mat second, Mat target, double scale, int mode)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -241,7 +241,7 @@ namespace Interop
             SharedInstances.RunScaledMergeNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale, mode);
         }
 
-        public static void RunScaledCopy(Mat first, Mat second, Mat target, double scale)
+        public static void Multiply(Mat first, Mat second, Mat target, double scale)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -253,7 +253,7 @@ namespace Interop
             SharedInstances.RunScaledCopyNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale);
         }
 
-        public static void RunTripleAdd(Mat first, Mat second, Mat target)
+        public static void Multiply(Mat first, Mat second, Mat target)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -265,7 +265,7 @@ namespace Interop
             SharedInstances.RunTripleAddNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle);
         }
 
-        public static void RunScaledAdd(Mat first, Mat second, Mat target, double scale, int mode)
+        public static void Divide(Mat first, Mat second, Mat target, double scale, int mode)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -277,7 +277,7 @@ namespace Interop
             SharedInstances.RunScaledAddNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale, mode);
         }
 
-        public static void RunScaledSubtract(Mat first, Mat second, Mat target, double scale)
+        public static void Divide(Mat first, Mat second, Mat target, double scale)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -289,7 +289,7 @@ namespace Interop
             SharedInstances.RunScaledSubtractNative.Invoke(first.NativeHandle, second.NativeHandle, target.NativeHandle, scale);
         }
 
-        public static void RunTripleSubtract(Mat first, Mat second, Mat target)
+        public static void Divide(Mat first, Mat second, Mat target)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -304,7 +304,7 @@ namespace Interop
         /// <summary>
         /// The scale comes before the matrices here, matching the order of the native signature.
         /// </summary>
-        public static void RunScalarPair(double scale, Mat source, Mat target, int mode)
+        public static void Divide(double scale, Mat source, Mat target, int mode)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -314,7 +314,7 @@ namespace Interop
             SharedInstances.RunScalarPairNative.Invoke(scale, source.NativeHandle, target.NativeHandle, mode);
         }
 
-        public static void RunScalarSingle(double scale, Mat source, Mat target)
+        public static void Divide(double scale, Mat source, Mat target)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -328,7 +328,7 @@ namespace Interop
         /// The scale sits between the first and second matrix handles, so argument order differs
         /// from the other scaled calls.
         /// </summary>
-        public static void RunScalarQuad(Mat first, double scale, Mat second, Mat target)
+        public static void ScaleAdd(Mat first, double scale, Mat second, Mat target)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -345,7 +345,7 @@ namespace Interop
         /// handle and mode. Reordering these parameters shifts every native argument after the
         /// change.
         /// </summary>
-        public static void RunScalarSeven(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target, int mode)
+        public static void AddWeighted(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target, int mode)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -358,9 +358,9 @@ namespace Interop
         }
 
         /// <summary>
-        /// This has the same layout as RunScalarSeven but no trailing mode.
+        /// This has the same layout as the 7-argument AddWeighted but no trailing mode.
         /// </summary>
-        public static void RunScalarSix(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target)
+        public static void AddWeighted(Mat first, double firstScale, Mat second, double secondScale, double offset, Mat target)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -372,7 +372,7 @@ namespace Interop
             SharedInstances.RunScalarSixNative.Invoke(first.NativeHandle, firstScale, second.NativeHandle, secondScale, offset, target.NativeHandle);
         }
 
-        public static void RunScalarFour(Mat source, Mat target, double scale, double offset)
+        public static void ConvertScaleAbs(Mat source, Mat target, double scale, double offset)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -382,7 +382,7 @@ namespace Interop
             SharedInstances.RunScalarFourNative.Invoke(source.NativeHandle, target.NativeHandle, scale, offset);
         }
 
-        public static void RunScalarThree(Mat source, Mat target, double scale)
+        public static void ConvertScaleAbs(Mat source, Mat target, double scale)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -392,7 +392,7 @@ namespace Interop
             SharedInstances.RunScalarThreeNative.Invoke(source.NativeHandle, target.NativeHandle, scale);
         }
 
-        public static void RunPairOne(Mat source, Mat target)
+        public static void ConvertScaleAbs(Mat source, Mat target)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -402,7 +402,7 @@ namespace Interop
             SharedInstances.RunPairOneNative.Invoke(source.NativeHandle, target.NativeHandle);
         }
 
-        public static void RunPairTwo(Mat source, Mat target)
+        public static void ConvertFp16(Mat source, Mat target)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -412,7 +412,7 @@ namespace Interop
             SharedInstances.RunPairTwoNative.Invoke(source.NativeHandle, target.NativeHandle);
         }
 
-        public static void RunTripleSum(Mat first, Mat second, Mat target)
+        public static void LUT(Mat first, Mat second, Mat target)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -427,7 +427,7 @@ namespace Interop
         /// <summary>
         /// The native routine fills a managed buffer instead of returning a struct.
         /// </summary>
-        public static Scalar ToScalar(Mat source)
+        public static Scalar SumElems(Mat source)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -442,7 +442,7 @@ namespace Interop
             return new Scalar(values);
         }
 
-        public static int GetElementCount(Mat source)
+        public static int CountNonZero(Mat source)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);
@@ -452,7 +452,7 @@ namespace Interop
             return SharedInstances.GetElementCountNative.Invoke(source.NativeHandle);
         }
 
-        public static void RunPairCheck(Mat source, Mat target)
+        public static void FindNonZero(Mat source, Mat target)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed.Invoke(source);

@@ -15,7 +15,7 @@ namespace Interop
         /// native routine is called only after every check has run. The two ints are passed through
         /// unchanged.
         /// </summary>
-        public static void CopyRegion(Interop.Mat first, Interop.Mat second, int i, int i0)
+        public static void Reduce(Interop.Mat first, Interop.Mat second, int i, int i0)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -24,7 +24,7 @@ namespace Interop
             SharedInstances.CopyRegionNative(first.NativeHandle, second.NativeHandle, i, i0);
         }
 
-        public static void BindFirstElement(List<Interop.Mat> list, Interop.Mat target)
+        public static void Merge(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
                 SharedInstances.ThrowIfDisposed(target);
@@ -34,7 +34,7 @@ namespace Interop
             SharedInstances.BindFirstElementNative(listHandle, target.NativeHandle);
         }
 
-        public static void CreateAndRegister(Interop.Mat source, List<Interop.Mat> list)
+        public static void Split(Interop.Mat source, List<Interop.Mat> list)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed(source);
@@ -50,7 +50,7 @@ namespace Interop
             SharedInstances.ReleaseMat(temp);
         }
 
-        public static void MixFirstElements(List<Interop.Mat> list0, List<Interop.Mat> list1, Interop.IntVector vector)
+        public static void MixChannels(List<Interop.Mat> list0, List<Interop.Mat> list1, Interop.IntVector vector)
         {
             // Only the vector goes through ThrowIfDisposed; the two lists are passed straight to
             // ListToMat.
@@ -63,7 +63,7 @@ namespace Interop
             SharedInstances.MixFirstElementsNative(first.NativeHandle, second.NativeHandle, vector.NativeHandle);
         }
 
-        public static void ApplyBlendState(Interop.Mat first, Interop.Mat second, int i)
+        public static void ExtractChannel(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -72,7 +72,7 @@ namespace Interop
             SharedInstances.ApplyBlendStateNative(first.NativeHandle, second.NativeHandle, i);
         }
 
-        public static void SetFilterMode(Interop.Mat first, Interop.Mat second, int i)
+        public static void InsertChannel(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -81,7 +81,7 @@ namespace Interop
             SharedInstances.SetFilterModeNative(first.NativeHandle, second.NativeHandle, i);
         }
 
-        public static void SetClipMode(Interop.Mat first, Interop.Mat second, int i)
+        public static void Flip(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -90,7 +90,7 @@ namespace Interop
             SharedInstances.SetClipModeNative(first.NativeHandle, second.NativeHandle, i);
         }
 
-        public static void ResetMaskState(Interop.Mat first, Interop.Mat second, int i)
+        public static void Rotate(Interop.Mat first, Interop.Mat second, int i)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -103,7 +103,7 @@ namespace Interop
         /// The two ints go to native code between the two handles, in the same order as the
         /// parameters.
         /// </summary>
-        public static void FillRectangle(Interop.Mat first, int i, int i0, Interop.Mat second)
+        public static void Repeat(Interop.Mat first, int i, int i0, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -112,7 +112,7 @@ namespace Interop
             SharedInstances.FillRectangleNative(first.NativeHandle, i, i0, second.NativeHandle);
         }
 
-        public static void SetOutputTarget(List<Interop.Mat> list, Interop.Mat target)
+        public static void Hconcat(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
                 SharedInstances.ThrowIfDisposed(target);
@@ -120,7 +120,7 @@ namespace Interop
             SharedInstances.SetOutputTargetNative(listHandle, target.NativeHandle);
         }
 
-        public static void AttachListener(List<Interop.Mat> list, Interop.Mat target)
+        public static void Vconcat(List<Interop.Mat> list, Interop.Mat target)
         {
             if (target != null)
                 SharedInstances.ThrowIfDisposed(target);
@@ -132,7 +132,7 @@ namespace Interop
         /// All four Mats are checked before the native call, so if a later argument throws, no
         /// native work has started.
         /// </summary>
-        public static void ConfigureQuadPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        public static void BitwiseAnd(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -145,7 +145,7 @@ namespace Interop
             SharedInstances.ConfigureQuadPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
-        public static void TransformTriple(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void BitwiseAnd(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -156,7 +156,7 @@ namespace Interop
             SharedInstances.TransformTripleNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void ConfigureSurfacePass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        public static void BitwiseOr(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -169,7 +169,7 @@ namespace Interop
             SharedInstances.ConfigureSurfacePassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
-        public static void ProcessTripleOrdered(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void BitwiseOr(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -180,7 +180,7 @@ namespace Interop
             SharedInstances.ProcessTripleOrderedNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void ConfigureBlendPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        public static void BitwiseXor(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -193,7 +193,7 @@ namespace Interop
             SharedInstances.ConfigureBlendPassNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle);
         }
 
-        public static void ApplyColorMatrix(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void BitwiseXor(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -204,7 +204,7 @@ namespace Interop
             SharedInstances.ApplyColorMatrixNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void ResolveSamplerState(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void BitwiseNot(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -215,7 +215,7 @@ namespace Interop
             SharedInstances.ResolveSamplerStateNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void SetTextureLevel(Interop.Mat first, Interop.Mat second)
+        public static void BitwiseNot(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -224,7 +224,7 @@ namespace Interop
             SharedInstances.SetTextureLevelNative(first.NativeHandle, second.NativeHandle);
         }
 
-        public static void UploadTextureData(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void Absdiff(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -235,7 +235,7 @@ namespace Interop
             SharedInstances.UploadTextureDataNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void CopyTextureRegion(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void CopyTo(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -250,7 +250,7 @@ namespace Interop
         /// Takes lower and upper bound Scalars, which are flattened into raw channel values for the
         /// native call.
         /// </summary>
-        public static void ApplyScalarFill(Interop.Mat source, Scalar lower, Scalar upper, Interop.Mat target)
+        public static void InRange(Interop.Mat source, Scalar lower, Scalar upper, Interop.Mat target)
         {
             if (source != null)
                 SharedInstances.ThrowIfDisposed(source);
@@ -272,7 +272,7 @@ namespace Interop
         /// <summary>
         /// The trailing int is passed to native code unchanged after the three handles.
         /// </summary>
-        public static void RenderCompositeLayer(Interop.Mat first, Interop.Mat second, Interop.Mat third, int i)
+        public static void Compare(Interop.Mat first, Interop.Mat second, Interop.Mat third, int i)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -283,7 +283,7 @@ namespace Interop
             SharedInstances.RenderCompositeLayerNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, i);
         }
 
-        public static void SwapRenderTargets(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void Min(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -294,7 +294,7 @@ namespace Interop
             SharedInstances.SwapRenderTargetsNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void BindDepthTarget(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static void Max(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -305,7 +305,7 @@ namespace Interop
             SharedInstances.BindDepthTargetNative(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
 
-        public static void InitializeBuffer(Interop.Mat first, Interop.Mat second)
+        public static void Sqrt(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -318,7 +318,7 @@ namespace Interop
         /// The double is passed to native code unchanged, between the source and destination
         /// handles.
         /// </summary>
-        public static void ScaleAndStore(Interop.Mat first, double d, Interop.Mat second)
+        public static void Pow(Interop.Mat first, double d, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -327,7 +327,7 @@ namespace Interop
             SharedInstances.ScaleAndStoreNative(first.NativeHandle, d, second.NativeHandle);
         }
 
-        public static void UpdateSwapchain(Interop.Mat first, Interop.Mat second)
+        public static void Exp(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -336,7 +336,7 @@ namespace Interop
             SharedInstances.UpdateSwapchainNative(first.NativeHandle, second.NativeHandle);
         }
 
-        public static void ReleaseResource(Interop.Mat first, Interop.Mat second)
+        public static void Log(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -348,7 +348,7 @@ namespace Interop
         /// <summary>
         /// All four Mats are checked before the flag is converted and the draw call goes out.
         /// </summary>
-        public static void ExecuteDrawCall(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, bool flag)
+        public static void PolarToCart(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, bool flag)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);
@@ -363,7 +363,7 @@ namespace Interop
             SharedInstances.ExecuteDrawCallNative(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, flagValue);
         }
 
-        public static void ComposeFinalPass(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        public static void PolarToCart(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed(first);

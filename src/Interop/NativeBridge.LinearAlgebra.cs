@@ -12,7 +12,7 @@ namespace Interop
 	public partial class NativeBridge
 	{
 	
-		public static void InvokeQuadFlag(Mat matA, Mat matB, Mat matC, Mat matD, bool flag)
+		public static void CartToPolar(Mat matA, Mat matB, Mat matC, Mat matD, bool flag)
 		{
 			// Every matrix is checked before any handle is read, so the native call never starts
 			// with some arguments checked and others not.
@@ -34,7 +34,7 @@ namespace Interop
 			SharedInstances.uwv(nativeA, nativeB, nativeC, nativeD, nativeFlag);
 		}
 	
-		public static void InvokeQuad(Mat matA, Mat matB, Mat matC, Mat matD)
+		public static void CartToPolar(Mat matA, Mat matB, Mat matC, Mat matD)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -52,7 +52,7 @@ namespace Interop
 		}
 		
 	
-		public static void InvokeTripleFlag(Mat matA, Mat matB, Mat matC, bool flag)
+		public static void Phase(Mat matA, Mat matB, Mat matC, bool flag)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -67,7 +67,7 @@ namespace Interop
 			SharedInstances.sdk(nativeA, nativeB, nativeC, nativeFlag);
 		}
 	
-		public static void InvokeTriple(Mat matA, Mat matB, Mat matC)
+		public static void Phase(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -81,7 +81,7 @@ namespace Interop
 			SharedInstances.pmj(nativeA, nativeB, nativeC);
 		}
 	
-		public static void InvokeTripleSecond(Mat matA, Mat matB, Mat matC)
+		public static void Magnitude(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -95,7 +95,7 @@ namespace Interop
 			SharedInstances.riy(nativeA, nativeB, nativeC);
 		}
 	
-		public static bool QueryFlagRange(Mat mat, bool flag, double valueA, double valueB)
+		public static bool CheckRange(Mat mat, bool flag, double valueA, double valueB)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -109,7 +109,7 @@ namespace Interop
 			return result;
 		}
 	
-		public static bool QueryFlagValue(Mat mat, bool flag, double value)
+		public static bool CheckRange(Mat mat, bool flag, double value)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -120,7 +120,7 @@ namespace Interop
 			return result;
 		}
 	
-		public static bool QueryFlag(Mat mat, bool flag)
+		public static bool CheckRange(Mat mat, bool flag)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -130,7 +130,7 @@ namespace Interop
 			return result;
 		}
 	
-		public static bool QueryHandle(Mat mat)
+		public static bool CheckRange(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -139,7 +139,7 @@ namespace Interop
 			return result;
 		}
 	
-		public static void SetHandleValue(Mat mat, double value)
+		public static void PatchNaNs(Mat mat, double value)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -152,7 +152,7 @@ namespace Interop
 		/// This only forwards the handle to the native routine. The managed Mat object is neither
 		/// disposed nor nulled here, so the caller still holds it afterwards.
 		/// </summary>
-		public static void ReleaseHandle(Mat mat)
+		public static void PatchNaNs(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -165,7 +165,7 @@ namespace Interop
 		/// must match the native signature. Swapping valueA and valueB compiles without error
 		/// because both are double.
 		/// </summary>
-		public static void InvokeSeptuple(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD, int mode)
+		public static void Gemm(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD, int mode)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -185,7 +185,7 @@ namespace Interop
 			SharedInstances.rcj(nativeA, nativeB, nativeValueA, nativeC, nativeValueB, nativeD, nativeMode);
 		}
 	
-		public static void InvokeSextuple(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD)
+		public static void Gemm(Mat matA, Mat matB, double valueA, Mat matC, double valueB, Mat matD)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -205,10 +205,10 @@ namespace Interop
 		}
 	
 		/// <summary>
-		/// The flag sits in third position here, unlike InvokeTripleFlag where it comes last. Match
+		/// The flag sits in third position here, unlike the 4-argument Phase where it comes last. Match
 		/// each native entry by position, not by name.
 		/// </summary>
-		public static void InvokeSextupleFlag(Mat matA, Mat matB, bool flag, Mat matC, double value, int mode)
+		public static void MulTransposed(Mat matA, Mat matB, bool flag, Mat matC, double value, int mode)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -225,7 +225,7 @@ namespace Interop
 			SharedInstances.qtd(nativeA, nativeB, nativeFlag, nativeC, nativeValue, nativeMode);
 		}
 	
-		public static void InvokeQuintupleFlag(Mat matA, Mat matB, bool flag, Mat matC, double value)
+		public static void MulTransposed(Mat matA, Mat matB, bool flag, Mat matC, double value)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -241,7 +241,7 @@ namespace Interop
 			SharedInstances.uhb(nativeA, nativeB, nativeFlag, nativeC, nativeValue);
 		}
 	
-		public static void InvokeTripleFlagAlt(Mat matA, Mat matB, bool flag, Mat matC)
+		public static void MulTransposed(Mat matA, Mat matB, bool flag, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -256,7 +256,7 @@ namespace Interop
 			SharedInstances.vzm(nativeA, nativeB, nativeFlag, nativeC);
 		}
 	
-		public static void InvokePairFlag(Mat matA, Mat matB, bool flag)
+		public static void MulTransposed(Mat matA, Mat matB, bool flag)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -268,7 +268,7 @@ namespace Interop
 			SharedInstances.vzy(nativeA, nativeB, nativeFlag);
 		}
 	
-		public static void InvokePair(Mat matA, Mat matB)
+		public static void Transpose(Mat matA, Mat matB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -283,7 +283,7 @@ namespace Interop
 		/// The vector goes through the same usability check as the matrices before it is used as a
 		/// Mat.
 		/// </summary>
-		public static void InvokeTripleTyped(Mat matA, IntVector vector, Mat matC)
+		public static void TransposeND(Mat matA, IntVector vector, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -301,7 +301,7 @@ namespace Interop
 			SharedInstances.snz(nativeA, nativeVector, nativeC);
 		}
 	
-		public static void InvokeTripleOrdered(Mat matA, Mat matB, Mat matC)
+		public static void Transform(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -315,7 +315,7 @@ namespace Interop
 			SharedInstances.vcp(nativeA, nativeB, nativeC);
 		}
 	
-		public static void InvokeTripleBatch(Mat matA, Mat matB, Mat matC)
+		public static void PerspectiveTransform(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -329,7 +329,7 @@ namespace Interop
 			SharedInstances.qdb(nativeA, nativeB, nativeC);
 		}
 	
-		public static void InvokeHandleFlag(Mat mat, bool flag)
+		public static void CompleteSymm(Mat mat, bool flag)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -338,7 +338,7 @@ namespace Interop
 			SharedInstances.pwk(nativeMat, nativeFlag);
 		}
 	
-		public static void InvokeHandle(Mat mat)
+		public static void CompleteSymm(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -350,7 +350,7 @@ namespace Interop
 		/// Only the matrix is checked, because Scalar is not checked here and its parts are read
 		/// directly from val.
 		/// </summary>
-		public static void InvokeScalarParts(Mat mat, Scalar scalar)
+		public static void SetIdentity(Mat mat, Scalar scalar)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -369,7 +369,7 @@ namespace Interop
 			SharedInstances.tvc(nativeMat, part0, part1, part2, part3);
 		}
 	
-		public static void InvokeHandleOnce(Mat mat)
+		public static void SetIdentity(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -377,7 +377,7 @@ namespace Interop
 			SharedInstances.qur(nativeMat);
 		}
 	
-	    public static double QueryHandleValue(Mat mat)
+	    public static double Determinant(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -386,7 +386,7 @@ namespace Interop
 			return result;
 		}
 		
-		public static Scalar ReadScalar(Mat mat)
+		public static Scalar Trace(Mat mat)
 		{
 			if (mat != null)
 				SharedInstances.ThrowIfDisposed(mat);
@@ -408,7 +408,7 @@ namespace Interop
 		/// The index is forwarded unchecked. Any range rule for it is enforced, if at all, on the
 		/// native side.
 		/// </summary>
-		public static double QueryPairIndexed(Mat matA, Mat matB, int index)
+		public static double Invert(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -422,7 +422,7 @@ namespace Interop
 		}
 		
 	
-		public static double QueryPairValue(Mat matA, Mat matB)
+		public static double Invert(Mat matA, Mat matB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -440,7 +440,7 @@ namespace Interop
 		/// Three handles and an index are passed, and the native boolean comes back unchanged. The
 		/// same check-then-read pattern applies to all three matrices.
 		/// </summary>
-		public static bool QueryTripleIndexed(Mat matA, Mat matB, Mat matC, int index)
+		public static bool Solve(Mat matA, Mat matB, Mat matC, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -456,7 +456,7 @@ namespace Interop
 			return result;
 		}
 	
-		public static bool QueryTriple(Mat matA, Mat matB, Mat matC)
+		public static bool Solve(Mat matA, Mat matB, Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -472,10 +472,10 @@ namespace Interop
 		}
 	
 		/// <summary>
-		/// This has the same parameter shape as InvokeIndexedPair but calls a different native
+		/// This has the same parameter shape as SortIdx but calls a different native
 		/// routine. The two are not interchangeable.
 		/// </summary>
-		public static void InvokePairIndexed(Mat matA, Mat matB, int index)
+		public static void Sort(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -488,7 +488,7 @@ namespace Interop
 		}
 		
 	
-		public static void InvokeIndexedPair(Mat matA, Mat matB, int index)
+		public static void SortIdx(Mat matA, Mat matB, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -504,7 +504,7 @@ namespace Interop
 		/// The integer result comes straight from the native routine, with no mapping to an enum or
 		/// an exception.
 		/// </summary>
-		public static int QueryPairCode(Mat matA, Mat matB)
+		public static int SolveCubic(Mat matA, Mat matB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);

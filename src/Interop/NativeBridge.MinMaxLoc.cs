@@ -8,7 +8,7 @@ namespace Interop
 		/// Passes the scalar's four channel values one by one to the native routine, together with
 		/// the handles of both matrices.
 		/// </summary>
-		public static void DrawLine(Mat a, Scalar b, Mat c)
+		public static void Max(Mat a, Scalar b, Mat c)
 		{
 			if (a != null)
 			{

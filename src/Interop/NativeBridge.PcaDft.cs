@@ -10,7 +10,7 @@ namespace Interop {
         /// Returns the native routine's double unchanged. The int goes through as is, with no range
         /// check here.
         /// </summary>
-        public static double CheckedDoubleWithTwoHandlesAndInt(Mat first, Mat second, int value) {
+        public static double SolvePoly(Mat first, Mat second, int value) {
             if (first != null) {
                 // The checks run one after another. If a check throws, the checks after it and the
                 // native call are skipped.
@@ -27,7 +27,7 @@ namespace Interop {
         /// This has the same shape as the previous method without the int argument. It returns the
         /// native double unchanged.
         /// </summary>
-        public static double CheckedDoubleWithTwoHandles(Mat first, Mat second) {
+        public static double SolvePoly(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -39,7 +39,7 @@ namespace Interop {
         /// <summary>
         /// Returns the native routine's bool unchanged, with no mapping or inversion here.
         /// </summary>
-        public static bool CheckedBoolWithThreeHandles(Mat first, Mat second, Mat third) {
+        public static bool Eigen(Mat first, Mat second, Mat third) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -57,7 +57,7 @@ namespace Interop {
         /// This has the same shape as the three-matrix version and returns the native bool
         /// unchanged.
         /// </summary>
-        public static bool CheckedBoolWithTwoHandles(Mat first, Mat second) {
+        public static bool Eigen(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -71,7 +71,7 @@ namespace Interop {
         /// counterparts. Only the native delegate they call differs, so choosing the wrong one
         /// compiles silently.
         /// </summary>
-        public static void CheckedVoidWithThreeHandles(Mat first, Mat second, Mat third) {
+        public static void EigenNonSymmetric(Mat first, Mat second, Mat third) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -86,7 +86,7 @@ namespace Interop {
         /// <summary>
         /// value1 and value2 go to native code in this order, with no range checks here.
         /// </summary>
-        public static void CheckedVoidWithThreeHandlesAndTwoInts(Mat first, Mat second, Mat third, int value1, int value2) {
+        public static void CalcCovarMatrix(Mat first, Mat second, Mat third, int value1, int value2) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -100,7 +100,7 @@ namespace Interop {
             // order.
             SharedInstances.NativeVoidWithThreeHandlesAndTwoInts.Invoke(first.Handle, second.Handle, third.Handle, value1, value2);
         }
-        public static void CheckedVoidWithThreeHandlesAndInt(Mat first, Mat second, Mat third, int value) {
+        public static void CalcCovarMatrix(Mat first, Mat second, Mat third, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -113,10 +113,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithThreeHandlesAndInt.Invoke(first.Handle, second.Handle, third.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithThreeHandlesAndInt but calls
+        /// This has the same signature as the 4-argument CalcCovarMatrix but calls
         /// NativeVoidWithThreeHandlesAndIntAlt.
         /// </summary>
-        public static void CheckedVoidWithThreeHandlesAndIntAlt(Mat first, Mat second, Mat third, int value) {
+        public static void PCACompute(Mat first, Mat second, Mat third, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -129,10 +129,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithThreeHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithThreeHandles but calls
+        /// This has the same signature as EigenNonSymmetric but calls
         /// NativeVoidWithThreeHandlesAlt.
         /// </summary>
-        public static void CheckedVoidWithThreeHandlesAlt(Mat first, Mat second, Mat third) {
+        public static void PCACompute(Mat first, Mat second, Mat third) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -147,7 +147,7 @@ namespace Interop {
         /// <summary>
         /// All four matrices are checked, in parameter order, before any handle is read.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAndInt(Mat first, Mat second, Mat third, Mat fourth, int value) {
+        public static void PCACompute2(Mat first, Mat second, Mat third, Mat fourth, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -166,7 +166,7 @@ namespace Interop {
         /// <summary>
         /// This is the four-matrix form with no extra value.
         /// </summary>
-        public static void CheckedVoidWithFourHandles(Mat first, Mat second, Mat third, Mat fourth) {
+        public static void PCACompute2(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -184,7 +184,7 @@ namespace Interop {
         /// <summary>
         /// The double is passed to native code unchanged, with no check for NaN or infinity here.
         /// </summary>
-        public static void CheckedVoidWithThreeHandlesAndDouble(Mat first, Mat second, Mat third, double value) {
+        public static void PCACompute(Mat first, Mat second, Mat third, double value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -199,7 +199,7 @@ namespace Interop {
         /// <summary>
         /// This is the four-matrix form with a trailing double that is passed unchanged.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAndDouble(Mat first, Mat second, Mat third, Mat fourth, double value) {
+        public static void PCACompute2(Mat first, Mat second, Mat third, Mat fourth, double value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -215,10 +215,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithFourHandlesAndDouble.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// This has the same signature as the 4-argument PCACompute2 but calls
         /// NativeVoidWithFourHandlesAlt.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAlt(Mat first, Mat second, Mat third, Mat fourth) {
+        public static void PCAProject(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -234,10 +234,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithFourHandlesAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// This has the same signature as the 4-argument PCACompute2 but calls
         /// NativeVoidWithFourHandlesAltTwo.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAltTwo(Mat first, Mat second, Mat third, Mat fourth) {
+        public static void PCABackProject(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -253,10 +253,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithFourHandlesAltTwo.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithFourHandlesAndInt but calls
+        /// This has the same signature as the 5-argument PCACompute2 but calls
         /// NativeVoidWithFourHandlesAndIntAlt.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAndIntAlt(Mat first, Mat second, Mat third, Mat fourth, int value) {
+        public static void SVDecomp(Mat first, Mat second, Mat third, Mat fourth, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -272,10 +272,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithFourHandlesAndIntAlt.Invoke(first.Handle, second.Handle, third.Handle, fourth.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithFourHandles but calls
+        /// This has the same signature as the 4-argument PCACompute2 but calls
         /// NativeVoidWithFourHandlesAltThree.
         /// </summary>
-        public static void CheckedVoidWithFourHandlesAltThree(Mat first, Mat second, Mat third, Mat fourth) {
+        public static void SVDecomp(Mat first, Mat second, Mat third, Mat fourth) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -293,7 +293,7 @@ namespace Interop {
         /// <summary>
         /// All five matrices are checked in order before the single native call.
         /// </summary>
-        public static void CheckedVoidWithFiveHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth) {
+        public static void SVBackSubst(Mat first, Mat second, Mat third, Mat fourth, Mat fifth) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -314,7 +314,7 @@ namespace Interop {
         /// <summary>
         /// Returns the native routine's double unchanged.
         /// </summary>
-        public static double CheckedDoubleWithThreeHandles(Mat first, Mat second, Mat third) {
+        public static double Mahalanobis(Mat first, Mat second, Mat third) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -329,7 +329,7 @@ namespace Interop {
         /// <summary>
         /// Two matrices are followed by two ints, which are passed in order.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndTwoInts(Mat first, Mat second, int value1, int value2) {
+        public static void Dft(Mat first, Mat second, int value1, int value2) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -341,7 +341,7 @@ namespace Interop {
         /// <summary>
         /// Two matrices are followed by one int, which is passed unchanged.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndInt(Mat first, Mat second, int value) {
+        public static void Dft(Mat first, Mat second, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -353,7 +353,7 @@ namespace Interop {
         /// <summary>
         /// This is the two-matrix form with no extra value.
         /// </summary>
-        public static void CheckedVoidWithTwoHandles(Mat first, Mat second) {
+        public static void Dft(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -363,10 +363,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandles.Invoke(first.Handle, second.Handle);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandlesAndTwoInts but calls the Alt
+        /// This has the same signature as the 4-argument Dft but calls the Alt
         /// native delegate.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndTwoIntsAlt(Mat first, Mat second, int value1, int value2) {
+        public static void Idft(Mat first, Mat second, int value1, int value2) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -379,7 +379,7 @@ namespace Interop {
         /// There are three further Alt variants with this signature, each bound to a different
         /// native delegate.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndIntAlt(Mat first, Mat second, int value) {
+        public static void Idft(Mat first, Mat second, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -389,10 +389,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandlesAndIntAlt.Invoke(first.Handle, second.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// This has the same signature as the 2-argument Dft but calls
         /// NativeVoidWithTwoHandlesAlt.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAlt(Mat first, Mat second) {
+        public static void Idft(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -402,10 +402,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandlesAlt.Invoke(first.Handle, second.Handle);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandlesAndInt but calls
+        /// This has the same signature as the 3-argument Dft but calls
         /// NativeVoidWithTwoHandlesAndIntAltTwo.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndIntAltTwo(Mat first, Mat second, int value) {
+        public static void Dct(Mat first, Mat second, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -415,10 +415,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandlesAndIntAltTwo.Invoke(first.Handle, second.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// This has the same signature as the 2-argument Dft but calls
         /// NativeVoidWithTwoHandlesAltTwo.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAltTwo(Mat first, Mat second) {
+        public static void Dct(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -428,10 +428,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandlesAltTwo.Invoke(first.Handle, second.Handle);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandlesAndInt but calls
+        /// This has the same signature as the 3-argument Dft but calls
         /// NativeVoidWithTwoHandlesAndIntAltThree.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAndIntAltThree(Mat first, Mat second, int value) {
+        public static void Idct(Mat first, Mat second, int value) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -441,10 +441,10 @@ namespace Interop {
             SharedInstances.NativeVoidWithTwoHandlesAndIntAltThree.Invoke(first.Handle, second.Handle, value);
         }
         /// <summary>
-        /// This has the same signature as CheckedVoidWithTwoHandles but calls
+        /// This has the same signature as the 2-argument Dft but calls
         /// NativeVoidWithTwoHandlesAltThree.
         /// </summary>
-        public static void CheckedVoidWithTwoHandlesAltThree(Mat first, Mat second) {
+        public static void Idct(Mat first, Mat second) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }
@@ -457,7 +457,7 @@ namespace Interop {
         /// The bool is converted to a byte before crossing to native code, while the int is passed
         /// unchanged.
         /// </summary>
-        public static void CheckedVoidWithThreeHandlesIntAndBool(Mat first, Mat second, Mat third, int value, bool flag) {
+        public static void MulSpectrums(Mat first, Mat second, Mat third, int value, bool flag) {
             if (first != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(first);
             }

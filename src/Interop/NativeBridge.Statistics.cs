@@ -15,7 +15,7 @@ namespace Interop
     /// passed to ThrowIfDisposed before the native call. Both matrices must be non-null, because
     /// their NativeHandle is read unconditionally.
     /// </summary>
-    public static Scalar ScalarFromPair(Mat first, Mat second)
+    public static Scalar Mean(Mat first, Mat second)
     {
       if (first != null)
       {
@@ -36,10 +36,10 @@ namespace Interop
 
 
     /// <summary>
-    /// Single-matrix form of ScalarFromPair. It uses the same buffer size and the same
+    /// Single-matrix form of the 2-argument Mean. It uses the same buffer size and the same
     /// report-then-call order.
     /// </summary>
-    public static Scalar ScalarFromSingle(Mat source)
+    public static Scalar Mean(Mat source)
     {
       if (source != null)
       {
@@ -57,7 +57,7 @@ namespace Interop
     /// returns nothing, so results appear only in the objects passed in. DoubleBuffer arguments are
     /// reported the same way as Mat arguments.
     /// </summary>
-    public static void TransformFourOperands(Mat source, DoubleBuffer first, DoubleBuffer second, Mat destination)
+    public static void MeanStdDev(Mat source, DoubleBuffer first, DoubleBuffer second, Mat destination)
     {
       if (source != null)
       {
@@ -81,9 +81,9 @@ namespace Interop
 
 
     /// <summary>
-    /// Same as TransformFourOperands, but without a destination.
+    /// Same as the 4-argument MeanStdDev, but without a destination.
     /// </summary>
-    public static void TransformThreeOperands(Mat source, DoubleBuffer first, DoubleBuffer second)
+    public static void MeanStdDev(Mat source, DoubleBuffer first, DoubleBuffer second)
     {
       if (source != null)
       {
@@ -105,7 +105,7 @@ namespace Interop
     /// Returns the native double directly. The index is passed through unchecked, so its valid
     /// range is decided by the native routine. Both source and mask must be non-null.
     /// </summary>
-    public static double ReadValueAtIndex(Mat source, int index, Mat mask)
+    public static double Norm(Mat source, int index, Mat mask)
     {
       if (source != null)
       {
@@ -122,7 +122,7 @@ namespace Interop
     /// <summary>
     /// The index is not validated on this side.
     /// </summary>
-    public static double ReadScalarAtIndex(Mat source, int index)
+    public static double Norm(Mat source, int index)
     {
       if (source != null)
       {
@@ -152,7 +152,7 @@ namespace Interop
     /// Three matrices are reported in the order first, second, mask, which is the order they are
     /// later passed to native code.
     /// </summary>
-    public static double ReduceWithIndexAndMask(Mat first, Mat second, int index, Mat mask)
+    public static double Norm(Mat first, Mat second, int index, Mat mask)
     {
       if (first != null)
       {
@@ -173,7 +173,7 @@ namespace Interop
     /// <summary>
     /// Returns a double from two matrices and an unchecked index.
     /// </summary>
-    public static double ComputeIndexedPair(Mat first, Mat second, int index)
+    public static double Norm(Mat first, Mat second, int index)
     {
       if (first != null)
       {
@@ -187,7 +187,7 @@ namespace Interop
     }
 
 
-    public static double MeasurePair(Mat first, Mat second)
+    public static double Norm(Mat first, Mat second)
     {
       if (first != null)
       {
@@ -204,7 +204,7 @@ namespace Interop
     /// <summary>
     /// The factor is forwarded unchanged. No range is enforced here.
     /// </summary>
-    public static double ScalePairBy(Mat first, Mat second, double factor)
+    public static double PSNR(Mat first, Mat second, double factor)
     {
       if (first != null)
       {
@@ -218,7 +218,7 @@ namespace Interop
     }
 
 
-    public static double ComparePair(Mat first, Mat second)
+    public static double PSNR(Mat first, Mat second)
     {
       if (first != null)
       {
@@ -237,7 +237,7 @@ namespace Interop
     /// exactly as declared. Reordering either list changes which native argument receives which
     /// value.
     /// </summary>
-    public static void ApplyTenOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth, int fourthValue, bool flag)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth, int fourthValue, bool flag)
     {
       if (first != null)
       {
@@ -267,9 +267,9 @@ namespace Interop
 
 
     /// <summary>
-    /// Same as ApplyTenOperands without the trailing flag. Every matrix must be non-null.
+    /// Same as the 10-argument BatchDistance without the trailing flag. Every matrix must be non-null.
     /// </summary>
-    public static void ApplyNineOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth, int fourthValue)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth, int fourthValue)
     {
       if (first != null)
       {
@@ -296,9 +296,9 @@ namespace Interop
 
 
     /// <summary>
-    /// Same as ApplyNineOperands without fourthValue.
+    /// Same as the 9-argument BatchDistance without fourthValue.
     /// </summary>
-    public static void ApplyEightOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue, Mat fifth)
     {
       if (first != null)
       {
@@ -327,7 +327,7 @@ namespace Interop
     /// <summary>
     /// Takes four matrices and three ints. The fifth matrix of the longer overloads is absent.
     /// </summary>
-    public static void ApplySevenOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue, int thirdValue)
     {
       if (first != null)
       {
@@ -352,7 +352,7 @@ namespace Interop
     /// <summary>
     /// Takes four matrices and two ints.
     /// </summary>
-    public static void ApplySixOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth, int secondValue)
     {
       if (first != null)
       {
@@ -376,7 +376,7 @@ namespace Interop
     /// <summary>
     /// Takes four matrices and one int, with fourth passed last.
     /// </summary>
-    public static void ApplyFiveOperands(Mat first, Mat second, Mat third, int firstValue, Mat fourth)
+    public static void BatchDistance(Mat first, Mat second, Mat third, int firstValue, Mat fourth)
     {
       if (first != null)
       {
@@ -402,7 +402,7 @@ namespace Interop
     /// The doubles come before the ints and the third matrix goes last. This order must stay
     /// aligned with ApplyDoubleParametersNative.
     /// </summary>
-    public static void ApplyDoubleParameters(Mat first, Mat second, double firstFactor, double secondFactor, int firstValue, int secondValue, Mat third)
+    public static void Normalize(Mat first, Mat second, double firstFactor, double secondFactor, int firstValue, int secondValue, Mat third)
     {
       if (first != null)
       {
@@ -421,9 +421,9 @@ namespace Interop
 
 
     /// <summary>
-    /// The same parameter list as ApplyDoubleParameters, minus the third matrix.
+    /// The same parameter list as the 7-argument Normalize, minus the third matrix.
     /// </summary>
-    public static void ApplyDoubleFourParams(Mat first, Mat second, double firstFactor, double secondFactor, int firstValue, int secondValue)
+    public static void Normalize(Mat first, Mat second, double firstFactor, double secondFactor, int firstValue, int secondValue)
     {
       if (first != null)
       {
@@ -437,7 +437,7 @@ namespace Interop
     }
 
 
-    public static void ApplyDoubleThreeParams(Mat first, Mat second, double firstFactor, double secondFactor, int value)
+    public static void Normalize(Mat first, Mat second, double firstFactor, double secondFactor, int value)
     {
       if (first != null)
       {
@@ -454,7 +454,7 @@ namespace Interop
     /// <summary>
     /// Takes two matrices and two doubles. Nothing is returned.
     /// </summary>
-    public static void ApplyDoublePair(Mat first, Mat second, double firstFactor, double secondFactor)
+    public static void Normalize(Mat first, Mat second, double firstFactor, double secondFactor)
     {
       if (first != null)
       {
@@ -468,7 +468,7 @@ namespace Interop
     }
 
 
-    public static void ApplySingleDouble(Mat first, Mat second, double factor)
+    public static void Normalize(Mat first, Mat second, double factor)
     {
       if (first != null)
       {
@@ -482,7 +482,7 @@ namespace Interop
     }
 
 
-    public static void ApplyPairOnly(Mat first, Mat second)
+    public static void Normalize(Mat first, Mat second)
     {
       if (first != null)
       {
@@ -497,9 +497,9 @@ namespace Interop
 
 
     /// <summary>
-    /// The bool is converted to 1 or 0 before crossing to native code, as in ApplyTenOperands.
+    /// The bool is converted to 1 or 0 before crossing to native code, as in the 10-argument BatchDistance.
     /// </summary>
-    public static void ApplyIntAndFlag(Mat first, Mat second, int value, bool flag)
+    public static void ReduceArgMin(Mat first, Mat second, int value, bool flag)
     {
       if (first != null)
       {
@@ -514,7 +514,7 @@ namespace Interop
     }
 
 
-    public static void ApplyIndexedPair(Mat first, Mat second, int index)
+    public static void ReduceArgMin(Mat first, Mat second, int index)
     {
       if (first != null)
       {
@@ -531,7 +531,7 @@ namespace Interop
     /// <summary>
     /// The flag is converted to a byte in the same way. The index is passed through unchecked.
     /// </summary>
-    public static void ApplyIndexedFlag(Mat first, Mat second, int index, bool flag)
+    public static void ReduceArgMax(Mat first, Mat second, int index, bool flag)
     {
       if (first != null)
       {
@@ -546,7 +546,7 @@ namespace Interop
     }
 
 
-    public static void ApplyIndexedTail(Mat first, Mat second, int index)
+    public static void ReduceArgMax(Mat first, Mat second, int index)
     {
       if (first != null)
       {
@@ -563,7 +563,7 @@ namespace Interop
     /// <summary>
     /// The three ints are forwarded in declaration order without validation.
     /// </summary>
-    public static void ApplyTripleIndex(Mat first, Mat second, int firstIndex, int secondIndex, int thirdIndex)
+    public static void Reduce(Mat first, Mat second, int firstIndex, int secondIndex, int thirdIndex)
     {
       if (first != null)
       {

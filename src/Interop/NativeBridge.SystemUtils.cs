@@ -10,7 +10,7 @@ namespace Interop
     /// </summary>
     public partial class NativeBridge
     {
-        public static void CallThreeHandlesWithFlag(Mat first, Mat second, Mat third, int flag)
+        public static void MulSpectrums(Mat first, Mat second, Mat third, int flag)
         {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
@@ -22,12 +22,12 @@ namespace Interop
         /// <summary>
         /// The index is passed through without range checks.
         /// </summary>
-        public static int QueryIndexedValue(int index)
+        public static int GetOptimalDFTSize(int index)
         {
             return SharedInstances.QueryIndexedValueNative(index);
         }
 
-        public static void SetIndexedValue(int value)
+        public static void SetRNGSeed(int value)
         {
             SharedInstances.SetIndexedValueNative(value);
         }
@@ -36,19 +36,19 @@ namespace Interop
         /// The Primary and Secondary variants share a signature but reach different native entry
         /// points, so they are not interchangeable.
         /// </summary>
-        public static void ApplyHandleDoublesPrimary(Mat mat, double first, double second)
+        public static void Randu(Mat mat, double first, double second)
         {
             if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ApplyHandleDoublesPrimaryNative(mat.NativeHandle, first, second);
         }
 
-        public static void ApplyHandleDoublesSecondary(Mat mat, double first, double second)
+        public static void Randn(Mat mat, double first, double second)
         {
             if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ApplyHandleDoublesSecondaryNative(mat.NativeHandle, first, second);
         }
 
-        public static void SetHandleValue2(Mat mat, double value)
+        public static void RandShuffle(Mat mat, double value)
         {
             if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.SetHandleValue2Native(mat.NativeHandle, value);
@@ -57,7 +57,7 @@ namespace Interop
         /// <summary>
         /// Only the native handle is passed. The managed Mat object stays as it is after this call.
         /// </summary>
-        public static void ReleaseHandle2(Mat mat)
+        public static void RandShuffle(Mat mat)
         {
             if (mat != null) SharedInstances.ThrowIfDisposed(mat);
             SharedInstances.ReleaseHandle2Native(mat.NativeHandle);
@@ -68,7 +68,7 @@ namespace Interop
         /// by handle, so any results the native side writes land in those Mats rather than in the
         /// return value.
         /// </summary>
-        public static double RunIterativeSolver(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags, Mat centers)
+        public static double Kmeans(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags, Mat centers)
         {
             if (data != null) SharedInstances.ThrowIfDisposed(data);
             if (labels != null) SharedInstances.ThrowIfDisposed(labels);
@@ -79,11 +79,11 @@ namespace Interop
             return SharedInstances.RunIterativeSolverNative(data.NativeHandle, count, labels.NativeHandle, criteria.type, criteria.maxCount, criteria.epsilon, attempts, flags, centers.NativeHandle);
         }
 
-        public static double EvaluateWithCriteria(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags)
+        public static double Kmeans(Mat data, int count, Mat labels, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria, int attempts, int flags)
         {
             if (data != null) SharedInstances.ThrowIfDisposed(data);
             if (labels != null) SharedInstances.ThrowIfDisposed(labels);
-            // Same unpacking of the criteria as RunIterativeSolver, but with no centers handle.
+            // Same unpacking of the criteria as the 7-argument Kmeans, but with no centers handle.
             // The two native entry points take different argument counts, so they are not
             // interchangeable.
             return SharedInstances.EvaluateWithCriteriaNative(data.NativeHandle, count, labels.NativeHandle, criteria.type, criteria.maxCount, criteria.epsilon, attempts, flags);
@@ -156,7 +156,7 @@ namespace Interop
         /// <summary>
         /// Raw 64-bit count from the native side, with no scaling applied.
         /// </summary>
-        public static long GetElapsedTicks()
+        public static long GetCPUTickCount()
         {
             return SharedInstances.GetElapsedTicksNative();
         }
@@ -171,13 +171,13 @@ namespace Interop
             return Marshal.PtrToStringAnsi(SharedInstances.ResolveStringPointer(pointer));
         }
 
-        public static string GetDescription()
+        public static string GetCPUFeaturesLine()
         {
             nint pointer = SharedInstances.GetDescriptionNative();
             return Marshal.PtrToStringAnsi(SharedInstances.ResolveStringPointer(pointer));
         }
 
-        public static int GetFlags()
+        public static int GetNumberOfCPUs()
         {
             return SharedInstances.GetFlagsNative();
         }
@@ -250,7 +250,7 @@ namespace Interop
         /// source, destination and mask are all passed by handle, and type travels through
         /// unchanged as an integer.
         /// </summary>
-        public static void RenderWithScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
+        public static void Add(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -261,7 +261,7 @@ namespace Interop
             SharedInstances.RenderWithScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle, type);
         }
 
-        public static void FillScalarRegion(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
+        public static void Add(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -269,14 +269,14 @@ namespace Interop
             SharedInstances.FillScalarRegionNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle);
         }
 
-        public static void ApplyScalarSix(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Add(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ApplyScalarSixNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
-        public static void ProcessScalarEight(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
+        public static void Subtract(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask, int type)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -284,7 +284,7 @@ namespace Interop
             SharedInstances.ProcessScalarEightNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle, type);
         }
 
-        public static void BlendScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
+        public static void Subtract(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, Mat mask)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -292,14 +292,14 @@ namespace Interop
             SharedInstances.BlendScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, mask.NativeHandle);
         }
 
-        public static void MapScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Subtract(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.MapScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
-        public static void ScaleWithScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
+        public static void Multiply(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -309,14 +309,14 @@ namespace Interop
             SharedInstances.ScaleWithScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor, type);
         }
 
-        public static void TransformScalarWithDouble(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
+        public static void Multiply(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.TransformScalarWithDoubleNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor);
         }
 
-        public static void ApplyScalarFive(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Multiply(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
@@ -324,45 +324,45 @@ namespace Interop
         }
 
         /// <summary>
-        /// Same argument layout as ScaleWithScalar: four scalar parts, destination, factor, then
+        /// Same argument layout as the 5-argument Multiply: four scalar parts, destination, factor, then
         /// type.
         /// </summary>
-        public static void ConvolveScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
+        public static void Divide(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor, int type)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ConvolveScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor, type);
         }
 
-        public static void ComputeScalarDouble(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
+        public static void Divide(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, double factor)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ComputeScalarDoubleNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, factor);
         }
 
-        public static void EvaluateScalarBlock(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Divide(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.EvaluateScalarBlockNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
-        public static void CalibrateScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Absdiff(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.CalibrateScalarNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle);
         }
 
-        public static void ScaleScalarInt(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, int type)
+        public static void Compare(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination, int type)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);
             SharedInstances.ScaleScalarIntNative(source.NativeHandle, scalar.val[0], scalar.val[1], scalar.val[2], scalar.val[3], destination.NativeHandle, type);
         }
 
-        public static void ProjectScalar(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
+        public static void Min(Mat source, PrivaNor.OpenCVForUnity.CoreModule.Scalar scalar, Mat destination)
         {
             if (source != null) SharedInstances.ThrowIfDisposed(source);
             if (destination != null) SharedInstances.ThrowIfDisposed(destination);

@@ -330,18 +330,18 @@ internal static partial class SharedInstances
     internal static readonly Func<double, PrivaNor.OpenCVForUnity.CoreModule.Scalar> syt = PrivaNor.OpenCVForUnity.CoreModule.Scalar.all;
 
     // The Core functions behind the Mat operators (Mat.Operators.cs).
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> rms = Interop.NativeBridge.RunTripleCopy;
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> spc = Interop.NativeBridge.RunTripleMerge;
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> vys = Interop.NativeBridge.RunTripleSubtract;
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> sib = Interop.NativeBridge.TransformTriple;
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> tbq = Interop.NativeBridge.ProcessTripleOrdered;
-    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> wax = Interop.NativeBridge.ApplyColorMatrix;
-    internal static readonly Action<Interop.Mat, Interop.Mat> uti = Interop.NativeBridge.SetTextureLevel;
-    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> tin = Interop.NativeBridge.ApplyScalarSix;
-    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> trb = Interop.NativeBridge.MapScalar;
-    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> qka = Interop.NativeBridge.ApplyScalarFive;
-    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> pky = Interop.NativeBridge.EvaluateScalarBlock;
-    internal static readonly Action<Interop.Mat, Interop.Mat, double, Interop.Mat, double, Interop.Mat> whd = Interop.NativeBridge.InvokeSextuple;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> rms = Interop.NativeBridge.Add;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> spc = Interop.NativeBridge.Subtract;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> vys = Interop.NativeBridge.Divide;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> sib = Interop.NativeBridge.BitwiseAnd;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> tbq = Interop.NativeBridge.BitwiseOr;
+    internal static readonly Action<Interop.Mat, Interop.Mat, Interop.Mat> wax = Interop.NativeBridge.BitwiseXor;
+    internal static readonly Action<Interop.Mat, Interop.Mat> uti = Interop.NativeBridge.BitwiseNot;
+    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> tin = Interop.NativeBridge.Add;
+    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> trb = Interop.NativeBridge.Subtract;
+    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> qka = Interop.NativeBridge.Multiply;
+    internal static readonly Action<Interop.Mat, PrivaNor.OpenCVForUnity.CoreModule.Scalar, Interop.Mat> pky = Interop.NativeBridge.Divide;
+    internal static readonly Action<Interop.Mat, Interop.Mat, double, Interop.Mat, double, Interop.Mat> whd = Interop.NativeBridge.Gemm;
 
     // Members of the typed list matrices.
     internal static readonly Func<Interop.DoubleBuffer, double[]> plj = m => m.ReadValues();

@@ -48,7 +48,7 @@ public class Calib3dTests
     static PointMatrix Project(Point3Matrix obj, Mat rvec, Mat tvec, params double[] dist)
     {
         var img = new PointMatrix();
-        Calib3d.DispatchVoidSix(obj, rvec, tvec, Camera(), Coeffs(dist), img);
+        Calib3d.ProjectPoints(obj, rvec, tvec, Camera(), Coeffs(dist), img);
         return img;
     }
 
@@ -78,22 +78,22 @@ public class Calib3dTests
     {
         Mat board = Image(320, 400, (y, x) => (byte)(x >= 40 && x < 360 && y >= 40 && y < 280 && ((x - 40) / 40 + (y - 40) / 40) % 2 == 0 ? 0 : 255));
         var corners = new PointMatrix();
-        Assert.True(Calib3d.TryFilter2D(board, new Size(7, 5), corners, 3));
+        Assert.True(Calib3d.FindChessboardCorners(board, new Size(7, 5), corners, 3));
         Point[] c = corners.ToPoints();
         Assert.Equal(35, c.Length);
         Assert.InRange(Math.Min(c[0].x, c[34].x), 79, 81);
         Assert.InRange(Math.Max(c[0].y, c[34].y), 239, 241);
         // A hard-edged board is sharp: the edge width is a few pixels at most.
-        Assert.InRange(Calib3d.CreateScalarFromPair(board, new Size(7, 5), corners).val[0], 0.1, 3);
+        Assert.InRange(Calib3d.EstimateChessboardSharpness(board, new Size(7, 5), corners).val[0], 0.1, 3);
 
         Mat drawn = Mat.CreateEye(320, 400, MatType.CV_8UC1);
-        Calib3d.FillMatRegion(drawn, new Size(7, 5), corners, true);
+        Calib3d.DrawChessboardCorners(drawn, new Size(7, 5), corners, true);
         Assert.NotEqual(0f, Floats(drawn)[80 * 400 + 80]);
 
         // Dots of radius 10 every 50 pixels, centres from (50, 50).
         Mat dots = Image(300, 350, (y, x) => (byte)(Math.Pow((x - 40) % 50 - 10, 2) + Math.Pow((y - 40) % 50 - 10, 2) < 100 && x >= 30 && y >= 30 && x < 280 && y < 230 ? 0 : 255));
         var centers = new PointMatrix();
-        Assert.True(Calib3d.TryWarpAffineMat(dots, new Size(5, 4), centers, 1));
+        Assert.True(Calib3d.FindCirclesGrid(dots, new Size(5, 4), centers, 1));
         Assert.Equal(20, centers.ToPoints().Length);
     }
 
@@ -109,13 +109,13 @@ public class Calib3dTests
         }
         Mat k = new Mat(), dist = new Mat();
         var rvecs = new List<Mat>(); var tvecs = new List<Mat>();
-        double rms = Calib3d.SolveBasic(obj.ConvertAll(m => (Mat)m), img.ConvertAll(m => (Mat)m), new Size(640, 480), k, dist, rvecs, tvecs);
+        double rms = Calib3d.CalibrateCamera(obj.ConvertAll(m => (Mat)m), img.ConvertAll(m => (Mat)m), new Size(640, 480), k, dist, rvecs, tvecs);
         Assert.InRange(rms, 0, 0.01);
         Near(new double[] { 500, 0, 320, 0, 500, 240, 0, 0, 1 }, Floats(k), 0.5);
         Assert.Equal(4, tvecs.Count);
         Near(Poses[2][3..], Floats(tvecs[2]), 1e-3);
 
-        Mat guess = Calib3d.ComputeWarpMatrixInverse(obj, img, new Size(640, 480));
+        Mat guess = Calib3d.InitCameraMatrix2D(obj, img, new Size(640, 480));
         // The principal point is put at the image centre; the focal length is estimated.
         Near(new double[] { 319.5, 239.5 }, new[] { Floats(guess)[2], Floats(guess)[5] }, 1e-3);
         Assert.InRange(Floats(guess)[0], 490, 510);
@@ -128,18 +128,18 @@ public class Calib3dTests
         Mat rvec = Doubles(3, 1, 0.1, -0.2, 0.05), tvec = Doubles(3, 1, 0.1, -0.1, 2);
         PointMatrix img = Project(Grid(), rvec, tvec);
         Mat r = new Mat(), t = new Mat();
-        Assert.True(Calib3d.DispatchBoolSix(Grid(), img, Camera(), new DoubleBuffer(), r, t));
+        Assert.True(Calib3d.SolvePnP(Grid(), img, Camera(), new DoubleBuffer(), r, t));
         Near(new[] { 0.1, -0.2, 0.05 }, Floats(r), 1e-4);
         Near(new[] { 0.1, -0.1, 2 }, Floats(t), 1e-4);
 
         Mat rot = new Mat(), back = new Mat();
-        Calib3d.ForwardTwoHandles(rvec, rot);
+        Calib3d.Rodrigues(rvec, rot);
         Assert.Equal(9, Floats(rot).Length);
-        Calib3d.ForwardTwoHandles(rot, back);
+        Calib3d.Rodrigues(rot, back);
         Near(new[] { 0.1, -0.2, 0.05 }, Floats(back), 1e-6);
 
         Mat r3 = new Mat(), t3 = new Mat();
-        Calib3d.DispatchSixArgs(rvec, tvec, Doubles(3, 1, 0, 0, 0), Doubles(3, 1, 1, 2, 3), r3, t3);
+        Calib3d.ComposeRT(rvec, tvec, Doubles(3, 1, 0, 0, 0), Doubles(3, 1, 1, 2, 3), r3, t3);
         Near(new[] { 1.1, 1.9, 5 }, Floats(t3), 1e-6);
     }
 
@@ -151,11 +151,11 @@ public class Calib3dTests
         Point3Matrix obj = new Point3Matrix(new Point3(0.3, 0.2, 1), new Point3(-0.25, 0.1, 1), new Point3(0, 0, 1));
         PointMatrix distorted = Project(obj, Doubles(3, 1, 0, 0, 0), Doubles(3, 1, 0, 0, 0), -0.2, 0.05, 0, 0, 0);
         var ideal = new PointMatrix();
-        Calib3d.RunFourArgs(distorted, ideal, Camera(), Coeffs(-0.2, 0.05, 0, 0, 0));
+        Calib3d.UndistortPoints(distorted, ideal, Camera(), Coeffs(-0.2, 0.05, 0, 0, 0));
         Near(new[] { 0.3, 0.2, -0.25, 0.1, 0, 0 }, Floats(ideal), 1e-4);
 
         Mat map1 = new Mat(), map2 = new Mat();
-        Calib3d.RunSizedPipeline(Camera(), new Mat(), new Mat(), Camera(), new Size(64, 48), MatType.CV_32FC1, map1, map2);
+        Calib3d.InitUndistortRectifyMap(Camera(), new Mat(), new Mat(), Camera(), new Size(64, 48), MatType.CV_32FC1, map1, map2);
         float[] xs = Floats(map1), ys = Floats(map2);
         Assert.Equal(64 * 48, xs.Length);
         Assert.Equal(17f, xs[5 * 64 + 17], 3);
@@ -176,12 +176,12 @@ public class Calib3dTests
             right.Add(Project(Grid(), r, Doubles(3, 1, p[3] - 0.2, p[4], p[5])));
         }
         Mat rot = new Mat(), t = new Mat(), e = new Mat(), f = new Mat();
-        double rms = Calib3d.ComputeFlowDense(obj, left, right, Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), rot, t, e, f, 256);
+        double rms = Calib3d.StereoCalibrate(obj, left, right, Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), rot, t, e, f, 256);
         Assert.InRange(rms, 0, 0.01);
         Near(new[] { -0.2, 0, 0 }, Floats(t), 1e-3);
 
         Mat r1 = new Mat(), r2 = new Mat(), p1 = new Mat(), p2 = new Mat(), q = new Mat();
-        Calib3d.RemapIntegerOutput(Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), rot, t, r1, r2, p1, p2, q, 1024);
+        Calib3d.StereoRectify(Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), rot, t, r1, r2, p1, p2, q, 1024);
         Assert.InRange(Floats(q)[14], 4.99, 5.01);
     }
 
@@ -203,7 +203,7 @@ public class Calib3dTests
 
         Mat d = new Mat(), xyz = new Mat();
         disp.ConvertTo(d, MatType.CV_32FC1, 1.0 / 16, 0);
-        Calib3d.ProcessThreeHandles(d, xyz, Doubles(4, 4, 1, 0, 0, -320, 0, 1, 0, -240, 0, 0, 0, 500, 0, 0, 5, 0));
+        Calib3d.ReprojectImageTo3D(d, xyz, Doubles(4, 4, 1, 0, 0, -320, 0, 1, 0, -240, 0, 0, 0, 500, 0, 0, 5, 0));
         // Depth is f / (5 d) = 12.5 for d = 8.
         Assert.InRange(Floats(xyz)[(60 * 160 + 80) * 3 + 2], 12.1, 12.9);
     }
@@ -221,12 +221,12 @@ public class Calib3dTests
             dst[i] = new Point((h[0] * x + h[1] * y + h[2]) / w, (h[3] * x + h[4] * y + h[5]) / w);
             aff[i] = new Point(0.5 * x - 0.2 * y + 10, 0.3 * x + 0.8 * y - 4);
         }
-        Near(h, Floats(Calib3d.BuildPairedResult(new PointMatrix(src), new PointMatrix(dst))), 1e-3);
-        Near(new[] { 0.5, -0.2, 10, 0.3, 0.8, -4 }, Floats(Calib3d.Construct2(new PointMatrix(src), new PointMatrix(aff))), 1e-3);
+        Near(h, Floats(Calib3d.FindHomography(new PointMatrix(src), new PointMatrix(dst))), 1e-3);
+        Near(new[] { 0.5, -0.2, 10, 0.3, 0.8, -4 }, Floats(Calib3d.EstimateAffine2D(new PointMatrix(src), new PointMatrix(aff))), 1e-3);
 
         var usac = new App.Imaging.UsacParams();
         usac.SetThreshold(0.5);
-        Near(h, Floats(Calib3d.BuildQuadResult(new PointMatrix(src), new PointMatrix(dst), new Mat(), usac)), 1e-3);
+        Near(h, Floats(Calib3d.FindHomography(new PointMatrix(src), new PointMatrix(dst), new Mat(), usac)), 1e-3);
     }
 
     // K8: fisheye undistortPoints inverts fisheye projectPoints.
@@ -236,8 +236,8 @@ public class Calib3dTests
         Point3Matrix obj = new Point3Matrix(new Point3(0.3, 0.2, 1), new Point3(-0.5, 0.4, 1), new Point3(0.1, -0.6, 1));
         Mat d = Coeffs(0.1, 0.01, -0.02, 0.003);
         var img = new PointMatrix(); var ideal = new PointMatrix();
-        Calib3d.RunSixInputs(obj, img, Doubles(3, 1, 0, 0, 0), Doubles(3, 1, 0, 0, 0), Camera(), d);
-        Calib3d.ForwardFourMats(img, ideal, Camera(), d);
+        Calib3d.FisheyeProjectPoints(obj, img, Doubles(3, 1, 0, 0, 0), Doubles(3, 1, 0, 0, 0), Camera(), d);
+        Calib3d.FisheyeUndistortPoints(img, ideal, Camera(), d);
         Near(new[] { 0.3, 0.2, -0.5, 0.4, 0.1, -0.6 }, Floats(ideal), 1e-4);
     }
 
@@ -248,11 +248,11 @@ public class Calib3dTests
     public void ArrayResultFormsStopAtHiddenValues()
     {
         Mat eye = Doubles(3, 3, 1, 0, 0, 0, 1, 0, 0, 0, 1);
-        StopsAtHiddenValue(() => Calib3d.BuildRemapBuffers(Camera(), new Size(640, 480), 6, 4, new double[1], new double[1], new double[1], new Point(), new double[1]));
-        StopsAtHiddenValue(() => Calib3d.ComputeTripleBuffer(eye, new Mat(), new Mat()));
-        StopsAtHiddenValue(() => Calib3d.RemapWithRectOutput(Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), eye, Doubles(3, 1, -0.2, 0, 0),
+        StopsAtHiddenValue(() => Calib3d.CalibrationMatrixValues(Camera(), new Size(640, 480), 6, 4, new double[1], new double[1], new double[1], new Point(), new double[1]));
+        StopsAtHiddenValue(() => Calib3d.RQDecomp3x3(eye, new Mat(), new Mat()));
+        StopsAtHiddenValue(() => Calib3d.StereoRectify(Camera(), new Mat(), Camera(), new Mat(), new Size(640, 480), eye, Doubles(3, 1, -0.2, 0, 0),
             new Mat(), new Mat(), new Mat(), new Mat(), new Mat(), 0, -1, new Size(), new Rect()));
         StopsAtHiddenValue(() => App.Imaging.StereoBM.Create().GetROI1());
-        StopsAtHiddenValue(() => Calib3d.CreateHandleFromArray(Grid(), Grid(), new double[1]));
+        StopsAtHiddenValue(() => Calib3d.EstimateAffine3D(Grid(), Grid(), new double[1]));
     }
 }

@@ -173,15 +173,15 @@ public class CoreTests
     public void PerElementOperationsCompute()
     {
         Mat a = F(2, 2, 1, 2, 3, 4), b = F(2, 2, 4, 3, 2, 1), d = new Mat();
-        NativeBridge.UploadTextureData(a, b, d); // absdiff
+        NativeBridge.Absdiff(a, b, d);
         Assert.Equal(new float[] { 3, 1, 1, 3 }, Floats(d));
-        NativeBridge.ApplyScalarFill(a, S(2), S(3), d); // inRange
+        NativeBridge.InRange(a, S(2), S(3), d);
         Assert.Equal(new float[] { 0, 255, 255, 0 }, Floats(d));
-        NativeBridge.ScaleAndStore(a, 2, d); // pow
+        NativeBridge.Pow(a, 2, d);
         Assert.Equal(new float[] { 1, 4, 9, 16 }, Floats(d));
-        NativeBridge.ApplyDoubleFourParams(a, d, 0, 3, 32, -1); // normalize, NORM_MINMAX
+        NativeBridge.Normalize(a, d, 0, 3, 32, -1); // NORM_MINMAX
         Assert.Equal(new float[] { 0, 1, 2, 3 }, Floats(d));
-        NativeBridge.RunTripleSum(new Mat(1, 2, MatType.CV_8UC1, S(3)), new Mat(1, 256, MatType.CV_8UC1, S(7)), d); // LUT
+        NativeBridge.LUT(new Mat(1, 2, MatType.CV_8UC1, S(3)), new Mat(1, 256, MatType.CV_8UC1, S(7)), d);
         Assert.Equal(new float[] { 7, 7 }, Floats(d));
     }
 
@@ -190,15 +190,15 @@ public class CoreTests
     public void StatisticsCompute()
     {
         Mat a = F(2, 2, 1, 2, 3, 4), d = new Mat();
-        Assert.Equal(3, NativeBridge.GetElementCount(F(1, 4, 0, 1, 2, 3))); // countNonZero
+        Assert.Equal(3, NativeBridge.CountNonZero(F(1, 4, 0, 1, 2, 3)));
         Assert.Equal(Math.Sqrt(30), NativeBridge.ReadFirstValue(a), 9); // norm
         DoubleBuffer mean = new DoubleBuffer(), dev = new DoubleBuffer();
-        NativeBridge.TransformThreeOperands(a, mean, dev); // meanStdDev
+        NativeBridge.MeanStdDev(a, mean, dev);
         Assert.Equal(new float[] { 2.5f }, Floats(mean));
-        NativeBridge.CopyRegion(a, d, 0, 0); // reduce to a row, sum
+        NativeBridge.Reduce(a, d, 0, 0); // reduce to a row, sum
         Assert.Equal(new float[] { 4, 6 }, Floats(d));
 
-        StopsAtHiddenValue(() => NativeBridge.ScalarFromSingle(a)); // mean
+        StopsAtHiddenValue(() => NativeBridge.Mean(a));
         StopsAtHiddenValue(() => NativeBridge.BuildLine(a, null)); // minMaxLoc
     }
 
@@ -207,19 +207,19 @@ public class CoreTests
     public void ChannelsAndLayoutChange()
     {
         List<Mat> planes = new List<Mat>();
-        NativeBridge.CreateAndRegister(new Mat(1, 2, MatType.CV_32FC3, S(1, 2, 3)), planes); // split
+        NativeBridge.Split(new Mat(1, 2, MatType.CV_32FC3, S(1, 2, 3)), planes);
         Assert.Equal(3, planes.Count);
         Assert.Equal(new float[] { 2, 2 }, Floats(planes[1]));
         Mat d = new Mat();
-        NativeBridge.BindFirstElement(new List<Mat> { planes[2], planes[0] }, d); // merge
+        NativeBridge.Merge(new List<Mat> { planes[2], planes[0] }, d);
         Assert.Equal(new float[] { 3, 1, 3, 1 }, Floats(d));
 
         Mat a = F(2, 2, 1, 2, 3, 4);
-        NativeBridge.SetClipMode(a, d, 0); // flip around the x axis
+        NativeBridge.Flip(a, d, 0); // flip around the x axis
         Assert.Equal(new float[] { 3, 4, 1, 2 }, Floats(d));
-        NativeBridge.SetOutputTarget(new List<Mat> { a, a }, d); // hconcat
+        NativeBridge.Hconcat(new List<Mat> { a, a }, d);
         Assert.Equal(new float[] { 1, 2, 1, 2, 3, 4, 3, 4 }, Floats(d));
-        NativeBridge.RunPlainTransfer(F(1, 1, 5), d, 1, 0, 0, 1, 0); // copyMakeBorder, constant 0
+        NativeBridge.CopyMakeBorder(F(1, 1, 5), d, 1, 0, 0, 1, 0); // constant 0
         Assert.Equal(new float[] { 0, 0, 5, 0 }, Floats(d));
     }
 
@@ -228,14 +228,14 @@ public class CoreTests
     public void LinearAlgebraSolves()
     {
         Mat a = F(2, 2, 1, 2, 3, 4), x = new Mat();
-        Assert.True(NativeBridge.QueryTriple(a, F(2, 1, 5, 11), x)); // solve
+        Assert.True(NativeBridge.Solve(a, F(2, 1, 5, 11), x));
         Assert.Equal(new float[] { 1, 2 }, Floats(x));
-        Assert.Equal(-2, NativeBridge.QueryHandleValue(a), 9); // determinant
+        Assert.Equal(-2, NativeBridge.Determinant(a), 9);
         Mat w = new Mat(), u = new Mat(), vt = new Mat();
-        NativeBridge.CheckedVoidWithFourHandlesAltThree(F(2, 2, 3, 0, 0, 4), w, u, vt); // SVDecomp
+        NativeBridge.SVDecomp(F(2, 2, 3, 0, 0, 4), w, u, vt);
         Assert.Equal(new float[] { 4, 3 }, Floats(w));
         Mat mean = new Mat(), vectors = new Mat();
-        NativeBridge.CheckedVoidWithThreeHandlesAlt(F(3, 2, 1, 1, 2, 2, 3, 3), mean, vectors); // PCACompute
+        NativeBridge.PCACompute(F(3, 2, 1, 1, 2, 2, 3, 3), mean, vectors);
         Assert.Equal(new float[] { 2, 2 }, Floats(mean));
         Assert.Equal(Math.Sqrt(0.5), Math.Abs(Floats(vectors)[0]), 5);
     }
@@ -245,14 +245,14 @@ public class CoreTests
     public void TransformsRoundTrip()
     {
         Mat spectrum = new Mat(), back = new Mat();
-        NativeBridge.CheckedVoidWithTwoHandlesAndInt(F(1, 4, 1, 2, 3, 4), spectrum, 0); // dft
+        NativeBridge.Dft(F(1, 4, 1, 2, 3, 4), spectrum, 0);
         Assert.Equal(10, Floats(spectrum)[0]);
-        NativeBridge.CheckedVoidWithTwoHandlesAndIntAlt(spectrum, back, 2 | 32); // idft, DFT_SCALE | DFT_REAL_OUTPUT
+        NativeBridge.Idft(spectrum, back, 2 | 32); // DFT_SCALE | DFT_REAL_OUTPUT
         Assert.Equal(new float[] { 1, 2, 3, 4 }, Floats(back));
-        NativeBridge.CheckedVoidWithTwoHandlesAltTwo(F(1, 4, 1, 2, 3, 4), spectrum); // dct
-        NativeBridge.CheckedVoidWithTwoHandlesAltThree(spectrum, back); // idct
+        NativeBridge.Dct(F(1, 4, 1, 2, 3, 4), spectrum);
+        NativeBridge.Idct(spectrum, back);
         Assert.Equal(new float[] { 1, 2, 3, 4 }, Floats(back).Select(v => (float)Math.Round(v, 4)));
-        Assert.Equal(15, NativeBridge.QueryIndexedValue(13)); // getOptimalDFTSize
+        Assert.Equal(15, NativeBridge.GetOptimalDFTSize(13));
     }
 
     // C11: random numbers, k-means, sorting.
@@ -260,21 +260,21 @@ public class CoreTests
     public void RandomNumbersClustersAndSorting()
     {
         Mat r1 = new Mat(1, 8, MatType.CV_32FC1), r2 = new Mat(1, 8, MatType.CV_32FC1);
-        NativeBridge.SetIndexedValue(5); // setRNGSeed
-        NativeBridge.ApplyHandleDoublesPrimary(r1, 10, 20); // randu
-        NativeBridge.SetIndexedValue(5);
-        NativeBridge.ApplyHandleDoublesPrimary(r2, 10, 20);
+        NativeBridge.SetRNGSeed(5);
+        NativeBridge.Randu(r1, 10, 20);
+        NativeBridge.SetRNGSeed(5);
+        NativeBridge.Randu(r2, 10, 20);
         Assert.All(Floats(r1), v => Assert.InRange(v, 10, 20));
         Assert.Equal(Floats(r1), Floats(r2));
 
         Mat labels = new Mat(), centers = new Mat();
-        NativeBridge.RunIterativeSolver(F(6, 1, 1, 1.1f, 0.9f, 10, 10.1f, 9.9f), 2, labels, new TermCriteria(3, 10, 0.01), 3, 2, centers); // kmeans
+        NativeBridge.Kmeans(F(6, 1, 1, 1.1f, 0.9f, 10, 10.1f, 9.9f), 2, labels, new TermCriteria(3, 10, 0.01), 3, 2, centers);
         float[] l = Floats(labels);
         Assert.True(l[0] == l[1] && l[1] == l[2] && l[3] == l[4] && l[4] == l[5] && l[0] != l[3]);
         Assert.Equal(new float[] { 1, 10 }, Floats(centers).OrderBy(v => v).Select(v => (float)Math.Round(v, 3)));
 
         Mat sorted = new Mat();
-        NativeBridge.InvokeIndexedPair(F(1, 4, 3, 1, 4, 2), sorted, 0); // sortIdx
+        NativeBridge.SortIdx(F(1, 4, 3, 1, 4, 2), sorted, 0);
         Assert.Equal(new float[] { 1, 3, 0, 2 }, Floats(sorted));
     }
 

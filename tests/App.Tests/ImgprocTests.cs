@@ -29,9 +29,9 @@ public class ImgprocTests
     public void FiltersSmoothAndShiftAnImpulse()
     {
         Mat impulse = Img(5, 5, (r, c) => r == 2 && c == 2 ? 9 : 0), dst = new Mat();
-        NativeCalls.DispatchVlq(impulse, dst, new Size(3, 3)); // blur
+        NativeCalls.Blur(impulse, dst, new Size(3, 3));
         Assert.Equal(9, Floats(dst).Count(v => Math.Abs(v - 1) < 1e-5));
-        NativeCalls.DispatchTriBuffer(impulse, dst, -1, Img(1, 3, (r, c) => c == 0 ? 1 : 0)); // filter2D
+        NativeCalls.Filter2D(impulse, dst, -1, Img(1, 3, (r, c) => c == 0 ? 1 : 0));
         Assert.Equal(9, Floats(dst)[2 * 5 + 3]);
     }
 
@@ -40,9 +40,9 @@ public class ImgprocTests
     public void SobelAndCannyFindGradientsAndEdges()
     {
         var dst = new Mat();
-        NativeCalls.DispatchBufferPairInt(Img(5, 5, (r, c) => c), dst, MatType.CV_32F, 1, 0); // Sobel dx
+        NativeCalls.Sobel(Img(5, 5, (r, c) => c), dst, MatType.CV_32F, 1, 0); // Sobel dx
         Assert.Equal(8, Floats(dst)[2 * 5 + 2]);
-        NativeCalls.DispatchBufferPairDoubleOnly(Square(20, 5, 15), dst, 50, 150); // Canny
+        NativeCalls.Canny(Square(20, 5, 15), dst, 50, 150);
         float[] edges = Floats(dst);
         Assert.Equal(255, Math.Max(edges[4 * 20 + 10], edges[5 * 20 + 10]));
         Assert.Equal(0, edges[10 * 20 + 10]);
@@ -53,10 +53,10 @@ public class ImgprocTests
     [Fact]
     public void DilateAndErodeGrowAndShrinkShapes()
     {
-        Mat kernel = NativeCalls.CreateFromSizeUbl(0, new Size(3, 3)), dst = new Mat();
-        NativeCalls.RouteTripleAltThree(Img(7, 7, (r, c) => r == 3 && c == 3 ? 255 : 0, true), dst, kernel); // dilate
+        Mat kernel = NativeCalls.GetStructuringElement(0, new Size(3, 3)), dst = new Mat();
+        NativeCalls.Dilate(Img(7, 7, (r, c) => r == 3 && c == 3 ? 255 : 0, true), dst, kernel);
         Assert.Equal(9, Floats(dst).Count(v => v == 255));
-        NativeCalls.RouteTripleThree(Square(7, 2, 5), dst, kernel); // erode
+        NativeCalls.Erode(Square(7, 2, 5), dst, kernel);
         Assert.Equal(new[] { 3 * 7 + 3 }, Floats(dst).Select((v, i) => (v, i)).Where(p => p.v == 255).Select(p => p.i));
     }
 
@@ -65,12 +65,12 @@ public class ImgprocTests
     public void ResizeWarpAndRemapMovePixels()
     {
         Mat src = Img(4, 4, (r, c) => r * 4 + c), dst = new Mat();
-        NativeCalls.ForwardTwoMatsSize(src, dst, new Size(2, 2)); // resize (area average)
+        NativeCalls.Resize(src, dst, new Size(2, 2)); // resize (area average)
         Assert.Equal(new[] { 2.5f, 4.5f, 10.5f, 12.5f }, Floats(dst));
-        Mat halfTurn = NativeCalls.CreateHandleFromPoint(new Point(1.5, 1.5), 180, 1); // getRotationMatrix2D
-        NativeCalls.ForwardThreeMatsSize(src, dst, halfTurn, new Size(4, 4)); // warpAffine
+        Mat halfTurn = NativeCalls.GetRotationMatrix2D(new Point(1.5, 1.5), 180, 1);
+        NativeCalls.WarpAffine(src, dst, halfTurn, new Size(4, 4));
         Assert.Equal(Enumerable.Range(0, 16).Reverse().Select(v => (float)v), Floats(dst));
-        NativeCalls.ForwardFourMatsInt(src, dst, Img(4, 4, (r, c) => 3 - c), Img(4, 4, (r, c) => r), 0); // remap: mirror
+        NativeCalls.Remap(src, dst, Img(4, 4, (r, c) => 3 - c), Img(4, 4, (r, c) => r), 0); // remap: mirror
         Assert.Equal(new[] { 3f, 2, 1, 0 }, Floats(dst).Take(4));
     }
 
@@ -80,9 +80,9 @@ public class ImgprocTests
     {
         var blue = new Mat(1, 1, MatType.CV_8UC3, new Scalar(new double[] { 255, 0, 0 }));
         var dst = new Mat();
-        NativeCalls.ReleaseHandlePair(blue, dst, 6); // COLOR_BGR2GRAY
+        NativeCalls.CvtColor(blue, dst, 6); // COLOR_BGR2GRAY
         Assert.Equal(new[] { 29f }, Floats(dst));
-        NativeCalls.ApplyNativeCopy(Img(1, 1, (r, c) => 0, true), dst, 2); // COLORMAP_JET
+        NativeCalls.ApplyColorMap(Img(1, 1, (r, c) => 0, true), dst, 2); // COLORMAP_JET
         Assert.Equal(new[] { 128f, 0, 0 }, Floats(dst));
     }
 
@@ -91,7 +91,7 @@ public class ImgprocTests
     public void ThresholdSplitsAtTheLevel()
     {
         var dst = new Mat();
-        double used = NativeCalls.ComputeMatPairDouble(Img(1, 4, (r, c) => c * 60, true), dst, 100, 255, 0); // THRESH_BINARY
+        double used = NativeCalls.Threshold(Img(1, 4, (r, c) => c * 60, true), dst, 100, 255, 0); // THRESH_BINARY
         Assert.Equal(100, used);
         Assert.Equal(new[] { 0f, 0, 255, 255 }, Floats(dst));
     }
@@ -101,13 +101,13 @@ public class ImgprocTests
     public void HistogramsCountAndEqualize()
     {
         var hist = new Mat();
-        NativeCalls.ApplyQuadMatNoFlag(new List<Mat> { Img(2, 4, (r, c) => c < 3 ? 10 : 200, true) },
+        NativeCalls.CalcHist(new List<Mat> { Img(2, 4, (r, c) => c < 3 ? 10 : 200, true) },
             new IntVector(0), new Mat(), hist, new IntVector(2), new FloatBuffer()); // calcHist, 8-bit default range
         Assert.Equal(new[] { 6f, 2 }, Floats(hist));
         var dst = new Mat();
-        NativeCalls.ApplyMatPairPlain(Img(1, 4, (r, c) => 100 + c, true), dst); // equalizeHist
+        NativeCalls.EqualizeHist(Img(1, 4, (r, c) => 100 + c, true), dst);
         Assert.Equal(new[] { 0f, 85, 170, 255 }, Floats(dst));
-        using Clahe clahe = NativeCalls.CreateMatFromSize(4, new Size(2, 2));
+        using Clahe clahe = NativeCalls.CreateCLAHE(4, new Size(2, 2));
         clahe.Apply(Img(8, 8, (r, c) => 100 + c, true), dst);
         Assert.True(Floats(dst).Max() - Floats(dst).Min() > 7);
     }
@@ -118,17 +118,17 @@ public class ImgprocTests
     {
         Mat img = Img(20, 20, (r, c) => r >= 5 && r < 15 && c >= 4 && c < 16 ? 255 : 0, true);
         var contours = new List<PointBuffer>();
-        NativeCalls.CopyPointsToList(img, contours, new Mat(), 0, 2); // RETR_EXTERNAL, CHAIN_APPROX_SIMPLE
+        NativeCalls.FindContours(img, contours, new Mat(), 0, 2); // RETR_EXTERNAL, CHAIN_APPROX_SIMPLE
         Point[] corners = Assert.Single(contours).ToArray();
         Assert.Equal(new[] { (4.0, 5.0), (4, 14), (15, 14), (15, 5) }, corners.Select(p => (p.x, p.y)));
-        Assert.Equal(99, NativeCalls.GetNativeArea(contours[0]));
+        Assert.Equal(99, NativeCalls.ContourArea(contours[0]));
         var outline = new PointMatrix(corners);
-        Assert.Equal(40, NativeCalls.ComputeNativeThreshold(outline, true)); // arcLength
-        Assert.Equal(120, NativeCalls.CreateMoments(img, true).m00);
+        Assert.Equal(40, NativeCalls.ArcLength(outline, true));
+        Assert.Equal(120, NativeCalls.Moments(img, true).m00);
         var hull = new IntVector();
-        NativeCalls.ApplyNativeOperation(contours[0], hull);
+        NativeCalls.ConvexHull(contours[0], hull);
         Assert.Equal(4, hull.total());
-        Assert.Throws<NotSupportedException>(() => NativeCalls.ReadRotatedRect(outline)); // minAreaRect: hidden size
+        Assert.Throws<NotSupportedException>(() => NativeCalls.MinAreaRect(outline)); // minAreaRect: hidden size
     }
 
     // I9: corners
@@ -152,20 +152,20 @@ public class ImgprocTests
     public void HoughLsdAndGeneralizedHoughFindShapes()
     {
         var found = new Mat();
-        NativeCalls.RouteObjectPairFive(Img(40, 40, (r, c) => c == 20 ? 255 : 0, true), found, 1, Math.PI / 180, 30); // HoughLines
+        NativeCalls.HoughLines(Img(40, 40, (r, c) => c == 20 ? 255 : 0, true), found, 1, Math.PI / 180, 30);
         Assert.Equal(new[] { 20f, 0 }, Floats(found));
         Mat ring = Img(60, 60, (r, c) => Math.Abs(Math.Sqrt((r - 30) * (r - 30) + (c - 30) * (c - 30)) - 15) < 1.5 ? 255 : 0, true);
-        NativeCalls.RouteObjectPairIntSeven(ring, found, 3, 1, 20, 100, 10); // HoughCircles
+        NativeCalls.HoughCircles(ring, found, 3, 1, 20, 100, 10);
         float[] circle = Floats(found);
         Assert.InRange(circle[0], 28, 32);
         Assert.InRange(circle[2], 13, 17);
-        using (LineSegmentDetector lsd = NativeCalls.ApplyNoArgs())
+        using (LineSegmentDetector lsd = NativeCalls.CreateLineSegmentDetector())
         {
             lsd.FindSegments(Square(40, 10, 30), found);
             Assert.Equal(4, found.rows());
         }
         Func<int, int, float> frame(int r0, int c0) => (r, c) => r >= r0 && r < r0 + 7 && c >= c0 && c < c0 + 7 && !(r >= r0 + 2 && r < r0 + 5 && c >= c0 + 2 && c < c0 + 5) ? 255 : 0;
-        using GeneralizedHoughBallard ballard = NativeCalls.CreateNativeFeatureSet();
+        using GeneralizedHoughBallard ballard = NativeCalls.CreateGeneralizedHoughBallard();
         ballard.SetTemplate(Img(11, 11, frame(2, 2), true));
         ballard.SetVotesThreshold(5);
         ballard.DetectPositions(Img(50, 50, frame(22, 12), true), found);
@@ -177,10 +177,10 @@ public class ImgprocTests
     public void TemplateIsLocatedAndPhaseCorrelationStopsAtHiddenValue()
     {
         Mat scene = Img(10, 10, (r, c) => r >= 4 && r < 7 && c >= 5 && c < 8 ? (r - 4) * 3 + c - 4 : 0), result = new Mat();
-        NativeCalls.ReleaseMatsWithFlag(scene, Img(3, 3, (r, c) => r * 3 + c + 1), result, 0); // TM_SQDIFF
+        NativeCalls.MatchTemplate(scene, Img(3, 3, (r, c) => r * 3 + c + 1), result, 0); // TM_SQDIFF
         float[] score = Floats(result);
         Assert.Equal(4 * 8 + 5, Array.IndexOf(score, score.Min()));
-        Assert.Throws<TypeInitializationException>(() => NativeCalls.FindPeak(scene, scene));
+        Assert.Throws<TypeInitializationException>(() => NativeCalls.PhaseCorrelate(scene, scene));
     }
 
     // I12: segmentation and labelling
@@ -188,14 +188,14 @@ public class ImgprocTests
     public void RegionsAreLabelledFilledAndMeasured()
     {
         Mat half = Img(10, 10, (r, c) => c >= 5 ? 255 : 0, true), labels = new Mat(), stats = new Mat(), centroids = new Mat();
-        Assert.Equal(2, NativeCalls.ApplyFourMats(half, labels, stats, centroids)); // connectedComponentsWithStats
+        Assert.Equal(2, NativeCalls.ConnectedComponentsWithStats(half, labels, stats, centroids));
         Assert.Equal(new[] { 5f, 0, 5, 10, 50 }, Floats(stats).Skip(5));
         var dist = new Mat();
-        NativeCalls.ApplyMatPairTwoInts(half, dist, 1, 3); // distanceTransform, L1
+        NativeCalls.DistanceTransform(half, dist, 1, 3); // L1
         Assert.Equal(new[] { 0f, 1, 2, 3, 4, 5 }, Floats(dist).Skip(4).Take(6));
         Mat wall = Img(10, 10, (r, c) => c == 5 ? 255 : 0, true);
         var box = new Rect();
-        Assert.Equal(40, NativeCalls.FillRoiFromStats(wall, new Mat(), new Point(9, 9), Color(100), box)); // floodFill
+        Assert.Equal(40, NativeCalls.FloodFill(wall, new Mat(), new Point(9, 9), Color(100), box));
         Assert.Equal((6, 0, 4, 10), (box.x, box.y, box.width, box.height));
         Assert.Equal(100, Floats(wall)[9]);
     }
@@ -206,13 +206,13 @@ public class ImgprocTests
     {
         var square = new List<PointBuffer> { new PointBuffer(new Point(2, 2), new Point(17, 2), new Point(17, 17), new Point(2, 17)) };
         Mat canvas = Img(20, 20, (r, c) => 0, true);
-        NativeCalls.DrawContoursBounded(canvas, square, true, Color(255)); // polylines
+        NativeCalls.Polylines(canvas, square, true, Color(255));
         Assert.Equal(60, Floats(canvas).Count(v => v == 255));
         canvas = Img(20, 20, (r, c) => 0, true);
-        NativeCalls.DrawPolygons(canvas, square, -1, Color(255), -1); // drawContours, filled
+        NativeCalls.DrawContours(canvas, square, -1, Color(255), -1); // filled
         Assert.Equal(256, Floats(canvas).Count(v => v == 255));
         canvas = Img(30, 100, (r, c) => 0, true);
-        NativeCalls.PutTextRotated(canvas, "Hi", new Point(5, 25), 0, 1, Color(255));
+        NativeCalls.PutText(canvas, "Hi", new Point(5, 25), 0, 1, Color(255));
         Assert.Contains(255f, Floats(canvas));
         var baseline = new int[1];
         Size text = NativeCalls.BuildSize("Hi", 0, 1, 1, baseline); // getTextSize
@@ -235,11 +235,11 @@ public class ImgprocTests
     public void IntegralAndAccumulatorsSum()
     {
         var sum = new Mat();
-        NativeCalls.MultiplyMats(Img(2, 2, (r, c) => 1, true), sum); // integral
+        NativeCalls.Integral(Img(2, 2, (r, c) => 1, true), sum);
         Assert.Equal(new[] { 0f, 0, 0, 0, 1, 2, 0, 2, 4 }, Floats(sum));
         Mat acc = Img(2, 2, (r, c) => 1);
-        NativeCalls.ComputeDifference(Img(2, 2, (r, c) => 2), acc); // accumulate
-        NativeCalls.ShiftImage(Img(2, 2, (r, c) => 7), acc, 0.5); // accumulateWeighted
+        NativeCalls.Accumulate(Img(2, 2, (r, c) => 2), acc);
+        NativeCalls.AccumulateWeighted(Img(2, 2, (r, c) => 7), acc, 0.5);
         Assert.Equal(new[] { 5f, 5, 5, 5 }, Floats(acc));
     }
 
@@ -266,7 +266,7 @@ public class ImgprocTests
     public void ScissorsFollowAnEdge()
     {
         var bgr = new Mat();
-        NativeCalls.ReleaseHandlePair(Square(30, 8, 22), bgr, 8); // COLOR_GRAY2BGR
+        NativeCalls.CvtColor(Square(30, 8, 22), bgr, 8); // COLOR_GRAY2BGR
         using var scissors = new IntelligentScissors();
         scissors.Shift(32, 100); // setEdgeFeatureCannyParameters
         scissors.Add(bgr); // applyImage
@@ -285,7 +285,7 @@ public class ImgprocTests
     {
         var disposed = new Mat(4, 4, MatType.CV_8UC1);
         disposed.Dispose();
-        Assert.Throws<ObjectDisposedException>(() => NativeCalls.DispatchBufferPairDoubleOnly(disposed, new Mat(), 1, 2));
-        Assert.Throws<ObjectDisposedException>(() => NativeCalls.GetNativeArea(disposed));
+        Assert.Throws<ObjectDisposedException>(() => NativeCalls.Canny(disposed, new Mat(), 1, 2));
+        Assert.Throws<ObjectDisposedException>(() => NativeCalls.ContourArea(disposed));
     }
 }

@@ -15,7 +15,7 @@ public class ObjdetectTests
     {
         Mat qr = new Mat();
         QRCodeEncoder.Create().EncodeImage(text, qr);
-        App.Drawing.NativeCalls.ForwardTwoMatsSizeDoublesInt(qr, into, new Size(150, 150), 0, 0, 0); // resize, INTER_NEAREST
+        App.Drawing.NativeCalls.Resize(qr, into, new Size(150, 150), 0, 0, 0); // INTER_NEAREST
         return into;
     }
 

@@ -15,7 +15,7 @@ public class TextTests
     static Mat Rendered(string text, int type)
     {
         Mat img = new Mat(100, 360, type, Scalar.all(255));
-        Draw.PutTextWithFont(img, text, new Point(15, 70), 0, 2, Scalar.all(0), 5, 8);
+        Draw.PutText(img, text, new Point(15, 70), 0, 2, Scalar.all(0), 5, 8);
         return img;
     }
 

@@ -7,7 +7,7 @@ namespace App.Drawing
         /// native call. The native side reports a region through a four-element buffer, and its
         /// integer result is returned unchanged.
         /// </summary>
-        public static int ComputeRoiFromCorners(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff, PrivaNor.OpenCVForUnity.CoreModule.Scalar upperDiff, int flags)
+        public static int FloodFill(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff, PrivaNor.OpenCVForUnity.CoreModule.Scalar upperDiff, int flags)
         {
             // Each input image that is present gets the per-image check before any handle is read.
             // The check order follows the parameter order: image first, then mask.
@@ -46,9 +46,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// Same layout as ComputeRoiFromCorners, except that no flags value is sent.
+        /// Same layout as the 8-argument FloodFill, except that no flags value is sent.
         /// </summary>
-        public static int ComputeRoiIndex(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff, PrivaNor.OpenCVForUnity.CoreModule.Scalar upperDiff)
+        public static int FloodFill(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff, PrivaNor.OpenCVForUnity.CoreModule.Scalar upperDiff)
         {
             if (image != null)
             {
@@ -79,7 +79,7 @@ namespace App.Drawing
         /// <summary>
         /// Only the lower tolerance is sent, and no upper tolerance or flags.
         /// </summary>
-        public static int ReadRoiSize(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff)
+        public static int FloodFill(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, PrivaNor.OpenCVForUnity.CoreModule.Scalar lowerDiff)
         {
             if (image != null)
             {
@@ -110,7 +110,7 @@ namespace App.Drawing
         /// Sends only image, mask, seed point and fill value. The region still comes back through
         /// the four-element buffer.
         /// </summary>
-        public static int FillRoiFromStats(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect)
+        public static int FloodFill(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue, PrivaNor.OpenCVForUnity.CoreModule.Rect rect)
         {
             if (image != null)
             {
@@ -140,7 +140,7 @@ namespace App.Drawing
         /// Sends the same leading arguments with no region buffer. The native integer is returned
         /// as is.
         /// </summary>
-        public static int ComputePointHash(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue)
+        public static int FloodFill(Interop.Mat image, Interop.Mat mask, PrivaNor.OpenCVForUnity.CoreModule.Point seedPoint, PrivaNor.OpenCVForUnity.CoreModule.Scalar newValue)
         {
             if (image != null)
             {
@@ -159,7 +159,7 @@ namespace App.Drawing
         /// Checks all five images in parameter order, then forwards their handles in that same
         /// order. Nothing is returned.
         /// </summary>
-        public static void ReleaseFiveHandles(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, Interop.Mat fifth)
+        public static void BlendLinear(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, Interop.Mat fifth)
         {
             if (first != null)
             {
@@ -187,7 +187,7 @@ namespace App.Drawing
             NativeBindings.stj.Invoke(first.css, second.css, third.css, fourth.css, fifth.css);
         }
 
-        public static void ReleaseTwoHandles(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
+        public static void CvtColor(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
         {
             if (first != null)
             {
@@ -201,7 +201,7 @@ namespace App.Drawing
             NativeBindings.rzh.Invoke(first.css, second.css, firstValue, secondValue);
         }
 
-        public static void ReleaseHandlePair(Interop.Mat first, Interop.Mat second, int value)
+        public static void CvtColor(Interop.Mat first, Interop.Mat second, int value)
         {
             if (first != null)
             {
@@ -215,7 +215,7 @@ namespace App.Drawing
             NativeBindings.ryu.Invoke(first.css, second.css, value);
         }
 
-        public static void ReleaseThreeHandles(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value)
+        public static void CvtColorTwoPlane(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value)
         {
             if (first != null)
             {
@@ -233,7 +233,7 @@ namespace App.Drawing
             NativeBindings.rkm.Invoke(first.css, second.css, third.css, value);
         }
 
-        public static void ReleaseHandlesWithOffset(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
+        public static void Demosaicing(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
         {
             if (first != null)
             {
@@ -247,7 +247,7 @@ namespace App.Drawing
             NativeBindings.srh.Invoke(first.css, second.css, firstValue, secondValue);
         }
 
-        public static void ReleaseHandleWithCount(Interop.Mat first, Interop.Mat second, int count)
+        public static void Demosaicing(Interop.Mat first, Interop.Mat second, int count)
         {
             if (first != null)
             {
@@ -265,7 +265,7 @@ namespace App.Drawing
         /// Builds a Moments object from the ten values the native side writes. The flag is sent as
         /// a single byte: 1 for true, 0 for false.
         /// </summary>
-        public static PrivaNor.OpenCVForUnity.ImgprocModule.Moments CreateMoments(Interop.Mat source, bool binaryImage)
+        public static PrivaNor.OpenCVForUnity.ImgprocModule.Moments Moments(Interop.Mat source, bool binaryImage)
         {
             if (source != null)
             {
@@ -281,9 +281,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// Like CreateMoments, but with no binary-image flag.
+        /// Like the 2-argument Moments, but with no binary-image flag.
         /// </summary>
-        public static PrivaNor.OpenCVForUnity.ImgprocModule.Moments ComputeMoments(Interop.Mat source)
+        public static PrivaNor.OpenCVForUnity.ImgprocModule.Moments Moments(Interop.Mat source)
         {
             if (source != null)
             {
@@ -300,7 +300,7 @@ namespace App.Drawing
         /// m03, followed by the target handle. Changing this order changes which value the native
         /// side receives in each slot.
         /// </summary>
-        public static void WriteMomentValues(PrivaNor.OpenCVForUnity.ImgprocModule.Moments moments, Interop.Mat target)
+        public static void HuMoments(PrivaNor.OpenCVForUnity.ImgprocModule.Moments moments, Interop.Mat target)
         {
             if (target != null)
             {
@@ -315,7 +315,7 @@ namespace App.Drawing
         /// The integer sits between the third and fourth handles in the native call. The checks
         /// still run over the four images first, in parameter order.
         /// </summary>
-        public static void ReleaseFiveMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value, Interop.Mat fourth)
+        public static void MatchTemplate(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value, Interop.Mat fourth)
         {
             if (first != null)
             {
@@ -343,7 +343,7 @@ namespace App.Drawing
         /// Three images and a flag are forwarded in parameter order after each present image is
         /// checked.
         /// </summary>
-        public static void ReleaseMatsWithFlag(Interop.Mat first, Interop.Mat second, Interop.Mat third, int flag)
+        public static void MatchTemplate(Interop.Mat first, Interop.Mat second, Interop.Mat third, int flag)
         {
             if (first != null)
             {
@@ -364,7 +364,7 @@ namespace App.Drawing
         /// <summary>
         /// Returns the native count unchanged. The three integers are forwarded in parameter order.
         /// </summary>
-        public static int CountNonZeroIn3d(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue, int thirdValue)
+        public static int ConnectedComponentsWithAlgorithm(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue, int thirdValue)
         {
             if (first != null)
             {
@@ -381,7 +381,7 @@ namespace App.Drawing
         /// <summary>
         /// Returns the native count unchanged. Two integers follow the two image handles.
         /// </summary>
-        public static int CountNonZeroInRegion(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
+        public static int ConnectedComponents(Interop.Mat first, Interop.Mat second, int firstValue, int secondValue)
         {
             if (first != null)
             {
@@ -398,7 +398,7 @@ namespace App.Drawing
         /// <summary>
         /// The channel index is forwarded as given, with no range check on this side.
         /// </summary>
-        public static int CountNonZeroInChannel(Interop.Mat first, Interop.Mat second, int channel)
+        public static int ConnectedComponents(Interop.Mat first, Interop.Mat second, int channel)
         {
             if (first != null)
             {
@@ -415,7 +415,7 @@ namespace App.Drawing
         /// <summary>
         /// Only the two image handles are sent, and the native integer is returned directly.
         /// </summary>
-        public static int CountNonZeroPair(Interop.Mat first, Interop.Mat second)
+        public static int ConnectedComponents(Interop.Mat first, Interop.Mat second)
         {
             if (first != null)
             {

@@ -5,7 +5,7 @@ using PointBuffer = Interop.PointBuffer;
 
 namespace App.Drawing {
     public partial class NativeCalls {
-        public static void DrawContoursWithThickness(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max, int r) {
+        public static void Polylines(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max, int r) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -24,10 +24,10 @@ namespace App.Drawing {
         }
 
         /// <summary>
-        /// This takes the same inputs as DrawContoursWithThickness but without the final int, and
+        /// This takes the same inputs as the 7-argument Polylines but without the final int, and
         /// goes to a different native entry.
         /// </summary>
-        public static void DrawContoursFilled(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max) {
+        public static void Polylines(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min, int max) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -42,7 +42,7 @@ namespace App.Drawing {
         /// This takes only one int limit after the colour. The shared packing steps must still run
         /// before the native call.
         /// </summary>
-        public static void DrawContoursOutline(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min) {
+        public static void Polylines(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr, int min) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -57,7 +57,7 @@ namespace App.Drawing {
         /// This has no numeric limits. Only the Mat, the packed contours, the flag and the colour
         /// are passed.
         /// </summary>
-        public static void DrawContoursBounded(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr) {
+        public static void Polylines(Mat matCont, List<PointBuffer> cascCont, bool zz, Scalar clr) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -73,7 +73,7 @@ namespace App.Drawing {
         /// point is split into its x and y parts, so the native side sees two values, not one
         /// struct.
         /// </summary>
-        public static void DrawPolylineWithOffset(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode, Point sz) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode, Point sz) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -91,10 +91,10 @@ namespace App.Drawing {
         }
 
         /// <summary>
-        /// This matches DrawPolylineWithOffset without the trailing point, so the native call takes
+        /// This matches the 9-argument DrawContours without the trailing point, so the native call takes
         /// two fewer arguments.
         /// </summary>
-        public static void DrawPolygonWithOffset(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img, int debugMode) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -112,7 +112,7 @@ namespace App.Drawing {
         /// <summary>
         /// The second image handle is passed last, after the two int limits.
         /// </summary>
-        public static void DrawEllipseContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max, Mat img) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -131,7 +131,7 @@ namespace App.Drawing {
         /// Unlike the contour methods, the flag here stays an int and is passed unchanged, not
         /// mapped to a byte.
         /// </summary>
-        public static void DrawPolylines(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min, int max) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -142,7 +142,7 @@ namespace App.Drawing {
             NativeBindings.DrawPolylinesNative.Invoke(matCont.NativeHandle, mat.NativeHandle, flag, clr.val[0], clr.val[1], clr.val[2], clr.val[3], min, max);
         }
 
-        public static void DrawPolygons(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr, int min) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -153,7 +153,7 @@ namespace App.Drawing {
             NativeBindings.DrawPolygonsNative.Invoke(matCont.NativeHandle, mat.NativeHandle, flag, clr.val[0], clr.val[1], clr.val[2], clr.val[3], min);
         }
 
-        public static void DrawContourPoints(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr) {
+        public static void DrawContours(Mat matCont, List<PointBuffer> cascCont, int flag, Scalar clr) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -168,7 +168,7 @@ namespace App.Drawing {
         /// The start point and size are split into four numbers. The four ints after them are
         /// passed in the same order they arrive.
         /// </summary>
-        public static void DrawRotatedRect(Point sp, Size ep, int c, int t, int l, int s, PointBuffer cCont) {
+        public static void Ellipse2Poly(Point sp, Size ep, int c, int t, int l, int s, PointBuffer cCont) {
             if (cCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(cCont);
             }
@@ -195,7 +195,7 @@ namespace App.Drawing {
         /// <summary>
         /// This has the same layout as PutText but without the trailing bool.
         /// </summary>
-        public static void PutTextWithFont(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int i, int t) {
+        public static void PutText(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int i, int t) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -205,9 +205,9 @@ namespace App.Drawing {
 
         /// <summary>
         /// Only one int follows the colour here, so the argument order differs from
-        /// PutTextWithFont.
+        /// the 8-argument PutText.
         /// </summary>
-        public static void PutTextScaled(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int t) {
+        public static void PutText(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar, int t) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -218,7 +218,7 @@ namespace App.Drawing {
         /// <summary>
         /// No trailing ints are passed. The colour is the last data the native side receives.
         /// </summary>
-        public static void PutTextRotated(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar) {
+        public static void PutText(Mat matCont, string text, Point ptr, int fFace, double fScale, Scalar sScalar) {
             if (matCont != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(matCont);
             }
@@ -230,14 +230,14 @@ namespace App.Drawing {
         /// This forwards the three ints unchanged and returns the native result as is. No
         /// conversion or rounding is done here.
         /// </summary>
-        public static double ComputeWeightedSum(int x, int y, int r) {
+        public static double GetFontScaleFromHeight(int x, int y, int r) {
             return NativeBindings.ComputeWeightedSumNative.Invoke(x, y, r);
         }
 
         /// <summary>
         /// Both coordinates are passed unchanged. The result comes straight from native code.
         /// </summary>
-        public static double ComputeDistance(int preX, int preY) {
+        public static double GetFontScaleFromHeight(int preX, int preY) {
             return NativeBindings.ComputeDistanceNative.Invoke(preX, preY);
         }
 
@@ -245,7 +245,7 @@ namespace App.Drawing {
         /// Both image handles are read in the call. The two doubles after dis are passed in order
         /// and must not be swapped, since they bind by position.
         /// </summary>
-        public static void DrawLineBetween(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double cWeight, double lWeight) {
+        public static void HoughLinesWithAccumulator(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double cWeight, double lWeight) {
             if (img != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(img);
             }
@@ -258,10 +258,10 @@ namespace App.Drawing {
         }
 
         /// <summary>
-        /// This has the same leading arguments as DrawLineBetween, with a single trailing double in
+        /// This has the same leading arguments as the 9-argument HoughLinesWithAccumulator, with a single trailing double in
         /// place of the two weights.
         /// </summary>
-        public static void DrawArrowedLine(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double min) {
+        public static void HoughLinesWithAccumulator(Mat img, Mat match1, double x, double y, int dis, double hue, double lightness, double min) {
             if (img != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(img);
             }
@@ -276,7 +276,7 @@ namespace App.Drawing {
         /// <summary>
         /// The int here sits where dis sits in the sibling methods. Hue and lightness are last.
         /// </summary>
-        public static void DrawLineSegment(Mat img, Mat match1, double x, double y, int min, double hue, double lightness) {
+        public static void HoughLinesWithAccumulator(Mat img, Mat match1, double x, double y, int min, double hue, double lightness) {
             if (img != null) {
                 NativeBindings.ThrowIfDisposed.Invoke(img);
             }

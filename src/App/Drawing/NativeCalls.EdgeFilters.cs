@@ -13,7 +13,7 @@ public partial class NativeCalls
     /// The point is passed as two separate coordinates, x then y, because the native routine takes
     /// no Point type. Only the Mats are checked here; the point itself is not.
     /// </summary>
-    public static void DispatchTriBufferPoint(Mat first, Mat second, int value, Mat third, Point point)
+    public static void Filter2D(Mat first, Mat second, int value, Mat third, Point point)
     {
         if (first != null)
         {
@@ -32,7 +32,7 @@ public partial class NativeCalls
         // different binding and pass wrong data.
         NativeBindings.usb.Invoke(first.css, second.css, value, third.css, point.x, point.y);
     }
-    public static void DispatchTriBuffer(Mat first, Mat second, int value, Mat third)
+    public static void Filter2D(Mat first, Mat second, int value, Mat third)
     {
         if (first != null)
         {
@@ -52,7 +52,7 @@ public partial class NativeCalls
     /// The layout is four buffers with the int after the second, then the point split into
     /// coordinates, then a double and an int in that order.
     /// </summary>
-    public static void DispatchQuintBufferPointScalars(Mat first, Mat second, int value1, Mat third, Mat fourth, Point point, double scalar, int value2)
+    public static void SepFilter2D(Mat first, Mat second, int value1, Mat third, Mat fourth, Point point, double scalar, int value2)
     {
         if (first != null)
         {
@@ -75,7 +75,7 @@ public partial class NativeCalls
         // values.
         NativeBindings.tjk.Invoke(first.css, second.css, value1, third.css, fourth.css, point.x, point.y, scalar , value2);
     }
-    public static void DispatchQuintBufferPointDouble(Mat first, Mat second, int value, Mat third, Mat fourth, Point point, double scalar)
+    public static void SepFilter2D(Mat first, Mat second, int value, Mat third, Mat fourth, Point point, double scalar)
     {
         if (first != null)
         {
@@ -95,7 +95,7 @@ public partial class NativeCalls
         }
         NativeBindings.vbp.Invoke(first.css, second.css, value, third.css, fourth.css, point.x, point.y , scalar);
     }
-    public static void DispatchQuintBufferPoint(Mat first, Mat second, int value, Mat third, Mat fourth, Point point)
+    public static void SepFilter2D(Mat first, Mat second, int value, Mat third, Mat fourth, Point point)
     {
         if (first != null)
         {
@@ -115,7 +115,7 @@ public partial class NativeCalls
         }
         NativeBindings.vjk.Invoke(first.css, second.css, value, third.css, fourth.css, point.x , point.y);
     }
-    public static void DispatchQuintBuffer(Mat first, Mat second, int value, Mat third, Mat fourth)
+    public static void SepFilter2D(Mat first, Mat second, int value, Mat third, Mat fourth)
     {
         if (first != null)
         {
@@ -139,7 +139,7 @@ public partial class NativeCalls
     /// The four ints are forwarded positionally. Since they share one type, any reordering in a
     /// caller or here goes unnoticed by the compiler.
     /// </summary>
-    public static void DispatchBufferPairScalars(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar1, double scalar2, int value5)
+    public static void Sobel(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar1, double scalar2, int value5)
     {
         if (first != null)
         {
@@ -153,7 +153,7 @@ public partial class NativeCalls
         // parameter list.
         NativeBindings.uvk.Invoke(first.css, second.css, value1, value2, value3, value4, scalar1 , scalar2 , value5);
     }
-    public static void DispatchBufferPairDoubles(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar1, double scalar2)
+    public static void Sobel(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar1, double scalar2)
     {
         if (first != null)
         {
@@ -165,7 +165,7 @@ public partial class NativeCalls
         }
         NativeBindings.til.Invoke(first.css, second.css, value1, value2, value3, value4, scalar1 , scalar2);
     }
-    public static void DispatchBufferPairDouble(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar)
+    public static void Sobel(Mat first, Mat second, int value1, int value2, int value3, int value4, double scalar)
     {
         if (first != null)
         {
@@ -177,7 +177,7 @@ public partial class NativeCalls
         }
         NativeBindings.rij.Invoke(first.css, second.css, value1, value2, value3, value4, scalar);
     }
-    public static void DispatchBufferPairInts(Mat first, Mat second, int value1, int value2, int value3, int value4)
+    public static void Sobel(Mat first, Mat second, int value1, int value2, int value3, int value4)
     {
         if (first != null)
         {
@@ -189,7 +189,7 @@ public partial class NativeCalls
         }
         NativeBindings.rgl.Invoke(first.css, second.css, value1, value2, value3, value4);
     }
-    public static void DispatchBufferPairInt(Mat first, Mat second, int value1, int value2, int value3)
+    public static void Sobel(Mat first, Mat second, int value1, int value2, int value3)
     {
         if (first != null)
         {
@@ -205,7 +205,7 @@ public partial class NativeCalls
     /// In this group all three buffers come first and the ints after them, unlike the Tri variants
     /// above, where the int sits between the second and third buffer.
     /// </summary>
-    public static void DispatchTriBufferInts(Mat first, Mat second, Mat third, int value1, int value2)
+    public static void SpatialGradient(Mat first, Mat second, Mat third, int value1, int value2)
     {
         if (first != null)
         {
@@ -221,7 +221,7 @@ public partial class NativeCalls
         }
         NativeBindings.rmt.Invoke(first.css, second.css, third.css, value1, value2);
     }
-    public static void DispatchTriBufferInt(Mat first, Mat second, Mat third, int value)
+    public static void SpatialGradient(Mat first, Mat second, Mat third, int value)
     {
         if (first != null)
         {
@@ -237,7 +237,7 @@ public partial class NativeCalls
         }
         NativeBindings.rgt.Invoke(first.css, second.css, third.css, value);
     }
-    public static void DispatchTriBufferOnly(Mat first, Mat second, Mat third)
+    public static void SpatialGradient(Mat first, Mat second, Mat third)
     {
         if (first != null)
         {
@@ -257,7 +257,7 @@ public partial class NativeCalls
     /// The order is three ints, two doubles, then one trailing int. Keep value4 after the doubles
     /// when calling.
     /// </summary>
-    public static void DispatchBufferPairMixed(Mat first, Mat second, int value1, int value2, int value3, double scalar1, double scalar2, int value4)
+    public static void Scharr(Mat first, Mat second, int value1, int value2, int value3, double scalar1, double scalar2, int value4)
     {
         if (first != null)
         {
@@ -269,7 +269,7 @@ public partial class NativeCalls
         }
         NativeBindings.wfo.Invoke(first.css, second.css, value1, value2, value3, scalar1, scalar2 , value4);
     }
-    public static void DispatchBufferPairMixedTwo(Mat first, Mat second, int value1, int value2, int value3, double scalar1, double scalar2)
+    public static void Scharr(Mat first, Mat second, int value1, int value2, int value3, double scalar1, double scalar2)
     {
         if (first != null)
         {
@@ -281,7 +281,7 @@ public partial class NativeCalls
         }
         NativeBindings.ppm.Invoke(first.css, second.css, value1, value2, value3, scalar1 , scalar2);
     }
-    public static void DispatchBufferPairDoubleOne(Mat first, Mat second, int value1, int value2, int value3, double scalar)
+    public static void Scharr(Mat first, Mat second, int value1, int value2, int value3, double scalar)
     {
         if (first != null)
         {
@@ -293,7 +293,7 @@ public partial class NativeCalls
         }
         NativeBindings.qcx.Invoke(first.css, second.css, value1, value2, value3, scalar);
     }
-    public static void DispatchBufferPairIntsOnly(Mat first, Mat second, int value1, int value2, int value3)
+    public static void Scharr(Mat first, Mat second, int value1, int value2, int value3)
     {
         if (first != null)
         {
@@ -305,7 +305,7 @@ public partial class NativeCalls
         }
         NativeBindings.tjv.Invoke(first.css, second.css, value1, value2, value3);
     }
-    public static void DispatchBufferPairMixedThree(Mat first, Mat second, int value1, int value2, double scalar1, double scalar2, int value3)
+    public static void Laplacian(Mat first, Mat second, int value1, int value2, double scalar1, double scalar2, int value3)
     {
         if (first != null)
         {
@@ -317,7 +317,7 @@ public partial class NativeCalls
         }
         NativeBindings.qrb.Invoke(first.css, second.css, value1, value2, scalar1, scalar2 , value3);
     }
-    public static void DispatchBufferPairDoubles2(Mat first, Mat second, int value1, int value2, double scalar1, double scalar2)
+    public static void Laplacian(Mat first, Mat second, int value1, int value2, double scalar1, double scalar2)
     {
         if (first != null)
         {
@@ -329,7 +329,7 @@ public partial class NativeCalls
         }
         NativeBindings.vvn.Invoke(first.css, second.css, value1, value2, scalar1, scalar2);
     }
-    public static void DispatchBufferPairDoubleSingle(Mat first, Mat second, int value1, int value2, double scalar)
+    public static void Laplacian(Mat first, Mat second, int value1, int value2, double scalar)
     {
         if (first != null)
         {
@@ -341,7 +341,7 @@ public partial class NativeCalls
         }
         NativeBindings.qmw.Invoke(first.css, second.css, value1, value2, scalar);
     }
-    public static void DispatchBufferPairOnly(Mat first, Mat second, int value1, int value2)
+    public static void Laplacian(Mat first, Mat second, int value1, int value2)
     {
         if (first != null)
         {
@@ -353,7 +353,7 @@ public partial class NativeCalls
         }
         NativeBindings.tpe.Invoke(first.css, second.css, value1, value2);
     }
-    public static void DispatchBufferSingleInt(Mat first, Mat second, int value)
+    public static void Laplacian(Mat first, Mat second, int value)
     {
         if (first != null)
         {
@@ -369,7 +369,7 @@ public partial class NativeCalls
     /// The native routine takes the flag as a single byte, not as a managed bool, so the wrapper
     /// converts it before the call.
     /// </summary>
-    public static void DispatchBufferPairFlag(Mat first, Mat second, double scalar1, double scalar2, int value, bool flag)
+    public static void Canny(Mat first, Mat second, double scalar1, double scalar2, int value, bool flag)
     {
         if (first != null)
         {
@@ -383,7 +383,7 @@ public partial class NativeCalls
         // be marshalled, which can differ in size across runtimes.
         NativeBindings.uhf.Invoke(first.css, second.css, scalar1, scalar2, value, ((flag) ? ((byte) 1) : ((byte) 0)));
     }
-    public static void DispatchBufferPairDoubleInt(Mat first, Mat second, double scalar1, double scalar2, int value)
+    public static void Canny(Mat first, Mat second, double scalar1, double scalar2, int value)
     {
         if (first != null)
         {
@@ -395,7 +395,7 @@ public partial class NativeCalls
         }
         NativeBindings.scu.Invoke(first.css, second.css, scalar1, scalar2, value);
     }
-    public static void DispatchBufferPairDoubleOnly(Mat first, Mat second, double scalar1, double scalar2)
+    public static void Canny(Mat first, Mat second, double scalar1, double scalar2)
     {
         if (first != null)
         {
@@ -408,10 +408,10 @@ public partial class NativeCalls
         NativeBindings.sgx.Invoke(first.css, second.css, scalar1, scalar2);
     }
     /// <summary>
-    /// The flag is converted to a byte in the same way as in DispatchBufferPairFlag. The doubles
+    /// The flag is converted to a byte in the same way as in the 6-argument Canny. The doubles
     /// follow all three buffer handles.
     /// </summary>
-    public static void DispatchTriBufferFlag(Mat first, Mat second, Mat third, double scalar1, double scalar2, bool flag)
+    public static void Canny(Mat first, Mat second, Mat third, double scalar1, double scalar2, bool flag)
     {
         if (first != null)
         {

@@ -13,7 +13,7 @@ namespace App.Drawing
 		/// Forwards three matrices, an int, a point and two ints; c sits between b and d in both
 		/// the signature and the native call, so keep the order.
 		/// </summary>
-		public static void ForwardThreeMatsPointScalarInts(Mat a, Mat b, int c, Mat d, Point e, int f, int g)
+		public static void MorphologyEx(Mat a, Mat b, int c, Mat d, Point e, int f, int g)
 		{
 			// Only a non-null matrix is passed to ThrowIfDisposed before its handle is read.
 			bool flag = a != null;
@@ -46,9 +46,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same as ForwardThreeMatsPointScalarInts without g.
+		/// Same as the 7-argument MorphologyEx without g.
 		/// </summary>
-		public static void ForwardThreeMatsPointInt(Mat a, Mat b, int c, Mat d, Point e, int f)
+		public static void MorphologyEx(Mat a, Mat b, int c, Mat d, Point e, int f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -77,7 +77,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Same layout again, ending with the point.
 		/// </summary>
-		public static void ForwardThreeMatsPoint(Mat a, Mat b, int c, Mat d, Point e)
+		public static void MorphologyEx(Mat a, Mat b, int c, Mat d, Point e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -105,7 +105,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Three matrices with the int c placed between the second and third handle.
 		/// </summary>
-		public static void ForwardThreeMatsInt(Mat a, Mat b, int c, Mat d)
+		public static void MorphologyEx(Mat a, Mat b, int c, Mat d)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -132,7 +132,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Forwards two matrices, a size and numeric arguments; only a and b are checked.
 		/// </summary>
-		public static void ForwardTwoMatsSizeDoublesInt(Mat a, Mat b, Size c, double d, double e, int f)
+		public static void Resize(Mat a, Mat b, Size c, double d, double e, int f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -155,7 +155,7 @@ namespace App.Drawing
 			NativeBindings.TwoMatsSizeDoublesInt.Invoke(native, native2, width, height, arg, arg2, arg3);
 		}
 
-		public static void ForwardTwoMatsSizeDoubles(Mat a, Mat b, Size c, double d, double e)
+		public static void Resize(Mat a, Mat b, Size c, double d, double e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -176,7 +176,7 @@ namespace App.Drawing
 			NativeBindings.TwoMatsSizeDoubles.Invoke(native, native2, width, height, arg, arg2);
 		}
 
-		public static void ForwardTwoMatsSizeDouble(Mat a, Mat b, Size c, double d)
+		public static void Resize(Mat a, Mat b, Size c, double d)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -196,7 +196,7 @@ namespace App.Drawing
 			NativeBindings.TwoMatsSizeDouble.Invoke(native, native2, width, height, arg);
 		}
 
-		public static void ForwardTwoMatsSize(Mat a, Mat b, Size c)
+		public static void Resize(Mat a, Mat b, Size c)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -218,7 +218,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Forwards three matrices, a size, two ints and a four-component scalar.
 		/// </summary>
-		public static void ForwardThreeMatsSizeIntsScalar(Mat a, Mat b, Mat c, Size d, int e, int f, Scalar g)
+		public static void WarpAffine(Mat a, Mat b, Mat c, Size d, int e, int f, Scalar g)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -254,9 +254,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same as ForwardThreeMatsSizeIntsScalar without the scalar.
+		/// Same as the 7-argument WarpAffine without the scalar.
 		/// </summary>
-		public static void ForwardThreeMatsSizeInts(Mat a, Mat b, Mat c, Size d, int e, int f)
+		public static void WarpAffine(Mat a, Mat b, Mat c, Size d, int e, int f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -283,7 +283,7 @@ namespace App.Drawing
 			NativeBindings.ThreeMatsSizeInts.Invoke(native, native2, native3, width, height, arg, arg2);
 		}
 
-		public static void ForwardThreeMatsSizeInt(Mat a, Mat b, Mat c, Size d, int e)
+		public static void WarpAffine(Mat a, Mat b, Mat c, Size d, int e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -309,7 +309,7 @@ namespace App.Drawing
 			NativeBindings.ThreeMatsSizeInt.Invoke(native, native2, native3, width, height, arg);
 		}
 
-		public static void ForwardThreeMatsSize(Mat a, Mat b, Mat c, Size d)
+		public static void WarpAffine(Mat a, Mat b, Mat c, Size d)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -335,9 +335,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same argument handling as ForwardThreeMatsSizeIntsScalar, but it calls the Alt binding.
+		/// Same argument handling as the 7-argument WarpAffine, but it calls the Alt binding.
 		/// </summary>
-		public static void ForwardThreeMatsSizeIntsScalarAlt(Mat a, Mat b, Mat c, Size d, int e, int f, Scalar g)
+		public static void WarpPerspective(Mat a, Mat b, Mat c, Size d, int e, int f, Scalar g)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -370,9 +370,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Alt counterpart of ForwardThreeMatsSizeInts.
+		/// Alt counterpart of the 6-argument WarpAffine.
 		/// </summary>
-		public static void ForwardThreeMatsSizeIntsAlt(Mat a, Mat b, Mat c, Size d, int e, int f)
+		public static void WarpPerspective(Mat a, Mat b, Mat c, Size d, int e, int f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -400,9 +400,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Alt counterpart of ForwardThreeMatsSizeInt.
+		/// Alt counterpart of the 5-argument WarpAffine.
 		/// </summary>
-		public static void ForwardThreeMatsSizeIntAlt(Mat a, Mat b, Mat c, Size d, int e)
+		public static void WarpPerspective(Mat a, Mat b, Mat c, Size d, int e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -429,9 +429,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Alt counterpart of ForwardThreeMatsSize.
+		/// Alt counterpart of the 4-argument WarpAffine.
 		/// </summary>
-		public static void ForwardThreeMatsSizeAlt(Mat a, Mat b, Mat c, Size d)
+		public static void WarpPerspective(Mat a, Mat b, Mat c, Size d)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -460,7 +460,7 @@ namespace App.Drawing
 		/// Forwards four matrices, two ints and a scalar; all four matrices go through the same
 		/// check.
 		/// </summary>
-		public static void ForwardFourMatsIntsScalar(Mat a, Mat b, Mat c, Mat d, int e, int f, Scalar g)
+		public static void Remap(Mat a, Mat b, Mat c, Mat d, int e, int f, Scalar g)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -500,7 +500,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Four matrices followed by two ints.
 		/// </summary>
-		public static void ForwardFourMatsInts(Mat a, Mat b, Mat c, Mat d, int e, int f)
+		public static void Remap(Mat a, Mat b, Mat c, Mat d, int e, int f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -534,7 +534,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Four matrices followed by one int.
 		/// </summary>
-		public static void ForwardFourMatsInt(Mat a, Mat b, Mat c, Mat d, int e)
+		public static void Remap(Mat a, Mat b, Mat c, Mat d, int e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -567,7 +567,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Four matrices, an int and a flag sent as a byte.
 		/// </summary>
-		public static void ForwardFourMatsIntBool(Mat a, Mat b, Mat c, Mat d, int e, bool f)
+		public static void ConvertMaps(Mat a, Mat b, Mat c, Mat d, int e, bool f)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -600,9 +600,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same arguments as ForwardFourMatsInt, but it calls the FourMatsIntAlt binding.
+		/// Same arguments as the 5-argument Remap, but it calls the FourMatsIntAlt binding.
 		/// </summary>
-		public static void ForwardFourMatsIntAlt(Mat a, Mat b, Mat c, Mat d, int e)
+		public static void ConvertMaps(Mat a, Mat b, Mat c, Mat d, int e)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -636,7 +636,7 @@ namespace App.Drawing
 		/// Builds a new matrix from a point and two doubles; no matrix is taken, so nothing is
 		/// checked.
 		/// </summary>
-		public static Mat CreateHandleFromPoint(Point a, double b, double c)
+		public static Mat GetRotationMatrix2D(Point a, double b, double c)
 		{
 			double x = a.x;
 			double y = a.y;
@@ -652,7 +652,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Forwards two matrix handles, a first and b second.
 		/// </summary>
-		public static void ForwardTwoMats(Mat a, Mat b)
+		public static void InvertAffineTransform(Mat a, Mat b)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -672,7 +672,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Creates a new matrix from two existing ones and an int.
 		/// </summary>
-		public static Mat CreateHandleFromTwoMats(Mat a, Mat b, int c)
+		public static Mat GetPerspectiveTransform(Mat a, Mat b, int c)
 		{
 			bool flag = a != null;
 			if (flag)
@@ -687,7 +687,7 @@ namespace App.Drawing
 			IntPtr native = a.nativeObj;
 			IntPtr other = b.nativeObj;
 			int arg = c;
-			// The returned pointer is wrapped the same way as in CreateHandleFromPoint.
+			// The returned pointer is wrapped the same way as in GetRotationMatrix2D.
 			IntPtr ptr = NativeBindings.HandleFromTwoMats.Invoke(native, other, arg);
 			return new Mat(NativeBindings.WrapHandle.Invoke(ptr));
 		}

@@ -5,7 +5,7 @@ namespace App.Drawing {
     /// nothing on the managed side checks the native signature.
     /// </summary>
     public partial class NativeCalls {
-        public static void ApplyTripleMatInt(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value) {
+        public static void DivSpectrums(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
@@ -14,19 +14,19 @@ namespace App.Drawing {
             SharedInstances.ApplyTripleMatIntNative(first.NativePtr, second.NativePtr, third.NativePtr, value);
         }
 
-        public static double ComputeMatPairDouble(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
+        public static double Threshold(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatPairDoubleNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
-        public static void ApplyMatPairWithParams(Interop.Mat first, Interop.Mat second, double value1, int value2, int value3, int value4, double value5) {
+        public static void AdaptiveThreshold(Interop.Mat first, Interop.Mat second, double value1, int value2, int value3, int value4, double value5) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairWithParamsNative(first.NativePtr, second.NativePtr, value1, value2, value3, value4, value5);
         }
 
-        public static void ApplyMatPairSizeFloat(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
+        public static void PyrDown(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             // Size is flattened into separate width and height arguments because the native side
@@ -35,7 +35,7 @@ namespace App.Drawing {
             SharedInstances.ApplyMatPairSizeFloatNative(first.NativePtr, second.NativePtr, size.width, size.height, value);
         }
 
-        public static void ApplyMatPairWithSize(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
+        public static void PyrDown(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             // Width comes before height here, matching the other Size-taking wrappers in this
@@ -43,31 +43,31 @@ namespace App.Drawing {
             SharedInstances.ApplyMatPairWithSizeNative(first.NativePtr, second.NativePtr, size.width, size.height);
         }
 
-        public static void ApplyMatPair(Interop.Mat first, Interop.Mat second) {
+        public static void PyrDown(Interop.Mat first, Interop.Mat second) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairNative(first.NativePtr, second.NativePtr);
         }
 
-        public static void ApplyMatPairSizeIndexed(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
+        public static void PyrUp(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairSizeIndexedNative(first.NativePtr, second.NativePtr, size.width, size.height, value);
         }
 
-        public static void ApplyMatPairSizeAlt(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
+        public static void PyrUp(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairSizeAltNative(first.NativePtr, second.NativePtr, size.width, size.height);
         }
 
-        public static void ApplyMatPairAlt(Interop.Mat first, Interop.Mat second) {
+        public static void PyrUp(Interop.Mat first, Interop.Mat second) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairAltNative(first.NativePtr, second.NativePtr);
         }
 
-        public static void ApplyQuadMatWithFlag(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer, bool flag) {
+        public static void CalcHist(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer, bool flag) {
             if (vector1 != null) SharedInstances.ThrowIfDisposed(vector1);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
@@ -82,7 +82,7 @@ namespace App.Drawing {
             SharedInstances.ApplyQuadMatWithFlagNative(matsMat.NativePtr, vector1.NativePtr, third.NativePtr, fourth.NativePtr, vector2.NativePtr, buffer.NativePtr, flag ? (byte)1 : (byte)0);
         }
 
-        public static void ApplyQuadMatNoFlag(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer) {
+        public static void CalcHist(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector1, Interop.Mat third, Interop.Mat fourth, Interop.IntVector vector2, Interop.FloatBuffer buffer) {
             if (vector1 != null) SharedInstances.ThrowIfDisposed(vector1);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
@@ -95,7 +95,7 @@ namespace App.Drawing {
             SharedInstances.ApplyQuadMatNoFlagNative(matsMat.NativePtr, vector1.NativePtr, third.NativePtr, fourth.NativePtr, vector2.NativePtr, buffer.NativePtr);
         }
 
-        public static void ApplyMatQuadDouble(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector, Interop.Mat third, Interop.Mat fourth, Interop.FloatBuffer buffer, double value) {
+        public static void CalcBackProject(System.Collections.Generic.List<Interop.Mat> mats, Interop.IntVector vector, Interop.Mat third, Interop.Mat fourth, Interop.FloatBuffer buffer, double value) {
             if (vector != null) SharedInstances.ThrowIfDisposed(vector);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
@@ -106,19 +106,19 @@ namespace App.Drawing {
             SharedInstances.ApplyMatQuadDoubleNative(matsMat.NativePtr, vector.NativePtr, third.NativePtr, fourth.NativePtr, buffer.NativePtr, value);
         }
 
-        public static double ComputeMatPairScalar(Interop.Mat first, Interop.Mat second, int value) {
+        public static double CompareHist(Interop.Mat first, Interop.Mat second, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatPairScalarNative(first.NativePtr, second.NativePtr, value);
         }
 
-        public static void ApplyMatPairPlain(Interop.Mat first, Interop.Mat second) {
+        public static void EqualizeHist(Interop.Mat first, Interop.Mat second) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairPlainNative(first.NativePtr, second.NativePtr);
         }
 
-        public static Clahe CreateMatFromSize(double value, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
+        public static Clahe CreateCLAHE(double value, PrivaNor.OpenCVForUnity.CoreModule.Size size) {
             // The native constructor returns a raw handle. It is validated before being wrapped,
             // so a failed creation never produces a managed object around a null pointer.
             System.IntPtr created = SharedInstances.CreateMatFromSizeNative(value, size.width, size.height);
@@ -130,15 +130,15 @@ namespace App.Drawing {
             return SharedInstances.ClaheFromPointer(checkedPtr);
         }
 
-        public static Clahe CreateMatFromScalar(double value) {
-            // This follows the same create, null-check, wrap sequence as CreateMatFromSize, with
+        public static Clahe CreateCLAHE(double value) {
+            // This follows the same create, null-check, wrap sequence as the 2-argument CreateCLAHE, with
             // only the scalar argument.
             System.IntPtr created = SharedInstances.CreateMatFromScalarNative(value);
             System.IntPtr checkedPtr = SharedInstances.ThrowIfNullPointer(created);
             return SharedInstances.ClaheFromPointer(checkedPtr);
         }
 
-        public static Clahe CreateEmptyMat() {
+        public static Clahe CreateCLAHE() {
             // This is the parameterless form. It still goes through the null-pointer check,
             // because native creation can fail even with no inputs.
             System.IntPtr created = SharedInstances.CreateEmptyMatNative();
@@ -146,7 +146,7 @@ namespace App.Drawing {
             return SharedInstances.ClaheFromPointer(checkedPtr);
         }
 
-        public static float ComputeMatQuadFloat(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third, Interop.Mat fourth) {
+        public static float EMD(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third, Interop.Mat fourth) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
@@ -156,26 +156,26 @@ namespace App.Drawing {
             return SharedInstances.ComputeMatQuadFloatNative(first.NativePtr, second.NativePtr, value, third.NativePtr, fourth.NativePtr);
         }
 
-        public static float ComputeMatTripleFloat(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third) {
+        public static float EMD(Interop.Mat first, Interop.Mat second, int value, Interop.Mat third) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             return SharedInstances.ComputeMatTripleFloatNative(first.NativePtr, second.NativePtr, value, third.NativePtr);
         }
 
-        public static float ComputeMatScalarFloat(Interop.Mat first, Interop.Mat second, int value) {
+        public static float EMD(Interop.Mat first, Interop.Mat second, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             return SharedInstances.ComputeMatScalarFloatNative(first.NativePtr, second.NativePtr, value);
         }
 
-        public static void ApplyMatPairAssign(Interop.Mat first, Interop.Mat second) {
+        public static void Watershed(Interop.Mat first, Interop.Mat second) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairAssignNative(first.NativePtr, second.NativePtr);
         }
 
-        public static void ApplyMatPairTermCriteria(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
+        public static void PyrMeanShiftFiltering(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             // TermCriteria is unpacked into type, maxCount and epsilon, in that order, after the
@@ -183,19 +183,19 @@ namespace App.Drawing {
             SharedInstances.ApplyMatPairTermCriteriaNative(first.NativePtr, second.NativePtr, value1, value2, value3, criteria.type, criteria.maxCount, criteria.epsilon);
         }
 
-        public static void ApplyMatPairDoubleInt(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
+        public static void PyrMeanShiftFiltering(Interop.Mat first, Interop.Mat second, double value1, double value2, int value3) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairDoubleIntNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
-        public static void ApplyMatPairDoubles(Interop.Mat first, Interop.Mat second, double value1, double value2) {
+        public static void PyrMeanShiftFiltering(Interop.Mat first, Interop.Mat second, double value1, double value2) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairDoublesNative(first.NativePtr, second.NativePtr, value1, value2);
         }
 
-        public static void ApplyMatRoiPair(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value1, int value2) {
+        public static void GrabCut(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value1, int value2) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
@@ -205,37 +205,37 @@ namespace App.Drawing {
             SharedInstances.ApplyMatRoiPairNative(first.NativePtr, second.NativePtr, rect.x, rect.y, rect.width, rect.height, third.NativePtr, fourth.NativePtr, value1, value2);
         }
 
-        public static void ApplyMatRoiQuad(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value) {
+        public static void GrabCut(Interop.Mat first, Interop.Mat second, PrivaNor.OpenCVForUnity.CoreModule.Rect rect, Interop.Mat third, Interop.Mat fourth, int value) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             if (fourth != null) SharedInstances.ThrowIfDisposed(fourth);
-            // This uses the same Rect unpacking and position as ApplyMatRoiPair, with one trailing
+            // This uses the same Rect unpacking and position as the 7-argument GrabCut, with one trailing
             // int instead of two.
             SharedInstances.ApplyMatRoiQuadNative(first.NativePtr, second.NativePtr, rect.x, rect.y, rect.width, rect.height, third.NativePtr, fourth.NativePtr, value);
         }
 
-        public static void ApplyMatTriple(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2, int value3) {
+        public static void DistanceTransformWithLabels(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2, int value3) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ApplyMatTripleNative(first.NativePtr, second.NativePtr, third.NativePtr, value1, value2, value3);
         }
 
-        public static void ApplyMatTripleInts(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2) {
+        public static void DistanceTransformWithLabels(Interop.Mat first, Interop.Mat second, Interop.Mat third, int value1, int value2) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             if (third != null) SharedInstances.ThrowIfDisposed(third);
             SharedInstances.ApplyMatTripleIntsNative(first.NativePtr, second.NativePtr, third.NativePtr, value1, value2);
         }
 
-        public static void ApplyMatPairInts(Interop.Mat first, Interop.Mat second, int value1, int value2, int value3) {
+        public static void DistanceTransform(Interop.Mat first, Interop.Mat second, int value1, int value2, int value3) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairIntsNative(first.NativePtr, second.NativePtr, value1, value2, value3);
         }
 
-        public static void ApplyMatPairTwoInts(Interop.Mat first, Interop.Mat second, int value1, int value2) {
+        public static void DistanceTransform(Interop.Mat first, Interop.Mat second, int value1, int value2) {
             if (first != null) SharedInstances.ThrowIfDisposed(first);
             if (second != null) SharedInstances.ThrowIfDisposed(second);
             SharedInstances.ApplyMatPairTwoIntsNative(first.NativePtr, second.NativePtr, value1, value2);

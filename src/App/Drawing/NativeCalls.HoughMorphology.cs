@@ -13,7 +13,7 @@ namespace App.Drawing
         /// Forwards two matrices and seven numbers to one native routine. The int sits third among
         /// the numbers, so argument order must match the native signature exactly.
         /// </summary>
-        public static void RouteObjectPairWideNine(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5, double value6, double value7)
+        public static void HoughLines(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5, double value6, double value7)
         {
             // Each present matrix is checked before any handle is read, so an unusable matrix
             // stops the call before native code sees its handle.
@@ -29,7 +29,7 @@ namespace App.Drawing
         /// This has the same layout as the nine-argument form with one trailing double dropped. It
         /// is bound to its own native routine.
         /// </summary>
-        public static void RouteObjectPairWideEight(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5, double value6)
+        public static void HoughLines(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5, double value6)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -39,10 +39,10 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// The seven-argument form shares its exact signature with RouteObjectPairAltSeven but
+        /// The seven-argument form shares its exact signature with the 7-argument HoughLinesP but
         /// calls a different native routine. Swapping the two callers would compile without error.
         /// </summary>
-        public static void RouteObjectPairWideSeven(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
+        public static void HoughLines(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -55,7 +55,7 @@ namespace App.Drawing
         /// Only the native target and the trailing double separate this from the Alt six-argument
         /// form.
         /// </summary>
-        public static void RouteObjectPairSix(Mat first, Mat second, double value1, double value2, int value3, double value4)
+        public static void HoughLines(Mat first, Mat second, double value1, double value2, int value3, double value4)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -66,9 +66,9 @@ namespace App.Drawing
 
         /// <summary>
         /// The shortest pair form is two matrices, two doubles and an int. It has the same shape as
-        /// RouteObjectPairAltFive.
+        /// the 5-argument HoughLinesP.
         /// </summary>
-        public static void RouteObjectPairFive(Mat first, Mat second, double value1, double value2, int value3)
+        public static void HoughLines(Mat first, Mat second, double value1, double value2, int value3)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -78,10 +78,10 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This matches RouteObjectPairWideSeven parameter for parameter. Only the native routine
+        /// This matches the 7-argument HoughLines parameter for parameter. Only the native routine
         /// differs.
         /// </summary>
-        public static void RouteObjectPairAltSeven(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
+        public static void HoughLinesP(Mat first, Mat second, double value1, double value2, int value3, double value4, double value5)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -91,9 +91,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteObjectPairSix but is routed to another native entry.
+        /// This has the same shape as the 6-argument HoughLines but is routed to another native entry.
         /// </summary>
-        public static void RouteObjectPairAltSix(Mat first, Mat second, double value1, double value2, int value3, double value4)
+        public static void HoughLinesP(Mat first, Mat second, double value1, double value2, int value3, double value4)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -103,9 +103,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteObjectPairFive but is routed to another native entry.
+        /// This has the same shape as the 5-argument HoughLines but is routed to another native entry.
         /// </summary>
-        public static void RouteObjectPairAltFive(Mat first, Mat second, double value1, double value2, int value3)
+        public static void HoughLinesP(Mat first, Mat second, double value1, double value2, int value3)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -118,7 +118,7 @@ namespace App.Drawing
         /// Two ints lead the numbers here and six doubles follow. Passing a double where an int is
         /// expected would pick a different overload or fail to compile.
         /// </summary>
-        public static void RouteObjectPairIntTen(Mat first, Mat second, int value1, int value2, double value3, double value4, double value5, double value6, double value7, double value8)
+        public static void HoughLinesPointSet(Mat first, Mat second, int value1, int value2, double value3, double value4, double value5, double value6, double value7, double value8)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -131,7 +131,7 @@ namespace App.Drawing
         /// An int comes first, four doubles follow, then two ints close the list. The native
         /// routine relies on this interleaving.
         /// </summary>
-        public static void RouteObjectPairIntNine(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6, int value7)
+        public static void HoughCircles(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6, int value7)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -143,7 +143,7 @@ namespace App.Drawing
         /// <summary>
         /// This is the nine-argument int form without its last int.
         /// </summary>
-        public static void RouteObjectPairIntEight(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6)
+        public static void HoughCircles(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5, int value6)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -155,7 +155,7 @@ namespace App.Drawing
         /// <summary>
         /// This is the int-led form with four doubles and no trailing ints.
         /// </summary>
-        public static void RouteObjectPairIntSeven(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5)
+        public static void HoughCircles(Mat first, Mat second, int value1, double value2, double value3, double value4, double value5)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -167,7 +167,7 @@ namespace App.Drawing
         /// <summary>
         /// This is the int-led form trimmed to three doubles.
         /// </summary>
-        public static void RouteObjectPairIntSix(Mat first, Mat second, int value1, double value2, double value3, double value4)
+        public static void HoughCircles(Mat first, Mat second, int value1, double value2, double value3, double value4)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -179,7 +179,7 @@ namespace App.Drawing
         /// <summary>
         /// This is the shortest int-led form, with one int and two doubles.
         /// </summary>
-        public static void RouteObjectPairIntFive(Mat first, Mat second, int value1, double value2, double value3)
+        public static void HoughCircles(Mat first, Mat second, int value1, double value2, double value3)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -191,7 +191,7 @@ namespace App.Drawing
         /// <summary>
         /// Three matrices are checked in parameter order before the call.
         /// </summary>
-        public static void RouteTripleScalarWide(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
+        public static void Erode(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -209,7 +209,7 @@ namespace App.Drawing
         /// This is the scalar form without the colour. The point is still passed as separate x and
         /// y values.
         /// </summary>
-        public static void RouteTriplePointSix(Mat first, Mat second, Mat third, Point point, int value1, int value2)
+        public static void Erode(Mat first, Mat second, Mat third, Point point, int value1, int value2)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -224,7 +224,7 @@ namespace App.Drawing
         /// <summary>
         /// This takes three matrices, a point and one int.
         /// </summary>
-        public static void RouteTriplePointFive(Mat first, Mat second, Mat third, Point point, int value1)
+        public static void Erode(Mat first, Mat second, Mat third, Point point, int value1)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -238,7 +238,7 @@ namespace App.Drawing
         /// <summary>
         /// This takes three matrices and a point with no extra numbers.
         /// </summary>
-        public static void RouteTriplePointFour(Mat first, Mat second, Mat third, Point point)
+        public static void Erode(Mat first, Mat second, Mat third, Point point)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -252,7 +252,7 @@ namespace App.Drawing
         /// <summary>
         /// This is the bare three-matrix form. Only the handles cross to native code.
         /// </summary>
-        public static void RouteTripleThree(Mat first, Mat second, Mat third)
+        public static void Erode(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -264,10 +264,10 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same signature as RouteTripleScalarWide but is bound to a different native
+        /// This has the same signature as the 7-argument Erode but is bound to a different native
         /// routine. The colour is flattened the same way into four doubles.
         /// </summary>
-        public static void RouteTripleScalarAlt(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
+        public static void Dilate(Mat first, Mat second, Mat third, Point point, int value1, int value2, Scalar scalar)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -279,9 +279,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteTriplePointSix and calls another native entry.
+        /// This has the same shape as the 6-argument Erode and calls another native entry.
         /// </summary>
-        public static void RouteTriplePointAltSix(Mat first, Mat second, Mat third, Point point, int value1, int value2)
+        public static void Dilate(Mat first, Mat second, Mat third, Point point, int value1, int value2)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -293,9 +293,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteTriplePointFive and calls another native entry.
+        /// This has the same shape as the 5-argument Erode and calls another native entry.
         /// </summary>
-        public static void RouteTriplePointAltFive(Mat first, Mat second, Mat third, Point point, int value1)
+        public static void Dilate(Mat first, Mat second, Mat third, Point point, int value1)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -307,9 +307,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteTriplePointFour and calls another native entry.
+        /// This has the same shape as the 4-argument Erode and calls another native entry.
         /// </summary>
-        public static void RouteTriplePointAltFour(Mat first, Mat second, Mat third, Point point)
+        public static void Dilate(Mat first, Mat second, Mat third, Point point)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -321,9 +321,9 @@ namespace App.Drawing
         }
 
         /// <summary>
-        /// This has the same shape as RouteTripleThree and calls another native entry.
+        /// This has the same shape as the 3-argument Erode and calls another native entry.
         /// </summary>
-        public static void RouteTripleAltThree(Mat first, Mat second, Mat third)
+        public static void Dilate(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -338,7 +338,7 @@ namespace App.Drawing
         /// An int sits between the second and third matrix. The native call keeps that position, so
         /// the handles are not contiguous in the argument list.
         /// </summary>
-        public static void RouteMixedScalarEight(Mat first, Mat second, int value1, Mat third, Point point, int value2, int value3, Scalar scalar)
+        public static void MorphologyEx(Mat first, Mat second, int value1, Mat third, Point point, int value2, int value3, Scalar scalar)
         {
             // All three matrices are checked before the call, even though the third appears after
             // value1 in the signature.

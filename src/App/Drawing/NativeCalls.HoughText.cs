@@ -10,7 +10,7 @@ public partial class NativeCalls {
 /// undisposed until this call returns. The three doubles and the flags go through unchanged and in
 /// the order the native entry expects.
 /// </summary>
-public static void RunFilter(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags, double param3) {
+public static void HoughLinesWithAccumulator(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags, double param3) {
 if (src != null) SharedInstances.ThrowIfDisposed(src);
 if (dst != null) SharedInstances.ThrowIfDisposed(dst);
 SharedInstances.sbf(
@@ -20,10 +20,10 @@ param1, param2, flags, param3);
 }
 
 /// <summary>
-/// Same calling pattern as RunFilter with one double fewer. The argument order must match the
+/// Same calling pattern as the 6-argument HoughLinesWithAccumulator with one double fewer. The argument order must match the
 /// native entry, because nothing here checks names or types of the numeric parameters.
 /// </summary>
-public static void RunTransform(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags) {
+public static void HoughLinesWithAccumulator(Interop.Mat src, Interop.Mat dst, double param1, double param2, int flags) {
 if (src != null) SharedInstances.ThrowIfDisposed(src);
 if (dst != null) SharedInstances.ThrowIfDisposed(dst);
 SharedInstances.pkw(

@@ -11,7 +11,7 @@ namespace App.Drawing
 		/// Returns a new Mat built from the native result pointer. Each non-null argument goes
 		/// through ThrowIfDisposed before its handle is read.
 		/// </summary>
-		public static Mat CombineMats(Mat first, Mat second)
+		public static Mat GetPerspectiveTransform(Mat first, Mat second)
 		{
 			if (first != null)
 			{
@@ -28,9 +28,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same flow as CombineMats, but takes PointMatrix inputs and still returns a Mat.
+		/// Same flow as the 2-argument GetPerspectiveTransform, but takes PointMatrix inputs and still returns a Mat.
 		/// </summary>
-		public static Mat CombineMatRefs(PointMatrix first, PointMatrix second)
+		public static Mat GetAffineTransform(PointMatrix first, PointMatrix second)
 		{
 			if (first != null)
 			{
@@ -48,7 +48,7 @@ namespace App.Drawing
 		/// Size and Point are passed as separate width, height, x and y values. The colour is
 		/// passed as a Mat handle, not as a scalar.
 		/// </summary>
-		public static void DrawRectangleOutline(Mat image, Size size, Point point, Mat color, int thickness)
+		public static void GetRectSubPix(Mat image, Size size, Point point, Mat color, int thickness)
 		{
 			if (image != null)
 			{
@@ -64,9 +64,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same argument layout as DrawRectangleOutline, without a thickness value.
+		/// Same argument layout as the 5-argument GetRectSubPix, without a thickness value.
 		/// </summary>
-		public static void FillRectangle(Mat image, Size size, Point point, Mat color)
+		public static void GetRectSubPix(Mat image, Size size, Point point, Mat color)
 		{
 			if (image != null)
 			{
@@ -84,7 +84,7 @@ namespace App.Drawing
 		/// native side unchanged.
 		/// </summary>
 		[Obsolete("This method is deprecated.")]
-		public static void BlendPixels(Mat source, Mat destination, Point point, double weight, int flags)
+		public static void LogPolar(Mat source, Mat destination, Point point, double weight, int flags)
 		{
 			if (source != null)
 			{
@@ -98,10 +98,10 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Also Obsolete. It differs from BlendPixels only in the native entry point it calls.
+		/// Also Obsolete. It differs from LogPolar only in the native entry point it calls.
 		/// </summary>
 		[Obsolete("This method is deprecated.")]
-		public static void BlendPixelsLegacy(Mat source, Mat destination, Point point, double weight, int flags)
+		public static void LinearPolar(Mat source, Mat destination, Point point, double weight, int flags)
 		{
 			if (source != null)
 			{
@@ -118,7 +118,7 @@ namespace App.Drawing
 		/// The region is given as Size plus Point and unpacked into four numbers for the native
 		/// call.
 		/// </summary>
-		public static void TransformRegion(Mat source, Mat destination, Size size, Point point, double weight, int flags)
+		public static void WarpPolar(Mat source, Mat destination, Size size, Point point, double weight, int flags)
 		{
 			if (source != null)
 			{
@@ -135,7 +135,7 @@ namespace App.Drawing
 		/// All four Mats are required. A null one fails when its NativePtr is read, before the
 		/// native call.
 		/// </summary>
-		public static void CopyMaskedRegion(Mat first, Mat second, Mat third, Mat fourth, int firstFlag, int secondFlag)
+		public static void Integral3(Mat first, Mat second, Mat third, Mat fourth, int firstFlag, int secondFlag)
 		{
 			if (first != null)
 			{
@@ -159,7 +159,7 @@ namespace App.Drawing
 		/// <summary>
 		/// The flags go to the native side unchanged. This layer does not check their range.
 		/// </summary>
-		public static void MergeChannels(Mat first, Mat second, Mat third, Mat fourth, int flags)
+		public static void Integral3(Mat first, Mat second, Mat third, Mat fourth, int flags)
 		{
 			if (first != null)
 			{
@@ -180,7 +180,7 @@ namespace App.Drawing
 			NativeBindings.MergeChannelsNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr, flags);
 		}
 
-		public static void StackLayers(Mat first, Mat second, Mat third, Mat fourth)
+		public static void Integral3(Mat first, Mat second, Mat third, Mat fourth)
 		{
 			if (first != null)
 			{
@@ -204,7 +204,7 @@ namespace App.Drawing
 		/// <summary>
 		/// The mode is passed through as a raw int. This layer does not check it.
 		/// </summary>
-		public static void ScaleImage(Mat source, Mat destination, int mode)
+		public static void Integral(Mat source, Mat destination, int mode)
 		{
 			if (source != null)
 			{
@@ -217,7 +217,7 @@ namespace App.Drawing
 			NativeBindings.ScaleImageNative.Invoke(source.NativePtr, destination.NativePtr, mode);
 		}
 
-		public static void MultiplyMats(Mat source, Mat destination)
+		public static void Integral(Mat source, Mat destination)
 		{
 			if (source != null)
 			{
@@ -230,7 +230,7 @@ namespace App.Drawing
 			NativeBindings.MultiplyMatsNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
 
-		public static void InsertOverlay(Mat source, Mat overlay, Mat destination, int firstFlag, int secondFlag)
+		public static void Integral2(Mat source, Mat overlay, Mat destination, int firstFlag, int secondFlag)
 		{
 			if (source != null)
 			{
@@ -247,7 +247,7 @@ namespace App.Drawing
 			NativeBindings.InsertOverlayNative.Invoke(source.NativePtr, overlay.NativePtr, destination.NativePtr, firstFlag, secondFlag);
 		}
 
-		public static void ReplaceChannel(Mat source, Mat channel, Mat destination, int index)
+		public static void Integral2(Mat source, Mat channel, Mat destination, int index)
 		{
 			if (source != null)
 			{
@@ -264,7 +264,7 @@ namespace App.Drawing
 			NativeBindings.ReplaceChannelNative.Invoke(source.NativePtr, channel.NativePtr, destination.NativePtr, index);
 		}
 
-		public static void AccumulateFrames(Mat first, Mat second, Mat third)
+		public static void Integral2(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 			{
@@ -281,7 +281,7 @@ namespace App.Drawing
 			NativeBindings.AccumulateFramesNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
 
-		public static void WeightedSum(Mat first, Mat second, Mat third)
+		public static void Accumulate(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 			{
@@ -298,7 +298,7 @@ namespace App.Drawing
 			NativeBindings.WeightedSumNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
 
-		public static void ComputeDifference(Mat source, Mat destination)
+		public static void Accumulate(Mat source, Mat destination)
 		{
 			if (source != null)
 			{
@@ -311,7 +311,7 @@ namespace App.Drawing
 			NativeBindings.ComputeDifferenceNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
 
-		public static void StoreTriplet(Mat first, Mat second, Mat third)
+		public static void AccumulateSquare(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 			{
@@ -328,7 +328,7 @@ namespace App.Drawing
 			NativeBindings.StoreTripletNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr);
 		}
 
-		public static void MultiplyPairs(Mat source, Mat destination)
+		public static void AccumulateSquare(Mat source, Mat destination)
 		{
 			if (source != null)
 			{
@@ -341,7 +341,7 @@ namespace App.Drawing
 			NativeBindings.MultiplyPairsNative.Invoke(source.NativePtr, destination.NativePtr);
 		}
 
-		public static void BlendQuad(Mat first, Mat second, Mat third, Mat fourth)
+		public static void AccumulateProduct(Mat first, Mat second, Mat third, Mat fourth)
 		{
 			if (first != null)
 			{
@@ -362,7 +362,7 @@ namespace App.Drawing
 			NativeBindings.BlendQuadNative.Invoke(first.NativePtr, second.NativePtr, third.NativePtr, fourth.NativePtr);
 		}
 
-		public static void SplitRegions(Mat first, Mat second, Mat third)
+		public static void AccumulateProduct(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 			{
@@ -383,7 +383,7 @@ namespace App.Drawing
 		/// The argument order matters: factor sits between the second Mat and the destination in
 		/// the native signature as well.
 		/// </summary>
-		public static void ScaleWithFactor(Mat source, Mat second, double factor, Mat destination)
+		public static void AccumulateWeighted(Mat source, Mat second, double factor, Mat destination)
 		{
 			if (source != null)
 			{
@@ -400,7 +400,7 @@ namespace App.Drawing
 			NativeBindings.ScaleWithFactorNative.Invoke(source.NativePtr, second.NativePtr, factor, destination.NativePtr);
 		}
 
-		public static void ShiftImage(Mat source, Mat destination, double amount)
+		public static void AccumulateWeighted(Mat source, Mat destination, double amount)
 		{
 			if (source != null)
 			{
@@ -417,7 +417,7 @@ namespace App.Drawing
 		/// The native call writes into two local buffers. The Point and the optional response are
 		/// built from them only after it returns.
 		/// </summary>
-		public static Point ComputeCentroid(Mat first, Mat second, Mat window, double[] response)
+		public static Point PhaseCorrelate(Mat first, Mat second, Mat window, double[] response)
 		{
 			if (first != null)
 			{
@@ -452,9 +452,9 @@ namespace App.Drawing
 
 		/// <summary>
 		/// Returns a Point read from a buffer that the native call fills. The buffer size matches
-		/// the one used in ComputeCentroid and FindPeak.
+		/// the one used in the 4-argument PhaseCorrelate and the 2-argument PhaseCorrelate.
 		/// </summary>
-		public static Point MeasureCenter(Mat first, Mat second, Mat third)
+		public static Point PhaseCorrelate(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 			{
@@ -474,9 +474,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same pattern as MeasureCenter, with two input Mats.
+		/// Same pattern as the 3-argument PhaseCorrelate, with two input Mats.
 		/// </summary>
-		public static Point FindPeak(Mat first, Mat second)
+		public static Point PhaseCorrelate(Mat first, Mat second)
 		{
 			if (first != null)
 			{
@@ -494,7 +494,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Resizes in place. Only the image handle and the unpacked size reach the native side.
 		/// </summary>
-		public static void ResizeImage(Mat image, Size size, int mode)
+		public static void CreateHanningWindow(Mat image, Size size, int mode)
 		{
 			if (image != null)
 			{
@@ -506,7 +506,7 @@ namespace App.Drawing
 		/// <summary>
 		/// The mask is required here: a null mask fails when its NativePtr is read.
 		/// </summary>
-		public static void ThresholdImage(Mat source, Mat destination, Mat mask, int level, bool inverted)
+		public static void DivSpectrums(Mat source, Mat destination, Mat mask, int level, bool inverted)
 		{
 			if (source != null)
 			{

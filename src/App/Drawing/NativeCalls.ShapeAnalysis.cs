@@ -12,7 +12,7 @@ namespace App.Drawing
         /// Each wrapper given goes to ThrowIfDisposed, which throws when it has been disposed. The
         /// native call reads NativeHandle from every wrapper afterwards.
         /// </summary>
-        public static int CombineFourMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue, int thirdValue)
+        public static int ConnectedComponentsWithStatsWithAlgorithm(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue, int thirdValue)
         {
             if (null != first)
             {
@@ -34,7 +34,7 @@ namespace App.Drawing
             // here silently swaps their roles in the native routine.
             return SharedInstances.NativeCombineFourMats.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, firstValue, secondValue, thirdValue);
         }
-        public static int ApplyFourMatsSix(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue)
+        public static int ConnectedComponentsWithStats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int firstValue, int secondValue)
         {
             if (null != first)
             {
@@ -54,7 +54,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeApplyFourMatsSix.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, firstValue, secondValue);
         }
-        public static int ApplyFourMatsFive(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int flags)
+        public static int ConnectedComponentsWithStats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth, int flags)
         {
             if (null != first)
             {
@@ -74,7 +74,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeApplyFourMatsFive.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, fourth.NativeHandle, flags);
         }
-        public static int ApplyFourMats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
+        public static int ConnectedComponentsWithStats(Interop.Mat first, Interop.Mat second, Interop.Mat third, Interop.Mat fourth)
         {
             if (null != first)
             {
@@ -98,7 +98,7 @@ namespace App.Drawing
         /// The output list is filled from a temporary native Mat, not written to directly. Callers
         /// get whatever MatToPointBufferList puts into the list they pass in.
         /// </summary>
-        public static void UploadPointsToBuffer(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue, PrivaNor.OpenCVForUnity.CoreModule.Point offset)
+        public static void FindContours(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue, PrivaNor.OpenCVForUnity.CoreModule.Point offset)
         {
             if (null != source)
             {
@@ -122,10 +122,10 @@ namespace App.Drawing
             SharedInstances.ReleaseMat.Invoke(buffer);
         }
         /// <summary>
-        /// This follows the same temporary buffer pattern as UploadPointsToBuffer, minus the
+        /// This follows the same temporary buffer pattern as the 6-argument FindContours, minus the
         /// offset: fill, convert into the caller's list, then release.
         /// </summary>
-        public static void CopyPointsToList(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue)
+        public static void FindContours(Interop.Mat source, System.Collections.Generic.List<Interop.PointBuffer> output, Interop.Mat mask, int firstValue, int secondValue)
         {
             if (null != source)
             {
@@ -140,7 +140,7 @@ namespace App.Drawing
             SharedInstances.MatToPointBufferList.Invoke(buffer, output);
             SharedInstances.ReleaseMat.Invoke(buffer);
         }
-        public static double ComputeNativeThreshold(Interop.PointMatrix points, Boolean flag)
+        public static double ArcLength(Interop.PointMatrix points, Boolean flag)
         {
             if (null != points)
             {
@@ -151,7 +151,7 @@ namespace App.Drawing
             byte flagByte = (byte)(flag ? 1 : 0);
             return SharedInstances.NativeThreshold.Invoke(points.NativeHandle, flagByte);
         }
-        public static PrivaNor.OpenCVForUnity.CoreModule.Rect ReadRectFromMat(Interop.Mat source)
+        public static PrivaNor.OpenCVForUnity.CoreModule.Rect BoundingRect(Interop.Mat source)
         {
             if (null != source)
             {
@@ -164,7 +164,7 @@ namespace App.Drawing
             SharedInstances.NativeReadRect.Invoke(source.NativeHandle, rectData);
             return new PrivaNor.OpenCVForUnity.CoreModule.Rect(rectData);
         }
-        public static Double GetNativeBoolResult(Interop.Mat source, Boolean flag)
+        public static Double ContourArea(Interop.Mat source, Boolean flag)
         {
             if (null != source)
             {
@@ -173,7 +173,7 @@ namespace App.Drawing
             byte flagByte = (byte)(flag ? 1 : 0);
             return SharedInstances.NativeBoolResult.Invoke(source.NativeHandle, flagByte);
         }
-        public static Double GetNativeArea(Interop.Mat source)
+        public static Double ContourArea(Interop.Mat source)
         {
             if (null != source)
             {
@@ -181,7 +181,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeArea.Invoke(source.NativeHandle);
         }
-        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRect(Interop.PointMatrix points)
+        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect MinAreaRect(Interop.PointMatrix points)
         {
             if (null != points)
             {
@@ -193,7 +193,7 @@ namespace App.Drawing
             SharedInstances.NativeReadRotatedRect.Invoke(points.NativeHandle, retVal);
             return new PrivaNor.OpenCVForUnity.CoreModule.RotatedRect(retVal);
         }
-        public static void WriteRotatedRect(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect rect, Interop.Mat output)
+        public static void BoxPoints(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect rect, Interop.Mat output)
         {
             if (null != output)
             {
@@ -203,7 +203,7 @@ namespace App.Drawing
             // and angle. Changing that order changes how the native side reads them.
             SharedInstances.NativeWriteRotatedRect.Invoke(rect.center.x, rect.center.y, rect.size.width, rect.size.height, rect.angle, output.NativeHandle);
         }
-        public static void ComputeCornerPoints(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point center, float[] radius)
+        public static void MinEnclosingCircle(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point center, float[] radius)
         {
             if (null != points)
             {
@@ -230,7 +230,7 @@ namespace App.Drawing
                 radius[-770875376 + ResourceConstants.IntSetting001] = (float)radiusData[SharedInstances.IntAdd.Invoke(-770875376, ResourceConstants.IntSetting001)];
             }
         }
-        public static Double ComputeNativeDistance(Interop.Mat first, Interop.Mat second)
+        public static Double MinEnclosingTriangle(Interop.Mat first, Interop.Mat second)
         {
             if (null != first)
             {
@@ -242,7 +242,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeDistance.Invoke(first.NativeHandle, second.NativeHandle);
         }
-        public static Double ComputeNativeSum(Interop.Mat first, Interop.Mat second, Int32 method, Double bias)
+        public static Double MatchShapes(Interop.Mat first, Interop.Mat second, Int32 method, Double bias)
         {
             if (null != first)
             {
@@ -254,7 +254,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeSum.Invoke(first.NativeHandle, second.NativeHandle, method, bias);
         }
-        public static void DrawNativeShape(Interop.PointBuffer points, Interop.IntVector indices, Boolean flag)
+        public static void ConvexHull(Interop.PointBuffer points, Interop.IntVector indices, Boolean flag)
         {
             if (null != points)
             {
@@ -270,7 +270,7 @@ namespace App.Drawing
             byte flagByte = (byte)(flag ? 1 : 0);
             SharedInstances.NativeDrawShape.Invoke(points.NativeHandle, indicesMat.NativeHandle, flagByte);
         }
-        public static void ApplyNativeOperation(Interop.PointBuffer points, Interop.IntVector indices)
+        public static void ConvexHull(Interop.PointBuffer points, Interop.IntVector indices)
         {
             if (null != points)
             {
@@ -283,7 +283,7 @@ namespace App.Drawing
             Interop.Mat indicesMat = indices;
             SharedInstances.NativeOperation.Invoke(points.NativeHandle, indicesMat.NativeHandle);
         }
-        public static void ApplyNativeTriple(Interop.PointBuffer points, Interop.IntVector indices, Interop.IntBuffer output)
+        public static void ConvexityDefects(Interop.PointBuffer points, Interop.IntVector indices, Interop.IntBuffer output)
         {
             if (null != points)
             {
@@ -303,7 +303,7 @@ namespace App.Drawing
             Interop.Mat outputMat = output;
             SharedInstances.NativeTriple.Invoke(points.NativeHandle, indicesMat.NativeHandle, outputMat.NativeHandle);
         }
-        public static Boolean IsNativeEmpty(Interop.PointBuffer points)
+        public static Boolean IsContourConvex(Interop.PointBuffer points)
         {
             if (null != points)
             {
@@ -311,7 +311,7 @@ namespace App.Drawing
             }
             return SharedInstances.NativeIsEmpty.Invoke(points.NativeHandle);
         }
-        public static float ComputeNativeFloatResult(Interop.Mat first, Interop.Mat second, Interop.Mat third, Boolean flag)
+        public static float IntersectConvexConvex(Interop.Mat first, Interop.Mat second, Interop.Mat third, Boolean flag)
         {
             if (null != first)
             {
@@ -328,7 +328,7 @@ namespace App.Drawing
             byte flagByte = (byte)(flag ? 1 : 0);
             return SharedInstances.NativeFloatResult.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle, flagByte);
         }
-        public static float ComputeNativeMinMax(Interop.Mat first, Interop.Mat second, Interop.Mat third)
+        public static float IntersectConvexConvex(Interop.Mat first, Interop.Mat second, Interop.Mat third)
         {
             if (null != first)
             {
@@ -344,19 +344,19 @@ namespace App.Drawing
             }
             return SharedInstances.NativeMinMax.Invoke(first.NativeHandle, second.NativeHandle, third.NativeHandle);
         }
-        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectAlt(Interop.PointMatrix points)
+        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect FitEllipse(Interop.PointMatrix points)
         {
             if (null != points)
             {
                 SharedInstances.ThrowIfDisposed.Invoke(points);
             }
-            // This works like ReadRotatedRect, but the array length comes from its own DecodeInt
+            // This works like MinAreaRect, but the array length comes from its own DecodeInt
             // call and the array is filled by a different native routine.
             Double[] retVal = new Double[SharedInstances.DecodeInt.Invoke(ResourceData.FifthBlob, 1628, 72, 610544984)];
             SharedInstances.NativeReadRotatedRectAlt.Invoke(points.NativeHandle, retVal);
             return new PrivaNor.OpenCVForUnity.CoreModule.RotatedRect(retVal);
         }
-        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectVpm(Interop.Mat source)
+        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect FitEllipseAMS(Interop.Mat source)
         {
             if (null != source)
             {
@@ -368,7 +368,7 @@ namespace App.Drawing
             SharedInstances.NativeReadRotatedRectSecond.Invoke(source.NativeHandle, retVal);
             return new PrivaNor.OpenCVForUnity.CoreModule.RotatedRect(retVal);
         }
-        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect ReadRotatedRectVyx(Interop.Mat source)
+        public static PrivaNor.OpenCVForUnity.CoreModule.RotatedRect FitEllipseDirect(Interop.Mat source)
         {
             if (null != source)
             {
@@ -378,7 +378,7 @@ namespace App.Drawing
             SharedInstances.NativeReadRotatedRectThird.Invoke(source.NativeHandle, retVal);
             return new PrivaNor.OpenCVForUnity.CoreModule.RotatedRect(retVal);
         }
-        public static void ApplyNativeDoubles(Interop.Mat source, Interop.Mat output, Int32 mode, Double alpha, Double beta, Double gamma)
+        public static void FitLine(Interop.Mat source, Interop.Mat output, Int32 mode, Double alpha, Double beta, Double gamma)
         {
             if (null != source)
             {
@@ -390,7 +390,7 @@ namespace App.Drawing
             }
             SharedInstances.NativeApplyDoubles.Invoke(source.NativeHandle, output.NativeHandle, mode, alpha, beta, gamma);
         }
-        public static Double ComputeNativePointValue(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point point, Boolean measureDistance)
+        public static Double PointPolygonTest(Interop.PointMatrix points, PrivaNor.OpenCVForUnity.CoreModule.Point point, Boolean measureDistance)
         {
             if (null != points)
             {
@@ -405,7 +405,7 @@ namespace App.Drawing
         /// Neither RotatedRect is checked for null, because their fields are read directly. Only
         /// the region Mat, which is passed by handle, is checked.
         /// </summary>
-        public static Int32 CompareRotatedRects(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect first, PrivaNor.OpenCVForUnity.CoreModule.RotatedRect second, Interop.Mat region)
+        public static Int32 RotatedRectangleIntersection(PrivaNor.OpenCVForUnity.CoreModule.RotatedRect first, PrivaNor.OpenCVForUnity.CoreModule.RotatedRect second, Interop.Mat region)
         {
             if (null != region)
             {
@@ -418,17 +418,17 @@ namespace App.Drawing
         /// from the claimed pointer, not from the raw one, so reordering these steps changes which
         /// handle the wrapper holds.
         /// </summary>
-        public static GeneralizedHoughBallard CreateNativeFeatureSet()
+        public static GeneralizedHoughBallard CreateGeneralizedHoughBallard()
         {
             IntPtr created = SharedInstances.NativeCreateFeatureSet.Invoke();
             IntPtr claimed = SharedInstances.ClaimNative.Invoke(created);
             return SharedInstances.WrapFeatureSet.Invoke(claimed);
         }
         /// <summary>
-        /// This is the same create, claim and wrap sequence as CreateNativeFeatureSet, but it
+        /// This is the same create, claim and wrap sequence as CreateGeneralizedHoughBallard, but it
         /// yields the other wrapper type.
         /// </summary>
-        public static GeneralizedHoughGuil CreateNativeDescriptorSet()
+        public static GeneralizedHoughGuil CreateGeneralizedHoughGuil()
         {
             IntPtr created = SharedInstances.NativeCreateDescriptorSet.Invoke();
             IntPtr claimed = SharedInstances.ClaimNative.Invoke(created);
@@ -438,7 +438,7 @@ namespace App.Drawing
         /// The integer is passed through unchecked. Any range limits on it are enforced, if at all,
         /// by the native routine.
         /// </summary>
-        public static void ApplyNativeCopy(Interop.Mat source, Interop.Mat output, Int32 radius)
+        public static void ApplyColorMap(Interop.Mat source, Interop.Mat output, Int32 radius)
         {
             if (null != source)
             {
@@ -454,7 +454,7 @@ namespace App.Drawing
         /// All three handles, including the output, must be non-null. The native routine writes its
         /// result into the output Mat that the caller supplies.
         /// </summary>
-        public static void ApplyNativeMerge(Interop.Mat first, Interop.Mat second, Interop.Mat output)
+        public static void ApplyColorMap(Interop.Mat first, Interop.Mat second, Interop.Mat output)
         {
             if (null != first)
             {

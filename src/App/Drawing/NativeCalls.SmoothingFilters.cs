@@ -12,7 +12,7 @@ namespace App.Drawing
 		/// pointer, qml is applied to that pointer, and siu turns the result into the managed
 		/// LineSegmentDetector.
 		/// </summary>
-		public static LineSegmentDetector CallPixelOpEight(int mode, double first, double second, double third, double fourth, double fifth, double sixth, int count)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second, double third, double fourth, double fifth, double sixth, int count)
 		{
 			// The eight numeric settings go to pvx in declaration order; the shorter overloads
 			// below call other native entry points with fewer settings.
@@ -23,42 +23,42 @@ namespace App.Drawing
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplySevenArgs(int mode, double first, double second, double third, double fourth, double fifth, double sixth)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second, double third, double fourth, double fifth, double sixth)
 		{
 			IntPtr created = NativeBindings.rxs(mode, first, second, third, fourth, fifth, sixth);
 			IntPtr ptr = NativeBindings.qml(created);
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplySixArgs(int mode, double first, double second, double third, double fourth, double fifth)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second, double third, double fourth, double fifth)
 		{
 			IntPtr created = NativeBindings.ueh(mode, first, second, third, fourth, fifth);
 			IntPtr ptr = NativeBindings.qml(created);
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplyFiveArgs(int mode, double first, double second, double third, double fourth)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second, double third, double fourth)
 		{
 			IntPtr created = NativeBindings.skh(mode, first, second, third, fourth);
 			IntPtr ptr = NativeBindings.qml(created);
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplyFourArgs(int mode, double first, double second, double third)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second, double third)
 		{
 			IntPtr created = NativeBindings.wkl(mode, first, second, third);
 			IntPtr ptr = NativeBindings.qml(created);
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplyThreeArgs(int mode, double first, double second)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first, double second)
 		{
 			IntPtr created = NativeBindings.qkw(mode, first, second);
 			IntPtr ptr = NativeBindings.qml(created);
 			return NativeBindings.siu(ptr);
 		}
 
-		public static LineSegmentDetector ApplyTwoArgs(int mode, double first)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode, double first)
 		{
 			IntPtr created = NativeBindings.vom(mode, first);
 			IntPtr ptr = NativeBindings.qml(created);
@@ -68,7 +68,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Only mode is passed here, so every other setting is left to the native entry point tlp.
 		/// </summary>
-		public static LineSegmentDetector ApplyOneArg(int mode)
+		public static LineSegmentDetector CreateLineSegmentDetector(int mode)
 		{
 			IntPtr created = NativeBindings.tlp(mode);
 			IntPtr ptr = NativeBindings.qml(created);
@@ -78,7 +78,7 @@ namespace App.Drawing
 		/// <summary>
 		/// No settings are passed; umy supplies every value.
 		/// </summary>
-		public static LineSegmentDetector ApplyNoArgs()
+		public static LineSegmentDetector CreateLineSegmentDetector()
 		{
 			IntPtr created = NativeBindings.umy();
 			IntPtr ptr = NativeBindings.qml(created);
@@ -89,13 +89,13 @@ namespace App.Drawing
 		/// The Mat factories wrap the result of qml in a new Mat, so the caller receives the
 		/// returned Mat object.
 		/// </summary>
-		public static Mat CreateFromThreeArgs(int kind, double value, int option)
+		public static Mat GetGaussianKernel(int kind, double value, int option)
 		{
 			IntPtr created = NativeBindings.vnk(kind, value, option);
 			return new Mat(NativeBindings.qml(created));
 		}
 
-		public static Mat CreateFromTwoArgs(int kind, double value)
+		public static Mat GetGaussianKernel(int kind, double value)
 		{
 			IntPtr created = NativeBindings.suz(kind, value);
 			return new Mat(NativeBindings.qml(created));
@@ -105,7 +105,7 @@ namespace App.Drawing
 		/// Each Mat handed in is passed to rjq before its css handle reaches the native call, so a
 		/// Mat that is no longer usable is caught here rather than inside the native library.
 		/// </summary>
-		public static void DispatchVre(Mat source, Mat destination, int first, int second, int third, bool flag, int option)
+		public static void GetDerivKernels(Mat source, Mat destination, int first, int second, int third, bool flag, int option)
 		{
 			if (source != null)
 			{
@@ -122,7 +122,7 @@ namespace App.Drawing
 			NativeBindings.vre(source.css, destination.css, first, second, third, flagValue, option);
 		}
 
-		public static void DispatchSvz(Mat source, Mat destination, int first, int second, int third, bool flag)
+		public static void GetDerivKernels(Mat source, Mat destination, int first, int second, int third, bool flag)
 		{
 			if (source != null)
 			{
@@ -136,7 +136,7 @@ namespace App.Drawing
 			NativeBindings.svz(source.css, destination.css, first, second, third, flagValue);
 		}
 
-		public static void DispatchRwk(Mat source, Mat destination, int first, int second, int third)
+		public static void GetDerivKernels(Mat source, Mat destination, int first, int second, int third)
 		{
 			if (source != null)
 			{
@@ -153,19 +153,19 @@ namespace App.Drawing
 		/// Size is split into its width and height fields because the native call takes plain
 		/// numbers, not a Size object.
 		/// </summary>
-		public static Mat CreateFromSizeVji(Size size, double first, double second, double third, double fourth, double fifth, int option)
+		public static Mat GetGaborKernel(Size size, double first, double second, double third, double fourth, double fifth, int option)
 		{
 			IntPtr created = NativeBindings.vji(size.width, size.height, first, second, third, fourth, fifth, option);
 			return new Mat(NativeBindings.qml(created));
 		}
 
-		public static Mat CreateFromSizeUss(Size size, double first, double second, double third, double fourth, double fifth)
+		public static Mat GetGaborKernel(Size size, double first, double second, double third, double fourth, double fifth)
 		{
 			IntPtr created = NativeBindings.uss(size.width, size.height, first, second, third, fourth, fifth);
 			return new Mat(NativeBindings.qml(created));
 		}
 
-		public static Mat CreateFromSizeWkw(Size size, double first, double second, double third, double fourth)
+		public static Mat GetGaborKernel(Size size, double first, double second, double third, double fourth)
 		{
 			IntPtr created = NativeBindings.wkw(size.width, size.height, first, second, third, fourth);
 			return new Mat(NativeBindings.qml(created));
@@ -174,13 +174,13 @@ namespace App.Drawing
 		/// <summary>
 		/// The anchor Point is likewise split into x and y and passed after width and height.
 		/// </summary>
-		public static Mat CreateFromSizePointPpl(int kind, Size size, Point anchor)
+		public static Mat GetStructuringElement(int kind, Size size, Point anchor)
 		{
 			IntPtr created = NativeBindings.ppl(kind, size.width, size.height, anchor.x, anchor.y);
 			return new Mat(NativeBindings.qml(created));
 		}
 
-		public static Mat CreateFromSizeUbl(int kind, Size size)
+		public static Mat GetStructuringElement(int kind, Size size)
 		{
 			IntPtr created = NativeBindings.ubl(kind, size.width, size.height);
 			return new Mat(NativeBindings.qml(created));
@@ -190,7 +190,7 @@ namespace App.Drawing
 		/// This is the simplest form of the pattern: check both Mats, then hand their css handles
 		/// to the native call with one option.
 		/// </summary>
-		public static void DispatchVfx(Mat source, Mat destination, int option)
+		public static void MedianBlur(Mat source, Mat destination, int option)
 		{
 			if (source != null)
 			{
@@ -207,7 +207,7 @@ namespace App.Drawing
 		/// Size is sent as width then height, followed by the two doubles and the option, matching
 		/// the native parameter order.
 		/// </summary>
-		public static void DispatchPrq(Mat source, Mat destination, Size size, double first, double second, int option)
+		public static void GaussianBlur(Mat source, Mat destination, Size size, double first, double second, int option)
 		{
 			if (source != null)
 			{
@@ -220,7 +220,7 @@ namespace App.Drawing
 			NativeBindings.prq(source.css, destination.css, size.width, size.height, first, second, option);
 		}
 
-		public static void DispatchSnd(Mat source, Mat destination, Size size, double first, double second)
+		public static void GaussianBlur(Mat source, Mat destination, Size size, double first, double second)
 		{
 			if (source != null)
 			{
@@ -233,7 +233,7 @@ namespace App.Drawing
 			NativeBindings.snd(source.css, destination.css, size.width, size.height, first, second);
 		}
 
-		public static void DispatchUgd(Mat source, Mat destination, Size size, double value)
+		public static void GaussianBlur(Mat source, Mat destination, Size size, double value)
 		{
 			if (source != null)
 			{
@@ -246,7 +246,7 @@ namespace App.Drawing
 			NativeBindings.ugd(source.css, destination.css, size.width, size.height, value);
 		}
 
-		public static void DispatchQzf(Mat source, Mat destination, int kind, double first, double second, int option)
+		public static void BilateralFilter(Mat source, Mat destination, int kind, double first, double second, int option)
 		{
 			if (source != null)
 			{
@@ -259,7 +259,7 @@ namespace App.Drawing
 			NativeBindings.qzf(source.css, destination.css, kind, first, second, option);
 		}
 
-		public static void DispatchVdy(Mat source, Mat destination, int kind, double first, double second)
+		public static void BilateralFilter(Mat source, Mat destination, int kind, double first, double second)
 		{
 			if (source != null)
 			{
@@ -276,7 +276,7 @@ namespace App.Drawing
 		/// The tru, tkg and vxv forms pass kind, size, anchor and, where present, the flag as a
 		/// byte, in that exact order.
 		/// </summary>
-		public static void DispatchTru(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag, int option)
+		public static void BoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag, int option)
 		{
 			if (source != null)
 			{
@@ -290,7 +290,7 @@ namespace App.Drawing
 			NativeBindings.tru(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y, flagValue, option);
 		}
 
-		public static void DispatchTkg(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag)
+		public static void BoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag)
 		{
 			if (source != null)
 			{
@@ -304,7 +304,7 @@ namespace App.Drawing
 			NativeBindings.tkg(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y, flagValue);
 		}
 
-		public static void DispatchVxv(Mat source, Mat destination, int kind, Size size, Point anchor)
+		public static void BoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor)
 		{
 			if (source != null)
 			{
@@ -317,7 +317,7 @@ namespace App.Drawing
 			NativeBindings.vxv(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y);
 		}
 
-		public static void DispatchUjf(Mat source, Mat destination, int kind, Size size)
+		public static void BoxFilter(Mat source, Mat destination, int kind, Size size)
 		{
 			if (source != null)
 			{
@@ -331,10 +331,10 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same argument layout as DispatchTru but sent to the native wak entry point, so the two
+		/// Same argument layout as the 7-argument BoxFilter but sent to the native wak entry point, so the two
 		/// must not be swapped when editing.
 		/// </summary>
-		public static void DispatchWak(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag, int option)
+		public static void SqrBoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag, int option)
 		{
 			if (source != null)
 			{
@@ -348,7 +348,7 @@ namespace App.Drawing
 			NativeBindings.wak(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y, flagValue, option);
 		}
 
-		public static void DispatchVku(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag)
+		public static void SqrBoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor, bool flag)
 		{
 			if (source != null)
 			{
@@ -362,7 +362,7 @@ namespace App.Drawing
 			NativeBindings.vku(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y, flagValue);
 		}
 
-		public static void DispatchUak(Mat source, Mat destination, int kind, Size size, Point anchor)
+		public static void SqrBoxFilter(Mat source, Mat destination, int kind, Size size, Point anchor)
 		{
 			if (source != null)
 			{
@@ -375,7 +375,7 @@ namespace App.Drawing
 			NativeBindings.uak(source.css, destination.css, kind, size.width, size.height, anchor.x, anchor.y);
 		}
 
-		public static void DispatchVod(Mat source, Mat destination, int kind, Size size)
+		public static void SqrBoxFilter(Mat source, Mat destination, int kind, Size size)
 		{
 			if (source != null)
 			{
@@ -391,7 +391,7 @@ namespace App.Drawing
 		/// <summary>
 		/// No kind argument here; the native call begins with size right after the two handles.
 		/// </summary>
-		public static void DispatchWku(Mat source, Mat destination, Size size, Point anchor, int option)
+		public static void Blur(Mat source, Mat destination, Size size, Point anchor, int option)
 		{
 			if (source != null)
 			{
@@ -404,7 +404,7 @@ namespace App.Drawing
 			NativeBindings.wku(source.css, destination.css, size.width, size.height, anchor.x, anchor.y, option);
 		}
 
-		public static void DispatchUcp(Mat source, Mat destination, Size size, Point anchor)
+		public static void Blur(Mat source, Mat destination, Size size, Point anchor)
 		{
 			if (source != null)
 			{
@@ -420,7 +420,7 @@ namespace App.Drawing
 		/// <summary>
 		/// Only the size is passed besides the two handles.
 		/// </summary>
-		public static void DispatchVlq(Mat source, Mat destination, Size size)
+		public static void Blur(Mat source, Mat destination, Size size)
 		{
 			if (source != null)
 			{
@@ -437,7 +437,7 @@ namespace App.Drawing
 		/// A third Mat, auxiliary, is checked with rjq like source and destination before its css
 		/// handle is sent.
 		/// </summary>
-		public static void DispatchTlc(Mat source, Mat destination, int kind, Mat auxiliary, Point anchor, double value, int option)
+		public static void Filter2D(Mat source, Mat destination, int kind, Mat auxiliary, Point anchor, double value, int option)
 		{
 			if (source != null)
 			{
@@ -457,9 +457,9 @@ namespace App.Drawing
 		}
 
 		/// <summary>
-		/// Same as DispatchTlc without the trailing option, sent to the native rli entry point.
+		/// Same as the 7-argument Filter2D without the trailing option, sent to the native rli entry point.
 		/// </summary>
-		public static void DispatchRli(Mat source, Mat destination, int kind, Mat auxiliary, Point anchor, double value)
+		public static void Filter2D(Mat source, Mat destination, int kind, Mat auxiliary, Point anchor, double value)
 		{
 			if (source != null)
 			{

@@ -6,7 +6,7 @@ namespace App.Imaging
 		/// Checks each matrix, then returns the native routine's integer result. The Single and
 		/// Plain forms drop the trailing numeric arguments one at a time.
 		/// </summary>
-		public static int Blend4Pair(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, double valueA, double valueB)
+		public static int EstimateTranslation3D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, double valueA, double valueB)
 		{
 			// Every supplied matrix goes through the shared check before any native call, in
 			// parameter order.
@@ -23,7 +23,7 @@ namespace App.Imaging
 			return SharedInstances.NativeBlend4Pair(matA.Handle, matB.Handle, matC.Handle, matD.Handle, valueA, valueB);
 		}
 
-		public static int Blend4Single(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, double valueA)
+		public static int EstimateTranslation3D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, double valueA)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -36,7 +36,7 @@ namespace App.Imaging
 			return SharedInstances.NativeBlend4Single(matA.Handle, matB.Handle, matC.Handle, matD.Handle, valueA);
 		}
 
-		public static int Blend4Plain(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
+		public static int EstimateTranslation3D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -50,10 +50,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// This is the longest overload of the Construct3 family. The shorter forms drop trailing
+		/// This is the longest overload of the the 3-argument EstimateAffine2D family. The shorter forms drop trailing
 		/// arguments in order: valueB/countB, then countB, then countA, then valueA, then index.
 		/// </summary>
-		public static Interop.Mat Construct3Wide(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -66,7 +66,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Wide(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB, countB)));
 		}
 
-		public static Interop.Mat Construct3Mid(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -77,7 +77,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Mid(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB)));
 		}
 
-		public static Interop.Mat Construct3Short(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -88,7 +88,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Short(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA)));
 		}
 
-		public static Interop.Mat Construct3Narrow(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -99,7 +99,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Narrow(matA.Handle, matB.Handle, matC.Handle, index, valueA)));
 		}
 
-		public static Interop.Mat Construct3Indexed(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -110,7 +110,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Indexed(matA.Handle, matB.Handle, matC.Handle, index)));
 		}
 
-		public static Interop.Mat Construct3(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -121,7 +121,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3(matA.Handle, matB.Handle, matC.Handle)));
 		}
 
-		public static Interop.Mat Construct2(Interop.Mat matA, Interop.Mat matB)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -131,10 +131,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Like Construct3, but adds a UsacParams object that carries the extra settings in place
+		/// Like the 3-argument EstimateAffine2D, but adds a UsacParams object that carries the extra settings in place
 		/// of separate numeric arguments.
 		/// </summary>
-		public static Interop.Mat Construct3Scoped(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, UsacParams parameters)
+		public static Interop.Mat EstimateAffine2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, UsacParams parameters)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -151,10 +151,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// The Alt family mirrors the Construct3 family argument for argument but calls a separate
+		/// The Alt family mirrors the the 3-argument EstimateAffine2D family argument for argument but calls a separate
 		/// native entry point.
 		/// </summary>
-		public static Interop.Mat Construct3WideAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB, long countB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -165,7 +165,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3WideAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB, countB)));
 		}
 
-		public static Interop.Mat Construct3MidAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA, double valueB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -176,7 +176,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3MidAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA, valueB)));
 		}
 
-		public static Interop.Mat Construct3ShortAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA, long countA)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -187,7 +187,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3ShortAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA, countA)));
 		}
 
-		public static Interop.Mat Construct3NarrowAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index, double valueA)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -198,7 +198,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3NarrowAlt(matA.Handle, matB.Handle, matC.Handle, index, valueA)));
 		}
 
-		public static Interop.Mat Construct3IndexedAlt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, int index)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -209,7 +209,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3IndexedAlt(matA.Handle, matB.Handle, matC.Handle, index)));
 		}
 
-		public static Interop.Mat Construct3Alt(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -220,7 +220,7 @@ namespace App.Imaging
 			return new Interop.Mat(SharedInstances.WrapHandle(SharedInstances.NativeConstruct3Alt(matA.Handle, matB.Handle, matC.Handle)));
 		}
 
-		public static Interop.Mat Construct2Alt(Interop.Mat matA, Interop.Mat matB)
+		public static Interop.Mat EstimateAffinePartial2D(Interop.Mat matA, Interop.Mat matB)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -233,7 +233,7 @@ namespace App.Imaging
 		/// Returns the native routine's integer result unchanged, after the caller's three lists
 		/// have been filled. The lists receive results and are not read as input.
 		/// </summary>
-		public static int SumLists(Interop.Mat matA, Interop.Mat matB, System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, System.Collections.Generic.List<Interop.Mat> listC)
+		public static int DecomposeHomographyMat(Interop.Mat matA, Interop.Mat matB, System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, System.Collections.Generic.List<Interop.Mat> listC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -265,7 +265,7 @@ namespace App.Imaging
 		/// Passes two lists plus four matrices to the native routine and returns nothing. Any
 		/// results are left wherever the native routine writes them.
 		/// </summary>
-		public static void DispatchLists4(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
+		public static void FilterHomographyDecompByVisibleRefpoints(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -285,10 +285,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// This is the three-matrix form of DispatchLists4, with the same packing and argument
+		/// This is the three-matrix form of the 6-argument FilterHomographyDecompByVisibleRefpoints, with the same packing and argument
 		/// order.
 		/// </summary>
-		public static void DispatchLists3(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
+		public static void FilterHomographyDecompByVisibleRefpoints(System.Collections.Generic.List<Interop.Mat> listA, System.Collections.Generic.List<Interop.Mat> listB, Interop.Mat matA, Interop.Mat matB, Interop.Mat matC)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -303,9 +303,9 @@ namespace App.Imaging
 
 		/// <summary>
 		/// Checks all five matrices, then passes their handles in order. There is no return value;
-		/// Dispatch4 is the same with one matrix fewer.
+		/// the 4-argument Undistort is the same with one matrix fewer.
 		/// </summary>
-		public static void Dispatch5(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, Interop.Mat matE)
+		public static void Undistort(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD, Interop.Mat matE)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);
@@ -320,7 +320,7 @@ namespace App.Imaging
 			SharedInstances.NativeDispatch5(matA.Handle, matB.Handle, matC.Handle, matD.Handle, matE.Handle);
 		}
 
-		public static void Dispatch4(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
+		public static void Undistort(Interop.Mat matA, Interop.Mat matB, Interop.Mat matC, Interop.Mat matD)
 		{
 			if (matA != null)
 				SharedInstances.ThrowIfDisposed(matA);

@@ -16,7 +16,7 @@ namespace App.Imaging
         /// Variant that also takes intrinsic and extrinsic deviation matrices and a per-view error
         /// matrix, with no flags or stop criteria.
         /// </summary>
-        public static double SolveDirect(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat perViewErrors)
+        public static double CalibrateCameraExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat perViewErrors)
         {
             // Each matrix argument is checked only when it is not null. A null one still reaches
             // its .css read in the native call and throws NullReferenceException there, so every
@@ -57,7 +57,7 @@ namespace App.Imaging
         /// Variant that takes flags and a TermCriteria. The criteria are unpacked into type,
         /// maxCount and epsilon, in that order, for the native call.
         /// </summary>
-        public static double SolveWithTermCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags, TermCriteria criteria)
+        public static double CalibrateCamera(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags, TermCriteria criteria)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -79,7 +79,7 @@ namespace App.Imaging
         /// <summary>
         /// Variant that takes flags but no stop criteria.
         /// </summary>
-        public static double SolveWithIteration(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags)
+        public static double CalibrateCamera(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, int flags)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -100,7 +100,7 @@ namespace App.Imaging
         /// Minimal variant: only the matrices, the point lists and the per-view result lists, with
         /// no flags.
         /// </summary>
-        public static double SolveBasic(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs)
+        public static double CalibrateCamera(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -122,7 +122,7 @@ namespace App.Imaging
         /// newObjectPoints receives refined object points. It also takes deviation matrices for
         /// intrinsics, extrinsics and object points, plus per-view errors, flags and stop criteria.
         /// </summary>
-        public static double SolveSelectedWithCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags, TermCriteria criteria)
+        public static double CalibrateCameraROExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags, TermCriteria criteria)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -149,7 +149,7 @@ namespace App.Imaging
         /// <summary>
         /// Same as the fixed-point variant with criteria, but without the TermCriteria arguments.
         /// </summary>
-        public static double SolveSelectedWithOrder(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags)
+        public static double CalibrateCameraROExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors, int flags)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -175,7 +175,7 @@ namespace App.Imaging
         /// Fixed-point variant with all deviation and per-view outputs, but no flags and no
         /// criteria.
         /// </summary>
-        public static double SolveSelectedExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors)
+        public static double CalibrateCameraROExtended(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, Mat stdDeviationsIntrinsics, Mat stdDeviationsExtrinsics, Mat stdDeviationsObjectPoints, Mat perViewErrors)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -201,7 +201,7 @@ namespace App.Imaging
         /// Fixed-point variant with only newObjectPoints as an extra output, plus flags and stop
         /// criteria.
         /// </summary>
-        public static double SolveCountWithCriteria(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags, TermCriteria criteria)
+        public static double CalibrateCameraRO(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags, TermCriteria criteria)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -222,7 +222,7 @@ namespace App.Imaging
         /// <summary>
         /// Same as the variant above but without stop criteria.
         /// </summary>
-        public static double SolveCountWithOrder(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags)
+        public static double CalibrateCameraRO(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints, int flags)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);
@@ -244,7 +244,7 @@ namespace App.Imaging
         /// Fixed-point variant with only newObjectPoints as an extra output, and no flags or
         /// criteria.
         /// </summary>
-        public static double SolveCountBasic(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints)
+        public static double CalibrateCameraRO(List<Mat> objectPoints, List<Mat> imagePoints, Size imageSize, int fixedPointIndex, Mat cameraMatrix, Mat distCoeffs, List<Mat> rvecs, List<Mat> tvecs, Mat newObjectPoints)
         {
             if (cameraMatrix != null) SharedInstances.ThrowIfDisposed(cameraMatrix);
             if (distCoeffs != null) SharedInstances.ThrowIfDisposed(distCoeffs);

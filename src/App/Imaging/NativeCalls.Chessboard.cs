@@ -5,7 +5,7 @@ namespace App.Imaging
 {
 	public partial class NativeCalls
 	{
-		public static Interop.Mat ComputeWarpMatrix(
+		public static Interop.Mat InitCameraMatrix2D(
 			System.Collections.Generic.List<Interop.Point3Matrix> objectPoints, 
 			System.Collections.Generic.List<Interop.PointMatrix> imagePoints, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, 
@@ -33,10 +33,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// This takes the same inputs as ComputeWarpMatrix without the aspect ratio. It uses its
+		/// This takes the same inputs as the 4-argument InitCameraMatrix2D without the aspect ratio. It uses its
 		/// own native entry point.
 		/// </summary>
-		public static Interop.Mat ComputeWarpMatrixInverse(
+		public static Interop.Mat InitCameraMatrix2D(
 			System.Collections.Generic.List<Interop.Point3Matrix> objectPoints, 
 			System.Collections.Generic.List<Interop.PointMatrix> imagePoints, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size imageSize
@@ -52,11 +52,11 @@ namespace App.Imaging
 				imageSize.width, 
 				imageSize.height
 			);
-			// The result is wrapped only after the same pointer check used by ComputeWarpMatrix.
+			// The result is wrapped only after the same pointer check used by the 4-argument InitCameraMatrix2D.
 			return new Interop.Mat(SharedInstances.CheckNativePointer.Invoke(ret));
 		}
 
-		public static bool TryFilter2D(
+		public static bool FindChessboardCorners(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.PointMatrix points, 
@@ -73,7 +73,7 @@ namespace App.Imaging
 			return SharedInstances.NativeFilter2D.Invoke(src.NativePtr, size.width, size.height, points.NativePtr, flags);
 		}
 
-		public static bool TryBlendMat(
+		public static bool FindChessboardCorners(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.PointMatrix points
@@ -87,7 +87,7 @@ namespace App.Imaging
 			return SharedInstances.NativeBlendMat.Invoke(src.NativePtr, size.width, size.height, points.NativePtr);
 		}
 
-		public static bool TryNormalizeMat(
+		public static bool CheckChessboard(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size
 		)
@@ -98,7 +98,7 @@ namespace App.Imaging
 			return SharedInstances.NativeNormalizeMat.Invoke(src.NativePtr, size.width, size.height);
 		}
 
-		public static bool TryRemapMat(
+		public static bool FindChessboardCornersSBWithMeta(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat map, 
@@ -116,7 +116,7 @@ namespace App.Imaging
 			return SharedInstances.NativeRemapMat.Invoke(src.NativePtr, size.width, size.height, map.NativePtr, mode, dst.NativePtr);
 		}
 
-		public static bool TryThresholdMat(
+		public static bool FindChessboardCornersSB(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat dst, 
@@ -131,7 +131,7 @@ namespace App.Imaging
 			return SharedInstances.NativeThresholdMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr, type);
 		}
 
-		public static bool TryAddWeightedMat(
+		public static bool FindChessboardCornersSB(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat dst
@@ -145,7 +145,7 @@ namespace App.Imaging
 			return SharedInstances.NativeAddWeightedMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr);
 		}
 
-		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar CreateScalarFromMats(
+		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar EstimateChessboardSharpness(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat other, 
@@ -178,7 +178,7 @@ namespace App.Imaging
 			return new PrivaNor.OpenCVForUnity.CoreModule.Scalar(ret);
 		}
 
-		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar CreateScalarFromMat(
+		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar EstimateChessboardSharpness(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat other, 
@@ -206,7 +206,7 @@ namespace App.Imaging
 			return new PrivaNor.OpenCVForUnity.CoreModule.Scalar(ret);
 		}
 
-		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar CreateScalarWithScale(
+		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar EstimateChessboardSharpness(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat other, 
@@ -227,7 +227,7 @@ namespace App.Imaging
 			return new PrivaNor.OpenCVForUnity.CoreModule.Scalar(ret);
 		}
 
-		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar CreateScalarFromPair(
+		public static PrivaNor.OpenCVForUnity.CoreModule.Scalar EstimateChessboardSharpness(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat other
@@ -247,7 +247,7 @@ namespace App.Imaging
 			return new PrivaNor.OpenCVForUnity.CoreModule.Scalar(ret);
 		}
 
-		public static bool TryCompareMats(
+		public static bool Find4QuadCornerSubpix(
 			Interop.Mat first, 
 			Interop.Mat second, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size
@@ -261,7 +261,7 @@ namespace App.Imaging
 			return SharedInstances.NativeCompareMats.Invoke(first.NativePtr, second.NativePtr, size.width, size.height);
 		}
 
-		public static void FillMatRegion(
+		public static void DrawChessboardCorners(
 			Interop.Mat dst, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.PointMatrix points, 
@@ -284,7 +284,7 @@ namespace App.Imaging
 			);
 		}
 
-		public static void ApplyMatBlend(
+		public static void DrawFrameAxes(
 			Interop.Mat src1, 
 			Interop.Mat src2, 
 			Interop.Mat src3, 
@@ -318,7 +318,7 @@ namespace App.Imaging
 			);
 		}
 
-		public static void ApplyMatCombine(
+		public static void DrawFrameAxes(
 			Interop.Mat src1, 
 			Interop.Mat src2, 
 			Interop.Mat src3, 
@@ -338,7 +338,7 @@ namespace App.Imaging
 			if (dst != null)
 				SharedInstances.ThrowIfDisposed.Invoke(dst);
 
-			// The order is the same as ApplyMatBlend without mode. Reordering the mats would
+			// The order is the same as the 7-argument DrawFrameAxes without mode. Reordering the mats would
 			// silently swap roles on the native side.
 			SharedInstances.NativeMatCombine.Invoke(
 				src1.NativePtr, 
@@ -350,7 +350,7 @@ namespace App.Imaging
 			);
 		}
 
-		public static bool TryWarpAffineMat(
+		public static bool FindCirclesGrid(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat dst, 
@@ -365,7 +365,7 @@ namespace App.Imaging
 			return SharedInstances.NativeWarpAffineMat.Invoke(src.NativePtr, size.width, size.height, dst.NativePtr, flags);
 		}
 
-		public static bool TryMatchTemplate(
+		public static bool FindCirclesGrid(
 			Interop.Mat src, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
 			Interop.Mat templ
@@ -379,7 +379,7 @@ namespace App.Imaging
 			return SharedInstances.NativeMatchTemplate.Invoke(src.NativePtr, size.width, size.height, templ.NativePtr);
 		}
 
-		public static double CalcOpticalFlowEcc(
+		public static double CalibrateCameraExtended(
 			System.Collections.Generic.List<Interop.Mat> firstPoints, 
 			System.Collections.Generic.List<Interop.Mat> secondPoints, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 
@@ -442,7 +442,7 @@ namespace App.Imaging
 			return ret;
 		}
 
-		public static double CalcFindTransformEcc(
+		public static double CalibrateCameraExtended(
 			System.Collections.Generic.List<Interop.Mat> firstPoints, 
 			System.Collections.Generic.List<Interop.Mat> secondPoints, 
 			PrivaNor.OpenCVForUnity.CoreModule.Size size, 

@@ -9,7 +9,7 @@ namespace App.Imaging
         /// NativeHandle on a null Mat throws NullReferenceException before the native routine is
         /// reached.
         /// </summary>
-        public static int ComputeFiveHandles(Mat a, Mat b, Mat c, Mat d, Mat e)
+        public static int RecoverPose(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -23,7 +23,7 @@ namespace App.Imaging
         /// The double sits between the sixth and seventh handles. The native call depends on this
         /// position, so the argument order must be kept when editing.
         /// </summary>
-        public static int ComputeNineHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m, Mat p)
+        public static int RecoverPose(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m, Mat p)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -38,7 +38,7 @@ namespace App.Imaging
             return SharedInstances.ComputeNineHandlesScaledNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle, g.NativeHandle, i, m.NativeHandle, p.NativeHandle);
         }
 
-        public static int ComputeEightHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m)
+        public static int RecoverPose(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i, Mat m)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -50,7 +50,7 @@ namespace App.Imaging
             return SharedInstances.ComputeEightHandlesScaledNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle, g.NativeHandle, i, m.NativeHandle);
         }
 
-        public static int ComputeSevenHandlesScaled(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i)
+        public static int RecoverPose(Mat a, Mat b, Mat c, Mat d, Mat e, Mat g, double i)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -65,7 +65,7 @@ namespace App.Imaging
         /// The int is passed between the first and second handles and is not checked, because only
         /// Mat arguments go through the check.
         /// </summary>
-        public static void ProcessFourHandlesWithInt(Mat a, int b, Mat c, Mat d)
+        public static void ComputeCorrespondEpilines(Mat a, int b, Mat c, Mat d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
@@ -73,7 +73,7 @@ namespace App.Imaging
             SharedInstances.ProcessFourHandlesWithIntNative.Invoke(a.NativeHandle, b, c.NativeHandle, d.NativeHandle);
         }
 
-        public static void ProcessFiveHandlesA(Mat a, Mat b, Mat c, Mat d, Mat e)
+        public static void TriangulatePoints(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -83,7 +83,7 @@ namespace App.Imaging
             SharedInstances.ProcessFiveHandlesANative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e.NativeHandle);
         }
 
-        public static void ProcessFiveHandlesB(Mat a, Mat b, Mat c, Mat d, Mat e)
+        public static void CorrectMatches(Mat a, Mat b, Mat c, Mat d, Mat e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -97,14 +97,14 @@ namespace App.Imaging
         /// Only the two Mat arguments are checked. The numeric values go to the native routine
         /// unchanged, with no range check here.
         /// </summary>
-        public static void ProcessFiveWithDoubles(Mat a, double b, int c, double d, Mat e)
+        public static void FilterSpeckles(Mat a, double b, int c, double d, Mat e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (e != null) SharedInstances.ThrowIfDisposed.Invoke(e);
             SharedInstances.ProcessFiveWithDoublesNative.Invoke(a.NativeHandle, b, c, d, e.NativeHandle);
         }
 
-        public static void ProcessFourWithDouble(Mat a, double b, int c, double d)
+        public static void FilterSpeckles(Mat a, double b, int c, double d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             SharedInstances.ProcessFourWithDoubleNative.Invoke(a.NativeHandle, b, c, d);
@@ -114,7 +114,7 @@ namespace App.Imaging
         /// No Mat is involved, so there are no argument checks. The result is always a new Rect
         /// built from native output.
         /// </summary>
-        public static PrivaNor.OpenCVForUnity.CoreModule.Rect CombineRects(PrivaNor.OpenCVForUnity.CoreModule.Rect a, PrivaNor.OpenCVForUnity.CoreModule.Rect b, int c, int d, int e)
+        public static PrivaNor.OpenCVForUnity.CoreModule.Rect GetValidDisparityROI(PrivaNor.OpenCVForUnity.CoreModule.Rect a, PrivaNor.OpenCVForUnity.CoreModule.Rect b, int c, int d, int e)
         {
             // The native side fills four doubles, and the Rect is built from this array. Its
             // length must stay at four to match what the native call writes.
@@ -125,21 +125,21 @@ namespace App.Imaging
             return new PrivaNor.OpenCVForUnity.CoreModule.Rect(retVal);
         }
 
-        public static void ProcessFiveMixed(Mat a, Mat b, int c, int d, int e)
+        public static void ValidateDisparity(Mat a, Mat b, int c, int d, int e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             SharedInstances.ProcessFiveMixedNative.Invoke(a.NativeHandle, b.NativeHandle, c, d, e);
         }
 
-        public static void ProcessFourMixed(Mat a, Mat b, int c, int d)
+        public static void ValidateDisparity(Mat a, Mat b, int c, int d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             SharedInstances.ProcessFourMixedNative.Invoke(a.NativeHandle, b.NativeHandle, c, d);
         }
 
-        public static void ProcessFiveWithFlag(Mat a, Mat b, Mat c, bool d, int e)
+        public static void ReprojectImageTo3D(Mat a, Mat b, Mat c, bool d, int e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -149,17 +149,17 @@ namespace App.Imaging
             SharedInstances.ProcessFiveWithFlagNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, (byte)(d == true ? 1 : 0), e);
         }
 
-        public static void ProcessFourWithFlag(Mat a, Mat b, Mat c, bool d)
+        public static void ReprojectImageTo3D(Mat a, Mat b, Mat c, bool d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
             if (c != null) SharedInstances.ThrowIfDisposed.Invoke(c);
             // The flag is passed as a byte, 1 for true and 0 for false, the same as in
-            // ProcessFiveWithFlag.
+            // the 5-argument ReprojectImageTo3D.
             SharedInstances.ProcessFourWithFlagNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, (byte)(d == true ? 1 : 0));
         }
 
-        public static void ProcessThreeHandles(Mat a, Mat b, Mat c)
+        public static void ReprojectImageTo3D(Mat a, Mat b, Mat c)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -170,7 +170,7 @@ namespace App.Imaging
         /// <summary>
         /// The native double result is returned as given, with no conversion or range check.
         /// </summary>
-        public static double ComputeThreeHandlesDouble(Mat a, Mat b, Mat c)
+        public static double SampsonDistance(Mat a, Mat b, Mat c)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -178,7 +178,7 @@ namespace App.Imaging
             return SharedInstances.ComputeThreeHandlesDoubleNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle);
         }
 
-        public static int ComputeSixWithDoubles(Mat a, Mat b, Mat c, Mat d, double e, double g)
+        public static int EstimateAffine3D(Mat a, Mat b, Mat c, Mat d, double e, double g)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -187,7 +187,7 @@ namespace App.Imaging
             return SharedInstances.ComputeSixWithDoublesNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e, g);
         }
 
-        public static int ComputeFiveWithDouble(Mat a, Mat b, Mat c, Mat d, double e)
+        public static int EstimateAffine3D(Mat a, Mat b, Mat c, Mat d, double e)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -196,7 +196,7 @@ namespace App.Imaging
             return SharedInstances.ComputeFiveWithDoubleNative.Invoke(a.NativeHandle, b.NativeHandle, c.NativeHandle, d.NativeHandle, e);
         }
 
-        public static int ComputeFourHandles(Mat a, Mat b, Mat c, Mat d)
+        public static int EstimateAffine3D(Mat a, Mat b, Mat c, Mat d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -209,7 +209,7 @@ namespace App.Imaging
         /// Returns a new Mat around the native result, and may write one output value into the
         /// optional array.
         /// </summary>
-        public static Mat CreateBufferFromArray(Mat a, Mat b, double[] c, bool d)
+        public static Mat EstimateAffine3D(Mat a, Mat b, double[] c, bool d)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
@@ -230,26 +230,26 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same flow as CreateBufferFromArray but without the flag. The buffer size is computed
+        /// Same flow as the 4-argument EstimateAffine3D but without the flag. The buffer size is computed
         /// inline here rather than through IntMultiply.
         /// </summary>
-        public static Mat CreateHandleFromArray(Mat a, Mat b, double[] c)
+        public static Mat EstimateAffine3D(Mat a, Mat b, double[] c)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);
-            // Unlike the buffer in CreateBufferFromArray, this length is a plain int
+            // Unlike the buffer in the 4-argument EstimateAffine3D, this length is a plain int
             // multiplication. In an unchecked context an overflowing product wraps, and a negative
             // result makes the allocation throw OverflowException.
             double[] buffer = new double[ResourceConstants.IntSetting018 * ResourceConstants.IntSetting019];
             var res = SharedInstances.CreateHandleFromArrayNative.Invoke(a.NativeHandle, b.NativeHandle, buffer);
             var ret = new Mat(SharedInstances.WrapNativeHandle.Invoke(res));
-            // The same single-element copy as in CreateBufferFromArray. A null array skips it and
+            // The same single-element copy as in the 4-argument EstimateAffine3D. A null array skips it and
             // leaves the rest of the native output discarded.
             if (c != null) c[-770875376 + ResourceConstants.IntSetting001] = buffer[-770875376 + ResourceConstants.IntSetting001];
             return ret;
         }
 
-        public static Mat CreateHandleFromPair(Mat a, Mat b)
+        public static Mat EstimateAffine3D(Mat a, Mat b)
         {
             if (a != null) SharedInstances.ThrowIfDisposed.Invoke(a);
             if (b != null) SharedInstances.ThrowIfDisposed.Invoke(b);

@@ -10,7 +10,7 @@ namespace App.Imaging
 	/// </summary>
 	public partial class NativeCalls
 	{
-		public static Mat ProcessPairScaled(PointMatrix first, PointMatrix second, int index, double scale)
+		public static Mat FindFundamentalMat(PointMatrix first, PointMatrix second, int index, double scale)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -24,7 +24,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPairIndexed(PointMatrix first, PointMatrix second, int index)
+		public static Mat FindFundamentalMat(PointMatrix first, PointMatrix second, int index)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -34,7 +34,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPair(PointMatrix first, PointMatrix second)
+		public static Mat FindFundamentalMat(PointMatrix first, PointMatrix second)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -48,7 +48,7 @@ namespace App.Imaging
 		/// Unlike the pair overloads, this one also runs the source matrix and the parameter object
 		/// through the same check before their handles are read.
 		/// </summary>
-		public static Mat ProcessTripleWithSource(PointMatrix first, PointMatrix second, Mat source, UsacParams parameters)
+		public static Mat FindFundamentalMat(PointMatrix first, PointMatrix second, Mat source, UsacParams parameters)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -68,7 +68,7 @@ namespace App.Imaging
 		/// The extra matrix comes last in the signature but is checked with the other matrices
 		/// before the call. Its handle also goes last in the native argument list.
 		/// </summary>
-		public static Mat ProcessWeightedSeven(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode, Mat extra)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode, Mat extra)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -85,7 +85,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessTripleWithScale(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB, int mode)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -97,7 +97,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessTripleWithTwoScales(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -109,7 +109,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessTripleWithScalar(Mat first, Mat second, Mat third, int index, double scale)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, int index, double scale)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -121,7 +121,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessTripleWithIndex(Mat first, Mat second, Mat third, int index)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, int index)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -133,7 +133,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessTriple(Mat first, Mat second, Mat third)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -149,7 +149,7 @@ namespace App.Imaging
 		/// Point is not passed as an object. Its x and y are read here and sent as two separate
 		/// values, so the native side never sees the Point itself.
 		/// </summary>
-		public static Mat ProcessPointWeightedNine(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode, Mat extra)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode, Mat extra)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -168,7 +168,7 @@ namespace App.Imaging
 		/// This overload is the Nine variant without the extra matrix. The remaining arguments keep
 		/// the same relative order.
 		/// </summary>
-		public static Mat ProcessPointWeightedEight(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB, int mode)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -178,7 +178,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPointWeightedSeven(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -188,7 +188,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPointWeightedSix(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scale)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index, double scale)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -198,7 +198,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPointWeightedFive(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, int index)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -212,7 +212,7 @@ namespace App.Imaging
 		/// Of the point overloads, this one has the fewest arguments: two matrices, the value and
 		/// the point coordinates.
 		/// </summary>
-		public static Mat ProcessPointWeightedFour(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -222,7 +222,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessWeightedPair(Mat first, Mat second, double value)
+		public static Mat FindEssentialMat(Mat first, Mat second, double value)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -232,7 +232,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessPairOnly(Mat first, Mat second)
+		public static Mat FindEssentialMat(Mat first, Mat second)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -246,7 +246,7 @@ namespace App.Imaging
 		/// The six matrices are checked and then passed in declaration order, followed by index,
 		/// scaleA, scaleB and the extra handle.
 		/// </summary>
-		public static Mat ProcessSixMatsWeightedTen(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB, Mat extra)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB, Mat extra)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -269,7 +269,7 @@ namespace App.Imaging
 		/// <summary>
 		/// This has the same matrix order as the Ten variant, without the extra matrix.
 		/// </summary>
-		public static Mat ProcessSixMatsWeightedNine(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scaleA, double scaleB)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -287,7 +287,7 @@ namespace App.Imaging
 			return new Mat(SharedInstances.qml.Invoke(result));
 		}
 
-		public static Mat ProcessSixMatsWeightedEight(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scale)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index, double scale)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -308,7 +308,7 @@ namespace App.Imaging
 		/// <summary>
 		/// This is the smallest of the six-matrix overloads. Only index follows the handles.
 		/// </summary>
-		public static Mat ProcessSixMatsWeightedSeven(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index)
+		public static Mat FindEssentialMat(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, int index)
 		{
 			if (first != null)
 				SharedInstances.ThrowIfDisposed.Invoke(first);

@@ -13,7 +13,7 @@ namespace App.Imaging
 		/// matrix skips that check and then reaches the css read, where it throws
 		/// NullReferenceException. The handles go to toy in parameter order.
 		/// </summary>
-		public static void ForwardFiveMats(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5)
+		public static void FisheyeUndistortPoints(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5)
 		{
 			if (mat1 != null)
 			{
@@ -45,7 +45,7 @@ namespace App.Imaging
 			SharedInstances.toy(css, css2, css3, css4, css5);
 		}
 
-		public static void ForwardFourMats(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4)
+		public static void FisheyeUndistortPoints(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4)
 		{
 			if (mat1 != null)
 			{
@@ -74,7 +74,7 @@ namespace App.Imaging
 		/// The Size is split into width and height and placed between the fourth and fifth handles,
 		/// then fps follows. This is the positional layout that qiz expects.
 		/// </summary>
-		public static void ForwardMatsWithSizeAndFps(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, int fps, Interop.Mat mat5, Interop.Mat mat6)
+		public static void FisheyeInitUndistortRectifyMap(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, int fps, Interop.Mat mat5, Interop.Mat mat6)
 		{
 			if (mat1 != null)
 			{
@@ -115,9 +115,9 @@ namespace App.Imaging
 
 		/// <summary>
 		/// The Size is split into width and height and appended after all five handles, unlike
-		/// ForwardMatsWithSizeAndFps, where it sits in the middle of the handles.
+		/// FisheyeInitUndistortRectifyMap, where it sits in the middle of the handles.
 		/// </summary>
-		public static void ForwardMatsWithSize(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5, PrivaNor.OpenCVForUnity.CoreModule.Size size)
+		public static void FisheyeUndistortImage(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5, PrivaNor.OpenCVForUnity.CoreModule.Size size)
 		{
 			if (mat1 != null)
 			{
@@ -150,9 +150,9 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Same checks and layout as ForwardFiveMats, but the handles go to ptw instead of toy.
+		/// Same checks and layout as the 5-argument FisheyeUndistortPoints, but the handles go to ptw instead of toy.
 		/// </summary>
-		public static void ForwardFiveMatsAlt(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5)
+		public static void FisheyeUndistortImage(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, Interop.Mat mat5)
 		{
 			if (mat1 != null)
 			{
@@ -183,9 +183,9 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Same checks and layout as ForwardFourMats, but the handles go to utk instead of rwh.
+		/// Same checks and layout as the 4-argument FisheyeUndistortPoints, but the handles go to utk instead of rwh.
 		/// </summary>
-		public static void ForwardFourMatsAlt(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4)
+		public static void FisheyeUndistortImage(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4)
 		{
 			if (mat1 != null)
 			{
@@ -214,7 +214,7 @@ namespace App.Imaging
 		/// Two sizes are flattened into separate width/height pairs. firstValue sits between the
 		/// second pair of handles and secondSize, and secondValue comes last.
 		/// </summary>
-		public static void ForwardMatsWithTwoSizes(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double firstValue, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double secondValue)
+		public static void FisheyeEstimateNewCameraMatrixForUndistortRectify(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double firstValue, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double secondValue)
 		{
 			if (mat1 != null)
 			{
@@ -247,10 +247,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Like ForwardMatsWithTwoSizes, but with a single scale value placed before secondSize and
+		/// Like the 8-argument FisheyeEstimateNewCameraMatrixForUndistortRectify, but with a single scale value placed before secondSize and
 		/// no trailing value.
 		/// </summary>
-		public static void ForwardMatsWithSizeAndScale(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double scale, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize)
+		public static void FisheyeEstimateNewCameraMatrixForUndistortRectify(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double scale, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize)
 		{
 			if (mat1 != null)
 			{
@@ -280,10 +280,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Like ForwardMatsWithSizeAndScale, but with no second size. scale is the last argument to
+		/// Like the 7-argument FisheyeEstimateNewCameraMatrixForUndistortRectify, but with no second size. scale is the last argument to
 		/// tpr.
 		/// </summary>
-		public static void ForwardMatsWithScale(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double scale)
+		public static void FisheyeEstimateNewCameraMatrixForUndistortRectify(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4, double scale)
 		{
 			if (mat1 != null)
 			{
@@ -314,7 +314,7 @@ namespace App.Imaging
 		/// The Size is flattened between the second and third handles. No scalar follows the last
 		/// handle.
 		/// </summary>
-		public static void ForwardMatsWithSizeOnly(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4)
+		public static void FisheyeEstimateNewCameraMatrixForUndistortRectify(Interop.Mat mat1, Interop.Mat mat2, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat3, Interop.Mat mat4)
 		{
 			if (mat1 != null)
 			{
@@ -347,7 +347,7 @@ namespace App.Imaging
 		/// handles. Only mat1 and mat2 go through ThrowIfDisposed; the point lists go through qti
 		/// instead.
 		/// </summary>
-		public static double TrackPointsWithCriteria(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
+		public static double FisheyeCalibrate(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
 		{
 			if (mat1 != null)
 			{
@@ -387,10 +387,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Same sequence as TrackPointsWithCriteria, but without a TermCriteria: only flags follows
+		/// Same sequence as the 9-argument FisheyeCalibrate, but without a TermCriteria: only flags follows
 		/// the six handles passed to ubf.
 		/// </summary>
-		public static double ComputeFlowError(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults, int flags)
+		public static double FisheyeCalibrate(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults, int flags)
 		{
 			if (mat1 != null)
 			{
@@ -426,7 +426,7 @@ namespace App.Imaging
 		/// Same sequence as the other point variants, with no flags and no criteria. Only mat1 and
 		/// mat2 are checked.
 		/// </summary>
-		public static double TrackPointsFlow(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults)
+		public static double FisheyeCalibrate(System.Collections.Generic.List<Interop.Mat> firstPoints, System.Collections.Generic.List<Interop.Mat> secondPoints, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat1, Interop.Mat mat2, System.Collections.Generic.List<Interop.Mat> firstResults, System.Collections.Generic.List<Interop.Mat> secondResults)
 		{
 			if (mat1 != null)
 			{
@@ -460,7 +460,7 @@ namespace App.Imaging
 		/// Eleven matrices are each checked, then read in order. The first Size sits after the
 		/// fourth handle; flags, secondSize, firstValue and secondValue follow the eleventh handle.
 		/// </summary>
-		public static void ForwardLargeMatBatch(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double firstValue, double secondValue)
+		public static void FisheyeStereoRectify(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double firstValue, double secondValue)
 		{
 			if (mat1 != null)
 			{
@@ -527,10 +527,10 @@ namespace App.Imaging
 		}
 
 		/// <summary>
-		/// Same layout as ForwardLargeMatBatch, except that it ends with one double instead of two
+		/// Same layout as the 16-argument FisheyeStereoRectify, except that it ends with one double instead of two
 		/// and calls vjp.
 		/// </summary>
-		public static void ForwardLargeMatBatchAlt(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double value)
+		public static void FisheyeStereoRectify(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize, double value)
 		{
 			if (mat1 != null)
 			{

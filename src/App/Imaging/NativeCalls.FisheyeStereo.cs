@@ -11,7 +11,7 @@ namespace App.Imaging {
         /// Each Size is split into width and height, and the two sizes travel as separate pairs, so
         /// the native side receives sixteen scalar and handle values.
         /// </summary>
-        public static void DispatchWithTwoSizes(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize) {
+        public static void FisheyeStereoRectify(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags, PrivaNor.OpenCVForUnity.CoreModule.Size secondSize) {
             // Every Mat is handed to ThrowIfDisposed before any native pointer is read. That way
             // no handle reaches native code until all eleven have been through the same call.
             if (mat1 != null) {
@@ -54,10 +54,10 @@ namespace App.Imaging {
         }
         
         /// <summary>
-        /// Same as DispatchWithTwoSizes without the trailing second size. The native call takes one
+        /// Same as the 14-argument FisheyeStereoRectify without the trailing second size. The native call takes one
         /// width and height pair and ends at flags.
         /// </summary>
-        public static void DispatchWithOneSize(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags) {
+        public static void FisheyeStereoRectify(Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, Interop.Mat mat7, Interop.Mat mat8, Interop.Mat mat9, Interop.Mat mat10, Interop.Mat mat11, int flags) {
             if (mat1 != null) {
                 SharedInstances.ThrowIfDisposed(mat1);
             }
@@ -101,7 +101,7 @@ namespace App.Imaging {
         /// Takes three lists of Mats plus six single Mats and returns the double produced by the
         /// native routine. The TermCriteria is unpacked into type, maxCount and epsilon.
         /// </summary>
-        public static double DispatchListsWithCriteria(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
+        public static double FisheyeStereoCalibrate(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6, int flags, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria) {
             if (mat1 != null) {
                 SharedInstances.ThrowIfDisposed(mat1);
             }
@@ -131,10 +131,10 @@ namespace App.Imaging {
         }
         
         /// <summary>
-        /// Same shape as DispatchListsWithCriteria but with no flags or criteria. The native call
+        /// Same shape as the 12-argument FisheyeStereoCalibrate but with no flags or criteria. The native call
         /// ends at mat6.
         /// </summary>
-        public static double DispatchListsOnly(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6) {
+        public static double FisheyeStereoCalibrate(System.Collections.Generic.List<Interop.Mat> list1, System.Collections.Generic.List<Interop.Mat> list2, System.Collections.Generic.List<Interop.Mat> list3, Interop.Mat mat1, Interop.Mat mat2, Interop.Mat mat3, Interop.Mat mat4, PrivaNor.OpenCVForUnity.CoreModule.Size size, Interop.Mat mat5, Interop.Mat mat6) {
             if (mat1 != null) {
                 SharedInstances.ThrowIfDisposed(mat1);
             }

@@ -11,7 +11,7 @@ namespace App.Imaging
         /// read. The native call fills the two region arrays; the caller's Rect objects are updated
         /// only afterwards.
         /// </summary>
-        public static float ComputeTileScore(Mat input1, Mat input2, Mat input3, Mat input4, Mat input5, Mat input6, List<Mat> points1, List<Mat> points2, Size size, Mat param1, Mat param2, Mat param3, Mat param4, Mat output1, Mat output2, Mat output3, Mat output4, Mat output5, Mat output6, Mat output7, double alpha, Size newSize, Rect region1, Rect region2, int flags)
+        public static float Rectify3Collinear(Mat input1, Mat input2, Mat input3, Mat input4, Mat input5, Mat input6, List<Mat> points1, List<Mat> points2, Size size, Mat param1, Mat param2, Mat param3, Mat param4, Mat output1, Mat output2, Mat output3, Mat output4, Mat output5, Mat output6, Mat output7, double alpha, Size newSize, Rect region1, Rect region2, int flags)
         {
             Mat[] checkedMats = { input1, input2, input3, input4, input5, input6, param1, param2, param3, param4, output1, output2, output3, output4, output5, output6, output7 };
             foreach (Mat checkedMat in checkedMats)
@@ -64,7 +64,7 @@ namespace App.Imaging
         /// Returns a new camera matrix built from the given matrix and coefficients, and optionally
         /// reports a region. Alpha and newSize are passed through unchanged.
         /// </summary>
-        public static Mat CreateTransformMat(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize, Rect region, bool centered)
+        public static Mat GetOptimalNewCameraMatrix(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize, Rect region, bool centered)
         {
             if (matrix != null)
             {
@@ -92,10 +92,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// This is the same as CreateTransformMat but without the centered flag, so it calls a
+        /// This is the same as the 7-argument GetOptimalNewCameraMatrix but without the centered flag, so it calls a
         /// different native entry point.
         /// </summary>
-        public static Mat CreateSampledMat(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize, Rect region)
+        public static Mat GetOptimalNewCameraMatrix(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize, Rect region)
         {
             if (matrix != null)
             {
@@ -122,7 +122,7 @@ namespace App.Imaging
         /// <summary>
         /// This overload has no region output, so no buffer is allocated.
         /// </summary>
-        public static Mat CreateResizedMat(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize)
+        public static Mat GetOptimalNewCameraMatrix(Mat matrix, Mat coefficients, Size size, double alpha, Size newSize)
         {
             if (matrix != null)
             {
@@ -139,7 +139,7 @@ namespace App.Imaging
         /// This overload passes neither newSize nor a region. Only the size and alpha reach the
         /// native side.
         /// </summary>
-        public static Mat CreateCroppedMat(Mat matrix, Mat coefficients, Size size, double alpha)
+        public static Mat GetOptimalNewCameraMatrix(Mat matrix, Mat coefficients, Size size, double alpha)
         {
             if (matrix != null)
             {
@@ -157,7 +157,7 @@ namespace App.Imaging
         /// written into output1 and output2, which therefore must be allocated by the caller. The
         /// method argument is passed through unchanged.
         /// </summary>
-        public static void BindMatBuffers(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, int method)
+        public static void CalibrateHandEye(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, int method)
         {
             if (output1 != null)
             {
@@ -178,10 +178,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Identical to BindMatBuffers except that no method argument is passed, so voy is called
+        /// Identical to the 7-argument CalibrateHandEye except that no method argument is passed, so voy is called
         /// instead of rct.
         /// </summary>
-        public static void CopyMatBuffers(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2)
+        public static void CalibrateHandEye(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2)
         {
             if (output1 != null)
             {
@@ -203,7 +203,7 @@ namespace App.Imaging
         /// Four outputs are written in place by the native call. Each output is checked before the
         /// lists are converted.
         /// </summary>
-        public static void ExecuteBlend(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, Mat output3, Mat output4, int method)
+        public static void CalibrateRobotWorldHandEye(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, Mat output3, Mat output4, int method)
         {
             if (output1 != null)
             {
@@ -230,9 +230,9 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// This is the same as ExecuteBlend without a method argument, so it routes to vmw.
+        /// This is the same as the 9-argument CalibrateRobotWorldHandEye without a method argument, so it routes to vmw.
         /// </summary>
-        public static void ExecuteMatch(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, Mat output3, Mat output4)
+        public static void CalibrateRobotWorldHandEye(List<Mat> list1, List<Mat> list2, List<Mat> list3, List<Mat> list4, Mat output1, Mat output2, Mat output3, Mat output4)
         {
             if (output1 != null)
             {
@@ -262,7 +262,7 @@ namespace App.Imaging
         /// Both arguments are handed to the native call by handle, and nothing is returned. Any
         /// effect is seen only through the Mats themselves.
         /// </summary>
-        public static void ConnectMats(Mat source, Mat destination)
+        public static void ConvertPointsToHomogeneous(Mat source, Mat destination)
         {
             if (source != null)
             {
@@ -276,9 +276,9 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Takes the same argument shape as ConnectMats but calls the vay entry point.
+        /// Takes the same argument shape as ConvertPointsToHomogeneous but calls the vay entry point.
         /// </summary>
-        public static void DisconnectMats(Mat source, Mat destination)
+        public static void ConvertPointsFromHomogeneous(Mat source, Mat destination)
         {
             if (source != null)
             {
@@ -296,7 +296,7 @@ namespace App.Imaging
         /// threshold, confidence and iterations as given. Mask is passed by handle so the native
         /// side can write into it.
         /// </summary>
-        public static Mat CreateNdTransform(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, int iterations, Mat mask)
+        public static Mat FindFundamentalMat(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, int iterations, Mat mask)
         {
             if (points1 != null)
             {
@@ -315,9 +315,9 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// This is the same as CreateNdTransform without a mask.
+        /// This is the same as the 7-argument FindFundamentalMat without a mask.
         /// </summary>
-        public static Mat CreateNdMatPair(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, int iterations)
+        public static Mat FindFundamentalMat(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, int iterations)
         {
             if (points1 != null)
             {
@@ -333,7 +333,7 @@ namespace App.Imaging
         /// <summary>
         /// This variant takes a mask but no iteration count, so it calls vmp.
         /// </summary>
-        public static Mat CreateNdMatWithRoi(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, Mat mask)
+        public static Mat FindFundamentalMat(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence, Mat mask)
         {
             if (points1 != null)
             {
@@ -353,7 +353,7 @@ namespace App.Imaging
         /// <summary>
         /// This is the smallest variant, with no iterations and no mask, and it routes to seq.
         /// </summary>
-        public static Mat CreateNdResult(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence)
+        public static Mat FindFundamentalMat(PointMatrix points1, PointMatrix points2, int method, double threshold, double confidence)
         {
             if (points1 != null)
             {

@@ -9,7 +9,7 @@ namespace App.Imaging
     /// </summary>
     public partial class NativeCalls
     {
-        public static void ForwardThreeHandles(Mat first, Mat second, Mat third)
+        public static void Rodrigues(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -22,7 +22,7 @@ namespace App.Imaging
             SharedInstances.qeu.Invoke(first.css, second.css, third.css);
         }
 
-        public static void ForwardTwoHandles(Mat first, Mat second)
+        public static void Rodrigues(Mat first, Mat second)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -38,7 +38,7 @@ namespace App.Imaging
         /// down to none. Each result is the handle from the native routine, passed through qml and
         /// wrapped in a new Mat.
         /// </summary>
-        public static Mat BuildBlendedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations, double confidence)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations, double confidence)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -55,10 +55,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same as BuildBlendedResult without confidence. The extra arguments are passed to wgk
+        /// Same as the 7-argument FindHomography without confidence. The extra arguments are passed to wgk
         /// unchanged, with no range check in managed code.
         /// </summary>
-        public static Mat BuildWeightedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask, int iterations)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -74,7 +74,7 @@ namespace App.Imaging
         /// Same pattern without iterations. The mask is still required, because its css is read
         /// unconditionally.
         /// </summary>
-        public static Mat BuildScaledResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold, Mat mask)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -89,7 +89,7 @@ namespace App.Imaging
         /// <summary>
         /// No mask parameter here, so only the two point sets are checked.
         /// </summary>
-        public static Mat BuildSampledResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, int method, double threshold)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -103,7 +103,7 @@ namespace App.Imaging
         /// The method value is passed through to unx as given. Managed code does not validate its
         /// range.
         /// </summary>
-        public static Mat BuildIndexedResult(PointMatrix sourcePoints, PointMatrix targetPoints, int method)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, int method)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -116,7 +116,7 @@ namespace App.Imaging
         /// <summary>
         /// This is the minimal form. Only the two point sets reach sco.
         /// </summary>
-        public static Mat BuildPairedResult(PointMatrix sourcePoints, PointMatrix targetPoints)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -131,7 +131,7 @@ namespace App.Imaging
         /// iteration values. That object is checked like the other handles, and its css is passed
         /// last.
         /// </summary>
-        public static Mat BuildQuadResult(PointMatrix sourcePoints, PointMatrix targetPoints, Mat mask, UsacParams parameters)
+        public static Mat FindHomography(PointMatrix sourcePoints, PointMatrix targetPoints, Mat mask, UsacParams parameters)
         {
             if (sourcePoints != null)
                 SharedInstances.ThrowIfDisposed.Invoke(sourcePoints);
@@ -152,7 +152,7 @@ namespace App.Imaging
         /// place. The array is allocated before the call, and its length comes only from the
         /// expression below.
         /// </summary>
-        public static double[] ComputeSixWaySpectrum(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
+        public static double[] RQDecomp3x3(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -176,7 +176,7 @@ namespace App.Imaging
             return array;
         }
 
-        public static double[] ComputeFiveWayBuffer(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
+        public static double[] RQDecomp3x3(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -195,7 +195,7 @@ namespace App.Imaging
             return array;
         }
 
-        public static double[] ComputeQuadBuffer(Mat first, Mat second, Mat third, Mat fourth)
+        public static double[] RQDecomp3x3(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -211,7 +211,7 @@ namespace App.Imaging
             return array;
         }
 
-        public static double[] ComputeTripleBuffer(Mat first, Mat second, Mat third)
+        public static double[] RQDecomp3x3(Mat first, Mat second, Mat third)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -230,7 +230,7 @@ namespace App.Imaging
         /// The Forward methods return nothing. Any output happens inside the native routine,
         /// through the matrices it receives.
         /// </summary>
-        public static void ForwardEightHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh, Mat eighth)
+        public static void DecomposeProjectionMatrix(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh, Mat eighth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -253,7 +253,7 @@ namespace App.Imaging
             SharedInstances.qfc.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, seventh.css, eighth.css);
         }
 
-        public static void ForwardSevenHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh)
+        public static void DecomposeProjectionMatrix(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth, Mat seventh)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -272,7 +272,7 @@ namespace App.Imaging
             SharedInstances.vkv.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css, seventh.css);
         }
 
-        public static void ForwardSixHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
+        public static void DecomposeProjectionMatrix(Mat first, Mat second, Mat third, Mat fourth, Mat fifth, Mat sixth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -290,7 +290,7 @@ namespace App.Imaging
             SharedInstances.tam.Invoke(first.css, second.css, third.css, fourth.css, fifth.css, sixth.css);
         }
 
-        public static void ForwardFiveHandles(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
+        public static void DecomposeProjectionMatrix(Mat first, Mat second, Mat third, Mat fourth, Mat fifth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -305,7 +305,7 @@ namespace App.Imaging
             SharedInstances.vwa.Invoke(first.css, second.css, third.css, fourth.css, fifth.css);
         }
 
-        public static void ForwardFourHandles(Mat first, Mat second, Mat third, Mat fourth)
+        public static void DecomposeProjectionMatrix(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);
@@ -319,10 +319,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// This method has the same signature and checks as ForwardFourHandles but calls rmg
+        /// This method has the same signature and checks as the 4-argument DecomposeProjectionMatrix but calls rmg
         /// instead of pja. The two methods are not interchangeable.
         /// </summary>
-        public static void ForwardFourHandlesAlt(Mat first, Mat second, Mat third, Mat fourth)
+        public static void MatMulDeriv(Mat first, Mat second, Mat third, Mat fourth)
         {
             if (first != null)
                 SharedInstances.ThrowIfDisposed.Invoke(first);

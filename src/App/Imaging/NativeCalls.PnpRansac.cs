@@ -15,7 +15,7 @@ namespace App.Imaging
         /// the pose-estimation methods below, so the argument order must not be copied between the
         /// two groups.
         /// </summary>
-        public static void DispatchVoidSeven(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints, Mat jacobian)
+        public static void ProjectPoints(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints, Mat jacobian)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
@@ -38,9 +38,9 @@ namespace App.Imaging
             SharedInstances.pzf(objectPointsPtr, rvecPtr, tvecPtr, cameraMatrixPtr, distCoeffsPtr, imagePointsPtr, jacobianPtr);
         }
         /// <summary>
-        /// Same as DispatchVoidSeven without the jacobian, forwarded to pjc in the same order.
+        /// Same as the 7-argument ProjectPoints without the jacobian, forwarded to pjc in the same order.
         /// </summary>
-        public static void DispatchVoidSix(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints)
+        public static void ProjectPoints(Point3Matrix objectPoints, Mat rvec, Mat tvec, Mat cameraMatrix, DoubleBuffer distCoeffs, PointMatrix imagePoints)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (rvec != null) SharedInstances.ThrowIfDisposed(rvec);
@@ -60,7 +60,7 @@ namespace App.Imaging
         /// Pose estimation from matched object and image points, with rvec and tvec as in/out
         /// handles. The returned bool comes straight from the native routine.
         /// </summary>
-        public static bool DispatchBoolEight(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int flags)
+        public static bool SolvePnP(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int flags)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -84,9 +84,9 @@ namespace App.Imaging
             return SharedInstances.rso(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, flagValue);
         }
         /// <summary>
-        /// Same as DispatchBoolEight without flags, forwarded to tpd.
+        /// Same as the 8-argument SolvePnP without flags, forwarded to tpd.
         /// </summary>
-        public static bool DispatchBoolSeven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
+        public static bool SolvePnP(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -105,9 +105,9 @@ namespace App.Imaging
             return SharedInstances.tpd(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte);
         }
         /// <summary>
-        /// Same as DispatchBoolSeven without the guess flag, forwarded to qjb.
+        /// Same as the 7-argument SolvePnP without the guess flag, forwarded to qjb.
         /// </summary>
-        public static bool DispatchBoolSix(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
+        public static bool SolvePnP(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -128,7 +128,7 @@ namespace App.Imaging
         /// this fixed order: guess byte, iteration count, reprojection error, confidence. After
         /// those come the inliers handle and then flags.
         /// </summary>
-        public static bool DispatchBoolTwelve(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers, int flags)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers, int flags)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -160,9 +160,9 @@ namespace App.Imaging
             return SharedInstances.rvh(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations, error, confidenceValue, inliersPtr, flagValue);
         }
         /// <summary>
-        /// Same as DispatchBoolTwelve without flags, forwarded to uzu.
+        /// Same as the 12-argument SolvePnPRansac without flags, forwarded to uzu.
         /// </summary>
-        public static bool DispatchBoolEleven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence, Mat inliers)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -186,10 +186,10 @@ namespace App.Imaging
             return SharedInstances.uzu(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations, error, confidenceValue, inliersPtr);
         }
         /// <summary>
-        /// Same as DispatchBoolEleven without the inliers output, forwarded to ugy. This is why
+        /// Same as the 11-argument SolvePnPRansac without the inliers output, forwarded to ugy. This is why
         /// this variant has no inliers check.
         /// </summary>
-        public static bool DispatchBoolTen(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError, double confidence)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -211,9 +211,9 @@ namespace App.Imaging
             return SharedInstances.ugy(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations, error, confidenceValue);
         }
         /// <summary>
-        /// Same as DispatchBoolTen without confidence, forwarded to wfw.
+        /// Same as the 10-argument SolvePnPRansac without confidence, forwarded to wfw.
         /// </summary>
-        public static bool DispatchBoolNine(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount, float reprojectionError)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -234,10 +234,10 @@ namespace App.Imaging
             return SharedInstances.wfw(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations, error);
         }
         /// <summary>
-        /// Same as DispatchBoolNine without reprojectionError, forwarded to plx. Despite the name,
+        /// Same as the 9-argument SolvePnPRansac without reprojectionError, forwarded to plx. Despite the name,
         /// this method takes no flags parameter.
         /// </summary>
-        public static bool DispatchFlaggedEight(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -257,11 +257,11 @@ namespace App.Imaging
             return SharedInstances.plx(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations);
         }
         /// <summary>
-        /// Same as DispatchFlaggedEight without iterationsCount, forwarded to tkc. It has the same
-        /// parameter list as DispatchBoolSeven but calls a different native routine, so the two
+        /// Same as the 8-argument SolvePnPRansac without iterationsCount, forwarded to tkc. It has the same
+        /// parameter list as the 7-argument SolvePnP but calls a different native routine, so the two
         /// methods cannot be merged.
         /// </summary>
-        public static bool DispatchFlaggedSeven(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -280,10 +280,10 @@ namespace App.Imaging
             return SharedInstances.tkc(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte);
         }
         /// <summary>
-        /// Same parameters as DispatchBoolSix but forwarded to qlu instead of qjb. Callers choose
+        /// Same parameters as the 6-argument SolvePnP but forwarded to qlu instead of qjb. Callers choose
         /// the native routine by choosing the method.
         /// </summary>
-        public static bool DispatchSix(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);
@@ -303,7 +303,7 @@ namespace App.Imaging
         /// Robust variant that takes its settings as a UsacParams object instead of separate scalar
         /// values. The settings travel to rxe as a native handle, like the matrices.
         /// </summary>
-        public static bool DispatchWithToken(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, Mat inliers, UsacParams usacParams)
+        public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, Mat inliers, UsacParams usacParams)
         {
             if (objectPoints != null) SharedInstances.ThrowIfDisposed(objectPoints);
             if (imagePoints != null) SharedInstances.ThrowIfDisposed(imagePoints);

@@ -12,7 +12,7 @@ public partial class NativeCalls
 	/// The native routine gets the handles in parameter order, so swapping two arguments changes
 	/// which image fills each native slot.
 	/// </summary>
-	public static void DispatchFourteenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12, Mat mat13, Mat mat14)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12, Mat mat13, Mat mat14)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -33,7 +33,7 @@ public partial class NativeCalls
 		SharedInstances.upn.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css, mat10.css, mat11.css, mat12.css, mat13.css, mat14.css);
 	}
 
-	public static void DispatchThirteenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12, Mat mat13)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12, Mat mat13)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -51,7 +51,7 @@ public partial class NativeCalls
 		SharedInstances.tnb.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css, mat10.css, mat11.css, mat12.css, mat13.css);
 	}
 
-	public static void DispatchTwelveArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11, Mat mat12)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -68,7 +68,7 @@ public partial class NativeCalls
 		SharedInstances.pwi.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css, mat10.css, mat11.css, mat12.css);
 	}
 
-	public static void DispatchElevenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10, Mat mat11)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -84,7 +84,7 @@ public partial class NativeCalls
 		SharedInstances.ran.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css, mat10.css, mat11.css);
 	}
 
-	public static void DispatchTenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, Mat mat10)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -99,7 +99,7 @@ public partial class NativeCalls
 		SharedInstances.pmo.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css, mat10.css);
 	}
 
-	public static void DispatchNineArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -113,7 +113,7 @@ public partial class NativeCalls
 		SharedInstances.wdc.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css, mat9.css);
 	}
 
-	public static void DispatchEightArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -126,7 +126,7 @@ public partial class NativeCalls
 		SharedInstances.vbs.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css, mat8.css);
 	}
 
-	public static void DispatchSevenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -138,7 +138,7 @@ public partial class NativeCalls
 		SharedInstances.skw.Invoke(mat1.css, mat2.css, mat3.css, mat4.css, mat5.css, mat6.css, mat7.css);
 	}
 
-	public static void DispatchSixArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
+	public static void ComposeRT(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
 	{
 		Validate(mat1);
 		Validate(mat2);
@@ -153,7 +153,7 @@ public partial class NativeCalls
 	/// Unlike the other wrappers, this one mixes typed buffers with plain mats and passes the scale
 	/// straight through without checking it.
 	/// </summary>
-	public static void DispatchTypedArgs(Point3Matrix points, Mat mat1, Mat mat2, Mat mat3, DoubleBuffer values, PointMatrix pointMatrix, Mat mat4, double scale)
+	public static void ProjectPoints(Point3Matrix points, Mat mat1, Mat mat2, Mat mat3, DoubleBuffer values, PointMatrix pointMatrix, Mat mat4, double scale)
 	{
 		Validate(points);
 		Validate(mat1);

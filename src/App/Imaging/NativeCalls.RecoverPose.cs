@@ -22,7 +22,7 @@ namespace App.Imaging
         /// call sees only raw pointers, so the position of each argument must match the native
         /// signature exactly. Swapping two Mats still compiles but feeds the wrong buffers.
         /// </summary>
-        public static Mat BuildSixHandleResult(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
+        public static Mat FindEssentialMat(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -40,7 +40,7 @@ namespace App.Imaging
         /// Same pattern as the six-handle version, but the eighth argument is a UsacParams object.
         /// Its NativePointer is passed last, after the seven matrix handles.
         /// </summary>
-        public static Mat BuildEightHandleResult(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, UsacParams parameters)
+        public static Mat FindEssentialMat(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, UsacParams parameters)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -59,7 +59,7 @@ namespace App.Imaging
         /// <summary>
         /// Returns nothing, so any outcome of the native call is not visible to the caller.
         /// </summary>
-        public static void ReleaseFourHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4)
+        public static void DecomposeEssentialMat(Mat mat1, Mat mat2, Mat mat3, Mat mat4)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -73,7 +73,7 @@ namespace App.Imaging
         /// through without range checks, so zero, negative or non-finite values reach the native
         /// routine as given. The tenth Mat comes after the scalars, not with the other handles.
         /// </summary>
-        public static int ComputeThirteenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value1, double value2, Mat mat10)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value1, double value2, Mat mat10)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -93,7 +93,7 @@ namespace App.Imaging
         /// <summary>
         /// Same as the thirteen-argument form without the trailing Mat.
         /// </summary>
-        public static int ComputeTwelveArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value1, double value2)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value1, double value2)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -110,7 +110,7 @@ namespace App.Imaging
         /// <summary>
         /// Same as the twelve-argument form with a single double after the count.
         /// </summary>
-        public static int ComputeElevenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count, double value)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -127,7 +127,7 @@ namespace App.Imaging
         /// <summary>
         /// Same as the eleven-argument form with only the count after the nine handles.
         /// </summary>
-        public static int ComputeTenArgs(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9, int count)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -141,7 +141,7 @@ namespace App.Imaging
             return SharedInstances.TenArgNative.Invoke(mat1.NativePointer, mat2.NativePointer, mat3.NativePointer, mat4.NativePointer, mat5.NativePointer, mat6.NativePointer, mat7.NativePointer, mat8.NativePointer, mat9.NativePointer, count);
         }
 
-        public static int ComputeNineHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7, Mat mat8, Mat mat9)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -155,7 +155,7 @@ namespace App.Imaging
             return SharedInstances.NineHandleNative.Invoke(mat1.NativePointer, mat2.NativePointer, mat3.NativePointer, mat4.NativePointer, mat5.NativePointer, mat6.NativePointer, mat7.NativePointer, mat8.NativePointer, mat9.NativePointer);
         }
 
-        public static int ComputeSevenHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6, Mat mat7)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -167,7 +167,7 @@ namespace App.Imaging
             return SharedInstances.SevenHandleNative.Invoke(mat1.NativePointer, mat2.NativePointer, mat3.NativePointer, mat4.NativePointer, mat5.NativePointer, mat6.NativePointer, mat7.NativePointer);
         }
 
-        public static int ComputeSixHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, Mat mat6)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -183,7 +183,7 @@ namespace App.Imaging
         /// separate doubles, between the scalar value and the sixth Mat. For example, a point (3,
         /// 4) arrives as the values 3 and 4 in those two positions.
         /// </summary>
-        public static int ComputePointWithHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, Mat mat6)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point, Mat mat6)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -198,7 +198,7 @@ namespace App.Imaging
         /// Same as the point-with-handles form without the trailing Mat, so the point's x and y are
         /// the last two native arguments.
         /// </summary>
-        public static int ComputePointFiveHandles(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value, PrivaNor.OpenCVForUnity.CoreModule.Point point)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);
@@ -212,7 +212,7 @@ namespace App.Imaging
         /// Passes five handles followed by a single double. The result is the native integer
         /// status.
         /// </summary>
-        public static int ComputeFiveHandlesScaled(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value)
+        public static int RecoverPose(Mat mat1, Mat mat2, Mat mat3, Mat mat4, Mat mat5, double value)
         {
             CheckArgument(mat1);
             CheckArgument(mat2);

@@ -9,7 +9,7 @@ namespace App.Imaging
         /// Works out camera values for a matrix, image size and aperture size, and copies the first
         /// element of each result into the caller's arrays and point.
         /// </summary>
-        public static void BuildRemapBuffers(Mat matrix, Size imageSize, double apertureWidth, double apertureHeight, double[] fovX, double[] fovY, double[] focalLength, Point principalPoint, double[] aspectRatio)
+        public static void CalibrationMatrixValues(Mat matrix, Size imageSize, double apertureWidth, double apertureHeight, double[] fovX, double[] fovY, double[] focalLength, Point principalPoint, double[] aspectRatio)
         {
             if (matrix != null) SharedInstances.ThrowIfDisposed(matrix);
 
@@ -76,7 +76,7 @@ namespace App.Imaging
         /// Stereo variant that fills per-view errors and passes explicit termination criteria to
         /// the native routine; returns the native double result unchanged.
         /// </summary>
-        public static double TrackPointsPyramid(List<Mat> pointSets,
+        public static double StereoCalibrateExtended(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,
@@ -135,10 +135,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same as TrackPointsPyramid without termination criteria; the native call takes flags as
+        /// Same as the 15-argument StereoCalibrateExtended without termination criteria; the native call takes flags as
         /// its last argument.
         /// </summary>
-        public static double TrackPointsSingle(List<Mat> pointSets,
+        public static double StereoCalibrateExtended(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,
@@ -186,9 +186,9 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same inputs as TrackPointsSingle without flags; per-view errors are still filled.
+        /// Same inputs as the 14-argument StereoCalibrateExtended without flags; per-view errors are still filled.
         /// </summary>
-        public static double ComputeFlowSparse(List<Mat> pointSets,
+        public static double StereoCalibrateExtended(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,
@@ -237,7 +237,7 @@ namespace App.Imaging
         /// Variant without an errors matrix that still takes flags and termination criteria, so it
         /// checks eight matrices instead of nine.
         /// </summary>
-        public static double ComputeFlowWithCriteria(List<Mat> pointSets,
+        public static double StereoCalibrate(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,
@@ -263,7 +263,7 @@ namespace App.Imaging
             var pointsMat = SharedInstances.ListToMat(pointSets);
             var firstViewsMat = SharedInstances.ListToMat(firstViews);
             var secondViewsMat = SharedInstances.ListToMat(secondViews);
-            // Criteria fields follow flags in the same order as in TrackPointsPyramid.
+            // Criteria fields follow flags in the same order as in the 15-argument StereoCalibrateExtended.
             return SharedInstances.NativeCalibrateCriteria(
                 pointsMat.NativePtr,
                 firstViewsMat.NativePtr,
@@ -288,7 +288,7 @@ namespace App.Imaging
         /// <summary>
         /// Variant without errors or criteria; only flags are added beyond the base inputs.
         /// </summary>
-        public static double ComputeFlowDense(List<Mat> pointSets,
+        public static double StereoCalibrate(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,
@@ -335,7 +335,7 @@ namespace App.Imaging
         /// Base variant: it takes no flags, criteria or errors, and each optional part is left to
         /// the native defaults.
         /// </summary>
-        public static double ComputeFlowFull(List<Mat> pointSets,
+        public static double StereoCalibrate(List<Mat> pointSets,
             List<Mat> firstViews,
             List<Mat> secondViews,
             Mat firstMatrix,

@@ -8,7 +8,7 @@ namespace App.Imaging
         /// Fills both valid-region rectangles from one native call. Each rectangle is optional: a
         /// null one is skipped, but the native routine still writes into its buffer.
         /// </summary>
-        public static void RemapWithRectOutputs(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi2)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi2)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -55,10 +55,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same inputs as RemapWithRectOutputs, but only the first valid region is copied back. It
+        /// Same inputs as the 17-argument StereoRectify, but only the first valid region is copied back. It
         /// uses one buffer and a different native entry point.
         /// </summary>
-        public static void RemapWithRectOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize, PrivaNor.OpenCVForUnity.CoreModule.Rect validRoi1)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -92,7 +92,7 @@ namespace App.Imaging
         /// Same as the single-rectangle form, but no valid region is returned. Only the output
         /// matrices passed by handle receive results.
         /// </summary>
-        public static void RemapNoRectOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha, PrivaNor.OpenCVForUnity.CoreModule.Size newImageSize)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -114,7 +114,7 @@ namespace App.Imaging
         /// This overload drops the new image size. The native entry point vor takes only flags and
         /// alpha after the matrices.
         /// </summary>
-        public static void RemapScalarOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags, double alpha)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -133,7 +133,7 @@ namespace App.Imaging
         /// <summary>
         /// This overload also drops alpha, leaving flags as the only scalar option.
         /// </summary>
-        public static void RemapIntegerOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth, int flags)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -153,7 +153,7 @@ namespace App.Imaging
         /// This overload takes matrices and the image size only. Every remaining option is left to
         /// the native entry point wdx.
         /// </summary>
-        public static void RemapSizeOutput(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth)
+        public static void StereoRectify(Mat cameraMatrix1, Mat distCoeffs1, Mat cameraMatrix2, Mat distCoeffs2, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat rotation, Mat translation, Mat rectification1, Mat rectification2, Mat projection1, Mat projection2, Mat disparityToDepth)
         {
             if (cameraMatrix1 != null) SharedInstances.ThrowIfDisposed(cameraMatrix1);
             if (distCoeffs1 != null) SharedInstances.ThrowIfDisposed(distCoeffs1);
@@ -174,7 +174,7 @@ namespace App.Imaging
         /// through the two homography matrices passed by handle. The threshold is forwarded as
         /// given, without a range check.
         /// </summary>
-        public static bool TryRemapBounded(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2, double threshold)
+        public static bool StereoRectifyUncalibrated(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2, double threshold)
         {
             if (points1 != null) SharedInstances.ThrowIfDisposed(points1);
             if (points2 != null) SharedInstances.ThrowIfDisposed(points2);
@@ -186,10 +186,10 @@ namespace App.Imaging
         }
 
         /// <summary>
-        /// Same as TryRemapBounded without a threshold argument. The native entry point vxh
+        /// Same as the 7-argument StereoRectifyUncalibrated without a threshold argument. The native entry point vxh
         /// supplies whatever it uses in its place.
         /// </summary>
-        public static bool TryRemapSimple(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2)
+        public static bool StereoRectifyUncalibrated(Mat points1, Mat points2, Mat fundamental, PrivaNor.OpenCVForUnity.CoreModule.Size imageSize, Mat homography1, Mat homography2)
         {
             if (points1 != null) SharedInstances.ThrowIfDisposed(points1);
             if (points2 != null) SharedInstances.ThrowIfDisposed(points2);

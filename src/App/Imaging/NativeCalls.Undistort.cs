@@ -13,7 +13,7 @@ namespace App.Imaging
 		/// <summary>
 		/// The flags integer is passed to native code unchanged.
 		/// </summary>
-		public static void RunSizedPipeline(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.Size size, int flags, Mat matE, Mat matF)
+		public static void InitUndistortRectifyMap(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.Size size, int flags, Mat matE, Mat matF)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -26,7 +26,7 @@ namespace App.Imaging
 			SharedInstances.SizedPipelineCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, size.width, size.height, flags, matE.NativeHandle, matF.NativeHandle);
 		}
 
-		public static void RunSizedPipelineAlt(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.Size size, int flags, Mat matE, Mat matF)
+		public static void InitInverseRectificationMap(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.Size size, int flags, Mat matE, Mat matF)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -34,14 +34,14 @@ namespace App.Imaging
 			if (matD != null) SharedInstances.ThrowIfDisposed(matD);
 			if (matE != null) SharedInstances.ThrowIfDisposed(matE);
 			if (matF != null) SharedInstances.ThrowIfDisposed(matF);
-			// Same arguments and order as RunSizedPipeline, but it calls SizedPipelineAltCall.
+			// Same arguments and order as InitUndistortRectifyMap, but it calls SizedPipelineAltCall.
 			SharedInstances.SizedPipelineAltCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, size.width, size.height, flags, matE.NativeHandle, matF.NativeHandle);
 		}
 
 		/// <summary>
 		/// Returns a new Mat, and the caller owns it.
 		/// </summary>
-		public static Mat ResizeImage(Mat image, PrivaNor.OpenCVForUnity.CoreModule.Size size, bool flag)
+		public static Mat GetDefaultNewCameraMatrix(Mat image, PrivaNor.OpenCVForUnity.CoreModule.Size size, bool flag)
 		{
 			if (image != null) SharedInstances.ThrowIfDisposed(image);
 			// The bool goes to native code as one byte, 1 for true and 0 for false, so the native
@@ -57,7 +57,7 @@ namespace App.Imaging
 		/// Returns a new Mat from the pointer that ScaledSizeCall produced for the given width and
 		/// height.
 		/// </summary>
-		public static Mat ComputeScaledSize(Mat image, PrivaNor.OpenCVForUnity.CoreModule.Size size)
+		public static Mat GetDefaultNewCameraMatrix(Mat image, PrivaNor.OpenCVForUnity.CoreModule.Size size)
 		{
 			if (image != null) SharedInstances.ThrowIfDisposed(image);
 			IntPtr intPtr = SharedInstances.ScaledSizeCall(image.NativeHandle, size.width, size.height);
@@ -67,14 +67,14 @@ namespace App.Imaging
 		/// <summary>
 		/// Takes one input handle and returns its result as a new Mat.
 		/// </summary>
-		public static Mat ComputeNorm(Mat image)
+		public static Mat GetDefaultNewCameraMatrix(Mat image)
 		{
 			if (image != null) SharedInstances.ThrowIfDisposed(image);
 			IntPtr intPtr = SharedInstances.NormCall(image.NativeHandle);
 			return new Mat(SharedInstances.EnsureValidPointer(intPtr));
 		}
 
-		public static void FilterFourInputs(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB, Mat matC, Mat matD)
+		public static void UndistortPoints(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB, Mat matC, Mat matD)
 		{
 			if (pointsA != null) SharedInstances.ThrowIfDisposed(pointsA);
 			if (pointsB != null) SharedInstances.ThrowIfDisposed(pointsB);
@@ -87,7 +87,7 @@ namespace App.Imaging
 			SharedInstances.FilterFourInputsCall(pointsA.NativeHandle, pointsB.NativeHandle, matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle);
 		}
 
-		public static void RunFiveArgs(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB, Mat matC)
+		public static void UndistortPoints(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB, Mat matC)
 		{
 			if (pointsA != null) SharedInstances.ThrowIfDisposed(pointsA);
 			if (pointsB != null) SharedInstances.ThrowIfDisposed(pointsB);
@@ -98,7 +98,7 @@ namespace App.Imaging
 			SharedInstances.FiveArgsCall(pointsA.NativeHandle, pointsB.NativeHandle, matA.NativeHandle, matB.NativeHandle, matC.NativeHandle);
 		}
 
-		public static void RunFourArgs(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB)
+		public static void UndistortPoints(PointMatrix pointsA, PointMatrix pointsB, Mat matA, Mat matB)
 		{
 			if (pointsA != null) SharedInstances.ThrowIfDisposed(pointsA);
 			if (pointsB != null) SharedInstances.ThrowIfDisposed(pointsB);
@@ -108,7 +108,7 @@ namespace App.Imaging
 			SharedInstances.FourArgsCall(pointsA.NativeHandle, pointsB.NativeHandle, matA.NativeHandle, matB.NativeHandle);
 		}
 
-		public static void RunWithTermCriteria(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
+		public static void UndistortPointsIter(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -121,7 +121,7 @@ namespace App.Imaging
 			SharedInstances.TermCriteriaCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, matE.NativeHandle, matF.NativeHandle, criteria.type, criteria.maxCount, criteria.epsilon);
 		}
 
-		public static void RunTermCriteriaPair(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
+		public static void UndistortImagePoints(Mat matA, Mat matB, Mat matC, Mat matD, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -132,7 +132,7 @@ namespace App.Imaging
 			SharedInstances.TermCriteriaPairCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, criteria.type, criteria.maxCount, criteria.epsilon);
 		}
 
-		public static void RunFourInputs(Mat matA, Mat matB, Mat matC, Mat matD)
+		public static void UndistortImagePoints(Mat matA, Mat matB, Mat matC, Mat matD)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -142,7 +142,7 @@ namespace App.Imaging
 			SharedInstances.FourInputsCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle);
 		}
 
-		public static void RunDoubleScale(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, double value, Mat matG)
+		public static void FisheyeProjectPoints(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, double value, Mat matG)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -156,7 +156,7 @@ namespace App.Imaging
 			SharedInstances.DoubleScaleCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, matE.NativeHandle, matF.NativeHandle, value, matG.NativeHandle);
 		}
 
-		public static void RunDoubleParam(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, double value)
+		public static void FisheyeProjectPoints(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, double value)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -168,7 +168,7 @@ namespace App.Imaging
 			SharedInstances.DoubleParamCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, matE.NativeHandle, matF.NativeHandle, value);
 		}
 
-		public static void RunSixInputs(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF)
+		public static void FisheyeProjectPoints(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -180,7 +180,7 @@ namespace App.Imaging
 			SharedInstances.SixInputsCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, matE.NativeHandle, matF.NativeHandle);
 		}
 
-		public static void RunDoubleOutput(Mat matA, Mat matB, Mat matC, Mat matD, double value)
+		public static void FisheyeDistortPoints(Mat matA, Mat matB, Mat matC, Mat matD, double value)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -190,7 +190,7 @@ namespace App.Imaging
 			SharedInstances.DoubleOutputCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, value);
 		}
 
-		public static void RunFourWithOutput(Mat matA, Mat matB, Mat matC, Mat matD)
+		public static void FisheyeDistortPoints(Mat matA, Mat matB, Mat matC, Mat matD)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -200,7 +200,7 @@ namespace App.Imaging
 			SharedInstances.FourWithOutputCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle);
 		}
 
-		public static void RunTermCriteriaOutput(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
+		public static void FisheyeUndistortPoints(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF, PrivaNor.OpenCVForUnity.CoreModule.TermCriteria criteria)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
@@ -209,11 +209,11 @@ namespace App.Imaging
 			if (matE != null) SharedInstances.ThrowIfDisposed(matE);
 			if (matF != null) SharedInstances.ThrowIfDisposed(matF);
 			// The criteria fields follow the six handles in the same order as in
-			// RunWithTermCriteria.
+			// UndistortPointsIter.
 			SharedInstances.TermCriteriaOutputCall(matA.NativeHandle, matB.NativeHandle, matC.NativeHandle, matD.NativeHandle, matE.NativeHandle, matF.NativeHandle, criteria.type, criteria.maxCount, criteria.epsilon);
 		}
 
-		public static void RunSixOutputs(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF)
+		public static void FisheyeUndistortPoints(Mat matA, Mat matB, Mat matC, Mat matD, Mat matE, Mat matF)
 		{
 			if (matA != null) SharedInstances.ThrowIfDisposed(matA);
 			if (matB != null) SharedInstances.ThrowIfDisposed(matB);
