@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Proxy members used by App/Interop/HandleHolder.cs.
+/// Proxy members used by Interop/HandleHolder.cs.
 /// </summary>
 internal static class NativeHandleApi
 {
