@@ -96,10 +96,7 @@ namespace Aruco
             return FromAddress(ThrowIfNullIntPtr(retVal));
         }
 
-        /// <summary>
-        /// Despite its name this forwards its argument to the native setIds entry point.
-        /// </summary>
-        public void SetObjPoints(Mat ids)
+        public void SetIds(Mat ids)
         {
             ThrowIfDisposed();
             if (ids != null) ids.ThrowIfDisposed();

@@ -120,7 +120,7 @@ namespace Barcodes
             return NativeDetect(css, image.css, points.css);
         }
 
-        public bool DetectAndDecodeAll(Mat image, Mat points, List<string> decodedInfo, List<int> decodedType)
+        public bool DetectAndDecode(Mat image, Mat points, List<string> decodedInfo, List<int> decodedType)
         {
             SharedInstances.rva.Invoke(this);
             if (image != null)
@@ -148,7 +148,7 @@ namespace Barcodes
         }
 
         /// <summary>
-        /// Unlike DetectAndDecodeAll, this passes points to the native call as an input, after the
+        /// Unlike DetectAndDecode, this passes points to the native call as an input, after the
         /// two output Mats.
         /// </summary>
         public bool Decode(Mat image, List<string> decodedInfo, List<int> decodedType, Mat points)
@@ -164,7 +164,7 @@ namespace Barcodes
             }
             Mat decodedInfoMat = new Mat();
             Mat decodedTypeMat = new Mat();
-            // The native argument order differs from DetectAndDecodeAll: the output Mats come
+            // The native argument order differs from DetectAndDecode: the output Mats come
             // before points.
             bool result = NativeDecode(css, image.css, decodedInfoMat.css, decodedTypeMat.css, points.css);
             SharedInstances.ujg.Invoke(decodedInfoMat, decodedInfo);
@@ -175,10 +175,9 @@ namespace Barcodes
         }
 
         /// <summary>
-        /// Despite the name, this takes no points Mat and calls the native detect-and-decode
-        /// overload that has no points argument.
+        /// The detect-and-decode overload without a points Mat.
         /// </summary>
-        public bool DetectWithPoints(Mat image, List<string> decodedInfo, List<int> decodedType)
+        public bool DetectAndDecode(Mat image, List<string> decodedInfo, List<int> decodedType)
         {
             SharedInstances.rva.Invoke(this);
             if (image != null)

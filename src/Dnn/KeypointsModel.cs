@@ -37,10 +37,10 @@ namespace Dnn
         public KeypointsModel(KeypointsModel network) : base(DnnKeypointsModel_KeypointsModel_12(network.nativeObj)) { return; }
 
         /// <summary>
-        /// Runs keypoint estimation on frame and drops points whose confidence is below thresh; the
-        /// name does not match what it does. Returns a new PointMatrix that the caller owns.
+        /// Runs keypoint estimation on frame and drops points whose confidence is below thresh.
+        /// Returns a new PointMatrix that the caller owns.
         /// </summary>
-        public PointMatrix AddScaled(Mat frame, float thresh)
+        public PointMatrix Estimate(Mat frame, float thresh)
         {
             ThrowIfDisposed();
 
@@ -53,10 +53,9 @@ namespace Dnn
         }
 
         /// <summary>
-        /// Keypoint estimation using the native default threshold; the name does not match what it
-        /// does.
+        /// Keypoint estimation using the native default threshold.
         /// </summary>
-        public PointMatrix Multiply(Mat frame)
+        public PointMatrix Estimate(Mat frame)
         {
             ThrowIfDisposed();
 

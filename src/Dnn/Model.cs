@@ -230,7 +230,7 @@ namespace Dnn
         /// Calls the setInputParams overload with only scale, so size, mean, swapRB and crop are
         /// reset to their native defaults rather than kept.
         /// </summary>
-        public void SetInputScale2(double scale)
+        public void SetInputParams(double scale)
         {
             ThrowIfDisposed();
 
@@ -243,11 +243,11 @@ namespace Dnn
         }
 
         /// <summary>
-        /// Despite its name this frees nothing: it calls setInputParams with no arguments,
+        /// This frees nothing: it calls setInputParams with no arguments,
         /// resetting every input parameter to its default. The object stays usable and still needs
         /// Dispose.
         /// </summary>
-        public void Close()
+        public void SetInputParams()
         {
             ThrowIfDisposed();
 

@@ -118,7 +118,7 @@ static Mat VectorOfKeyPoint_to_Native(List<VertexBuffer2> kps, List<Mat> mats) =
 static void Native_to_VectorOfKeyPoint(Mat m, List<VertexBuffer2> kps) => MatConversion.MatConverter.WrapMatsIntoWrapperB(m, kps);
 
 // Instance methods
-public void DetectKeypoints(Mat image, VertexBuffer2 keypoints, Mat mask)
+public void Detect(Mat image, VertexBuffer2 keypoints, Mat mask)
 {
     // Arguments are checked for disposal only when they are non-null. A null image, keypoints or
     // mask still reaches the nativeObj read below and throws NullReferenceException, so every
@@ -138,10 +138,10 @@ public void DetectKeypoints(Mat image, VertexBuffer2 keypoints, Mat mask)
 }
 
 /// <summary>
-/// Despite its name, this calls the detect overload without a mask, so keypoints are detected and
+/// The detect overload without a mask: keypoints are detected and
 /// no descriptors are produced.
 /// </summary>
-public void ComputeDescriptors(Mat image, VertexBuffer2 keypoints)
+public void Detect(Mat image, VertexBuffer2 keypoints)
 {
     this.ThrowIfDisposed();
     if (image != null) image.ThrowIfDisposed();
@@ -153,7 +153,7 @@ public void ComputeDescriptors(Mat image, VertexBuffer2 keypoints)
     features2d_Feature2D_detect_11(selfPtr, imagePtr, keypointsPtr);
 }
 
-public void DetectKeypointsBatch(List<Mat> images, List<VertexBuffer2> keypoints, List<Mat> masks)
+public void Detect(List<Mat> images, List<VertexBuffer2> keypoints, List<Mat> masks)
 {
     this.ThrowIfDisposed();
     // The image list is packed into a temporary native Mat. The keypoints Mat starts empty because
@@ -169,7 +169,7 @@ public void DetectKeypointsBatch(List<Mat> images, List<VertexBuffer2> keypoints
     keypointsTmpMat_.Release();
 }
 
-public void ComputeDescriptorsBatch(List<Mat> images, List<VertexBuffer2> keypoints)
+public void Detect(List<Mat> images, List<VertexBuffer2> keypoints)
 {
     this.ThrowIfDisposed();
     Mat imagesTmpMat_ = VectorOfMat_to_Native(images);
@@ -186,7 +186,7 @@ public void ComputeDescriptorsBatch(List<Mat> images, List<VertexBuffer2> keypoi
 /// The third argument receives descriptors from the native compute call for keypoints that already
 /// exist, so no mask is involved.
 /// </summary>
-public void DetectKeypointsWithMask(Mat image, VertexBuffer2 keypoints, Mat descriptors)
+public void Compute(Mat image, VertexBuffer2 keypoints, Mat descriptors)
 {
     this.ThrowIfDisposed();
     if (image != null) image.ThrowIfDisposed();
@@ -200,7 +200,7 @@ public void DetectKeypointsWithMask(Mat image, VertexBuffer2 keypoints, Mat desc
     features2d_Feature2D_compute_10(selfPtr, imagePtr, keypointsPtr, descriptorsPtr);
 }
 
-public void DetectAndComputeBatch(List<Mat> images, List<VertexBuffer2> keypoints, List<Mat> descriptors)
+public void Compute(List<Mat> images, List<VertexBuffer2> keypoints, List<Mat> descriptors)
 {
     this.ThrowIfDisposed();
     Mat imagesTmpMat_ = VectorOfMat_to_Native(images);
@@ -239,7 +239,7 @@ public void DetectAndCompute(Mat image, Mat mask, VertexBuffer2 keypoints, Mat d
     features2d_Feature2D_detectAndCompute_10(selfPtr, imagePtr, maskPtr, keypointsPtr, descriptorsPtr, useProvidedKeypoints);
 }
 
-public void ComputeWithMask(Mat image, Mat mask, VertexBuffer2 keypoints, Mat descriptors)
+public void DetectAndCompute(Mat image, Mat mask, VertexBuffer2 keypoints, Mat descriptors)
 {
     this.ThrowIfDisposed();
     if (image != null) image.ThrowIfDisposed();

@@ -129,7 +129,7 @@ namespace Features2D {
         /// rva is called on this instance before any native handle is used. Both buffers are handed
         /// over by handle for the native side to use.
         /// </summary>
-        public void DetectAndCompute(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
+        public void SetViewParams(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
             SharedInstances.rva.Invoke(this);
             if (tilts != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(tilts);
@@ -141,7 +141,7 @@ namespace Features2D {
             SharedInstances.rpv.Invoke(this.css, tilts.css, rolls.css);
         }
         
-        public void Detect(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
+        public void GetViewParams(Interop.FloatBuffer tilts, Interop.FloatBuffer rolls) {
             SharedInstances.rva.Invoke(this);
             if (tilts != null) {
                 SharedInstances.ThrowIfDisposed.Invoke(tilts);

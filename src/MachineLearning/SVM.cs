@@ -554,7 +554,7 @@ namespace MachineLearning
         /// <summary>
         /// Forwards up to samplesIdx; sampleIdx is not sent.
         /// </summary>
-        public bool TrainWithLayout(
+        public bool TrainAuto(
           OpenCvTypes.Mat samples,
           int layout,
           OpenCvTypes.Mat responses,
@@ -585,7 +585,7 @@ namespace MachineLearning
         /// Forwards a single ParamGrid after varIdx. The native entry point takes six arguments in
         /// total.
         /// </summary>
-        public bool TrainWithSamples(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses, int varIdx, ParamGrid samples)
+        public bool TrainAuto(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses, int varIdx, ParamGrid samples)
         {
             NativeFunctions.ThrowIfDisposed(this);
             if (data != null)
@@ -607,7 +607,7 @@ namespace MachineLearning
         /// Sends only the model, data, tflag, responses and varIdx. Every grid is left to the
         /// native side.
         /// </summary>
-        public bool TrainClassifier(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses, int varIdx)
+        public bool TrainAuto(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses, int varIdx)
         {
             NativeFunctions.ThrowIfDisposed(this);
             if (data != null)
@@ -618,10 +618,10 @@ namespace MachineLearning
         }
 
         /// <summary>
-        /// Despite its name, this calls the shortest trainAuto entry point with four arguments:
+        /// This calls the shortest trainAuto entry point with four arguments:
         /// model, data, tflag and responses.
         /// </summary>
-        public bool PredictSamples2(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses)
+        public bool TrainAuto(OpenCvTypes.Mat data, int tflag, OpenCvTypes.Mat responses)
         {
             NativeFunctions.ThrowIfDisposed(this);
             if (data != null)
@@ -653,7 +653,7 @@ namespace MachineLearning
         /// Forwards index i unchecked, together with the two Mats, to ml_SVM_getDecisionFunction,
         /// and returns its double result. Any range check on i is done natively.
         /// </summary>
-        public double PredictResponse(int i, OpenCvTypes.Mat samples, OpenCvTypes.Mat results)
+        public double GetDecisionFunction(int i, OpenCvTypes.Mat samples, OpenCvTypes.Mat results)
         {
             NativeFunctions.ThrowIfDisposed(this);
             if (samples != null)

@@ -58,13 +58,13 @@ public class QRCodeDetector : NativeObject
         this.css = ThrowIfNullPointer(a1);
     }
 
-    public void ApplyEpsX(double a)
+    public void SetEpsX(double a)
     {
         this.throwIfDisposed();
         NativeSetEpsX(css, a);
     }
 
-    public void ApplyEpsY(double a)
+    public void SetEpsY(double a)
     {
         this.throwIfDisposed();
         NativeSetEpsY(css, a);
@@ -73,7 +73,7 @@ public class QRCodeDetector : NativeObject
     /// <summary>
     /// The bool comes back as one byte (U1), so the native side must return a single-byte value.
     /// </summary>
-    public bool DetectQr(Mat a, Mat b)
+    public bool Detect(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -83,7 +83,7 @@ public class QRCodeDetector : NativeObject
         return NativeDetect(css, a1, a2);
     }
 
-    public string DecodePoints(Mat a, Mat b, Mat c)
+    public string Decode(Mat a, Mat b, Mat c)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -97,7 +97,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDecode10(css, a1, a2, p3)));
     }
 
-    public string DecodeImage(Mat a, Mat b)
+    public string Decode(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -107,7 +107,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDecode11(css, a1, a2)));
     }
 
-    public string DecodeCurvedPoints(Mat a, Mat b, Mat c)
+    public string DecodeCurved(Mat a, Mat b, Mat c)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -119,19 +119,17 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDecodeCurved10(css, a1, a2, p3)));
     }
 
-    public string DetectAndDecodeImage(Mat a, Mat b)
+    public string DecodeCurved(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
         if (b != null) b.throwIfDisposed();
         nint a1 = a.css;
         nint a2 = b.css;
-        // Despite the name, this calls the native decodeCurved entry point with an image and a
-        // points matrix, not detectAndDecode.
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDecodeCurved11(css, a1, a2)));
     }
 
-    public string DecodeCurvedWithStraight(Mat a, Mat b, Mat c)
+    public string DetectAndDecode(Mat a, Mat b, Mat c)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -140,12 +138,10 @@ public class QRCodeDetector : NativeObject
         nint a1 = a.css;
         nint a2 = b.css;
         nint p3 = c.css;
-        // Despite the name, this calls the native detectAndDecode entry point, not a curved
-        // decode.
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecode10(css, a1, a2, p3)));
     }
 
-    public string DetectAndDecodeCurvedImage(Mat a, Mat b)
+    public string DetectAndDecode(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -155,7 +151,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecode11(css, a1, a2)));
     }
 
-    public string DetectAndDecodeBareImage(Mat a)
+    public string DetectAndDecode(Mat a)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -163,7 +159,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecode12(css, a1)));
     }
 
-    public string DecodeCurvedWithPoints(Mat a, Mat b, Mat c)
+    public string DetectAndDecodeCurved(Mat a, Mat b, Mat c)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -176,7 +172,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecodeCurved10(css, a1, a2, p3)));
     }
 
-    public string DetectMultiDecode(Mat a, Mat b)
+    public string DetectAndDecodeCurved(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -186,7 +182,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecodeCurved11(css, a1, a2)));
     }
 
-    public string DetectAndDecodeBareText(Mat a)
+    public string DetectAndDecodeCurved(Mat a)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -194,7 +190,7 @@ public class QRCodeDetector : NativeObject
         return Marshal.PtrToStringAnsi(ThrowIfNullPointer(NativeDetectAndDecodeCurved12(css, a1)));
     }
 
-    public bool DetectMultiImage(Mat a, Mat b)
+    public bool DetectMulti(Mat a, Mat b)
     {
         this.throwIfDisposed();
         if (a != null) a.throwIfDisposed();
@@ -208,7 +204,7 @@ public class QRCodeDetector : NativeObject
     /// The decoded strings and per-code images come back packed in temporary Mats, which are
     /// unpacked into the caller's lists and then freed.
     /// </summary>
-    public bool DetectAndDecodeMultiPoints(Mat a, Mat b, System.Collections.Generic.List<string> c, System.Collections.Generic.List<Mat> d)
+    public bool DecodeMulti(Mat a, Mat b, System.Collections.Generic.List<string> c, System.Collections.Generic.List<Mat> d)
     {
         Mat e = null;
         Mat g = null;
@@ -235,7 +231,7 @@ public class QRCodeDetector : NativeObject
         return r;
     }
 
-    public bool DecodeMultiPoints(Mat a, Mat b, System.Collections.Generic.List<string> c)
+    public bool DecodeMulti(Mat a, Mat b, System.Collections.Generic.List<string> c)
     {
         Mat d = null;
         this.throwIfDisposed();
@@ -252,10 +248,10 @@ public class QRCodeDetector : NativeObject
     }
 
     /// <summary>
-    /// Despite its name, this calls the native detectAndDecodeMulti entry point; the output string
+    /// This calls the native detectAndDecodeMulti entry point; the output string
     /// list comes second and the points Mat third.
     /// </summary>
-    public bool DecodeMultiPointsList(Mat a, System.Collections.Generic.List<string> b, Mat c, System.Collections.Generic.List<Mat> d)
+    public bool DetectAndDecodeMulti(Mat a, System.Collections.Generic.List<string> b, Mat c, System.Collections.Generic.List<Mat> d)
     {
         Mat e = null;
         Mat g = null;
@@ -276,7 +272,7 @@ public class QRCodeDetector : NativeObject
         return r;
     }
 
-    public bool DetectMultiPoints(Mat a, System.Collections.Generic.List<string> b, Mat c)
+    public bool DetectAndDecodeMulti(Mat a, System.Collections.Generic.List<string> b, Mat c)
     {
         Mat d = null;
         this.throwIfDisposed();
@@ -292,7 +288,7 @@ public class QRCodeDetector : NativeObject
         return r;
     }
 
-    public bool DetectAndDecodeMultiStrings(Mat a, System.Collections.Generic.List<string> b)
+    public bool DetectAndDecodeMulti(Mat a, System.Collections.Generic.List<string> b)
     {
         Mat c = null;
         this.throwIfDisposed();

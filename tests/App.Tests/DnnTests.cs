@@ -142,7 +142,7 @@ public class DnnTests
         D.ImagesFromBlob(outs[0], images);
         Assert.Equal(px, Floats(images[0]));
 
-        Point[] points = new KeypointsModel(relu).AddScaled(frame, 0.5f).ToPoints();
+        Point[] points = new KeypointsModel(relu).Estimate(frame, 0.5f).ToPoints();
         Assert.Equal(new[] { 5.0, 2, 1, 6 }, new[] { points[0].x, points[0].y, points[1].x, points[1].y });
 
         Mat mask = new Mat();

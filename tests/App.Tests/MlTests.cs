@@ -63,7 +63,7 @@ public class MlTests
     public void SvmTrainsOverAParameterGrid()
     {
         SVM svm = SVM.Create();
-        Assert.True(svm.TrainWithSamples(Train, RowSample, Labels(MatType.CV_32SC1), 2, ParamGrid.Create(0.1, 100, 10)));
+        Assert.True(svm.TrainAuto(Train, RowSample, Labels(MatType.CV_32SC1), 2, ParamGrid.Create(0.1, 100, 10)));
         Assert.Contains(svm.GetC(), new[] { 0.1, 1, 10 });
         Assert.Equal(new float[] { 0, 1 }, Predict(svm));
 

@@ -73,17 +73,17 @@ public class ObjdetectTests
         Mat img = Qr("hello objx", new Mat());
         QRCodeDetector det = new QRCodeDetector();
         Mat pts = new Mat();
-        Assert.True(det.DetectQr(img, pts));
+        Assert.True(det.Detect(img, pts));
         float[] p = Floats(pts);   // corners clockwise from top left; the code has a 2-module quiet zone
         Assert.Equal(new float[] { 12, 12, 138, 12, 138, 138, 12, 138 }, p, (a, b) => Math.Abs(a - b) < 3);
 
         Mat two = new Mat(150, 300, MatType.CV_8UC1);
         Qr("first", two.Submat(new Rect(0, 0, 150, 150)));
         Qr("second", two.Submat(new Rect(150, 0, 150, 150)));
-        Assert.True(det.DetectMultiImage(two, pts));
+        Assert.True(det.DetectMulti(two, pts));
         Assert.Equal(8, pts.total());
         // Two decoded strings come back packed with the list separator, which is hidden.
-        var ex = Assert.Throws<TypeInitializationException>(() => det.DetectAndDecodeMultiStrings(two, new List<string>()));
+        var ex = Assert.Throws<TypeInitializationException>(() => det.DetectAndDecodeMulti(two, new List<string>()));
         Assert.IsType<NotSupportedException>(ex.InnerException);
     }
 
@@ -138,7 +138,7 @@ public class ObjdetectTests
         Assert.InRange(p[1], 180, 230);
         Assert.InRange(p[3], 10, 60);
         Assert.InRange(p[4], 220, 250);
-        var ex = Assert.Throws<TypeInitializationException>(() => det.DetectWithPoints(img, new List<string>(), new List<int>()));
+        var ex = Assert.Throws<TypeInitializationException>(() => det.DetectAndDecode(img, new List<string>(), new List<int>()));
         Assert.IsType<NotSupportedException>(ex.InnerException);
     }
 

@@ -234,8 +234,8 @@ namespace App.Imaging
             return SharedInstances.wfw(objectPointsPtr, imagePointsPtr, cameraMatrixPtr, distCoeffsPtr, rvecPtr, tvecPtr, guessByte, iterations, error);
         }
         /// <summary>
-        /// Same as the 9-argument SolvePnPRansac without reprojectionError, forwarded to plx. Despite the name,
-        /// this method takes no flags parameter.
+        /// Same as the 9-argument SolvePnPRansac without reprojectionError, forwarded to plx.
+        /// This overload takes no flags parameter.
         /// </summary>
         public static bool SolvePnPRansac(Point3Matrix objectPoints, PointMatrix imagePoints, Mat cameraMatrix, DoubleBuffer distCoeffs, Mat rvec, Mat tvec, bool useExtrinsicGuess, int iterationsCount)
         {

@@ -63,7 +63,7 @@ namespace App.WhiteBalance {
 		public static LearningBasedWhiteBalancer FromAddress2(nint addr) {
 			return new LearningBasedWhiteBalancer(addr);
 		}
-		public void ApplyBalance(Interop.Mat src, Interop.Mat dst) {
+		public void ExtractSimpleFeatures(Interop.Mat src, Interop.Mat dst) {
 			object self;
 			object source;
 			object destination;
@@ -87,9 +87,6 @@ namespace App.WhiteBalance {
 			// non-null values, and then throw NullReferenceException when NativeHandle is read.
 			srcHandle = src.NativeHandle;
 			dstHandle = dst.NativeHandle;
-			// Despite this method's name, the call goes through
-			// LearningBasedWBExtractSimpleFeatures, so src and dst are handed to the
-			// feature-extraction routine and not to a balancing one.
 			SharedInstances.LearningBasedWBExtractSimpleFeatures.Invoke(handle, srcHandle, dstHandle);
 		}
 		public int ReadRangeMaxVal() {
