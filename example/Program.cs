@@ -19,7 +19,6 @@ class Program
             return 1;
         }
         Mat edges = new Mat();
-        // App.Drawing's wrapper names do not say what they call: this one is Canny(src, dst, t1, t2).
         App.Drawing.NativeCalls.Canny(image, edges, 50, 150);
         Console.WriteLine($"{args[0]}: {image.cols()}x{image.rows()}, {image.Channels()} channels, {NativeBridge.CountNonZero(edges)} edge pixels");
         edges.Dispose();
