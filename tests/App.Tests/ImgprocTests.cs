@@ -250,8 +250,17 @@ public class ImgprocTests
         using var subdiv = new PlanarSubdivision(new Rect(0, 0, 100, 100));
         foreach (var p in new[] { new Point(10, 10), new Point(90, 10), new Point(50, 90) }) subdiv.Insert(p);
         var triangles = new FloatVector();
-        subdiv.GetVertexList(triangles); // getTriangleList
+        subdiv.GetTriangleList(triangles);
         Assert.Equal(new[] { 10f, 10, 90, 10, 50, 90 }, Floats(triangles));
+        var edges = new FloatArrayBuffer();
+        subdiv.GetEdgeList(edges);
+        Assert.Equal(4, edges.Channels());
+        Assert.Contains(Floats(edges).Chunk(4), e => e.SequenceEqual(new[] { 10f, 10, 90, 10 }) || e.SequenceEqual(new[] { 90f, 10, 10, 10 }));
+        int[] edge = new int[1];
+        subdiv.Locate(new Point(50, 30), edge, null);
+        Assert.Equal(subdiv.GetEdge(edge[0], 0), subdiv.NextEdge(edge[0])); // NEXT_AROUND_ORG
+        Assert.Equal(edge[0] ^ 2, subdiv.SymEdge(edge[0]));
+        Assert.Equal(subdiv.EdgeOriginPoint(edge[0], null), subdiv.EdgeOrigin(edge[0]));
         var nearest = new Point();
         subdiv.FindNearestWithPoint(new Point(88, 12), nearest);
         Assert.Equal((90.0, 10.0), (nearest.x, nearest.y));

@@ -162,7 +162,7 @@ namespace App.Drawing
 			return PlanarSubdivision.imgproc_Subdiv2D_insert_10(p, x, y);
 		}
 
-		public void GetEdgeList(Interop.PointMatrix points)
+		public void Insert(Interop.PointMatrix points)
 		{
 			this.ThrowIfDisposed();
 			if (points != null)
@@ -227,7 +227,7 @@ namespace App.Drawing
 			return PlanarSubdivision.imgproc_Subdiv2D_findNearest_11(p, x, y);
 		}
 
-		public void GetTriangleList(Interop.FloatArrayBuffer list)
+		public void GetEdgeList(Interop.FloatArrayBuffer list)
 		{
 			this.ThrowIfDisposed();
 			if (list != null)
@@ -253,7 +253,7 @@ namespace App.Drawing
 			PlanarSubdivision.imgproc_Subdiv2D_getLeadingEdgeList_10(intPtr, intPtr2);
 		}
 
-		public void GetVertexList(Interop.FloatVector list)
+		public void GetTriangleList(Interop.FloatVector list)
 		{
 			this.ThrowIfDisposed();
 			if (list != null)
@@ -351,7 +351,7 @@ namespace App.Drawing
 		{
 			this.ThrowIfDisposed();
 			IntPtr p = this.css;
-			return PlanarSubdivision.imgproc_Subdiv2D_symEdge_10(p, edge);
+			return PlanarSubdivision.imgproc_Subdiv2D_nextEdge_10(p, edge);
 		}
 
 		public int EdgeOriginPoint(int edge, Point origin)
@@ -375,7 +375,7 @@ namespace App.Drawing
 		{
 			this.ThrowIfDisposed();
 			IntPtr p = this.css;
-			return PlanarSubdivision.imgproc_Subdiv2D_edgeOrg_11(p, edge);
+			return PlanarSubdivision.imgproc_Subdiv2D_symEdge_10(p, edge);
 		}
 
 		public int EdgeDestinationPoint(int edge, Point destination)
@@ -399,7 +399,7 @@ namespace App.Drawing
 		{
 			this.ThrowIfDisposed();
 			IntPtr p = this.css;
-			return PlanarSubdivision.imgproc_Subdiv2D_edgeDst_11(p, edge);
+			return PlanarSubdivision.imgproc_Subdiv2D_edgeOrg_11(p, edge);
 		}
 	}
 }
