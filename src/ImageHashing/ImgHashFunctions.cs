@@ -64,14 +64,14 @@ namespace ImageHashing
             img_hash_Img_hash_blockMeanHash_10(inputArr.nativeObj, outputArr.nativeObj, mode);
         }
 
-        public static void ColorMomentHash(Interop.Mat inputArr, Interop.Mat outputArr) // blockMeanHash
+        public static void BlockMeanHash(Interop.Mat inputArr, Interop.Mat outputArr) // blockMeanHash
         {
             if (inputArr != null) inputArr.ThrowIfDisposed();
             if (outputArr != null) outputArr.ThrowIfDisposed();
             img_hash_Img_hash_blockMeanHash_11(inputArr.nativeObj, outputArr.nativeObj);
         }
 
-        public static void PHash(Interop.Mat inputArr, Interop.Mat outputArr) // colorMomentHash
+        public static void ColorMomentHash(Interop.Mat inputArr, Interop.Mat outputArr) // colorMomentHash
         {
             if (inputArr != null) inputArr.ThrowIfDisposed();
             if (outputArr != null) outputArr.ThrowIfDisposed();
@@ -95,14 +95,14 @@ namespace ImageHashing
             img_hash_Img_hash_marrHildrethHash_11(inputArr.nativeObj, outputArr.nativeObj, sigma);
         }
 
-        public static void RadialVarianceHash(Interop.Mat inputArr, Interop.Mat outputArr) // marrHildrethHash
+        public static void MarrHildrethHash(Interop.Mat inputArr, Interop.Mat outputArr) // marrHildrethHash
         {
             if (inputArr != null) inputArr.ThrowIfDisposed();
             if (outputArr != null) outputArr.ThrowIfDisposed();
             img_hash_Img_hash_marrHildrethHash_12(inputArr.nativeObj, outputArr.nativeObj);
         }
 
-        public static void RadialVarianceHashFull(Interop.Mat inputArr, Interop.Mat outputArr) // pHash
+        public static void PHash(Interop.Mat inputArr, Interop.Mat outputArr) // pHash
         {
             if (inputArr != null) inputArr.ThrowIfDisposed();
             if (outputArr != null) outputArr.ThrowIfDisposed();
@@ -130,7 +130,7 @@ namespace ImageHashing
             img_hash_Img_hash_radialVarianceHash_11(inputArr.nativeObj, outputArr.nativeObj, sigma);
         }
 
-        public static void BlockMeanHashFull(Interop.Mat inputArr, Interop.Mat outputArr) // radialVarianceHash
+        public static void RadialVarianceHash(Interop.Mat inputArr, Interop.Mat outputArr) // radialVarianceHash
         {
             if (inputArr != null) inputArr.ThrowIfDisposed();
             if (outputArr != null) outputArr.ThrowIfDisposed();

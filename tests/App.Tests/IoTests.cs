@@ -128,16 +128,15 @@ public class IoTests
         }
     }
 
-    // H1: each one-call hash function computes the hash of the algorithm its native call names
-    // (the wrapper names do not say it).
+    // H1: each one-call hash function computes the hash of the algorithm of the same name.
     [Fact]
     public void HashFunctionsMatchTheirAlgorithms()
     {
         Mat img = Ramp(64, 64);
         var pairs = new (Action<Mat, Mat>, ImgHashBase)[] {
-            (ImgHashFunctions.AverageHash, AverageHash.Create()), (ImgHashFunctions.ColorMomentHash, BlockMeanHash.Create()),
-            (ImgHashFunctions.PHash, ColorMomentHash.Create()), (ImgHashFunctions.RadialVarianceHash, MarrHildrethHash.Create()),
-            (ImgHashFunctions.RadialVarianceHashFull, PHash.Create()), (ImgHashFunctions.BlockMeanHashFull, RadialVarianceHash.Create()) };
+            (ImgHashFunctions.AverageHash, AverageHash.Create()), (ImgHashFunctions.BlockMeanHash, BlockMeanHash.Create()),
+            (ImgHashFunctions.ColorMomentHash, ColorMomentHash.Create()), (ImgHashFunctions.MarrHildrethHash, MarrHildrethHash.Create()),
+            (ImgHashFunctions.PHash, PHash.Create()), (ImgHashFunctions.RadialVarianceHash, RadialVarianceHash.Create()) };
         foreach (var (function, algorithm) in pairs)
         {
             Mat a = new Mat(), b = new Mat();
