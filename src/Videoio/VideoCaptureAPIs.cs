@@ -372,7 +372,7 @@ namespace Videoio
         }
 
 
-        public bool IsReady()
+        public bool GetExceptionMode()
         {
             throwIfDisposed();
             var result = NativeGetExceptionMode(this.css);
