@@ -19,6 +19,15 @@ namespace Geometry
         /// Read by DebugLogFunc on every native log message.
         /// </summary>
         private static bool isShowingErrorDialogOfDebugLogMode_;
+        /// <summary>
+        /// Holds the array last given to UploadArrayToTexture, pinned until the next upload
+        /// replaces it. It sits apart from this class's static fields, whose initialiser reads
+        /// resource data.
+        /// </summary>
+        private static class UploadedArray
+        {
+            internal static GCHandle handle;
+        }
 
         [DllImport("__Internal")]
         static extern void OpenCVForUnity_SetDebugMode([MarshalAs(UnmanagedType.U1)] bool isDebuggable);
@@ -342,7 +351,11 @@ namespace Geometry
             OpenCVForUnity_SetByteArrayFromUnity(bufHandle.AddrOfPinnedObject(), 0, 0, 0);
             OpenCVForUnity_SetTextureFromUnity(texture.GetNativeTexturePtr(), texture.width, texture.height, 4);
             GL.IssuePluginEvent(OpenCVForUnity_GetRenderEventFunc(), 1);
-            bufHandle.Free ();
+            // The render event reads buf later on the render thread, so only the previous array,
+            // which the native side no longer points at, is unpinned here.
+            if (UploadedArray.handle.IsAllocated)
+                UploadedArray.handle.Free ();
+            UploadedArray.handle = bufHandle;
         }
 
         public static void UploadMatToTexture(Mat mat, Texture texture)

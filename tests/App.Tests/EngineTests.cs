@@ -44,6 +44,9 @@ public class EngineTests
         MatTextureBridge.UploadMatToTexture(Over(rgb, h, MatType.CV_8UC3), rgbTexture);
         Assert.Equal(rgb, rgbTexture.GetRawTextureData());
         h.Free();
+        // A plain array in the texture's own layout is uploaded the same way.
+        MatTextureBridge.UploadArrayToTexture(Pixels(48), texture);
+        Assert.Equal(Pixels(48), texture.GetRawTextureData());
     }
 
     // U3: streaming-asset paths: the separators trimmed from names are a hidden value.
