@@ -315,8 +315,11 @@ namespace XFeatures2D {
             SharedInstances.ThrowIfDisposed.Invoke(this);
             var imagesMat = SharedInstances.MatListToMat.Invoke(images);
             var signaturesMat = SharedInstances.MatListToMat.Invoke(signatures);
-            // Native code receives the converted matrices, not the original lists.
+            // Native code receives the converted matrices, not the original lists; the signatures
+            // it writes are read back into the caller's list.
             xfeatures2d_PCTSignatures_computeSignatures_10(NativePtr, imagesMat.NativePtr, signaturesMat.NativePtr);
+            SharedInstances.MatToList.Invoke(signaturesMat, signatures);
+            SharedInstances.ReleaseMat.Invoke(signaturesMat);
         }
 
         /// <summary>

@@ -117,10 +117,11 @@ def write(name, text):  # rewrite only on change, so make recompiles only what c
 os.makedirs(out, exist_ok=True)
 for k in range(parts):
     write('fwd%d.cpp' % k, '#include "jnienv.h"\nextern "C" {\n' + ''.join(forwarders[k::parts]) + '}\n')
-x2d = ['#include "jnienv.h"\njlong x2d_create(bool);\nvoid x2d_delete(jlong, bool);\njlong x2d_mat();\nextern "C" {\n']
+x2d = ['#include "jnienv.h"\njlong x2d_create(bool);\nvoid x2d_delete(jlong, bool);\njlong x2d_mat();\nvoid x2d_no_mats(jlong);\nextern "C" {\n']
 for sym, ret, params in standins:
     body = ('return x2d_create(%d);' % ('PCTSignatures' in sym) if '_create_' in sym else
             'x2d_delete(a0, %d);' % ('PCTSignatures' in sym) if sym.endswith('_delete') else
+            'x2d_no_mats(a2);' if 'computeSignatures' in sym else
             'return x2d_mat();' if ret == 'J' else '' if ret == 'V' else 'return 0;')
     x2d.append('EXPORT %s %s(%s) { %s }\n' % ('int' if ret == 'Z' else ctype(ret), sym,
                ', '.join('%s a%d' % (ctype(c), i) for i, c in enumerate(params)), body))

@@ -24,3 +24,5 @@ void x2d_delete(jlong h, bool algorithm) {
     else delete (cv::Ptr<cv::Feature2D>*)h;
 }
 jlong x2d_mat() { return (jlong) new cv::Mat(); }
+// An output list of Mats, left empty in the form the Java binding writes one: no rows of CV_32SC2.
+void x2d_no_mats(jlong m) { ((cv::Mat*)m)->create(0, 1, CV_32SC2); }

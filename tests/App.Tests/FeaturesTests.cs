@@ -131,5 +131,8 @@ public class FeaturesTests
         Mat signature = new Mat();
         PctSignatures.Create().ComputeSignature(Scene(), signature);
         Assert.Equal(0, signature.rows());
+        var signatures = new List<Mat> { new Mat() };
+        PctSignatures.Create().ComputeSignatures(new List<Mat> { Scene() }, signatures);
+        Assert.Empty(signatures); // the caller's list receives the stand-in's empty output
     }
 }
